@@ -1,0 +1,87 @@
+using System;
+using System.Data.Entity;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Threading.Tasks;
+using BRATEZA.Encryption;
+using RPSDatabase.BLL.DTO;
+using RPSDatabase.BLL.StaticResources;
+using RPSDatabase.EF;
+
+namespace RPSDatabase.BLL
+{
+	public class PanelDatalock
+	{
+		/// <summary>
+		/// Returns the decrypted value of data-lock record 2 whenever the panel's own data-lock
+		/// record exists, and an empty string when it does not.
+		/// </summary>
+		public static async Task<string> GetDataLock(string panelGUID)
+		{
+			var result = "";
+			PanelDTO _panel = await RPSPanel.GetPanelByGUIDAsync(panelGUID);
+			using (RPSContext ctx = new RPSContext(EFManager.ConnectionString()))
+			{
+				tblDataLock panelDatalock = ctx.tblDataLocks.FirstOrDefault(p => p.ID == _panel.DatalockID);
+				if (panelDatalock != null)
+				{
+					// The panel's own record is only tested for existence; the value returned
+					// always comes from the record with ID 2.
+					panelDatalock = ctx.tblDataLocks.FirstOrDefault(p => p.ID == 2);
+					var encrypted = new CCrypt().DecryptString(panelDatalock.Value);
+
+					result = encrypted;
+				}
+			}
+
+			return result;
+		}
+
+		/// <summary>
+		/// True only when the decrypted stored value equals the supplied code exactly, using a
+		/// case-sensitive ordinal comparison.
+		/// </summary>
+		public static async Task<bool> CheckDatalockAsync(string panelGUID, string datalock)
+		{
+			bool result = false;
+			PanelDTO _panel = await RPSPanel.GetPanelByGUIDAsync(panelGUID);
+			using (RPSContext ctx = new RPSContext(EFManager.ConnectionString()))
+			{
+				tblDataLock panelDatalock = ctx.tblDataLocks.FirstOrDefault(p => p.ID == _panel.DatalockID);
+				/*
+				 * if the paneltype doesnt have datalock then look for the default alternate datalock.
+				 */
+				if (panelDatalock == null)
+				{
+					panelDatalock = ctx.tblDataLocks.FirstOrDefault(p => p.ID == 1);
+				}
+				if (panelDatalock != null)
+				{
+					var encrypted = new CCrypt().DecryptString(panelDatalock.Value);
+
+					result = encrypted.Equals(datalock);
+				}
+			}
+
+			return result;
+		}
+
+		/// <summary>
+		/// Matches by encrypting the input and comparing ciphertexts, so this only works if
+		/// EncryptString gives the same output for the same input every time.
+		/// </summary>
+		public static bool CheckAlternateDatalock(string datalock)
+		{
+			bool result = false;
+			using (RPSContext ctx = new RPSContext(EFManager.ConnectionString()))
+			{
+				CCrypt encrypter=new CCrypt();
+				var _temp = encrypter.EncryptString(datalock);
+				// Only rows with Type 2 count as alternate data-locks.
+				result =ctx.tblDataLocks.FirstOrDefault(p=>p.Type==2&&_temp==p.Value)!=null;
+			}
+
+			return result;
+		}
+	}
+}

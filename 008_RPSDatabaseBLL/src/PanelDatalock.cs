@@ -1,0 +1,62 @@
+using System;
+using System.Linq;
+using BasePanel.Utils;
+
+namespace RPSDatabase.BLL
+{
+    public class PanelDatalock
+    {
+        /// <summary>
+        /// Returns the decrypted lock for the panel's DatalockID, or an empty string when no lock
+        /// row matches that ID.
+        /// </summary>
+        public static string GetDataLock(string panelGUID)
+        {
+            string dataLock = "";
+            RPSDatabase.BLL.DTO.PanelDTO _panel = RPSDatabase.BLL.RPSPanel.GetPanelByGUID(panelGUID);
+            using (EF.RPSContext ctx = new RPSDatabase.EF.RPSContext(EFManager.ConnectionString()))
+            {
+                EF.tblDataLock dl = ctx.tblDataLocks.Where(p => p.ID == _panel.DatalockID).FirstOrDefault();
+                if (dl != null)
+                {
+                    dataLock = new CCrypt().DecryptString(dl.Value);
+                }
+            }
+            return dataLock;
+        }
+
+        public static bool CheckDatalock(string panelGUID, string datalock)
+        {
+            bool retval = false;
+            RPSDatabase.BLL.DTO.PanelDTO _panel = RPSDatabase.BLL.RPSPanel.GetPanelByGUID(panelGUID);
+            using (EF.RPSContext ctx = new RPSDatabase.EF.RPSContext(EFManager.ConnectionString()))
+            {
+                EF.tblDataLock dl = ctx.tblDataLocks.Where(p => p.ID == _panel.DatalockID).FirstOrDefault();
+                if (dl != null)
+                {
+                    // Ordinal, case-sensitive comparison of the decrypted value. The result is
+                    // false when no lock row exists.
+                    retval = (new CCrypt().DecryptString(dl.Value).Equals(datalock));
+                }
+            }
+            return retval;
+        }
+
+        public static bool CheckAlternateDatalock(string datalock)
+        {
+            bool found = false;
+
+            using (EF.RPSContext ctx = new RPSDatabase.EF.RPSContext(EFManager.ConnectionString()))
+            {
+                CCrypt c = new CCrypt();
+                // The candidate is encrypted and compared as ciphertext in the query, so a match
+                // depends on EncryptString giving the same output for the same input. Only rows of
+                // Type 2 are searched.
+                string _temp = c.EncryptString(datalock);
+                found = ctx.tblDataLocks.Where(p => p.Type == 2 && _temp == p.Value).FirstOrDefault() != null;
+            }
+
+            return found;
+        }
+    }
+}

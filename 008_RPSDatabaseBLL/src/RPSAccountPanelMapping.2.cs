@@ -1,0 +1,78 @@
+using System;
+using System.Data.Entity;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Threading.Tasks;
+using RPSDatabase.BLL.DTO;
+using RPSDatabase.BLL.DTOAssembler;
+using RPSDatabase.BLL.Events;
+using RPSDatabase.EF;
+
+namespace RPSDatabase.BLL
+{
+	public class RPSAccountPanelMapping
+	{
+		/// <summary>
+		/// Returns null for a blank GUID or when no mapping exists. The lookup is on AccountGUID,
+		/// not a panel key.
+		/// </summary>
+		public static async Task<AccountPanelMappingDTO> GetAsync(string panelGUID)
+		{
+			AccountPanelMappingDTO cellData = null;
+			if (!string.IsNullOrWhiteSpace(panelGUID))
+			{
+				using (RPSContext ctx = new RPSContext(EFManager.ConnectionString()))
+				{
+					var panelToGet = await ctx.AccountPanelMapping.FirstOrDefaultAsync(p => p.AccountGUID.Equals(panelGUID));
+					if (panelToGet != null)
+					{
+						// Reload overwrites the tracked copy with current database values before
+						// mapping.
+						await ctx.Entry(panelToGet).ReloadAsync();
+						cellData = AccountPanelMappingAssembler.ToDTO(panelToGet);
+					}
+				}
+
+			}
+			return cellData;
+		}
+
+		/// <summary>
+		/// Overwrites every mapped column of the row keyed by panelGUID. The caller's DTO is
+		/// changed in place, and the event carries that DTO.
+		/// </summary>
+		public static async Task ChangeAsync(AccountPanelMappingDTO panelCellular, string panelGUID)
+		{
+			panelCellular.AccountGUID = panelGUID;
+			var entity = AccountPanelMappingAssembler.ToEntity(panelCellular);
+			using (RPSContext ctx = new RPSContext(EFManager.ConnectionString()))
+			{
+				ctx.AccountPanelMapping.Attach(entity);
+				ctx.Entry(entity).State = EntityState.Modified;
+				await ctx.SaveChangesAsync();
+				EventThrower.ThrowOneEvent(RPSEventType.Change, panelCellular);
+			}
+		}
+
+		/// <summary>
+		/// Does nothing when a row with the same key already exists, so duplicates are dropped
+		/// without an error and no event is raised. panelGuid is not used; the key comes from the
+		/// DTO.
+		/// </summary>
+		public static async Task AddAsync(AccountPanelMappingDTO panelCloudDataDto, string panelGuid)
+		{
+			using (RPSContext ctx = new RPSContext(EFManager.ConnectionString()))
+			{
+				var panelCloudData = AccountPanelMappingAssembler.ToEntity(panelCloudDataDto);
+				var panelData = ctx.AccountPanelMapping.Find(panelCloudData.AccountGUID);
+				if (panelData == null)
+				{
+					ctx.AccountPanelMapping.Add(panelCloudData);
+					ctx.Entry(panelCloudData).State = EntityState.Added;
+					await ctx.SaveChangesAsync();
+					EventThrower.ThrowOneEvent(RPSEventType.Add, panelCloudDataDto);
+				}
+			}
+		}
+	}
+}

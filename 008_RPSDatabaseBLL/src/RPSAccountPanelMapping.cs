@@ -1,0 +1,74 @@
+using System.Linq;
+using RPSDatabase.BLL.DTO;
+using RPSDatabase.BLL.DTOAssembler;
+using RPSDatabase.BLL.Events;
+using RPSDatabase.EF;
+
+namespace RPSDatabase.BLL
+{
+    public class RPSAccountPanelMapping
+    {
+        /// <summary>
+        /// Returns null for a blank GUID or when no mapping exists. The given GUID is matched
+        /// against the AccountGUID column.
+        /// </summary>
+        public static AccountPanelMappingDTO Get(string panelGUID)
+        {
+            AccountPanelMappingDTO retval = null;
+
+            if (!string.IsNullOrWhiteSpace(panelGUID))
+            {
+                using (var ctx = new RPSContext(EFManager.ConnectionString()))
+                {
+                    var oneRecord = ctx.AccountPanelMapping
+                        .Where(p => p.AccountGUID.Equals(panelGUID))
+                        .FirstOrDefault();
+                    if (oneRecord != null)
+                    {
+                        retval = AccountPanelMappingAssembler.ToDTO(oneRecord);
+                    }
+                }
+            }
+
+            return retval;
+        }
+
+        public static void Change(AccountPanelMappingDTO panelCellular, string panelGUID)
+        {
+            // AccountGUID is the key used by Find in Add, so the argument replaces any GUID the
+            // DTO carried and picks the row to update.
+            panelCellular.AccountGUID = panelGUID;
+            var oneRecord = AccountPanelMappingAssembler.ToEntity(panelCellular);
+            using (var ctx = new RPSContext(EFManager.ConnectionString()))
+            {
+                // Attaching and marking Modified writes every mapped column without reading the
+                // row first. SaveChanges throws if no row has this key.
+                ctx.AccountPanelMapping.Attach(oneRecord);
+                ctx.Entry(oneRecord).State = System.Data.Entity.EntityState.Modified;
+                ctx.SaveChanges();
+                EventThrower.ThrowOneEvent(RPSEventType.Change, panelCellular);
+            }
+        }
+
+        /// <summary>
+        /// Inserts only when no row has the DTO's AccountGUID. Otherwise nothing is written and no
+        /// event is raised.
+        /// </summary>
+        public static void Add(AccountPanelMappingDTO panelCloudDataDto, string panelGuid)
+        {
+            using (var ctx = new RPSContext(EFManager.ConnectionString()))
+            {
+                var one = AccountPanelMappingAssembler.ToEntity(panelCloudDataDto);
+
+                var check = ctx.AccountPanelMapping.Find(one.AccountGUID);
+
+                if (check == null)
+                {
+                    ctx.AccountPanelMapping.Add(one);
+                    ctx.SaveChanges();
+                    EventThrower.ThrowOneEvent(RPSEventType.Add, panelCloudDataDto);
+                }
+            }
+        }
+    }
+}

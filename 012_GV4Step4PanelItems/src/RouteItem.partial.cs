@@ -1,0 +1,87 @@
+using BasePanel;
+using BasePanel.Log;
+using BasePanel.PIF;
+using System.ComponentModel;
+
+namespace GV4Step4Panel.Items
+{
+    public partial class RouteItem : BaseSubItem
+    {
+        #region Property PathDevice Set
+
+        /// <summary>
+        /// PathDevice property describes the communications protocol and media for events & status/test transmission.
+        /// </summary>
+        public enum PathDeviceEnum : byte
+        {
+            /// <summary>
+            /// Nodevice is 0, so a RouteItem whose device was never set reads as Nodevice. The enum
+            /// is stored as a byte and runs without gaps from 0 to 28.
+            /// </summary>
+            [Description("Nodevice")]
+            Nodevice = 0,
+            [Description("Phone1")]
+            Phone1 = 1,
+            [Description("Phone2")]
+            Phone2 = 2,
+            [Description("Phone3")]
+            Phone3 = 3,
+            [Description("Phone4")]
+            Phone4 = 4,
+            /// <summary>
+            /// From Phone1 on, each group takes four values in a row, one per path. So path N of a
+            /// group is the group's first value plus N - 1, e.g. Sdi2address1path3 is 13 + 2 = 15.
+            /// </summary>
+            [Description("Sdi1address88path1")]
+            Sdi1address88path1 = 5,
+            [Description("Sdi1address88path2")]
+            Sdi1address88path2 = 6,
+            [Description("Sdi1address88path3")]
+            Sdi1address88path3 = 7,
+            [Description("Sdi1address88path4")]
+            Sdi1address88path4 = 8,
+            [Description("SDI1address92Path1")]
+            SDI1address92Path1 = 9,
+            [Description("SDI1address92Path2")]
+            SDI1address92Path2 = 10,
+            [Description("SDI1address92Path3")]
+            SDI1address92Path3 = 11,
+            [Description("SDI1address92Path4")]
+            SDI1address92Path4 = 12,
+            [Description("Sdi2address1path1")]
+            Sdi2address1path1 = 13,
+            [Description("Sdi2address1path2")]
+            Sdi2address1path2 = 14,
+            [Description("Sdi2address1path3")]
+            Sdi2address1path3 = 15,
+            [Description("Sdi2address1path4")]
+            Sdi2address1path4 = 16,
+            [Description("Sdi2address2path1")]
+            Sdi2address2path1 = 17,
+            [Description("Sdi2address2path2")]
+            Sdi2address2path2 = 18,
+            [Description("Sdi2address2path3")]
+            Sdi2address2path3 = 19,
+            [Description("Sdi2address2path4")]
+            Sdi2address2path4 = 20,
+            [Description("OnboardIPpath1")]
+            OnboardIPpath1 = 21,
+            [Description("OnboardIPpath2")]
+            OnboardIPpath2 = 22,
+            [Description("OnboardIPpath3")]
+            OnboardIPpath3 = 23,
+            [Description("OnboardIPpath4")]
+            OnboardIPpath4 = 24,
+            [Description("CellularIPpath1")]
+            CellularIPpath1 = 25,
+            [Description("CellularIPpath2")]
+            CellularIPpath2 = 26,
+            [Description("CellularIPpath3")]
+            CellularIPpath3 = 27,
+            [Description("CellularIPpath4")]
+            CellularIPpath4 = 28,
+        }
+
+        #endregion
+    }
+}

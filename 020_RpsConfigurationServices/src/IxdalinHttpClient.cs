@@ -1,0 +1,37 @@
+using System;
+using System.Net;
+using System.Net.Http;
+using System.Threading.Tasks;
+using Ixdalin.RpsSystemData.Interfaces.Model;
+using RpsConfigurationServices.Interfaces;
+
+namespace RpsConfigurationServices
+{
+    /// <summary>
+    /// Implements IHttpClient over a new HttpClient for every call; each client sends at most one
+    /// GET.
+    /// </summary>
+    public class IxdalinHttpClient : IHttpClient
+    {
+        private readonly WebProxyInfo _webProxyInfo;
+
+        public IxdalinHttpClient(WebProxyInfo webProxyInfo)
+        {
+            _webProxyInfo = webProxyInfo;
+        }
+
+        public async Task<HttpResponseMessage> GetAsync(string uri)
+        {
+            var client = new HttpClient(new HttpClientHandler
+            {
+                Proxy = new WebProxy($"{_webProxyInfo.ProxyUri}:{_webProxyInfo.ProxyPort}"),
+                UseProxy = _webProxyInfo.UseProxy
+            });
+
+            // A request taking longer than three seconds is cancelled and surfaces as an exception
+            // from the await.
+            client.Timeout = TimeSpan.FromSeconds(3);
+            return await client.GetAsync(uri);
+        }
+    }
+}

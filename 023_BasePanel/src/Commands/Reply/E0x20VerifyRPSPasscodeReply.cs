@@ -1,0 +1,14 @@
+namespace BasePanel.Commands.Reply
+{
+    class E0x20VerifyRPSPasscodeReply : BasePanelReply
+    {
+        /// <summary>
+        /// This reply carries no data, so there is nothing to decode.
+        /// </summary>
+        protected override void ConvertPayload()
+        {
+            //nothing to convert
+            return;
+        }
+    }
+}

@@ -1,0 +1,302 @@
+using System;
+using System.ComponentModel;
+using System.Reflection;
+
+namespace BasePanel.Enums
+{
+    /// <summary>
+    /// Repository class for RPS enums.
+    /// </summary>
+    public class RPSEnums
+    {
+        /// <summary>
+        /// Battery states
+        /// </summary>
+        public enum BatteryStates
+        {
+            /// <summary>
+            /// Battery is ok
+            /// </summary>
+            Ok = 0,
+            /// <summary>
+            /// Battery is low
+            /// </summary>
+            Low,
+            /// <summary>
+            /// Battery is missing
+            /// </summary>
+            Missing,
+            /// <summary>
+            /// Battery is unknown
+            /// </summary>
+            Unknown
+        }
+        /// <summary>
+        /// Panel types
+        /// </summary>
+        public enum PanelTypes
+        {
+            //Put Unknown and NOPING ahead of other enums to make them faster to evaluate			
+            /// <summary>
+            /// Unknown values
+            /// </summary>
+            UNKNOWN = -1,
+            /// <summary>
+            /// Control receiver type
+            /// </summary>
+            NOPING = -2,
+
+            /*
+            * GV2 panel types.
+            */
+
+            /// <summary>
+            /// D9412GV2 - Network Control Receiver
+            /// </summary>
+            D9412GV2 = 129,
+            /// <summary>
+            /// D7412GV2 - Network Control Receiver, only 4 partitions
+            /// </summary>
+            D7412GV2 = 118,
+            /// <summary>
+            /// D7212GV2 - Network Control Panel, only 2 partitions
+            /// </summary>
+            D7212GV2 = 161,
+
+            /*
+            * GV3 panel types.
+            */
+
+            /// <summary>
+            /// D9412GV3 - Network Control Receiver
+            /// </summary>
+            D9412GV3 = 130,
+            /// <summary>
+            /// D7412GV3 - Network Control Receiver, only 4 partitions
+            /// </summary>
+            D7412GV3 = 119,
+            /// <summary>
+            /// D7212GV3 - Network Control Panel, only 2 partitions
+            /// </summary>
+            D7212GV3 = 162,
+
+            /*
+            * GV4 panel types.
+            */
+
+            /// <summary>
+            /// D9412GV4, Step3 - Fully modular network control receiver
+            /// </summary>
+            D9412GV4_STEP3 = 131,
+            /// <summary>
+            /// D7412GV4, Step3 - Fully modular network control receiver, only 4 partitions
+            /// </summary>
+            D7412GV4_STEP3 = 120,
+            /// <summary>
+            /// D7212GV4, Step3 - Fully modular Network Receiver, only 2 partitions
+            /// </summary>
+            D7212GV4_STEP3 = 163,
+
+            /// <summary>
+            /// D9412GV4, Step4 - ECP Modular Panels
+            /// </summary>
+            D9412GV4_STEP4 = 132,
+            /// <summary>
+            /// D7412GV4, Step4 - ECP Modular Panels, only 4 partitions
+            /// </summary>
+            D7412GV4_STEP4 = 121,
+
+            /*
+            * US panels.
+            */
+
+            /// <summary>
+            /// B4512 - US panel wirh 4 areas
+            /// </summary>
+            B4512 = 160,
+            /// <summary>
+            /// B5512 - US panel with 6 areas
+            /// </summary>
+            B5512 = 164,
+            /// <summary>
+            /// B6512 - US panel with 6 areas
+            /// </summary>
+            B6512 = 169,
+            /// <summary>
+            /// B5512E - US panel, 
+            /// </summary>
+            B5512E = 165,
+            /// <summary>
+            /// B8512 - US panel, 
+            /// </summary>
+            B8512 = 166,
+            /// <summary>
+            /// B9512 - US panel, 
+            /// </summary>
+            B9512 = 167,
+
+            /// <summary>
+            /// These two members lie far above the model codes, so their values cannot collide with
+            /// them.
+            /// </summary>
+            GV4STEP3_GV3FW810 = 0x00010000,
+            GV3FW89_EARLIER = 0x00010001,
+        }       
+        /// <summary>
+        /// Database PanelTypes (GV3,GV4..)
+        /// </summary>
+        public enum DBPanelTypes
+        {
+            //Put Unknown ahead of other enums to make it faster
+            //to evaluate.
+            UNKNOWN = -1,
+
+            //GV3
+            [Description("D9412GV3")]
+            GV3_STEP1_9412 = 0x3F,
+            [Description("D7412GV3")]
+            GV3_STEP1_7412 = 0x40,
+            [Description("D7212GV3")]
+            GV3_STEP1_7212 = 0x41,
+
+            /// <summary>
+            /// Several members share one description. GetEnumFromDescription returns whichever of
+            /// them reflection lists first, so a description alone cannot tell these steps apart.
+            /// </summary>
+            [Description("D9412GV3")]
+            GV3_STEP2_9412 = 0x42,
+            [Description("D7412GV3")]
+            GV3_STEP2_7412 = 0x43,
+            [Description("D7212GV3")]
+            GV3_STEP2_7212 = 0x44,
+
+            //GV4
+            [Description("D9412GV4")]
+            GV4_STEP3_9412 = 0x45,
+            [Description("D7412GV4")]
+            GV4_STEP3_7412 = 0x46,
+            [Description("D7212GV4")]
+            GV4_STEP3_7212 = 0x47,
+
+            [Description("D9412GV4")]
+            GV4_STEP4_9412 = 0x48,
+            [Description("D7412GV4")]
+            GV4_STEP4_7412 = 0x49,
+
+            //US-1B
+            [Description("B5512")]
+            US1B_5512 = 0x4A,
+            [Description("B4512")]
+            US1B_4512 = 0x4B,
+            [Description("B3512")]
+            US1B_3512 = 0x4C,
+
+            //US-1A
+            [Description("B9512G")]
+            US1A_9512 = 0x4D,
+            [Description("B8512G")]
+            US1A_8512 = 0x4E,
+
+            //US-1B_V3
+            [Description("B6512_V3")]
+            US1B_6512_V3 = 0x52,
+            /// <summary>
+            /// Numeric order here differs from declaration order: 0x52 is declared before
+            /// 0x4F-0x51.
+            /// </summary>
+            [Description("B5512_V3")]
+            US1B_5512_V3 = 0x4f,
+            [Description("B4512_V3")]
+            US1B_4512_V3 = 0x50,
+            [Description("B3512_V3")]
+            US1B_3512_V3 = 0x51,
+        }
+        /// <summary>
+        /// Product types by version and brand
+        /// </summary>
+        public enum ProductTypes
+        {
+            //RPSv3
+            RPS = 0,
+            //AutomateRPS
+            Automation = 1,
+            //iThingyRPS
+            iThingy = 2,
+        }
+        /// <summary>
+        /// Remote programming states
+        /// </summary>
+        public enum RemoteAccessTypes
+        {
+            /// <summary>
+            /// Remote programming is enabled
+            /// </summary>
+            Enabled = 0,
+            /// <summary>
+            /// Remote programming is disabled
+            /// </summary>
+            Disabled,
+            /// <summary>
+            /// Remote programming is not supported
+            /// </summary>
+            NotAvailable
+        }
+
+
+
+        /// <summary>
+        /// Returns the description for a particular enum member
+        /// </summary>
+        /// <param name="en">Enum</param>
+        /// <returns>Enum Description string</returns>
+        public static string GetDescription(Enum en)
+        {
+            // If no member carries this exact value, ToString gives digits, GetMember finds
+            // nothing, and the digits are returned.
+            var memberInfo = en.GetType().GetMember(en.ToString());
+
+            if (memberInfo != null && memberInfo.Length > 0)
+            {
+                // Only the first DescriptionAttribute is used, and inherited attributes are not
+                // looked up.
+                var attributes = memberInfo[0].GetCustomAttributes(typeof(DescriptionAttribute), false);
+                if (attributes != null && attributes.Length > 0)
+                    return ((DescriptionAttribute)attributes[0]).Description;
+            }
+            // A member with no Description falls back to its own name.
+            return en.ToString();
+        }
+
+        /// <summary>
+        /// Returns an Enum from its DescriptionAttribute
+        /// </summary>
+        /// <typeparam name="T"></typeparam>
+        /// <param name="description"></param>
+        /// <returns></returns>
+        public static T GetEnumFromDescription<T>(string description)
+        {
+            var type = typeof(T);
+            // T must be an enum type, or InvalidOperationException is thrown.
+            if (!type.IsEnum) throw new InvalidOperationException();
+            foreach (var field in type.GetFields())
+            {
+                // A member with a Description matches only that text. A member without one, such
+                // as UNKNOWN, matches its field name. Both comparisons are case-sensitive.
+                var attribute = Attribute.GetCustomAttribute(field, typeof(DescriptionAttribute)) as DescriptionAttribute;
+                if (attribute != null)
+                {
+                    if (attribute.Description == description)
+                        return (T)field.GetValue(null);
+                }
+                else
+                {
+                    if (field.Name == description)
+                        return (T)field.GetValue(null);
+                }
+            }
+            // With no match the result is default(T), the value 0. That value may name no member,
+            // as in DBPanelTypes, or a real one such as BatteryStates.Ok.
+            return default(T);
+        }
+    }
+}

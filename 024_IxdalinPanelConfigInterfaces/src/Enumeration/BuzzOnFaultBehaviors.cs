@@ -1,0 +1,13 @@
+namespace Ixdalin.PanelConfig.Interfaces.Enumeration
+{
+    public enum BuzzOnFaultBehaviors
+    {
+        /// <summary>
+        /// NoBuzz is 0, the default when no behavior is set.
+        /// </summary>
+        NoBuzz,
+        BuzzUntilRestoredAndAcked,
+        BuzzUntilAcked,
+        BuzzUntilRestored
+    }
+}

@@ -1,0 +1,13 @@
+namespace Ixdalin.PanelConfig.Interfaces.Model
+{
+    /// <summary>
+    /// EditExistingConfiguration is 0 and therefore the default source.
+    /// </summary>
+    public enum ConfigurationSources
+    {
+        EditExistingConfiguration,
+        FromDefault,
+        FromTemplate,
+        FromExistingConfiguration
+    }
+}

@@ -1,0 +1,11 @@
+namespace Ixdalin.PanelConfig.Validation
+{
+    /// <summary>
+    /// Latin1 is zero, so it is the default for an unset value.
+    /// </summary>
+    public enum PanelTextEncoding
+    {
+        Latin1 = 0,
+        Utf8 = 1,
+    }
+}

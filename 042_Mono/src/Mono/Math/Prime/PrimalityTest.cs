@@ -1,0 +1,5 @@
+namespace Mono.Math.Prime
+{
+	// Function pointer for Primality testing
+	internal delegate bool PrimalityTest (BigInteger bi, ConfidenceFactor confidence);
+}

@@ -1,0 +1,52 @@
+using System;
+using System.ServiceProcess;
+using Ixdalin.RPS.ServicesDef;
+
+
+namespace Ixdalin.RPS.Services
+{
+    static class Program
+    {
+        /// <summary>
+        /// main 進入點
+        /// </summary>
+        static void Main(string[] args)
+        {
+            // Command-line arguments take precedence. With none, settings come from the registry,
+            // which is the usual case under the service controller.
+            if (args.Length != 0)
+            {
+                ServiceConfig.ReadArgsSettings(args);
+            }
+            else
+            {
+                ServiceConfig.ReadRegistrySettings();
+            }
+
+            // False under the service controller, which then gets the process through
+            // ServiceBase.Run.
+            if (System.Environment.UserInteractive)
+            {
+                try
+                {
+                    RestAPIService service = new RestAPIService();
+                    service.RunConsoleMode(args, true);
+                }
+                catch (Exception ex)
+                {
+                    var tmplogger = NLog.LogManager.GetCurrentClassLogger();
+                    tmplogger.Error(ex, ex.StackTrace);
+                    Console.WriteLine(ex.StackTrace);
+                    Console.WriteLine(ex.Message);
+                    // Waits for Enter so the console stays open long enough to read the error.
+                    Console.ReadLine();
+                }
+            }
+            else
+            {
+                //calling as a windows service
+                ServiceBase.Run(new RestAPIService());
+            }
+        }
+    }
+}
