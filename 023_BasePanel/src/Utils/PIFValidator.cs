@@ -17,7 +17,7 @@ namespace BasePanel.Utils
         public static bool Validate(String strData, Object value)
         {
                 // The result and any exception come straight from ParameterTypeValidation.
-                return ParameterTypeValidation.Validate(strData, value);
+                return new ParameterTypeValidation().Validate(strData, value);
         }
     }
 }
