@@ -10,7 +10,7 @@ namespace Ixdalin.PanelConfig.Interfaces.Model
     public class PanelConfiguration
     {
         public object ConfigurationId { get; set; }
-        public PanelTypes.PanelType PanelType { get; set; }
+        public Enumeration.PanelTypes.PanelType PanelType { get; set; }
         public PanelInfo PanelInfo { get; set; }
         public EthernetConnectionInfo EthernetConnectionInfo { get; set; }
         public CloudConnectionInfo CloudConnectionInfo { get; set; }

@@ -1,0 +1,13 @@
+namespace Ixdalin.RpsSystemData.Interfaces.Model
+{
+    public class WebProxyInfo
+    {
+        public bool UseProxy { get; set; }
+        public string ProxyUri { get; set; }
+        public int? ProxyPort { get; set; }
+        public bool UseProxyDefaultCredentials { get; set; }
+        public string OperatorSpecificUsername { get; set; }
+        public string OperatorSpecificPassword { get; set; }
+        public string OperatorSpecificDomain { get; set; }
+    }
+}
