@@ -10,5 +10,15 @@ namespace Ixdalin.PanelConfig.Interfaces.Enumeration
         NoExistingAccount,
         UserIsNotActivated,
         UserNotAllowed,
+        Successful = Success,
+        Ok = Success,
+        Unknown = UnknownError,
+        UserNotFound = NoExistingAccount,
+        Forbidden = 5,
+        ProxyAuthenticationFailed = 6,
+        AccessDenied = 7,
+        InvalidAccess = 8,
+        PanelNotFount = 9,
+        PortalUnavailable = 10,
     }
 }

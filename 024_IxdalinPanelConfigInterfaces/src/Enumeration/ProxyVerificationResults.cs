@@ -11,5 +11,10 @@ namespace Ixdalin.PanelConfig.Interfaces.Enumeration
         BadProxyPort,
         InvalidProxyCredentials,
         UnknownError,
+        Successful = Success,
+        Unknown = UnknownError,
+        ProxyNotFound = 6,
+        ProxyConfigurationFailed = 7,
+        ProxyAuthenticationFailed = 8,
     }
 }
