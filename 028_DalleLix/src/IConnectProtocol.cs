@@ -1,5 +1,5 @@
 using System.Threading.Tasks;
-using DalleLix.Network;
+using static DalleLix.Network;
 
 namespace DalleLix
 {
@@ -12,14 +12,14 @@ namespace DalleLix
     {
         int RemotePort { get; }
 
-        Task OpenAsync(string port, int timeOut);
+        void Open(ref string port, ref int timeOut);
 
         void Close();
 
         /// <summary>
         /// Unlike the public contract, this takes an IPVersion instead of limit and routing flags.
         /// </summary>
-        Task<int> SendAsync(object data, string ip, string port, IPVersion ipVersion);
+        int Send(ref object data, ref string ip, ref string port, IPVersion ipVersion);
 
         int Receive(ref object data, ref string ip);
     }

@@ -1,6 +1,6 @@
 using System;
 using System.Threading.Tasks;
-using DalleLix.Network;
+using static DalleLix.Network;
 using System.Runtime.InteropServices;
 
 namespace DalleLix
