@@ -5,6 +5,7 @@ using System.Web.Script.Serialization;
 using System.Security.Cryptography.X509Certificates;
 using RPSCloud.JSONObjects;
 using RestSharp;
+using RestSharp.Authenticators;
 using RPSCloud.Exceptions;
 using RPSCloud.Enums;
 using static RPSCloud.Enums.CBSEnums;

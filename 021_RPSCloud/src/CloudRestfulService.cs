@@ -113,6 +113,14 @@ namespace RPSCloud
     }
 
     /// <summary>
+    /// Same as GetCBSDetails: stores the settings and sets the REST service and proxy up with them.
+    /// </summary>
+    public void GetOnlyCBSDetails(WSStateInfo _wsinfo)
+    {
+      GetCBSDetails(_wsinfo);
+    }
+
+    /// <summary>
     /// Does nothing while wsInfo is null, leaving _cbsREST with whatever it was set up with before.
     /// </summary>
     private void SetupCloudService()

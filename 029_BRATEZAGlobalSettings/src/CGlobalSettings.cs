@@ -1,5 +1,8 @@
 using System;
-
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using BRATEZA.DatFileIntegration;
 using Microsoft.Win32;
 using System.Data.Sql;
 using System.Data.SqlClient;
@@ -29,6 +32,12 @@ namespace BRATEZA.GlobalSettings
         SQLUserName,
         SQLPassword,     
         Developer,
+
+        Help,
+        WINDOWS,
+        HELP_FILES_PATH,
+        ProductFolder,
+        RPSProductsFolder,
     }
 
     public enum ItemType
@@ -131,8 +140,13 @@ namespace BRATEZA.GlobalSettings
 	    pnlB4512_V2,
 	    pnlB3512_V2,
 	    pnlB6512,
-	    pnlB465_V2
+	    pnlB465_V2,
 
+        // panel types of the history dialog; their numbers follow on from the list above
+        B3, B4, B5, B6IP, BS, BSCell, BSIA, BSIE, BSIP, BSTN,
+        InTouch, InTouchCell, InTouchIP,
+        XR20, XR40, XRHS, XRHSCell, XRHSI, XRHSIA, XRHSIE, XRHSIP,
+        XTL, XTLIP, XTLIPPlus, XTLN, XTLNPlus, XTLPlus, XTLSE, XTLSI
     }
 
     public enum PanelFamilyType
@@ -143,4 +157,125 @@ namespace BRATEZA.GlobalSettings
         Step4
     }
     #endregion
+
+    /// <summary>
+    /// Install-wide settings: the values under HKLM\SOFTWARE\Ixdalin\RPS\Setup and the folders
+    /// below the install folder they name (RPSPath).
+    /// </summary>
+    public class CGlobalSettings
+    {
+        private const string SETUP_REGISTRY_KEY = @"SOFTWARE\Ixdalin\RPS\Setup";
+
+        /// <summary>File names of the local databases, looked for in the temp DAT and audit folders.</summary>
+        public static string DBName = "RPS.mdb";
+        public static string AuditName = "Auditlog.mdb";
+
+        /// <summary>
+        /// Panel time zone regions by the number the panel stores (0 = none), each named as the
+        /// Windows time zone list names it after its "(UTC+hh:mm)" prefix.
+        /// </summary>
+        public static readonly Dictionary<int, string> _tzRegions = BuildRegions(
+            "No region selected", "International Date Line West", "Coordinated Universal Time-11", "Hawaii",
+            "Aleutian Islands", "Marquesas Islands", "Coordinated Universal Time-09", "Alaska",
+            "Pacific Time (US & Canada)", "Coordinated Universal Time-08", "Baja California",
+            "Mountain Time (US & Canada)", "Chihuahua, La Paz, Mazatlan", "Arizona", "Saskatchewan",
+            "Guadalajara, Mexico City, Monterrey", "Easter Island", "Central Time (US & Canada)", "Central America",
+            "Turks and Caicos", "Indiana (East)", "Havana", "Haiti", "Eastern Time (US & Canada)", "Chetumal",
+            "Bogota, Lima, Quito, Rio Branco", "Santiago", "Georgetown, La Paz, Manaus, San Juan", "Cuiaba",
+            "Caracas", "Atlantic Time (Canada)", "Asuncion", "Newfoundland", "Salvador", "Saint Pierre and Miquelon",
+            "Punta Arenas", "Montevideo", "Greenland", "City of Buenos Aires", "Cayenne, Fortaleza", "Brasilia",
+            "Araguaina", "Mid-Atlantic - Old", "Coordinated Universal Time-02", "Cabo Verde Is.", "Azores",
+            "Monrovia, Reykjavik", "Dublin, Edinburgh, Lisbon, London", "Casablanca", "Coordinated Universal Time",
+            "West Central Africa", "Sarajevo, Skopje, Warsaw, Zagreb", "Sao Tome", "Brussels, Copenhagen, Madrid, Paris",
+            "Belgrade, Bratislava, Budapest, Ljubljana, Prague", "Amsterdam, Berlin, Bern, Rome, Stockholm, Vienna",
+            "Windhoek", "Tripoli", "Khartoum", "Kaliningrad", "Jerusalem", "Helsinki, Kyiv, Riga, Sofia, Tallinn, Vilnius",
+            "Harare, Pretoria", "Gaza, Hebron", "Damascus", "Chisinau", "Cairo", "Beirut", "Athens, Bucharest", "Amman",
+            "Nairobi", "Moscow, St. Petersburg, Volgograd", "Minsk", "Kuwait, Riyadh", "Istanbul", "Baghdad", "Tehran",
+            "Yerevan", "Tbilisi", "Saratov", "Port Louis", "Izhevsk, Samara", "Baku", "Astrakhan, Ulyanovsk",
+            "Abu Dhabi, Muscat", "Kabul", "Islamabad, Karachi", "Ekaterinburg", "Ashgabat, Tashkent",
+            "Sri Jayawardenepura", "Chennai, Kolkata, Mumbai, New Delhi", "Kathmandu", "Omsk", "Dhaka", "Astana",
+            "Yangon (Rangoon)", "Tomsk", "Novosibirsk", "Krasnoyarsk", "Hovd", "Barnaul, Gorno-Altaysk",
+            "Bangkok, Hanoi, Jakarta", "Ulaanbaatar", "Taipei", "Perth", "Kuala Lumpur, Singapore", "Irkutsk",
+            "Beijing, Chongqing, Hong Kong, Urumqi", "Pyongyang", "Eucla", "Yakutsk", "Seoul", "Osaka, Sapporo, Tokyo",
+            "Chita", "Darwin", "Adelaide", "Vladivostok", "Hobart", "Guam, Port Moresby", "Canberra, Melbourne, Sydney",
+            "Brisbane", "Lord Howe Island", "Solomon Is., New Caledonia", "Sakhalin", "Norfolk Island", "Magadan",
+            "Chokurdakh", "Bougainville Island", "Petropavlovsk-Kamchatsky - Old", "Fiji", "Coordinated Universal Time+12",
+            "Auckland, Wellington", "Anadyr, Petropavlovsk-Kamchatsky", "Chatham Islands", "Samoa", "Nuku'alofa",
+            "Coordinated Universal Time+13", "Kiritimati Island");
+
+        private static Dictionary<int, string> BuildRegions(params string[] names)
+        {
+            var regions = new Dictionary<int, string>();
+            for (int i = 0; i < names.Length; i++)
+                regions.Add(i, names[i]);
+            return regions;
+        }
+
+        public static string GetServerDBConnectString()
+        {
+            return DatFileOperations.GetServerDBConnectString();
+        }
+
+        /// <summary>
+        /// Folders lie below the install folder (RPSPath); the other members name values of the
+        /// Setup key. A missing value reads as "".
+        /// </summary>
+        public static string GetFolderValue(FolderType folderType)
+        {
+            string sRPSPath = ReadSetupValue("RPSPath");
+            switch (folderType)
+            {
+                case FolderType.RPSPath:
+                case FolderType.ProductFolder:
+                    return sRPSPath;
+                case FolderType.Resources:
+                    return Path.Combine(sRPSPath, "BRATEZA", "Resources");
+                case FolderType.Database:
+                    return Path.Combine(sRPSPath, "Database");
+                case FolderType.Audit:
+                    return Path.Combine(sRPSPath, "Audit");
+                case FolderType.Help:
+                case FolderType.HELP_FILES_PATH:
+                    return Path.Combine(sRPSPath, "Help");
+                case FolderType.WINDOWS:
+                    return Environment.GetFolderPath(Environment.SpecialFolder.Windows);
+                case FolderType.SQLDatabaseName:
+                    return ReadSetupValue("DatabaseName");
+                case FolderType.SQLUserName:
+                    return ReadSetupValue("UserName");
+                case FolderType.SQLPassword:
+                    return ReadSetupValue("PassWord");
+                default:
+                    return ReadSetupValue(folderType.ToString());
+            }
+        }
+
+        public static string GetResourcesFolder()
+        {
+            return GetFolderValue(FolderType.Resources);
+        }
+
+        /// <summary>The folder of the temporary DAT files (InstallPath), ending in a separator.</summary>
+        public static string GetTempDATFolder()
+        {
+            string sFolder = ReadSetupValue("InstallPath");
+            string sSeparator = Path.DirectorySeparatorChar.ToString();
+            return sFolder.Length == 0 || sFolder.EndsWith(sSeparator) ? sFolder : sFolder + sSeparator;
+        }
+
+        /// <summary>RPS.ico from the resources folder, or null (the default icon) when it is missing.</summary>
+        public static Icon GetProjectIcon()
+        {
+            string sIconFile = Path.Combine(GetResourcesFolder(), "RPS.ico");
+            return File.Exists(sIconFile) ? new Icon(sIconFile) : null;
+        }
+
+        private static string ReadSetupValue(string sName)
+        {
+            using (RegistryKey oSetupKey = Registry.LocalMachine.OpenSubKey(SETUP_REGISTRY_KEY, false))
+            {
+                return oSetupKey == null ? "" : Convert.ToString(oSetupKey.GetValue(sName, ""));
+            }
+        }
+    }
 }

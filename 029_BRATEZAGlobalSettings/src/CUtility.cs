@@ -11,6 +11,8 @@ using System.Data.OleDb;
 using System.Globalization;
 using System.Data.Sql;
 using System.Data.SqlClient;
+using System.Windows.Forms;
+using RPSM;
 namespace BRATEZA.GlobalSettings
 {
     public class CUtility
@@ -58,6 +60,19 @@ namespace BRATEZA.GlobalSettings
                 origCRC = crc;
             }
             return BitConverter.GetBytes((UInt16)crc);
+        }
+
+        /// <summary>
+        /// Gives every control, nested ones included, a font that holds all Unicode scripts, at
+        /// its own size and style.
+        /// </summary>
+        public static void SetUniCodeFont(Control.ControlCollection controls)
+        {
+            foreach (Control control in controls)
+            {
+                control.Font = new System.Drawing.Font("Arial Unicode MS", control.Font.Size, control.Font.Style);
+                SetUniCodeFont(control.Controls);
+            }
         }
 
         #region private methods
