@@ -1,6 +1,5 @@
 using Microsoft.Win32;
 using BRATEZA.GlobalSettings;
-using RPSOnlineServiceManager;
 using System;
 using System.Diagnostics;
 using System.IO;

@@ -1,5 +1,5 @@
 using Microsoft.Win32;
-using RPSOnlineServiceManager;
+using CLogFileManager = DalleLix.LogFileManagerUOC;
 using System;
 using System.Threading.Tasks;
 using System.Xml;
