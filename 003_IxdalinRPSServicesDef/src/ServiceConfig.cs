@@ -158,8 +158,13 @@ namespace Ixdalin.RPS.ServicesDef
         public enum SocketType
         {
             UDPOnly = 0,
+            UDPFirst = UDPOnly,
+            PhoneLine = UDPOnly,
+            Client = UDPOnly,
             TCPFallback = 1,
-            TCPOnly = 2
+            TCPFirst = TCPFallback,
+            TCPOnly = 2,
+            TCP = TCPOnly
         }
 
         static private SocketType _socketType = SocketType.UDPOnly;

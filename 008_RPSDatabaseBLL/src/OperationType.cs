@@ -65,6 +65,25 @@ namespace RPSDatabase.BLL {
         CONFIG_WEB_PROXY = 50,
         CONFIG_DEALER_INFO = 51,
 
-        ACCOUNT_ASSISTANT = 52
+        ACCOUNT_ASSISTANT = 52,
+
+        /// <summary>
+        /// Operations of the web API; each number is the ID of its tSecurity row.
+        /// </summary>
+        AreaArm = DIAGNOSTICS_AREA_ARMING,
+        AreaDisarm = DIAGNOSTICS_AREA_DISARMING,
+        AreaView = 53,
+        AreaStatus = 54,
+        PanelPointView = 55,
+        PanelPointBypass = 56,
+        PanelPointUnBypass = 57,
+        ACCOUNT_MANAGEMENT_OBJECTS_HANDLING = 58,
+        panel_read = 59,
+        ReadActivity = 60,
+        ReadInformation = 61,
+        StatusGet = 62,
+        AutoGet = 63,
+        operationAccessControl = 64,
+        all = 65
     }
 }

@@ -9,7 +9,7 @@ using RPSDatabase.EF;
 
 namespace RPSDatabase.BLL
 {
-	public static class PanelCellular
+	public static partial class PanelCellular
 	{
 		/// <summary>
 		/// Returns null for a blank GUID or when no cellular row exists.

@@ -9,7 +9,7 @@ using RPSDatabase.EF;
 
 namespace RPSDatabase.BLL
 {
-	public class PanelCloud
+	public partial class PanelCloud
 	{
 		/// <summary>
 		/// Unlike the other getters, this never returns null: a blank GUID or a missing row yields

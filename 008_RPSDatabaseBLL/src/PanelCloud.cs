@@ -6,7 +6,7 @@ using RPSDatabase.EF;
 
 namespace RPSDatabase.BLL
 {
-    public class PanelCloud
+    public partial class PanelCloud
     {
         /// <summary>
         /// Unlike the cellular and mapping lookups, this never returns null. A blank GUID or a

@@ -5,12 +5,11 @@ using System.Security.Cryptography;
 using System.Threading.Tasks;
 using BRATEZA.Encryption;
 using RPSDatabase.BLL.DTO;
-using RPSDatabase.BLL.StaticResources;
 using RPSDatabase.EF;
 
 namespace RPSDatabase.BLL
 {
-	public class PanelDatalock
+	public partial class PanelDatalock
 	{
 		/// <summary>
 		/// Returns the decrypted value of data-lock record 2 whenever the panel's own data-lock
@@ -61,24 +60,6 @@ namespace RPSDatabase.BLL
 
 					result = encrypted.Equals(datalock);
 				}
-			}
-
-			return result;
-		}
-
-		/// <summary>
-		/// Matches by encrypting the input and comparing ciphertexts, so this only works if
-		/// EncryptString gives the same output for the same input every time.
-		/// </summary>
-		public static bool CheckAlternateDatalock(string datalock)
-		{
-			bool result = false;
-			using (RPSContext ctx = new RPSContext(EFManager.ConnectionString()))
-			{
-				CCrypt encrypter=new CCrypt();
-				var _temp = encrypter.EncryptString(datalock);
-				// Only rows with Type 2 count as alternate data-locks.
-				result =ctx.tblDataLocks.FirstOrDefault(p=>p.Type==2&&_temp==p.Value)!=null;
 			}
 
 			return result;

@@ -4,27 +4,8 @@ using BasePanel.Utils;
 
 namespace RPSDatabase.BLL
 {
-    public class PanelDatalock
+    public partial class PanelDatalock
     {
-        /// <summary>
-        /// Returns the decrypted lock for the panel's DatalockID, or an empty string when no lock
-        /// row matches that ID.
-        /// </summary>
-        public static string GetDataLock(string panelGUID)
-        {
-            string dataLock = "";
-            RPSDatabase.BLL.DTO.PanelDTO _panel = RPSDatabase.BLL.RPSPanel.GetPanelByGUID(panelGUID);
-            using (EF.RPSContext ctx = new RPSDatabase.EF.RPSContext(EFManager.ConnectionString()))
-            {
-                EF.tblDataLock dl = ctx.tblDataLocks.Where(p => p.ID == _panel.DatalockID).FirstOrDefault();
-                if (dl != null)
-                {
-                    dataLock = new CCrypt().DecryptString(dl.Value);
-                }
-            }
-            return dataLock;
-        }
-
         public static bool CheckDatalock(string panelGUID, string datalock)
         {
             bool retval = false;

@@ -10,7 +10,7 @@ using RPSDatabase.EF;
 
 namespace RPSDatabase.BLL
 {
-	public class RPSAccountPanelMapping
+	public partial class RPSAccountPanelMapping
 	{
 		/// <summary>
 		/// Returns null for a blank GUID or when no mapping exists. The lookup is on AccountGUID,

@@ -12,7 +12,7 @@ using RPSDatabase.EF;
 
 namespace RPSDatabase.BLL
 {
-	public class RPSActivity
+	public partial class RPSActivity
 	{
 		/// <summary>
 		/// panelGuid is not used; the row is stored exactly as the DTO maps it.
@@ -27,17 +27,6 @@ namespace RPSDatabase.BLL
 				await ctx.SaveChangesAsync();
 				EventThrower.ThrowOneEvent(RPSEventType.Add, panelCloudDataDto);
 			}
-		}
-
-		public static List<ActivityDTO> GetAll()
-		{
-			List<ActivityDTO> activities = null;
-			using (RPSContext ctx = new RPSContext(EFManager.ConnectionString()))
-			{
-				activities = ActivityAssembler.ToDTOs(ctx.Activity);
-			}
-
-			return activities;
 		}
 
 		/// <summary>

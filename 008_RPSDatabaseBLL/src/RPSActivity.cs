@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace RPSDatabase.BLL
 {
-    public class RPSActivity
+    public partial class RPSActivity
     {
         /// <summary>
         /// Inserts one activity row and raises the Add event only after the save succeeds.

@@ -13,21 +13,8 @@ namespace RPSDatabase.BLL
 	/// Keeps its own event instead of EventThrower. The _throwEvents flag is set but never read by
 	/// ThrowOneEvent.
 	/// </summary>
-	public static class RPSDat
+	public static partial class RPSDat
 	{
-		public delegate void ChangeStateData(DBEventItems oneCSDE);
-		public static event RPSBaseBLL.ChangeStateData OnChangeStateData;
-		private static bool _throwEvents = true;
-
-		public static bool ThrowEvents { set { _throwEvents = value; } }
-
-		public static void ThrowRefresh()
-		{
-			_throwEvents = true;
-			DATDTO dat = new DATDTO();
-			ThrowOneEvent(RPSEventType.RefreshAll, dat);
-		}
-
 		/// <summary>
 		/// Always returns false, even after a successful insert. An existing GUID makes it a no-op.
 		/// </summary>
@@ -84,27 +71,6 @@ namespace RPSDatabase.BLL
 			}
 
 			return false;
-		}
-
-		/// <summary>
-		/// Events fire only when a listener is subscribed. item.GetType() runs before the null
-		/// check, so a null item throws.
-		/// </summary>
-		private static void ThrowOneEvent(RPSEventType eventType, object item)
-		{
-			DBEventItems oneCSDE;
-			if (OnChangeStateData != null)
-			{
-				oneCSDE = new DBEventItems();
-				oneCSDE.ListType = item.GetType();
-				oneCSDE.StateEventType = eventType;
-				if (item != null)
-				{
-					oneCSDE.Item = item;
-				}
-
-				OnChangeStateData(oneCSDE);
-			}
 		}
 	}
 }

@@ -5,7 +5,7 @@ using RPSDatabase.BLL.Events;
 
 namespace RPSDatabase.BLL
 {
-    public static class RPSDat
+    public static partial class RPSDat
     {
         public delegate void ChangeStateData(DBEventItems oneCSDE);
         public static event RPSBaseBLL.ChangeStateData OnChangeStateData;

@@ -6,11 +6,10 @@ using RPSDatabase.BLL.DTO;
 using RPSDatabase.BLL.DTOAssembler;
 using RPSDatabase.EF;
 using RPSDatabase.BLL.Events;
-using RPSDatabase.BLL.StaticResources;
 
 namespace RPSDatabase.BLL
 {
-	public class RPSHistory
+	public partial class RPSHistory
 	{
 		/// <summary>
 		/// panelGuid is not used by this method.
@@ -26,19 +25,6 @@ namespace RPSDatabase.BLL
 
 				EventThrower.ThrowOneEvent(RPSEventType.Add, historyDto);
 			}
-		}
-
-		public static List<HistoryDTO> GetAll()
-		{
-			List<HistoryDTO> histories = null;
-			using (RPSContext ctx = new RPSContext(EFManager.ConnectionString()))
-			{
-				// Passes the DbSet itself, so the read happens inside the assembler while the
-				// context is still open.
-				histories = HistoryAssembler.ToDTOs(ctx.Histories);
-			}
-
-			return histories;
 		}
 	}
 }

@@ -6,7 +6,7 @@ using RPSDatabase.EF;
 
 namespace RPSDatabase.BLL
 {
-    public class RPSHistory
+    public partial class RPSHistory
     {
         /// <summary>
         /// Inserts one history row. The Add event is raised only after the save succeeds, so a

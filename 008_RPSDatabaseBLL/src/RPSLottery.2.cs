@@ -11,7 +11,7 @@ namespace RPSDatabase.BLL
     /// Wraps a single-row table whose FileID column is the counter used to name data files. Only
     /// the first row is ever read or written.
     /// </summary>
-    public class RPSLottery
+    public partial class RPSLottery
     {
         public static async Task<tblLotteryDTO> GetAsync()
         {

@@ -6,7 +6,7 @@ using RPSDatabase.EF;
 
 namespace RPSDatabase.BLL
 {
-    public class RPSLottery
+    public partial class RPSLottery
     {
 
         public static tblLotteryDTO Get()

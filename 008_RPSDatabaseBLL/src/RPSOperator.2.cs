@@ -11,53 +11,8 @@ using System.Threading.Tasks;
 
 namespace RPSDatabase.BLL
 {
-    public static class RPSOperator
+    public static partial class RPSOperator
     {
-        private static bool _throwEvents = true;
-
-        public static bool ThrowEvents { set => _throwEvents = value; }
-
-        public static void ThrowRefresh()
-        {
-            _throwEvents = true;
-            var refreshMobileUsers = new UMMUserDTO();
-            EventThrower.ThrowOneEvent(RPSEventType.RefreshAll, refreshMobileUsers);
-        }
-
-        public static OperatorDTO Login(string userName, string password)
-        {
-            OperatorDTO retVal = null;
-            var crypt = new CCrypt();
-
-            password = crypt.EncryptString(password);
-            using (var ctx = new RPSContext(EFManager.ConnectionString()))
-            {
-                var oneOper = ctx.Operators.Where(n => n.UserName.Equals(userName) &&
-                 string.Compare(n.Password, password, false, new System.Globalization.CultureInfo("en-US")) == 0).SingleOrDefault();
-
-                if (oneOper != null)
-                {
-                    retVal = OperatorAssembler.ToDTO(oneOper);
-                }
-            }
-            return retVal;
-        }
-
-        public static OperatorDTO GetOperator(string userName)
-        {
-            var retVal = new OperatorDTO();
-            using (var ctx = new RPSContext(EFManager.ConnectionString()))
-            {
-                var oneOper = ctx.Operators.Where(n => n.UserName.Equals(userName)).SingleOrDefault();
-
-                if (oneOper != null)
-                {
-                    retVal = OperatorAssembler.ToDTO(oneOper);
-                }
-            }
-            return retVal;
-        }
-
         public static OperatorDTO GetOperatorByGUID(string operatorGUID)
         {
             OperatorDTO retVal = null;
@@ -69,17 +24,6 @@ namespace RPSDatabase.BLL
                 {
                     retVal = OperatorAssembler.ToDTO(oneOper);
                 }
-            }
-            return retVal;
-        }
-
-        public static List<OperatorDTO> GetAll()
-        {
-            var retVal = new List<OperatorDTO>();
-
-            using (var ctx = new RPSContext(EFManager.ConnectionString()))
-            {
-                retVal = OperatorAssembler.ToDTOs(ctx.Operators);
             }
             return retVal;
         }

@@ -14,7 +14,7 @@ namespace RPSDatabase.BLL
     /// Static operator store. Each call opens and disposes its own context, and nothing is held
     /// between calls.
     /// </summary>
-    public static class RPSOperator
+    public static partial class RPSOperator
     {
         /// <summary>
         /// This flag is shared by all callers. It gates the UpdateDB, Add and Remove events raised
@@ -75,23 +75,6 @@ namespace RPSDatabase.BLL
             using (var RPSContext = new RPSContext(EFManager.ConnectionString()))
             {
                 var op = RPSContext.Operators.Where(n => n.UserName.Equals(userName)
-                ).SingleOrDefault();
-                if (op != null)
-                {
-                    opDTO = OperatorAssembler.ToDTO(op);
-                }
-            }
-
-            return opDTO;
-        }
-
-        public static OperatorDTO GetOperatorByGUID(string operatorGUID)
-        {
-            // An unknown GUID also gives an empty DTO rather than null.
-            OperatorDTO opDTO = new OperatorDTO();
-            using (var RPSContext = new RPSContext(EFManager.ConnectionString()))
-            {
-                var op = RPSContext.Operators.Where(n => n.GUID.Equals(operatorGUID)
                 ).SingleOrDefault();
                 if (op != null)
                 {

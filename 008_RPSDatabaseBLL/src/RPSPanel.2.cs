@@ -11,11 +11,8 @@ using System.Threading.Tasks;
 
 namespace RPSDatabase.BLL
 {
-    public class RPSPanel
+    public partial class RPSPanel
     {
-        public delegate void ChangeStateData(DBEventItems oneCSDE);
-        public static event RPSBaseBLL.ChangeStateData OnChangeStateData;
-
         private static SemaphoreSlim queryPanels = new SemaphoreSlim(1, 1);
 
         /// <summary>
@@ -310,26 +307,5 @@ namespace RPSDatabase.BLL
             return true;
         }
 
-        /// <summary>
-        /// Does nothing when there are no subscribers. ListType is the runtime type of item.
-        /// </summary>
-        private static void ThrowOneEvent(RPSEventType eventType, object item)
-        {
-            if (OnChangeStateData != null)
-            {
-                DBEventItems dbei = new DBEventItems
-                {
-                    ListType = item.GetType(),
-                    StateEventType = eventType
-                };
-
-                if (item != null)
-                {
-                    dbei.Item = item;
-                }
-
-                OnChangeStateData(dbei);
-            }
-        }
     }
 }

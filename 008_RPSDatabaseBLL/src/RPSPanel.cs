@@ -10,7 +10,7 @@ using RPSDatabase.BLL.Events;
 
 namespace RPSDatabase.BLL
 {
-    public class RPSPanel
+    public partial class RPSPanel
     {
         public delegate void ChangeStateData(DBEventItems oneCSDE);
         public static event RPSBaseBLL.ChangeStateData OnChangeStateData;

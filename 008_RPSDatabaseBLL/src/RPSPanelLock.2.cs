@@ -14,24 +14,8 @@ namespace RPSDatabase.BLL
     /// A panel counts as locked when a LockPanels row exists for its GUID; the row also records the
     /// operator holding the lock.
     /// </summary>
-    public static class RPSPanelLock
+    public static partial class RPSPanelLock
     {
-        public static bool IsLocked(string panelGUID)
-        {
-            bool retVal = false;
-            using (RPSContext ctx = new RPSContext(EFManager.ConnectionString()))
-            {
-                // SingleOrDefault throws if more than one row matches the GUID. LockPanelAsync
-                // only adds a row when none exists.
-                var t = ctx.LockPanels.SingleOrDefault(n => n.PanelGUID.Equals(panelGUID));
-                if (t != null)
-                {
-                    retVal = true;
-                }
-            }
-            return retVal;
-        }
-
         public static async Task<string> LockedByAsync(string panelGUID)
         {
             // An empty string is returned when the panel is not locked.
@@ -90,14 +74,5 @@ namespace RPSDatabase.BLL
             }
         }
 
-        public static List<LockPanelDTO> GetAll()
-        {
-            List<LockPanelDTO> retVal = null;
-            using (RPSContext ctx = new RPSContext(EFManager.ConnectionString()))
-            {
-                retVal = LockPanelAssembler.ToDTOs(ctx.LockPanels.ToList());
-            }
-            return retVal;
-        }
     }
 }

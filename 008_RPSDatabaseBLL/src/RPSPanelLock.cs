@@ -10,7 +10,7 @@ namespace RPSDatabase.BLL
     /// A panel counts as locked while a LockPanels row exists for its GUID. That row also records
     /// the operator who holds the lock.
     /// </summary>
-    public static class RPSPanelLock
+    public static partial class RPSPanelLock
     {
        
         public static bool IsLocked(string panelGUID)

@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 
 namespace RPSDatabase.BLL
 {
-    public class RPSTemplate
+    public partial class RPSTemplate
     {
         public static async Task AddAsync(TemplateDTO templateDto, string panelGuid)
         {
@@ -25,14 +25,5 @@ namespace RPSDatabase.BLL
             }
         }
 
-        public static List<TemplateDTO> GetAll()
-        {
-            List<TemplateDTO> retVal = null;
-            using (var ctx = new RPSContext(EFManager.ConnectionString()))
-            {
-                retVal = TemplateAssembler.ToDTOs(ctx.Templates);
-            }
-            return retVal;
-        }
     }
 }

@@ -6,7 +6,7 @@ using RPSDatabase.BLL.Events;
 
 namespace RPSDatabase.BLL
 {
-    public class RPSTemplate
+    public partial class RPSTemplate
     {
         #region Add
         /// <summary>

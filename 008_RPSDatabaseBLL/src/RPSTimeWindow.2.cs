@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 
 namespace RPSDatabase.BLL
 {
-    public class RPSTimeWindow
+    public partial class RPSTimeWindow
     {
         public static async Task AddAsync(TimeWindowDTO timeWindowDTO, string panelGuid)
         {
@@ -23,14 +23,5 @@ namespace RPSDatabase.BLL
             }
         }
 
-        public static List<TimeWindowDTO> GetAll()
-        {
-            List<TimeWindowDTO> retVal = null;
-            using (var ctx = new RPSContext(EFManager.ConnectionString()))
-            {
-                retVal = TimeWindowAssembler.ToDTOs(ctx.TimeWindows);
-            }
-            return retVal;
-        }
     }
 }

@@ -6,7 +6,7 @@ using RPSDatabase.BLL.Events;
 
 namespace RPSDatabase.BLL
 {
-    public class RPSTimeWindow
+    public partial class RPSTimeWindow
     {
         #region Add
         /// <summary>

@@ -7,7 +7,7 @@ using System.Data.Entity;
 
 namespace RPSDatabase.BLL
 {
-    public class RPSWorkList 
+    public partial class RPSWorkList 
     {
         public static async Task<WorkListDTO> GetAsync(string panelGUID)
         {

@@ -8,7 +8,7 @@ using System.Data.Entity;
 
 namespace RPSDatabase.BLL
 {
-    public class RPSWorkList
+    public partial class RPSWorkList
     {
         /// <summary>
         /// Returns an empty WorkListDTO, never null, when the GUID is blank or no row matches, so

@@ -9,7 +9,7 @@ using RPSDatabase.EF;
 
 namespace RPSDatabase.BLL
 {
-    public class RPStPnlActs
+    public partial class RPStPnlActs
     {
         public static async Task<tPnlActsDTO> GetAsync(string panelGUID)
         {
@@ -29,7 +29,7 @@ namespace RPSDatabase.BLL
             return cellData;
         }
 
-        public static async Task Change(tPnlActsDTO panelCellular, string panelGUID)
+        public static async Task ChangeAsync(tPnlActsDTO panelCellular, string panelGUID)
         {
             panelCellular.PanelGUID = panelGUID;
             var updItem = tPnlActsAssembler.ToEntity(panelCellular);

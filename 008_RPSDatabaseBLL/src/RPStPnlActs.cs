@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace RPSDatabase.BLL
 {
-    public class RPStPnlActs
+    public partial class RPStPnlActs
     {
         /// <summary>
         /// Returns an empty DTO, never null, on a blank GUID or no match.

@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 
 namespace RPSDatabase.BLL
 {
-    public static class RSCDealer
+    public static partial class RSCDealer
     {
         public static async Task AddAsync(RSCDealerinfoDTO dealerinfoDto)
         {

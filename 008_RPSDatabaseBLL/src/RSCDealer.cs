@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace RPSDatabase.BLL
 {
-    public static class RSCDealer
+    public static partial class RSCDealer
     {
         /// <summary>
         /// Inserts only while the table is empty. Once any dealer row exists, later calls write

@@ -10,14 +10,11 @@ using RPSDatabase.EF;
 
 namespace RPSDatabase.BLL
 {
-    public static class UMMChangeLogger
+    public static partial class UMMChangeLogger
     {
         #region Delegates
-        public delegate void ChangeStateData(DBEventItems oneCSDE);
 
         #endregion
-
-        public static event RPSBaseBLL.ChangeStateData OnChangeStateData;
 
         public static async Task<bool> AddAsync(UMMChangeLogDTO changeToLog)
         {
@@ -30,38 +27,6 @@ namespace RPSDatabase.BLL
                 ctx.Entry(updatedEntity).State = EntityState.Added;
                 await ctx.SaveChangesAsync();
                 ThrowOneEvent(RPSEventType.Add, changeToLog);
-            }
-            return retVal;
-        }
-
-        public static List<UMMChangeLogDTO> GetAll()
-        {
-            List<UMMChangeLogDTO> retVal = null;
-
-            using (var ctx = new RPSContext(EFManager.ConnectionString()))
-            {
-                retVal = UMMChangeLogAssembler.ToDTOs(ctx.UMMChangeLogs.ToList());
-            }
-            return retVal;
-        }
-
-        public static List<UMMChangeLogDTO> GetRecent(DateTime start, DateTime end)
-        {
-            List<UMMChangeLogDTO> retVal = null;
-
-            using (var ctx = new RPSContext(EFManager.ConnectionString()))
-            {
-            }
-            return retVal;
-        }
-
-        public static List<UMMChangeLogDTO> GetRecent(int recordCount)
-        {
-            List<UMMChangeLogDTO> retVal = null;
-
-            using (var ctx = new RPSContext(EFManager.ConnectionString()))
-            {
-                retVal = UMMChangeLogAssembler.ToDTOs(ctx.UMMChangeLogs.OrderByDescending(n=>n.TimeOfChange).Take(recordCount).OrderBy(n=>n.TimeOfChange).ToList());
             }
             return retVal;
         }
@@ -86,23 +51,6 @@ namespace RPSDatabase.BLL
         }
 
         #region Events
-
-        private static void ThrowOneEvent(RPSEventType eventType, object item)
-        {
-            if (OnChangeStateData != null)
-            {
-                var oneCSDE = new DBEventItems
-                {
-                    ListType = item.GetType(),
-                    StateEventType = eventType
-                };
-                if (item != null)
-                {
-                    oneCSDE.Item = item;
-                }
-                OnChangeStateData(oneCSDE);
-            }
-        }
 
         #endregion
     }

@@ -11,7 +11,7 @@ namespace RPSDatabase.BLL
     /// Static data class for the change log. Each call opens its own context, so nothing tracked
     /// carries over between calls.
     /// </summary>
-    public static class UMMChangeLogger
+    public static partial class UMMChangeLogger
     {
         public delegate void ChangeStateData(RPSDatabase.BLL.Events.DBEventItems oneCSDE);
 

@@ -14,13 +14,8 @@ namespace RPSDatabase.BLL
     /// <summary>
     /// Used to manage UMMUserAreaLevel as a list.
     /// </summary>
-    public static class UMMUserArealevelMappings
+    public static partial class UMMUserArealevelMappings
     {
-        /// <summary>
-        /// This delegate is declared but unused, because the event uses RPSBaseBLL.ChangeStateData.
-        /// </summary>
-        public delegate void ChangeStateData(DBEventItems oneCSDE);
-        public static event RPSBaseBLL.ChangeStateData OnChangeStateData;
         /// <summary>
         /// Adds a new UMM UserAreaLevel to the  data store
         /// </summary>
@@ -111,7 +106,7 @@ namespace RPSDatabase.BLL
         /// </summary>
         /// <param name="userID">The user ID to find the ArealevelMappings</param>
         /// <returns>null if none found.</returns> 
-        public static async Task<List<UMMUserArealevelmappingDTO>> GetUsersAreaLevelareaLevelMappings(string userID)
+        public static async Task<List<UMMUserArealevelmappingDTO>> GetUsersAreaLevelareaLevelMappingsAsync(string userID)
         {
             List<UMMUserArealevelmappingDTO> userAreaLevel = null;
             using (var ctx = new RPSContext(EFManager.ConnectionString()))
@@ -193,26 +188,6 @@ namespace RPSDatabase.BLL
             }
 
             return retVal;
-        }
-        /// <summary>
-        /// item.GetType() is evaluated before the null check, so a null item throws. Callers always
-        /// pass a non-null object.
-        /// </summary>
-        static void ThrowOneEvent(RPSEventType eventType, object item)
-        {
-            if (OnChangeStateData != null)
-            {
-                DBEventItems oneEvent = new DBEventItems();
-                oneEvent.ListType = item.GetType();
-                oneEvent.StateEventType = eventType;
-                // The null check below is never reached with a null item, because GetType already
-                // ran on it.
-                if (item != null)
-                {
-                    oneEvent.Item = item;                    
-                }
-                OnChangeStateData(oneEvent);
-            }
         }
 
         /// <summary>

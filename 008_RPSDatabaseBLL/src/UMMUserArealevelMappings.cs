@@ -12,7 +12,7 @@ namespace RPSDatabase.BLL
     /// Area level mappings are keyed by UserID together with UserArealevelMappingID. Each call uses
     /// a fresh context.
     /// </summary>
-    public static class UMMUserArealevelMappings
+    public static partial class UMMUserArealevelMappings
     {
         public delegate void ChangeStateData(RPSDatabase.BLL.Events.DBEventItems oneCSDE);
 

@@ -12,13 +12,8 @@ namespace RPSDatabase.BLL
     /// <summary>
     ///  Use to Manage the UMMUserAttribute table as a list
     /// </summary>
-    public static class UMMUserAttributes
+    public static partial class UMMUserAttributes
     {
-        /// <summary>
-        /// Unused. The event below uses RPSBaseBLL.ChangeStateData.
-        /// </summary>
-        public delegate void ChangeStateData(DBEventItems oneCSDE);
-        public static event RPSBaseBLL.ChangeStateData OnChangeStateData;
         /// <summary>
         /// Add a new row to the UMMUserAttribute table
         /// </summary>
@@ -58,24 +53,6 @@ namespace RPSDatabase.BLL
             return retVal;
         }
         /// <summary>
-        /// Get One UMMUserAttribute out as a DTO
-        /// </summary>
-        /// <param name="userID">The Primary key of the row to get</param>
-        /// <returns>the Row as a DTO</returns>
-        public static UMMUserAttributeDTO Get(string userID)
-        {
-            UMMUserAttributeDTO retVal = null;
-            using (var ctx = new RPSContext(EFManager.ConnectionString()))
-            {
-                UMMUserAttribute dbUserOption = ctx.UMMUserAttributes.Find(userID);
-                if (dbUserOption != null)
-                {
-                    retVal = DTOAssembler.UMMUserAttributeAssembler.ToDTO(dbUserOption);
-                }
-            }
-            return retVal;
-        }
-        /// <summary>
         ///  Remove a UMMUserAttribute row with this primary key
         /// </summary>
         /// <param name="userID">The ID of the UMMUserAttribute to remove</param>
@@ -99,24 +76,6 @@ namespace RPSDatabase.BLL
                 }
             }
             return retVal;
-        }
-
-        /// <summary>
-        /// Same as the mapping class: a null item throws at GetType before the null check.
-        /// </summary>
-        static void ThrowOneEvent(RPSEventType eventType, object item)
-        {
-            if (OnChangeStateData != null)
-            {
-                DBEventItems oneEvent = new DBEventItems();
-                oneEvent.ListType = item.GetType();
-                oneEvent.StateEventType = eventType;
-                if (item != null)
-                {
-                    oneEvent.Item = item;
-                }
-                OnChangeStateData(oneEvent);
-            }
         }
 
         /// <summary>

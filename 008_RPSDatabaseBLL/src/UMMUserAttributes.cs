@@ -10,7 +10,7 @@ namespace RPSDatabase.BLL
     /// <summary>
     /// User attributes are keyed by UserID alone. Each call opens its own context.
     /// </summary>
-    public static class UMMUserAttributes
+    public static partial class UMMUserAttributes
     {
         public delegate void ChangeStateData(RPSDatabase.BLL.Events.DBEventItems oneCSDE);
 

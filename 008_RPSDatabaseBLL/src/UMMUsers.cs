@@ -13,7 +13,7 @@ namespace RPSDatabase.BLL
     /// Static data access for UMMUsers. Every method opens and disposes its own context, so nothing
     /// stays tracked between calls and each call sees the committed database state.
     /// </summary>
-    public static class UMMUsers
+    public static partial class UMMUsers
     {
         public enum UsersColumnsEnum
         {
@@ -22,7 +22,9 @@ namespace RPSDatabase.BLL
             MiddleInitial,
             LastName,
             Description,
-            PanelAssignments
+            PanelAssignments,
+            MI = MiddleInitial,
+            RPSUser = UserID
         }
 
         /// <summary>

@@ -13,7 +13,7 @@ namespace RPSDatabase.BLL
     /// <summary>
     /// Static class for proxy settings, which the store keeps as a single row.
     /// </summary>
-    public static class WebProxy 
+    public static partial class WebProxy 
     {
         #region Get
 
@@ -48,7 +48,7 @@ namespace RPSDatabase.BLL
         /// Change
         /// </summary>
         /// <param name="oneProxy">The one proxy dto</param>
-        public static async Task Change(ProxyDTO oneProxy)
+        public static async Task ChangeAsync(ProxyDTO oneProxy)
         {
             // Every column is written from the DTO, and the Change event is raised even when no
             // row changed.

@@ -11,7 +11,7 @@ namespace RPSDatabase.BLL
     /// The proxy settings are a single row. Get reads the first row, or returns null on an empty
     /// table.
     /// </summary>
-    public static class WebProxy
+    public static partial class WebProxy
     {
         public static ProxyDTO Get()
         {

@@ -13,7 +13,7 @@ namespace RPSDatabase.BLL
     /// Static data-access helpers for per-operator proxy credentials, keyed by operator GUID alone;
     /// each call uses its own short-lived context.
     /// </summary>
-    public static class WebProxyOperator
+    public static partial class WebProxyOperator
     {
         /// <summary>
         /// Returns null when the operator has no proxy credentials row.

@@ -12,7 +12,7 @@ namespace RPSDatabase.BLL
     /// Proxy credentials per operator, at most one row per OperatorGUID as long as rows enter
     /// through Add.
     /// </summary>
-    public static class WebProxyOperator
+    public static partial class WebProxyOperator
     {
         public static OperatorProxyCredentialsDTO Get(string operatorGUID)
         {

@@ -14,13 +14,8 @@ namespace RPSDatabase.BLL
     /// Static data-access helpers for per-operator web-service credentials; each call opens and
     /// disposes its own context, so no entity tracking survives between calls.
     /// </summary>
-    public static class WebServiceCredentials
+    public static partial class WebServiceCredentials
     {
-        /// <summary>
-        /// The numeric values are stored in the WebServiceType column, so renumbering a member
-        /// would orphan existing rows.
-        /// </summary>
-        public enum ServiceType {  Wyless = 1, CBS = 2 };
         /// <summary>
         /// Returns null when no row matches both the service type and the operator GUID.
         /// </summary>

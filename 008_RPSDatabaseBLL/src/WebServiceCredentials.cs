@@ -8,7 +8,7 @@ using RPSDatabase.BLL.DTO;
 
 namespace RPSDatabase.BLL
 {
-    public static class WebServiceCredentials
+    public static partial class WebServiceCredentials
     {
         /// <summary>
         /// These int values are stored in OperatorWSCredentials.WebServiceType and also serve as
@@ -17,7 +17,10 @@ namespace RPSDatabase.BLL
         public enum ServiceType : int
         {
             Wyless = 1,
-            CBS = 2
+            CBS = 2,
+            WYLESS = Wyless,
+            X720Portal = CBS,
+            Basic = CBS
         }
 
         public static OperatorWSCredentialsDTO Get(ServiceType serviceType, string operatorGuid)

@@ -14,7 +14,7 @@ namespace RPSDatabase.BLL
     /// Static class for web service address settings. Each service type is a row whose ID is the
     /// enum's integer value.
     /// </summary>
-    public static class WebServiceURL
+    public static partial class WebServiceURL
     {
         #region Get
 

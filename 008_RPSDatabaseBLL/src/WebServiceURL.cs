@@ -10,7 +10,7 @@ namespace RPSDatabase.BLL
     /// <summary>
     /// Access to the WebServices table, one row per service, keyed by the ServiceType value.
     /// </summary>
-    public static class WebServiceURL
+    public static partial class WebServiceURL
     {
         public static WebServicesDTO Get(WebServiceCredentials.ServiceType serviceType)
         {

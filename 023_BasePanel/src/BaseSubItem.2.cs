@@ -38,6 +38,21 @@ namespace BasePanel
             LoadingFromPIF = false;
         }
 
+        /// <summary>
+        /// Reads a property as text by its name; the base item has none, so it returns an empty string.
+        /// </summary>
+        public virtual string XPathGetter(string propertyName, int propertyIndex)
+        {
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// Sets a property from text by its name; the base item has none to set.
+        /// </summary>
+        public virtual void XPathSetter(string propertyName, int propertyIndex, string value)
+        {
+        }
+
         ~BaseSubItem()
         {
             Dispose(false);

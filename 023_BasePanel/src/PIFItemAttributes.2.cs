@@ -32,6 +32,14 @@ namespace BasePanel
             Offset = offset;
         }
 
+        /// <summary>
+        /// Without a sub-items-per-packet count (-1): writers derive it from the byte sizes.
+        /// </summary>
+        public PIFItemAttributes(int itemNumber, int numberOfSubitems, int subitemByteSize, int numberOfPackets, int packetByteSize, int offset)
+            : this(itemNumber, numberOfSubitems, subitemByteSize, numberOfPackets, packetByteSize, offset, -1)
+        {
+        }
+
         private static UInt16 POLY = 0xA001;
 
         /// <summary>

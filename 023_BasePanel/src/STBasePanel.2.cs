@@ -17,7 +17,6 @@ using PIFParameter.Validators;
 using BasePanel.Database.Accounts;
 using BasePanel.Database.PIF;
 using BasePanel.Interfaces;
-using BasePanel.Exceptions;
 using RPSCloud;
 
 namespace BasePanel
@@ -30,7 +29,12 @@ namespace BasePanel
             UDP_CONNECTOR    = 1,
             CLOUD_CONNECTOR  = 2,
             TCP_CONNECTOR    = 3,
-            MOBILE_CONNECTOR = 4
+            MOBILE_CONNECTOR = 4,
+            // Names the scheduler uses.
+            UDP = UDP_CONNECTOR,
+            CLOUD = CLOUD_CONNECTOR,
+            TCP = TCP_CONNECTOR,
+            MOBILE = MOBILE_CONNECTOR
         }
 
 
@@ -99,7 +103,10 @@ namespace BasePanel
 
         public string OperatorID { get; set; }
 
-        public IPIFDB DBSource { get; set; }
+        /// <summary>
+        /// An IPIFDB; typed dynamic so that callers can also set the connection settings of a PIFDB on it.
+        /// </summary>
+        public dynamic DBSource { get; set; }
 
         public readonly NLog.ILogger Logger = NLog.LogManager.GetCurrentClassLogger();
 
@@ -167,6 +174,7 @@ namespace BasePanel
 
         public Task HandleConnectorOnStatusChanged(PanelEventArgs e)
         {
+            PanelStatus = e.StatusType;
             RaiseStatusChangeEvent(e);
             return Task.CompletedTask;
         }
@@ -355,6 +363,17 @@ namespace BasePanel
                     })));
             }
             return t;
+        }
+
+        /// <summary>
+        /// Loads the stored PIF of the panel named by Account (callers that set DBSource to a PIFDB).
+        /// </summary>
+        public void GetPIFBytes()
+        {
+            if (Items != null)
+            {
+                Items.RawPIF = DBSource.GetPif((string)Account);
+            }
         }
 
         #endregion PIFHandling
@@ -759,10 +778,6 @@ namespace BasePanel
                         Account = null;
                     }
                     panel = null;
-
-                    // This assignment runs the setter, so Account is built again from null after
-                    // being cleared above.
-                    PanelInfo = null;
 
                     if (DBSource != null)
                     {

@@ -17,28 +17,62 @@ namespace Ixdalin.RPS.ServicesDef.Models
         /// Values start at 1, so a default or zero value matches no action state.
         /// </summary>
         PENDING = 1,
+        Queuing = PENDING,
+        TaskQueued = PENDING,
+        AddTask = PENDING,
+        OverwriteTask = PENDING,
+        waitting = PENDING,
+        created = PENDING,
+        PostProcess = PENDING,
+        PostCloudProcess = PENDING,
+        Update = PENDING,
         UPDATING = 2,
+        Updating = UPDATING,
+        Start = UPDATING,
+        PullToRPS = UPDATING,
         RETRYING = 3,
+        TaskStarting = RETRYING,
         CANCELLING = 4,
         CANCELLED = 5,
+        TaskCanceled = CANCELLED,
         FAILED = 6,
+        Error = FAILED,
+        Failed = FAILED,
         SUCCEED = 7,
+        UpdateCompleted = SUCCEED,
         SUBSCRIBE = 8,
+        Init = SUBSCRIBE,
         UNSUBSCRIBE = 9,
-        COMPLETED = 10
+        Dismiss = UNSUBSCRIBE,
+        COMPLETED = 10,
+        Completed = COMPLETED,
+        WaittingNetwork = 11,
+        OperatorQueued = 12,
+        TotalQueued = 13
     }
     public enum PriorityType
     {
         HIGH = 1,
-        NORMAL = 2
+        High = HIGH,
+        NORMAL = 2,
+        Normal = NORMAL,
+        Medium = NORMAL
     }
 
     public enum ConnectType
     {
+        NoDefine = 0,
         IP = 1,
+        Internet = IP,
+        USB = IP,
         CELLULAR = 2,
+        Cellular = CELLULAR,
+        SIM = CELLULAR,
         WEBCONNECT_CELL = 3,
-        CLOUD = 4
+        Mobile = WEBCONNECT_CELL,
+        CLOUD = 4,
+        Cloud = CLOUD,
+        CBS = CLOUD
     }
 
     public enum TaskAction
@@ -54,14 +88,23 @@ namespace Ixdalin.RPS.ServicesDef.Models
         /// 0 is the default, so an unset value means a reset to default rather than a deletion.
         /// </summary>
         ResetDefault = 0,
+        Reset0to1 = ResetDefault,
         DeleteAll = 1,
         DeleteAllKeepInstaller = 2,
-        ResetDefaultKeepInstaller = 3
+        DeleteAllBut0 = DeleteAllKeepInstaller,
+        ResetDefaultKeepInstaller = 3,
+        Reset0to1_DeleteRestOfUsers = ResetDefaultKeepInstaller
     }
     public enum TaskType
     {
         Basic = 0,
-        Information = 1
+        Normal = Basic,
+        None = Basic,
+        setAutomationDevice = Basic,
+        Information = 1,
+        Pooling = Information,
+        Immediate = Information,
+        BypassPanelPoint = Information
     }
 
     #region RPS API enumeration
@@ -76,9 +119,17 @@ namespace Ixdalin.RPS.ServicesDef.Models
         /// default 0 never touches the panel.
         /// </summary>
         UpdateDBOnly = 0,
+        SyncBidirectional = UpdateDBOnly,
         UpdateDBFirst = 1,
+        SyncFromPanel = UpdateDBFirst,
         UpdatePanelFirst = 2,
-        UpdatePanelOnly = 3
+        Synchronous = UpdatePanelFirst,
+        background = UpdatePanelFirst,
+        UpdatePanelOnly = 3,
+        SendAttribute = UpdatePanelOnly,
+        ForegroundTask = UpdatePanelOnly,
+        Update = UpdatePanelOnly,
+        OnceRequest = 4
     }
 
     /// <summary>
@@ -87,14 +138,17 @@ namespace Ixdalin.RPS.ServicesDef.Models
     public enum SubscribeType
     {
         SUBSCRIBE = 1,
-        UNSUBSCRIBE = 2
+        Subscribe = SUBSCRIBE,
+        UNSUBSCRIBE = 2,
+        Unsubscribe = UNSUBSCRIBE
     }
 
     public enum EventType
     {
         ALL = 1,
         ONLY_RESULT = 2,
-        ONLY_ERROR = 3
+        ONLY_ERROR = 3,
+        EndCommission = 4
     }
 
     public enum LanguageTypes
@@ -113,16 +167,35 @@ namespace Ixdalin.RPS.ServicesDef.Models
         /// Enabled is 0, so an unset value reads as enabled.
         /// </summary>
         Enabled = 0,
+        Full = Enabled,
         Disabled = 1,
-        NotAvailable = 2
+        NoRemoteAccess = Disabled,
+        NotAvailable = 2,
+        Temporary = 3
     }
 
     public enum ResultType
     {
         OK = 0,
+        success = OK,
+        Succeed = OK,
+        Succeeded = OK,
+        Success = OK,
+        Ok = OK,
+        ST_OK = OK,
         BadRequest = 1,
         Forbidden = 2,
-        Error = 3
+        forbidden = Forbidden,
+        Error = 3,
+        error = Error,
+        Failed = Error,
+        Failure = Error,
+        ST_FAIL = Error,
+        ClientError = Error,
+        Exception = Error,
+        InternalError = Error,
+        Detail = Error,
+        Brief = Error
     }
     #endregion
 

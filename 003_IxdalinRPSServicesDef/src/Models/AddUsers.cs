@@ -3,11 +3,6 @@ using Newtonsoft.Json.Converters;
 using BasePanel;
 using BasePanel.PanelAbstractions;
 using BasePanel.Enums;
-using BasePanel.PanelAbstractions.PanelAttributes;
-using BasePanel.AttributesUtilities;
-using BasePanel.Engines;
-using BasePanel.Utilities;
-using BasePanel.MessagingService;
 using System;
 
 namespace Ixdalin.RPS.ServicesDef.Models {

@@ -4,11 +4,6 @@ using BasePanel;
 using BasePanel.PanelAbstractions;
 using System.Collections.Generic;
 using BasePanel.Enums;
-using BasePanel.PanelAbstractions.PanelAttributes;
-using BasePanel.AttributesUtilities;
-using BasePanel.Engines;
-using BasePanel.Utilities;
-using BasePanel.MessagingService;
 using NLog;
 using Newtonsoft.Json.Serialization;
 

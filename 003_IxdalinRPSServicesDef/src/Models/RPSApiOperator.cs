@@ -1,6 +1,5 @@
 using System;
 using Newtonsoft.Json;
-using BasePanel.Operators;
 
 namespace Ixdalin.RPS.ServicesDef.Models
 {

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using Newtonsoft.Json;
 using RPSDatabase.EF;
-using RPSDatabase.BLL.Extensions;
 using RPSDatabase.BLL.DTOAssembler;
 
 namespace RPSDatabase.BLL.DTO

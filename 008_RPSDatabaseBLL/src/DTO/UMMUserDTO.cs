@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Newtonsoft.Json;
 using RPSDatabase.BLL.DTOAssembler;
-using RPSDatabase.BLL.Extensions;
 using RPSDatabase.EF;
 
 namespace RPSDatabase.BLL.DTO

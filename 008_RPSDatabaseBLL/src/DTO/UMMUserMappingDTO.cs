@@ -1,7 +1,6 @@
 using System.Runtime.Serialization;
 using Newtonsoft.Json;
 using RPSDatabase.BLL.DTOAssembler;
-using RPSDatabase.BLL.Extensions;
 using RPSDatabase.EF;
 
 namespace RPSDatabase.BLL.DTO

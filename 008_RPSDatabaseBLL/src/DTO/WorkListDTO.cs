@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using RPSDatabase.BLL.DTOAssembler;
-using RPSDatabase.BLL.Extensions;
 using RPSDatabase.EF;
 using System;
 using System.Runtime.Serialization;

@@ -1,7 +1,6 @@
 using System.Runtime.Serialization;
 using Newtonsoft.Json;
 using RPSDatabase.EF;
-using RPSDatabase.BLL.Extensions;
 using RPSDatabase.BLL.DTOAssembler;
 
 namespace RPSDatabase.BLL.DTO

@@ -15,6 +15,12 @@ namespace RPSDatabase.BLL.Events {
         EndLongTransaction,
         UpdateDB,
         Clear,
-        RefreshAll
+        RefreshAll,
+        AddItem = Add,
+        ChangeItem = Change,
+        DeleteItem = Remove,
+        ReloadList = RefreshAll,
+        Update = Change,
+        DBStatusChange = RefreshAll
     }
 }

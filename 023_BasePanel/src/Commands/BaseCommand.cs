@@ -2,6 +2,7 @@ namespace BasePanel.Commands
 {
     using System;
     using System.Linq;
+    using System.Threading.Tasks;
 
     using BasePanel.Commands.Reply;
     using BasePanel.Connectors;
@@ -63,7 +64,7 @@ namespace BasePanel.Commands
         /// <param name="connector"></param>
         public BaseCommand(IPanelConnector connector)
         {
-            // WriteAndReadBytes refuses to send until a derived constructor has called Initialize.
+            // WriteAndReadBytesAsync refuses to send until a derived constructor has called Initialize.
             this.m_initalized = false;
             this.m_originalCommandLength = 0;
 
@@ -101,20 +102,42 @@ namespace BasePanel.Commands
         }
 
         /// <summary>
+        /// Appends data after the command's fixed bytes and rewrites the length byte, which counts
+        /// the bytes after it (the checksum the packet wrapper adds included). Call once per command.
+        /// </summary>
+        protected void AppendData(byte[] data)
+        {
+            byte[] tempCommand = new byte[Command.Length + data.Length];
+            Buffer.BlockCopy(Command, 0, tempCommand, 0, Command.Length);
+            Buffer.BlockCopy(data, 0, tempCommand, Command.Length, data.Length);
+            tempCommand[1] = (byte)(tempCommand.Length - 1);
+            AdditionalLength = data.Length;
+            Command = tempCommand;
+        }
+
+        /// <summary>
         /// In most cases the command will not send back a reply so allow two execute functions. Function that doesn't take any parameters just sends back IPanelReply.
         /// </summary>
         /// <returns></returns>
-        public IPanelReply Execute(bool waitReply = true)
+        public async Task<PanelReply> ExecuteAsync(bool waitReply = true)
         {
             // The raw bytes are wrapped in a SimplePanelReply whatever the command, and the reply
             // is logged before it is returned.
             SimplePanelReply reply = new SimplePanelReply();
-            reply.RawPayload = WriteAndReadBytes(waitReply);
             // This sets the base Reply only; derived classes that declare their own Reply with new
             // keep that field separate.
-            this.Reply = reply;
-            this.m_sessionLog.LogReply(0, this.Reply.Payload, this.Reply.RawPayload, this.Reply.Type.ToString());
+            this.Reply = await ExecuteAsync(reply, waitReply);
+            return reply;
+        }
 
+        /// <summary>
+        /// Sends the command and decodes the panel's answer into the given typed reply, which is
+        /// logged and returned. Commands with their own reply type call this from their ExecuteAsync.
+        /// </summary>
+        protected async Task<T> ExecuteAsync<T>(T reply, bool waitReply) where T : PanelReply
+        {
+            reply.RawPayload = await WriteAndReadBytesAsync(waitReply);
+            this.m_sessionLog.LogReply(0, reply.Payload, reply.RawPayload ?? new byte[0], reply.Type.ToString());
             return reply;
         }
 
@@ -122,7 +145,7 @@ namespace BasePanel.Commands
         /// This is the base execute function. It is wrapped by all the other functions but
         /// is not exposed to the derived classes.
         /// </summary>
-        internal byte[] WriteAndReadBytes(bool waitReply = true)
+        internal async Task<byte[]> WriteAndReadBytesAsync(bool waitReply = true)
         {
             // All checks run before anything is written, so a packet that fails any of them is
             // never sent.
@@ -164,7 +187,7 @@ namespace BasePanel.Commands
             m_sessionLog.Info("Sending: " + Description);
 
             // outbound packet is ready, send it
-            return m_connector.WriteAndGetResponse(Command, Description, waitReply);
+            return await m_connector.WriteAndGetResponseAsync(Command, Description, waitReply);
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Threading.Tasks;
 using BasePanel.Commands.Execute;
+using BasePanel.Commands.Helper;
 using BasePanel.Commands.Reply;
 using BasePanel.Connectors.Exceptions;
 using BasePanel.Encryption;

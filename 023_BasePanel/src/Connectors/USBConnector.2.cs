@@ -4,6 +4,7 @@ using BasePanel.Connectors.USB;
 using BasePanel.Enums;
 using BasePanel.PacketWrappers;
 using BasePanel.Utils;
+using DalleLix;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;

@@ -1,6 +1,5 @@
 using BasePanel.Encryption.Interfaces;
 using Newtonsoft.Json;
-using RPSDatabase.BLL.Entities;
 using System;
 
 namespace BasePanel.Encryption

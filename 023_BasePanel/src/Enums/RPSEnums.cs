@@ -210,6 +210,18 @@ namespace BasePanel.Enums
             US1B_4512_V3 = 0x50,
             [Description("B3512_V3")]
             US1B_3512_V3 = 0x51,
+
+            // Names the panel configuration code uses for the same models.
+            B5512V2 = US1B_5512, B4512V2 = US1B_4512, B3512V2 = US1B_3512,
+            B6512V3 = US1B_6512_V3, B5512V3 = US1B_5512_V3, B4512V3 = US1B_4512_V3, B3512V3 = US1B_3512_V3,
+            eINVALID = UNKNOWN, PANEL_TYPE_NOT_DEFINED = UNKNOWN,
+
+            // Further model codes the panel configuration code and UMM switch on; no panel type
+            // stored by this version carries them.
+            eUS1BPIX00 = 0x100, eUS1BPIX01, eUS1BPIX02, eUS1BPIX03, eUS1BPIX04, eUS1BPIX05, eUS1BPIX06, eUS1BPIX07, eUS1BPIX08,
+            eUS1BPIX09, eUS1BPIX10, eUS1BPIX11, eUS1BPIX20, eUS1BPIX30, eUS1BV2, eUS1BV2OEM, eUS1BV3, eUS1BV3RF, eUS1BV3I, eUS1BV3DD,
+            UNC32panel, UNC50panel, CivpHCe, CivpFull, CivfHCe, CivfFull,
+            GV100, GV150, GV200, GV300, GV300P, GV600, GV3, GV3v2, GV4, GV4v2, GV5, GV5v2, NXG1000, NXG1600, NXG2000, Intel_Mercury, MercuryEP1502,
         }
         /// <summary>
         /// Product types by version and brand
@@ -239,7 +251,17 @@ namespace BasePanel.Enums
             /// <summary>
             /// Remote programming is not supported
             /// </summary>
-            NotAvailable
+            NotAvailable,
+            /// <summary>
+            /// Remote programming is enabled for a limited time
+            /// </summary>
+            Temporary,
+
+            // Names the scheduler and the panel classes use for the same states.
+            Full = Enabled, Allowed = Enabled, NoRemoteAccess = Disabled, NotAllowed = Disabled,
+            RemoteAccessEnabled = Enabled, Remote_Yes = Enabled, eENABLED = Enabled, on = Enabled, Clear = Enabled,
+            Denied = Disabled, off = Disabled, Encrypted = Disabled,
+            NA = NotAvailable, NotSupported = NotAvailable, RemoteNotSupported = NotAvailable, notApplicable = NotAvailable, Undefined = NotAvailable
         }
 
 
@@ -252,8 +274,9 @@ namespace BasePanel.Enums
         public static string GetDescription(Enum en)
         {
             // If no member carries this exact value, ToString gives digits, GetMember finds
-            // nothing, and the digits are returned.
-            var memberInfo = en.GetType().GetMember(en.ToString());
+            // nothing, and the digits are returned. A value under several names is described by
+            // its first declared name.
+            var memberInfo = en.GetType().GetMember(BasePanel.Utils.DeclaredNameEnumConverter.DeclaredName(en));
 
             if (memberInfo != null && memberInfo.Length > 0)
             {
@@ -264,7 +287,7 @@ namespace BasePanel.Enums
                     return ((DescriptionAttribute)attributes[0]).Description;
             }
             // A member with no Description falls back to its own name.
-            return en.ToString();
+            return BasePanel.Utils.DeclaredNameEnumConverter.DeclaredName(en);
         }
 
         /// <summary>

@@ -9,8 +9,23 @@ namespace BasePanel.PIF
     /// The string type used in this module's methods are what we read from the buffer as a string using encoding defined for the string attribute 
     ///         
     /// </summary>
-    public class PIFStringConverter
+    public class PIFStringConverter : IDisposable
     {
+        /// <summary>
+        /// FromString typed as its template, for callers that assign the result directly.
+        /// </summary>
+        public static T FromString<T>( string value, T targetAttributes )
+        {
+            return ( T )FromString( value, ( object )targetAttributes );
+        }
+
+        /// <summary>
+        /// Nothing to release; items dispose the converter they hold.
+        /// </summary>
+        public void Dispose()
+        {
+        }
+
         /// <summary>
         /// ProtoXFromString   A wrapper around FromString that returns a the proper data type
         /// </summary>

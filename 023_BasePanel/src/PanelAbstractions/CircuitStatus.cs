@@ -14,6 +14,8 @@ namespace BasePanel.PanelAbstractions
         [Description("Normal")]
         Normal,
         [Description("Missing")]
-        Missing
+        Missing,
+        // Name the scheduler uses for a point back to normal.
+        Restored = Normal
     }
 }

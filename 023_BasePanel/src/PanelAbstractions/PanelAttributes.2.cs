@@ -89,7 +89,19 @@ namespace BasePanel.PanelAbstractions
             Wiegand37 = 1,
 
             [Description("Wiegand 37 with Site Code")]
-            Wiegand37WithSiteCode = 2
+            Wiegand37WithSiteCode = 2,
+
+            // Names the panel classes and the scheduler use for the same formats (site code up to
+            // 255; none; up to 65535).
+            _13BitCardDataType = Wiegand26, Wiegand_26_Standard = Wiegand26, StandardType = Wiegand26, EngineeringType = Wiegand26, None = Wiegand26, FC_AC_Card26BitWiegand = Wiegand26,
+            _16BitCardDataType = Wiegand37, Wiegand_56_Continental_56BIT = Wiegand37, Wiegand = Wiegand37, AC_Card37BitHid = Wiegand37,
+            _26BitIndCardDataType = Wiegand37WithSiteCode, Fidelity = Wiegand37WithSiteCode, FC_AC_Card37BitWiegand = Wiegand37WithSiteCode,
+            // The same, as the user management and panel configuration code name them.
+            Wiegand_37 = Wiegand37, Wiegand37Bit = Wiegand37, Wiegand37Pure = Wiegand37,
+            Wiegand37BitSitecode = Wiegand37WithSiteCode, WiegandWithSiteCode = Wiegand37WithSiteCode,
+
+            // Formats the user management code tells apart; no panel family here reports them.
+            Wiegand_35 = 3, iStar_54_bit = 4, iStar_10_byte_card = 5, TEN_AND_A_HALF_CHAR_RANGE = 6, TWELVE_CHAR_RANGE = 7
 
 
         }
@@ -107,7 +119,16 @@ namespace BasePanel.PanelAbstractions
 
             //Keyfob_Config
             [Description("Keyfob RFID")]
-            GenericWireless = 3
+            GenericWireless = 3,
+
+            // Names the panel classes use for the same types.
+            NotAvailable = NotAssigned, Unknown = NotAssigned, Keyfob = GenericWireless, KeyFob = GenericWireless,
+            WirelessNotSupported = NotAssigned, Radion = B810RadionWireless, RadionB810 = B810RadionWireless, Radionics = B810RadionWireless,
+            Inovonics = B820InnovonicsWireless, InovonicsJFlex = B820InnovonicsWireless, UlteConscious = B820InnovonicsWireless,
+            Generic = GenericWireless, GenericKeyFob = GenericWireless,
+
+            // A receiver the user management code tells apart; no panel family here reports it.
+            InovonicsEchoStar = 4
         }
     }
 }

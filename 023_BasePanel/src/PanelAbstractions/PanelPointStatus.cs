@@ -25,7 +25,7 @@ namespace BasePanel.PanelAbstractions
         public int PointProfileId;
 
         [JsonProperty("status")]
-        [JsonConverter(typeof(StringEnumConverter))]
+        [JsonConverter(typeof(BasePanel.Utils.DeclaredNameEnumConverter))]
         public CircuitStatus Status;
 
         /// <summary>

@@ -31,6 +31,11 @@ namespace BasePanel.PanelAbstractions
         /// Unknown is set apart at 99 so new sources can be added after Door without colliding.
         /// </summary>
         [EnumMember(Value="Unknown")]
-        Unknown = 99
+        Unknown = 99,
+
+        // Names the panel configuration code uses.
+        On_Board = Onboard, ePointSource_RegularPoint = Onboard,
+        // Sources it tells apart that no panel family here reports.
+        Stax_Bus = 10, RPS = 11, WebAdaptor = 12, Virtual = 13, DCP = 14, Redundant_DCP = 15, ePointSource_ExpCanBus = 16
     }
 }

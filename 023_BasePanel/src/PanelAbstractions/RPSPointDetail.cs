@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using RPSDatabase.BLL.Entities;
 
 namespace BasePanel.PanelAbstractions
 {

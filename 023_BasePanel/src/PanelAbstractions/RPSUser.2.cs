@@ -100,7 +100,7 @@ namespace BasePanel.PanelAbstractions
         }
 
         [JsonProperty("remoteAccess")]
-        [JsonConverter(typeof(StringEnumConverter))]
+        [JsonConverter(typeof(BasePanel.Utils.DeclaredNameEnumConverter))]
         public RPSEnums.RemoteAccessTypes RemoteAccess { get { return _remoteAccess; } set { _remoteAccess = value; } }
         /// <summary>
         /// Defaults to NotAvailable until set.

@@ -6,11 +6,9 @@ using System.Threading.Tasks;
 
 using NLog;
 
-using BasePanel.AbstractionFactory;
 using BasePanel.Commands.RPS;
 using BasePanel.Interfaces;
 using BasePanel.PanelAbstractions;
-using BasePanel.Threads;
 using BasePanel.Utils;
 using BasePanel.Commands.Execute;
 using BasePanel.Connectors;

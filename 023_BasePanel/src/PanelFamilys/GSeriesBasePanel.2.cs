@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using System.Timers;
 using BasePanel.Connectors;
 using BasePanel.Commands;
-using BasePanel.Exceptions;
 using BasePanel.Interfaces;
 using BasePanel.PanelAbstractions;
 using BasePanel.Enums;
@@ -286,5 +285,50 @@ namespace BasePanel.PanelFamilys
             return dataLock;
         }
 
+    
+        public override async Task BypassPanelPointsAsync(List<int> bypassPoints)
+        {
+            if (m_Connectors[m_connectorIndex].Connected == false)
+            {
+                throw new Exception("Panel not connected");
+            }
+
+            IPanelConnector connector = m_Connectors[m_connectorIndex];
+            foreach (byte[] onePointGroup in SplitListIntoByteArrayInGroups(bypassPoints, 6, 1))
+            {
+                Commands.Execute.E0x0BBypassPoints bypassCmd = new Commands.Execute.E0x0BBypassPoints(connector);
+                bypassCmd.BuildPacket(onePointGroup);
+                await bypassCmd.ExecuteAsync(true);
+            }
+        }
+
+        public override async Task UnbypassPanelPointsAsync(List<int> unbypassPoints)
+        {
+            if (m_Connectors[m_connectorIndex].Connected == false)
+            {
+                throw new Exception("Panel not connected");
+            }
+
+            IPanelConnector connector = m_Connectors[m_connectorIndex];
+            foreach (byte[] onePointGroup in SplitListIntoByteArrayInGroups(unbypassPoints, 6, 1))
+            {
+                Commands.Execute.E0x09UnbypassPoints unbypassCmd = new Commands.Execute.E0x09UnbypassPoints(connector);
+                unbypassCmd.BuildPacket(onePointGroup);
+                await unbypassCmd.ExecuteAsync(true);
+            }
+        }
+
+        public override async Task<List<PanelPointStatus>> GetPanelPointStatusAsync(ushort point)
+        {
+            if (m_Connectors[m_connectorIndex].Connected == false)
+            {
+                throw new Exception("Panel not connected");
+            }
+
+            Commands.Execute.E0x12RequestPointStatus replyCmd = new Commands.Execute.E0x12RequestPointStatus(m_Connectors[m_connectorIndex]);
+            replyCmd.BuildPacket(point);
+            await replyCmd.ExecuteAsync(true);
+            return replyCmd.Reply.PanelPointStatuses;
+        }
     }
 }

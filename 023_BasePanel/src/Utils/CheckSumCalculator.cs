@@ -9,7 +9,7 @@ namespace BasePanel.Utils
     public class CheckSumCalculator
     {
         #region Methods
-        public byte Calculate(byte[] message)
+        public static byte Calculate(byte[] message)
         {
             byte sumOfBytes = 0;
 
@@ -24,7 +24,7 @@ namespace BasePanel.Utils
             return (byte)(0xff - sumOfBytes);
         }
 
-        public bool PanelChecksumIsValid(byte[] data, byte checksum)
+        public static bool PanelChecksumIsValid(byte[] data, byte checksum)
         {
             byte calculatedChecksum = 0;
 
@@ -40,7 +40,7 @@ namespace BasePanel.Utils
 
         /// <summary>Add Checksum value to string.</summary>
         /// <param name="inBound">string to sum.</param>
-        public string AddCheckSumToString(string inBound)
+        public static string AddCheckSumToString(string inBound)
         {
             string toRet = inBound;
             if (!string.IsNullOrWhiteSpace(inBound))
@@ -68,7 +68,7 @@ namespace BasePanel.Utils
         /// <summary>Check received values include a valid checksum.</summary>
         /// <param name="outBound">string to check.</param>
         /// <returns>A bool value indicating its validity.</returns>
-        public bool ValidCheckSumFromString(string outBound)
+        public static bool ValidCheckSumFromString(string outBound)
         {
             string sStringWithOutCheckSum = string.Empty;
             string sStringWithCheckSum = string.Empty;

@@ -5,7 +5,7 @@ namespace BasePanel.Utils
     /// <summary>
     /// Various tools for PIF file extraction, translation and management.
     /// </summary>
-    public static class PIFTools
+    public class PIFTools
     {
         /// <summary>
         /// Extracts a packed string from the PIF file.
@@ -14,7 +14,7 @@ namespace BasePanel.Utils
         /// <param name="offset"></param>
         /// <param name="length"></param>
         /// <returns></returns>
-        public static String ExtractPackedString(byte[] packedArray, int offset, int length)
+        public String ExtractPackedString(byte[] packedArray, int offset, int length)
         {
             // The length must be a multiple of 3, or PackedString throws ArgumentException.
             PackedString packedString = new PackedString(Utilities.ExtractBytes(packedArray, offset, length));
@@ -28,7 +28,7 @@ namespace BasePanel.Utils
         /// <param name="offset"></param>
         /// <param name="length"></param>
         /// <returns></returns>
-        public static String ExtractPackedNumberAsString(byte[] packedInt, int offset, int length)
+        public String ExtractPackedNumberAsString(byte[] packedInt, int offset, int length)
         {
             string integer = "";
             int actualInt = 0;
@@ -53,7 +53,7 @@ namespace BasePanel.Utils
         /// <param name="value"></param>
         /// <param name="mask"></param>
         /// <returns></returns>
-        public static bool BitOn(byte value, byte mask)
+        public bool BitOn(byte value, byte mask)
         {
             // The result is true only when every bit in the mask is set. A zero mask therefore
             // always reports true.
@@ -66,7 +66,7 @@ namespace BasePanel.Utils
         /// <param name="target"></param>
         /// <param name="mask"></param>
         /// <param name="value"></param>
-        public static void SetBit(byte target, byte mask, bool value)
+        public void SetBit(byte target, byte mask, bool value)
         {
             if (value)
                 target |= mask;
@@ -110,7 +110,7 @@ namespace BasePanel.Utils
         /// <param name="length"></param>
         /// <param name="source"></param>
         /// <param name="sourceLength"></param>
-        public static void PackString(byte[] targetByteArray, int offset, int length, String source, int sourceLength)
+        public void PackString(byte[] targetByteArray, int offset, int length, String source, int sourceLength)
         {
             // The number of bytes written follows from sourceLength, rounded up to a multiple of 4
             // characters and then taken as 3/4. Example: 16 characters write 12 bytes.
@@ -127,7 +127,7 @@ namespace BasePanel.Utils
         /// <param name="length"></param>
         /// <param name="source"></param>
         /// <param name="sourceLength"></param>
-        public static void PackNumber(byte[] targetByteArray, int offset, int length, String source, int sourceLength)
+        public void PackNumber(byte[] targetByteArray, int offset, int length, String source, int sourceLength)
         {
             if (source != null)
             {
@@ -168,7 +168,7 @@ namespace BasePanel.Utils
         /// <param name="inString"></param>
         /// <param name="length"></param>
         /// <returns></returns>
-        public static string PrePendWithZeros(string inString, int length)
+        public string PrePendWithZeros(string inString, int length)
         {
             string padded = string.Empty;
 

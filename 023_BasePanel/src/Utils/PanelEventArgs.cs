@@ -27,6 +27,11 @@ namespace BasePanel.Utils
     public enum ValidRequireType
     {
         CHECK_DATA_LOCK,
+        // Names the panel classes switch on for the same data lock check.
+        None = CHECK_DATA_LOCK,
+        DATALOCK = CHECK_DATA_LOCK,
+        DatalockCoded = CHECK_DATA_LOCK,
+        CheckDataLock = CHECK_DATA_LOCK,
     }
 
     /// <summary>
@@ -45,6 +50,10 @@ namespace BasePanel.Utils
         /// Start and finish update statuses are sent as a pair around a panel update.
         /// </summary>
         PANEL_START_UPDATE = 7,
-        PANEL_FINISH_UPDATE = 8
+        PANEL_FINISH_UPDATE = 8,
+        // Names the scheduler reads for the same states.
+        INPROGRESS = STATUS_MSG,
+        CONNECTED_BY_OTHER = PANEL_BUSY,
+        DATALOCKED = DATALOCK_INVALID
     }
 }

@@ -1,5 +1,3 @@
-using DalleLix.Commands.Execute;
-
 namespace BasePanel.Commands.Execute
 {
     /// <summary>

@@ -1,5 +1,6 @@
 using BasePanel.Commands.Reply;
 using BasePanel.Connectors;
+using System.Threading.Tasks;
 
 namespace BasePanel.Commands.RPS
 {
@@ -47,7 +48,7 @@ namespace BasePanel.Commands.RPS
         /// Returns the item CRCs.
         /// </summary>
         /// <returns></returns>
-        public R0x12RequestPIFCRCReply Execute()
+        public new async Task<R0x12RequestPIFCRCReply> ExecuteAsync(bool waitReply = true)
         {
             // Hides the base Execute; the reply is typed and carries the requested item, but no
             // session log entry is written.
@@ -55,7 +56,7 @@ namespace BasePanel.Commands.RPS
             reply.Item = m_item;
 
             // execute our command
-            reply.RawPayload = WriteAndReadBytes();
+            reply.RawPayload = await WriteAndReadBytesAsync(waitReply);
             this.Reply = reply;
 
             return reply;

@@ -1,4 +1,5 @@
 using BasePanel.Connectors;
+using System.Threading.Tasks;
 using BasePanel.Commands.Reply;
 
 namespace BasePanel.Commands.RPS
@@ -39,14 +40,14 @@ namespace BasePanel.Commands.RPS
         /// Returns the item CRCs.
         /// </summary>
         /// <returns></returns>
-        public R0x42RequestItemSliceCRCReply Execute()
+        public new async Task<R0x42RequestItemSliceCRCReply> ExecuteAsync(bool waitReply = true)
         {
             // This Execute hides the base one: no session log entry is written, and the typed
             // Reply field is set.
             R0x42RequestItemSliceCRCReply reply = new R0x42RequestItemSliceCRCReply();
 
             // execute our command
-            reply.RawPayload = WriteAndReadBytes();
+            reply.RawPayload = await WriteAndReadBytesAsync(waitReply);
             this.Reply = reply;
 
             return reply;

@@ -1,4 +1,5 @@
 using BasePanel.Connectors;
+using System.Threading.Tasks;
 using BasePanel.Commands.Reply;
 
 namespace BasePanel.Commands.RPS
@@ -39,13 +40,13 @@ namespace BasePanel.Commands.RPS
         /// Returns the item CRCs.
         /// </summary>
         /// <returns></returns>
-        public R0x43RequestSubItemSliceCRCReply Execute()
+        public new async Task<R0x43RequestSubItemSliceCRCReply> ExecuteAsync(bool waitReply = true)
         {
             // Hides the base Execute, so the reply is typed but not written to the session log.
             R0x43RequestSubItemSliceCRCReply reply = new R0x43RequestSubItemSliceCRCReply();
 
             // execute our command
-            reply.RawPayload = WriteAndReadBytes();
+            reply.RawPayload = await WriteAndReadBytesAsync(waitReply);
             this.Reply = reply;
 
             return reply;

@@ -1,5 +1,6 @@
 using BasePanel.Commands.Reply;
 using BasePanel.Connectors;
+using System.Threading.Tasks;
 
 namespace BasePanel.Commands.RPS
 {
@@ -38,14 +39,14 @@ namespace BasePanel.Commands.RPS
         /// Returns the PIF detail.
         /// </summary>
         /// <returns></returns>
-        public R0x45RequestPIFDetailReply Execute()
+        public new async Task<R0x45RequestPIFDetailReply> ExecuteAsync(bool waitReply = true)
         {
             // Hides the base Execute, so the typed reply is returned and stored but not written to
             // the session log.
             R0x45RequestPIFDetailReply reply = new R0x45RequestPIFDetailReply();
 
             // execute our command
-            reply.RawPayload = WriteAndReadBytes();
+            reply.RawPayload = await WriteAndReadBytesAsync(waitReply);
             this.Reply = reply;
 
             return reply;

@@ -1,6 +1,6 @@
 namespace BasePanel.Commands.Reply
 {
-    class E0x20VerifyRPSPasscodeReply : BasePanelReply
+    public class E0x20VerifyRPSPasscodeReply : BasePanelReply
     {
         /// <summary>
         /// This reply carries no data, so there is nothing to decode.

@@ -1,6 +1,6 @@
 namespace BasePanel.Commands.Reply
 {
-    class E0x33GetChallengeReply : BasePanelReply
+    public class E0x33GetChallengeReply : BasePanelReply
     {
         public byte C1 { get; private set; }
         public byte C2 { get; private set; }

@@ -1,6 +1,6 @@
 namespace BasePanel.Commands.Reply
 {
-    class E0x34EstablishConnectionReply : BasePanelReply
+    public class E0x34EstablishConnectionReply : BasePanelReply
     {
         /// <summary>
         /// This reply carries no data, so there is nothing to decode.

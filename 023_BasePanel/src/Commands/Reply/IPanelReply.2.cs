@@ -1,7 +1,4 @@
 using DalleLix;
-using DalleLix.Commands.Reply;
-using DalleLix.Commands.Execute;
-using DalleLix.Commands.Reply.Ancillary;
 
 namespace BasePanel.Commands.Reply
 {

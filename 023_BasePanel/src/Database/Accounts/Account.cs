@@ -17,8 +17,22 @@ namespace BasePanel.Database.Accounts
 
         public string AccountNumber { get; set; }
 
+        /// <summary>
+        /// Panel name, for callers that identify the panel account by its name.
+        /// </summary>
+        public string Name { get; set; }
+
+        private Account() { }
+
+        public static implicit operator Account(string name) { return name == null ? null : new Account { Name = name }; }
+
+        public static implicit operator string(Account account) { return account?.Name; }
+
+        public override string ToString() { return Name; }
+
         public Account(PanelDTO panel)
         {
+            Name = panel.Name;
             if (!Enum.IsDefined(typeof(RPSEnums.DBPanelTypes), (RPSEnums.DBPanelTypes)panel.PanelType.Value))
             {
                 PanelType = RPSEnums.DBPanelTypes.UNKNOWN;

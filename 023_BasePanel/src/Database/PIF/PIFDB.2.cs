@@ -5,13 +5,15 @@ using BasePanel.Log;
 using System.Windows;
 using BasePanel.Database;
 using BasePanel.Enums;
+using RPSDatabase.BLL.DTO;
+using System.Threading.Tasks;
 
 namespace BasePanel.Database.PIF {
     /// <summary>
     /// Reads and writes the programming data stored per panel in DAT, keyed by the panel GUID found
     /// through Panel.Name.
     /// </summary>
-    public class PIFDB : BaseDatabase {
+    public class PIFDB : BaseDatabase, IPIFDB {
         /// <summary>
         /// Returns the PIF for this panelAccount.  This
         /// will include all the files, test command on 
@@ -120,6 +122,46 @@ namespace BasePanel.Database.PIF {
 
         private string ConvertBytesToDBString(byte[] bytes) {
             return System.Text.Encoding.Default.GetString(bytes);
+        }
+    
+        /// <summary>
+        /// The stored data of the panel with this GUID, or null when it has none.
+        /// </summary>
+        public Task<DATDTO> GetPifAsync(string guid) {
+            return Task.Run(() => {
+                Open();
+                try {
+                    SqlCommand read = new SqlCommand("SELECT data FROM DAT WHERE GUID = @GUID", this.m_oSQLServerConnection);
+                    read.Parameters.AddWithValue("@GUID", (object)guid ?? DBNull.Value);
+                    object data = read.ExecuteScalar();
+                    return data == null || data == DBNull.Value ? null : new DATDTO { GUID = guid, data = ConvertDBStringToBytes(data.ToString()) };
+                }
+                finally {
+                    Close();
+                }
+            });
+        }
+
+        /// <summary>
+        /// Writes the data of the panel with this GUID and stamps its LastModified column.
+        /// </summary>
+        public Task<bool> SetPifAsync(string guid, byte[] pif) {
+            return Task.Run(() => {
+                Open();
+                try {
+                    SqlCommand cmd = new SqlCommand("update DAT set [Data]=@Buffer where [GUID]=@id", this.m_oSQLServerConnection);
+                    cmd.Parameters.AddWithValue("@id", (object)guid ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Buffer", ConvertBytesToDBString(pif));
+                    bool written = cmd.ExecuteNonQuery() > 0;
+                    if (written) {
+                        TouchLastModified(guid, false);
+                    }
+                    return written;
+                }
+                finally {
+                    Close();
+                }
+            });
         }
     }
 }
