@@ -16,21 +16,9 @@ using Xunit;
 [Collection("Setup key")]
 public class DatabaseManagerTests : SetupKeyTests
 {
-    // The tables of the EF model that CDatabaseManager reads, with the columns it uses.
-    private const string ModelTables = @"
-CREATE TABLE [dbo].[Panel] ([GUID] nvarchar(50) NOT NULL PRIMARY KEY, [PanelType] int NULL, [Name] nvarchar(255) NULL, [RomRevision] nvarchar(50) NULL, [TempPassCode] nvarchar(255) NULL, [AccountID] nvarchar(50) NULL, [UnattendedStatus] smallint NULL);
-CREATE TABLE [dbo].[Module_Details] ([Module_ID] int NOT NULL PRIMARY KEY, [Module_Name] nvarchar(255) NULL, [Firmware_Type] nvarchar(50) NULL, [Display_Name] nvarchar(255) NULL);
-CREATE TABLE [dbo].[Operator] ([GUID] nvarchar(50) NOT NULL PRIMARY KEY, [Name] nvarchar(255) NULL, [AuthorityLevel] smallint NULL);
-CREATE TABLE [dbo].[LockPanel] ([PanelGUID] nvarchar(50) NOT NULL PRIMARY KEY, [OperatorGUID] nvarchar(50) NULL);
-CREATE TABLE [dbo].[tSecurity] ([ID] int NOT NULL PRIMARY KEY, [SettingName] nvarchar(255) NULL, [MinLevel] smallint NULL);
-CREATE TABLE [dbo].[PanelCellularData] ([PanelCellularID] int NOT NULL PRIMARY KEY, [PanelGUID] nvarchar(50) NULL, [PhoneNumber] nvarchar(50) NULL, [Port] int NULL);
-CREATE TABLE [dbo].[Activity] ([GUID] nvarchar(50) NOT NULL PRIMARY KEY, [ActivityID] int NULL, [CreateDate] datetime NULL, [ID] int NULL, [Category] nvarchar(255) NULL, [Group] nvarchar(255) NULL, [Details] nvarchar(max) NULL, [PanelName] nvarchar(255) NULL, [AccountNum] nvarchar(50) NULL, [PanelType] nvarchar(50) NULL);
-";
-
     private StandInProcess StartDatabase(string rows)
     {
-        string schema = Path.Combine(folder, "schema.sql");
-        File.WriteAllText(schema, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BRATEZA.sql")) + ModelTables);
+        string schema = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RPS_DB.sql");
         var server = new StandInProcess("SqlServerStandIn.exe", port => "--port " + port + " --db \"" + Path.Combine(folder, "rps.sqlite") + "\" --schema \"" + schema + "\"");
         UseDatabase("127.0.0.1," + server.Port);
         using (var cnn = new SqlConnection(CGlobalSettings.GetServerDBConnectString()))
@@ -91,8 +79,9 @@ INSERT INTO PanelFirmwareUpdateOverUnattended (PanelGUID, UnattendedPanelFirmwar
     public void OperatorSecurityAndCellularRecords()
     {
         using (StartDatabase(@"
-INSERT INTO Operator (GUID, Name, AuthorityLevel) VALUES ('op1', 'admin', 5);
-INSERT INTO Operator (GUID, Name, AuthorityLevel) VALUES ('op2', 'tech', 2);
+INSERT INTO Operator (GUID, Name, AuthorityLevel, DefaultPanelViewerID, HideIntroPages) VALUES ('op1', 'admin', 5, 0, 0);
+INSERT INTO Operator (GUID, Name, AuthorityLevel, DefaultPanelViewerID, HideIntroPages) VALUES ('op2', 'tech', 2, 0, 0);
+DELETE FROM tSecurity;
 INSERT INTO LockPanel (PanelGUID, OperatorGUID) VALUES ('p1', 'op2');
 INSERT INTO tSecurity (ID, SettingName, MinLevel) VALUES (1, 'Diagnostics: Basic', 3);
 INSERT INTO tSecurity (ID, SettingName, MinLevel) VALUES (2, 'Mask User Passcodes', 4);
