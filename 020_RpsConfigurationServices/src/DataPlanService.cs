@@ -32,8 +32,8 @@ namespace RpsConfigurationServices
         }
 
         /// <summary>
-        /// The address replaces the built-in endpoint. With transport security it must be an https
-        /// URI, or WCF rejects it. When a proxy is enabled it is assigned to
+        /// The address replaces the built-in endpoint. Transport security is used for an https
+        /// URI and none for an http one. When a proxy is enabled it is assigned to
         /// WebRequest.DefaultWebProxy, which changes the default for the whole process, not just
         /// this client.
         /// </summary>
@@ -44,17 +44,15 @@ namespace RpsConfigurationServices
                 Login = loginId,
                 Password = password,
                 PartnerId = partnerId,
-                SessionKey = Guid.Empty.ToString(),
             };
+            var endPoint = new EndpointAddress(proxyAddress ?? "https://www.wyless.net/Staging/PorthosWSF2.asmx");
             // 6553600 bytes is 100 times WCF's default limit of 65536, so large search results are
             // not rejected.
-            var binding = new BasicHttpBinding(BasicHttpSecurityMode.Transport)
+            var binding = new BasicHttpBinding(endPoint.Uri.Scheme == Uri.UriSchemeHttps ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None)
             {
                 Name = "PorthosWSF2Soap",
                 MaxReceivedMessageSize = 6553600
             };
-
-            var endPoint = new EndpointAddress(proxyAddress ?? "https://www.wyless.net/Staging/PorthosWSF2.asmx");
 
             _wylessSoapClient = new PorthosWSF2SoapClient(binding, endPoint);
 

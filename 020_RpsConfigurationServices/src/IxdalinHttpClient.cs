@@ -24,7 +24,8 @@ namespace RpsConfigurationServices
         {
             var client = new HttpClient(new HttpClientHandler
             {
-                Proxy = new WebProxy($"{_webProxyInfo.ProxyUri}:{_webProxyInfo.ProxyPort}"),
+                // The proxy address is only parsed when the proxy is on; it is empty while it is off.
+                Proxy = _webProxyInfo.UseProxy ? new WebProxy($"{_webProxyInfo.ProxyUri}:{_webProxyInfo.ProxyPort}") : null,
                 UseProxy = _webProxyInfo.UseProxy
             });
 

@@ -35,15 +35,15 @@ namespace RpsConfigurationServices
 
             var webProxyBuilder = new WebProxyBuilder();
             
-            var tokenClient = TokenClientFactory.Create(_oAuthInfo.OidcClient.Options);
-            
             // Handlers run outer to inner: logging, then token refresh, then the proxy-aware
             // handler that actually sends.
             var loggingHandler = new LoggingHandler()
             {
-                InnerHandler = new RefreshTokenDelegatingHandler(tokenClient,
-                _oAuthInfo.LoginResult.RefreshToken,
+                // The OIDC client refreshes with its own token endpoint, client secret and
+                // backchannel settings.
+                InnerHandler = new RefreshTokenDelegatingHandler(_oAuthInfo.OidcClient,
                 _oAuthInfo.LoginResult.AccessToken,
+                _oAuthInfo.LoginResult.RefreshToken,
                 new System.Net.Http.HttpClientHandler()
                     {UseProxy = webProxyInfo.UseProxy, Proxy = webProxyBuilder.BuildProxy(webProxyInfo)})
             };
@@ -374,33 +374,6 @@ namespace RpsConfigurationServices
             }
         }
     }
-    class TokenClientFactory
-    {
-        public static TokenClient Create(OidcClientOptions options)
-        {
-            var info = options.ProviderInformation;
-            // The OIDC backchannel handler is used when one is configured. Otherwise token
-            // requests use a fresh default handler.
-            var backchannel = options.BackchannelHandler ?? new System.Net.Http.HttpClientHandler();
-
-            TokenClient tokenClient;
-            // Without a secret, only the client id is posted in the form body. With a secret, the
-            // configured authentication style applies.
-            if (string.IsNullOrWhiteSpace(options.ClientSecret))
-            {
-                tokenClient = new TokenClient(info.TokenEndpoint, options.ClientId, backchannel, AuthenticationStyle.PostValues);
-            }
-            else
-            {
-                tokenClient = new TokenClient(info.TokenEndpoint, options.ClientId, options.ClientSecret, backchannel, options.TokenClientAuthenticationStyle);
-            }
-
-            // The token request timeout follows the OIDC backchannel timeout.
-            tokenClient.Timeout = options.BackchannelTimeout;
-
-            return tokenClient;
-        }
-    }
     public class WebProxyBuilder : IWebProxyBuilder
     {
         public System.Net.WebProxy BuildProxy(WebProxyInfo webProxyInfo)
@@ -426,7 +399,7 @@ namespace RpsConfigurationServices
                 {
                     Domain = webProxyInfo.OperatorSpecificDomain,
                     Password = webProxyInfo.OperatorSpecificPassword,
-                    UserName = webProxyInfo.OperatorSpecificPassword
+                    UserName = webProxyInfo.OperatorSpecificUsername
                 };
             }
             
@@ -504,7 +477,8 @@ namespace RpsConfigurationServices
                 PartnerId = wylessPortalInfo.PartnerId
             };
             
-            var binding = new System.ServiceModel.BasicHttpBinding(System.ServiceModel.BasicHttpSecurityMode.Transport)
+            var binding = new System.ServiceModel.BasicHttpBinding(new Uri(wylessPortalInfo.ApiBaseUri).Scheme == Uri.UriSchemeHttps
+                ? System.ServiceModel.BasicHttpSecurityMode.Transport : System.ServiceModel.BasicHttpSecurityMode.None)
             {
                 Name = "DeviceCommunicationWebServiceSoap",
             };

@@ -9,6 +9,7 @@ using System.Runtime.InteropServices;
 using System.Diagnostics;
 using System.Net.NetworkInformation;
 using CyveDex;
+using CyveDex.PorthosAPIs;
 using System.Net;
 using DotRas;
 

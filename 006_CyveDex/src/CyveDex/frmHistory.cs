@@ -1,7 +1,6 @@
 namespace CyveDex
 {
     using BRATEZA.GlobalSettings;
-    using BRATEZA.ResourceHandler;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

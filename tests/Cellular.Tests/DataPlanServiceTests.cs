@@ -1,0 +1,60 @@
+using System.Linq;
+using System.Threading.Tasks;
+using Ixdalin.PanelConfig.Interfaces.Enumeration;
+using Ixdalin.RpsSystemData.Interfaces.Model;
+using RpsConfigurationServices;
+using Xunit;
+
+public class DataPlanServiceTests
+{
+    private static string Url(StandInProcess server) => "http://127.0.0.1:" + server.Port + "/PorthosWSF2.asmx";
+
+    [Fact]
+    public void ListsPlansAndSegmentsThenActivatesAndChangesThePlanOfASimAndACdmaRadio()
+    {
+        using (var server = new StandInProcess("CarrierSoap.exe", port => port + " \"" + CarrierState.Write() + "\""))
+        {
+            var service = new DataPlanService("dealer", "secret", 42, Url(server));
+
+            var plans = service.GetDataPlans(101).ToList();
+            Assert.Equal(new[] { "5 MB", "25 MB" }, plans.Select(p => p.Name));
+            Assert.Equal(5, plans[0].AllowedDataKb);
+            Assert.Equal(NetworkTechnologies.Gsm, plans[0].NetworkTechnology);
+            var segment = Assert.Single(service.GetIpSegments(101));
+            Assert.Equal("10.64.0.0", segment.Segment);
+
+            service.ActivateRadio(CarrierState.Iccid, segment.Segment, 101, "Account 1", "Panel 1");
+            var sim = service.GetCellularDataForMeid(CarrierState.Iccid);
+            Assert.Equal("10.64.0.1", sim.HostAddress);
+            Assert.Equal("15550100001", sim.CellNumber);
+            service.SetPlan(CarrierState.Iccid, 102);
+            Assert.Equal(102, service.GetCellularDataForMeid(CarrierState.Iccid).DataPlanId);
+            Assert.Throws<System.InvalidOperationException>(() => service.SetPlan(CarrierState.Iccid, 999));
+
+            service.ActivateRadio(CarrierState.CdmaMeidHex, "10.72.0.0", 201, "Account 2", "Panel 2");
+            service.SetPlan(CarrierState.CdmaMeidHex, 101);
+            var radio = service.GetCellularDataForMeid(CarrierState.CdmaMeidHex);
+            Assert.Equal(new object[] { "15550100002", "10.72.0.1", 101 }, new object[] { radio.CellNumber, radio.HostAddress, radio.DataPlanId });
+        }
+    }
+
+    [Fact]
+    public async Task AWrongCredentialIsRefusedAndProxySettingsApplyOnlyWhenOn()
+    {
+        using (var server = new StandInProcess("CarrierSoap.exe", port => port + " \"" + CarrierState.Write() + "\""))
+        {
+            var portal = new WylessPortalService();
+            var noProxy = new WebProxyInfo();
+            Assert.Equal(PortalLoginResults.Successful, await portal.VerifyCredentials(
+                new WylessPortalInfo { ApiBaseUri = Url(server), Username = "dealer", Password = "secret", PartnerId = 42 }, noProxy));
+            Assert.Equal(PortalLoginResults.UserNotFound, await portal.VerifyCredentials(
+                new WylessPortalInfo { ApiBaseUri = Url(server), Username = "dealer", Password = "wrong", PartnerId = 42 }, noProxy));
+            Assert.ThrowsAny<System.Exception>(() => new DataPlanService("dealer", "wrong", 42, Url(server)).GetDataPlans());
+
+            Assert.Equal(System.Net.HttpStatusCode.OK, (await new IxdalinHttpClient(noProxy).GetAsync(Url(server))).StatusCode);
+            var proxy = new WebProxyBuilder().BuildProxy(new WebProxyInfo { UseProxy = true, ProxyUri = "http://127.0.0.1", ProxyPort = 3128,
+                OperatorSpecificUsername = "operator", OperatorSpecificPassword = "pass", OperatorSpecificDomain = "corp" });
+            Assert.Equal("operator", proxy.Credentials.GetCredential(new System.Uri("http://127.0.0.1:3128"), "Basic").UserName);
+        }
+    }
+}
