@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Data.SqlClient;
 using System.Data;
-using System.Windows;
+using System.Windows.Forms;
 using BRATEZA.GlobalSettings;
 
 namespace Net_CustomUI

@@ -1,3 +1,4 @@
+using SimpleDelegateCommand = Net_CustomUI.UserAuthorityWPF.SimpleDelegateCommand;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;

@@ -1,3 +1,4 @@
+using SimpleDelegateCommand = Net_CustomUI.UserAuthorityWPF.SimpleDelegateCommand;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows;

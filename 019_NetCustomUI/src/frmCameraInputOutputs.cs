@@ -187,7 +187,7 @@ namespace Net_CustomUI
                 // row index. That holds only because columns are not sortable and users cannot add
                 // rows.
                 gvCameraInputs.Rows[e.RowIndex].Cells["assignIPCamera"].Value = !(bool)dtCameraInputs.Rows[e.RowIndex]["assignIPCamera"];
-                dtCameraInputs.Rows[e.RowIndex]["assignIPCamera"] = !(bool)dtCameraInputs.Rows[e.RowIndex]["assignIPCamera"];
+                dtCameraInputs.Rows[e.RowIndex]["assignIPCamera"] = gvCameraInputs.Rows[e.RowIndex].Cells["assignIPCamera"].Value;
             }
         }
 
@@ -197,7 +197,7 @@ namespace Net_CustomUI
             {
                 this.btnOK.Enabled = true;
                 gvCameraOutputs.Rows[e.RowIndex].Cells["assignIPCamera"].Value = !(bool)dtCameraOutputs.Rows[e.RowIndex]["assignIPCamera"];
-                dtCameraOutputs.Rows[e.RowIndex]["assignIPCamera"] = !(bool)dtCameraOutputs.Rows[e.RowIndex]["assignIPCamera"];
+                dtCameraOutputs.Rows[e.RowIndex]["assignIPCamera"] = gvCameraOutputs.Rows[e.RowIndex].Cells["assignIPCamera"].Value;
             }
         }
 
