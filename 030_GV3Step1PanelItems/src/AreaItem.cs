@@ -1,5 +1,4 @@
 using BasePanel;
-using BasePanel.Attributes;
 using System;
 using System.ComponentModel;
 using System.Linq;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System;
 using System.Linq;
-using AutoMapper;
 using RPSDatabase.BLL;
 using BasePanel;
 using BasePanel.PIF;

@@ -3,11 +3,9 @@ using System.Linq;
 using System.Xml.Serialization;
 using System.ComponentModel.DataAnnotations;
 using BasePanel;
-using AutoMapper;
 using RPSDatabase;
 using BasePanel.PIF;
 using GV3Step1Panel.Items.Overrides;
-using RPSDatabase.Entity;
     
 namespace GV3Step1Panel.Items
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Xml.Serialization;
 using BasePanel;
-using static BasePanel.BasePanelItems;
 using GV3Step1Panel.Items.Overrides;
 using RPSDatabase;
 using BasePanel.Log;
@@ -16,48 +15,8 @@ namespace GV3Step1Panel.Items
     /// Per-panel item tables for this panel family. ReDimensionArrayItems must run before any
     /// indexed read or write, because until then every array property is null.
     /// </summary>
-    public class GV3Step1Items : BasePIFItems
+    public partial class GV3Step1Items : BasePIFItems
     {
-        /// <summary>
-        /// These counts start at zero and are only changed by the Set…ArraySizes methods. They are
-        /// read when the arrays are allocated, so they fix each array's length.
-        /// </summary>
-        private int AreaItemElementCount = 0;
-        private int WindowsItemElementCount = 0;
-        private int CustomCommandItemElementCount = 0;
-        private int PointIndexCodeItemElementCount = 0;
-        private int PointItemElementCount = 0;
-        private int RouteItemElementCount = 0;
-        private int SkedsItemElementCount = 0;
-        private int ShortcutsItemElementCount = 0;
-        private int LevelsItemElementCount = 0;
-        private int UserClassItemElementCount = 0;
-        private int DoorItemElementCount = 0;
-        private int DeviceItemElementCount = 0;
-        private int UserNamesItemElementCount = 0;
-        private int TokenTableItemElementCount = 0;
-        private int DescriptionOnlyItemElementCount = 0;
-
-        public Overrides.DatalockItem Datalock { get; set; }
-        public AreaItem[] Area { get; set; }
-        public PhoneItem Phone { get; set; }
-        public PanelItem Panel { get; set; }
-        public WindowsItem[] Windows { get; set; }
-        public CustomCommandItem[] CustomCommand { get; set; }
-        public HolidayItem Holiday { get; set; }
-        public PointIndexCodeItem[] PointIndexCode { get; set; }
-        public PointItem[] Point { get; set; }
-        public RouteItem[] Route { get; set; }
-        public SkedsItem[] Skeds { get; set; }
-        public ShortcutsItem[] Shortcuts { get; set; }
-        public LevelsItem[] Levels { get; set; }
-        public Overrides.UserClassItem[] UserClass { get; set; }
-        public DoorItem[] Door { get; set; }
-        public DeviceItem[] Device { get; set; }
-        public AuxParametersItem AuxParameters { get; set; }
-        public UserNamesItem[] UserNames { get; set; }
-        public TokenTableItem[] TokenTable { get; set; }
-        public DescriptionOnlyItem[] DescriptionOnly { get; set; }
 
         // Constructors
         public GV3Step1Items() : base() { }

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using BasePanel;
 using BasePanel.Log;
-using CCTZ = BasePanel.CommonPanelTasksMethods.CommonPanelTasksStaticMethods;
 
 namespace GV3Step1Panel.Items
 {

@@ -1,14 +1,10 @@
 using System;
 using System.ComponentModel;
-using Telerik.WinControls.Data;
 
-using Telerik.WinControls;
-using Telerik.WinControls.UI;
 
 using BasePanel;
 using BasePanel.PIF;
 using BasePanel.Log;
-using BasePanel.Preferences;
 
 namespace GV3Step1Panel.Items
 {

@@ -6,7 +6,6 @@ using BasePanel.Utils;
 using System.ComponentModel;
 using System.Xml.XPath;
 using BasePanel.Log;
-using BasePanel.Collections;
 
 namespace GV3Step1Panel.Items
 {
@@ -483,9 +482,8 @@ namespace GV3Step1Panel.Items
       set
       {
         var validator = new PIFValidator();
-        // The range in the log message is written as 0-F, the same rule the validator pattern is
-        // given.
-        var isValid = validator.Validate("Rg{[0-F]}", value);
+        // The log message writes the range 0-15 in hex (0-F); the validator reads decimal bounds.
+        var isValid = validator.Validate("Rg{[0-15]}", value);
         if (!isValid)
         {
           string propertyName = System.Reflection.MethodBase.GetCurrentMethod().Name;
@@ -518,7 +516,7 @@ namespace GV3Step1Panel.Items
       set
       {
         var validator = new PIFValidator();
-        var isValid = validator.Validate("Rg{[0-F]}", value);
+        var isValid = validator.Validate("Rg{[0-15]}", value);
         if (!isValid)
         {
           string propertyName = System.Reflection.MethodBase.GetCurrentMethod().Name;
@@ -551,7 +549,7 @@ namespace GV3Step1Panel.Items
       set
       {
         var validator = new PIFValidator();
-        var isValid = validator.Validate("Rg{[0-F]}", value);
+        var isValid = validator.Validate("Rg{[0-15]}", value);
         if (!isValid)
         {
           string propertyName = System.Reflection.MethodBase.GetCurrentMethod().Name;

@@ -2,7 +2,6 @@ using BasePanel;
 using BasePanel.Log;
 using BasePanel.PIF;
 using System.ComponentModel;
-using Utilities;
 
 namespace GV3Step1Panel.Items
 {

@@ -1,8 +1,5 @@
 using System.ServiceModel;
-using RPSExceptions;
 using BasePanel;
-using BasePanel.Converters.TypeConverters;
-using BasePanel.PollingAndPolicy;
 using BasePanel.Utils;
 using BasePanel.Log;
 

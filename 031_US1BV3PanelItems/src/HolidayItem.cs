@@ -1,9 +1,6 @@
 using System;
 using System.ServiceModel;
-using RPSExceptions;
 using BasePanel;
-using BasePanel.Converters.TypeConverters;
-using BasePanel.PollingAndPolicy;
 using BasePanel.Utils;
 using BasePanel.Log;
 

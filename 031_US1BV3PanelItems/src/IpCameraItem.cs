@@ -2,10 +2,7 @@ using System;
 using System.Configuration;
 using System.Linq;
 using System.ServiceModel;
-using RPSExceptions;
 using BasePanel;
-using BasePanel.Converters.TypeConverters;
-using BasePanel.PollingAndPolicy;
 using BasePanel.Utils;
 using BasePanel.Log;
 

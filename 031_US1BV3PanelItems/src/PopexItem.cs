@@ -1,4 +1,3 @@
-using AutoMapper;
 using BasePanel;
 using BasePanel.Log;
 using RPSDatabase.BLL;

@@ -1,13 +1,20 @@
 using System.ComponentModel;
 using System.Xml.Serialization;
 using BasePanel;
-using RPSDatabase.BLL.BaseClasses;
 
 namespace US1BV3Panel.Items
 {
     public partial class RoutableEventCodesItem : BaseSubItem
     {
         #region Routable EVENT CODES
+
+        public bool ChangedEventCode269cellularSimCardTroubleRest { get; set; }
+        public bool ChangedEventCode270cellularInvalidAccessPoint { get; set; }
+        public bool ChangedEventCode271cellularInvalidAccessPointRestore { get; set; }
+        public bool ChangedEventCode272netmodSwitchPosFailure { get; set; }
+        public bool ChangedEventCode273netmodSwitchPosRestore { get; set; }
+        public bool ChangedEventCode274netmodPluginMissing { get; set; }
+        public bool ChangedEventCode275netmodPluginMissingRestore { get; set; }
 
         /// <summary>
         /// Every setter in this region follows one pattern: assign the backing field, and set the

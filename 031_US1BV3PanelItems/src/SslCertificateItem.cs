@@ -72,7 +72,7 @@ namespace US1BV3Panel.Items
         /// </summary>
         public bool ChangedPrivateKey { get; set; }
 
-        private Log.RPSLog m_RPSLog = Log.RPSLog.LogSingleton;
+        private BasePanel.Log.RPSLog m_RPSLog = BasePanel.Log.RPSLog.LogSingleton;
 
         /// <summary>
         /// Default constructor. This constructor creates empty certificate

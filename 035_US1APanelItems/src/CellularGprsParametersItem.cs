@@ -2,8 +2,6 @@ using System;
 using System.Xml.XPath;
 using BasePanel;
 using BasePanel.PIF;
-using BasePanel.Validators;
-using BasePanel.Attributes;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using RPSDatabase.BLL;

@@ -1,11 +1,8 @@
 using System.ComponentModel.DataAnnotations;
 using BasePanel;
 using BasePanel.Utils;
-using BasePanel.Network;
-using BasePanel.Events;
 using BasePanel.Log;
 using BasePanel.PIF;
-using BasePanel.Exceptions;
 
 namespace US1APanel.Items
 {

@@ -4,11 +4,8 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using BasePanel;
 using BasePanel.Utils;
-using BasePanel.Network;
-using BasePanel.Events;
 using BasePanel.Log;
 using BasePanel.PIF;
-using BasePanel.Exceptions;
 
 /*
 Holidays.       Type: Byte with LSB = day 1, parameter of 2 is read or write Holiday array data;

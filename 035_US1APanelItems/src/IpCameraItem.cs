@@ -5,11 +5,8 @@ using System.Reflection;
 using System.ComponentModel.DataAnnotations;
 using BasePanel;
 using BasePanel.Utils;
-using BasePanel.Network;
-using BasePanel.Events;
 using BasePanel.Log;
 using BasePanel.PIF;
-using BasePanel.Exceptions;
 
 namespace US1APanel.Items
 {

@@ -1,8 +1,6 @@
 using System;
 using BasePanel;
-using BasePanel.ExceptionLogging;
 using BasePanel.Utils;
-using BasePanel.CommonPIF;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;

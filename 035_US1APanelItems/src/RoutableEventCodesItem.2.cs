@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Linq;
 using BasePanel;
-using RPSDatabase.Utility;
 
 namespace US1APanel.Items
 {

@@ -1,14 +1,7 @@
-using US1APanel.ConfigHelper;
-using US1APanel.PanelSerialEvents;
 using System;
-using US1APanel.Attributes;
 using System.Linq;
 using BasePanel;
-using BasePanel.Attributes;
 using BasePanel.PIF;
-using BasePanel.RPSDatabase;
-using BasePanel.RPSDatabase.DataModel;
-using BasePanel.RPSDatabase.Contexts.DataModelContext;
 
 namespace US1APanel.Items
 {

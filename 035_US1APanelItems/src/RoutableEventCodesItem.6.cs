@@ -4,8 +4,6 @@ using System.Linq.Expressions;
 using RPSDatabase.BLL;
 using BasePanel;
 using BasePanel.PIF;
-using RPSDatabase.CustomAttributes;
-using RPSDatabase.Items;
 
 namespace US1APanel.Items
 {

@@ -1,10 +1,6 @@
 using BasePanel;
 using BasePanel.Log;
-using BasePanel.User;
 using RPSDatabase.BLL;
-using RPSDatabase.BLL.UDT;
-using RPSDatabase.BLL.UDT.Row;
-using RPSDatabase.BLL.UDT.Type;
 using System;
 using System.ComponentModel;
 using System.IO;

@@ -2,15 +2,9 @@ using System;
 using System.Linq;
 using BasePanel;
 using BasePanel.Database;
-using BasePanel.Items;
 using BasePanel.PIF;
-using BasePanel.PIF.Attributes;
 using System.ComponentModel;
-using BasePanel.Database.SQLTableClasses;
 using BasePanel.Utils;
-using RPS.DatabaseService;
-using RPS.DatabaseService.ServiceClasses;
-using BasePanel.Bases;
 using RPSDatabase.BLL;
 using BasePanel.Log;
 

@@ -1,12 +1,8 @@
 using BasePanel;
-using BasePanel.Comparers;
 using BasePanel.Database;
 using BasePanel.Log;
-using BasePanel.Modules.DigitalIO.Items;
-using BasePanel.Modules.DigitalIO.Types;
 using BasePanel.PIF;
 using RPSDatabase;
-using RPSDatabase.RPSDatabaseDataSetTableAdapters;
 using System;
 using System.ComponentModel;
 

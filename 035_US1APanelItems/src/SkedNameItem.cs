@@ -1,11 +1,8 @@
 using BasePanel;
 using System;
 using System.ComponentModel;
-using BasePanel.File;
 using BasePanel.PIF;
 using BasePanel.Log;
-using BasePanel.Configuration;
-using BasePanel.Pole;
 using System.ComponentModel.DataAnnotations;
 using System.Reflection;
 

@@ -1,10 +1,7 @@
 using System;
 using BasePanel;
 using BasePanel.Log;
-using BasePanel.ItemConfig;
-using BasePanel.PackUnpack;
 using System.ComponentModel;
-using BasePanel.Exceptions;
 using BasePanel.PIF;
 using RPSDatabase.BLL;
 

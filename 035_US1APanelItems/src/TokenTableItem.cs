@@ -2,14 +2,11 @@ using System;
 using System.Linq;
 using BasePanel;
 using BasePanel.PIF;
-using BasePanel.ValueLists;
 using BasePanel.Enums;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using BasePanel.Annotations;
 using System.Reflection;
 using BasePanel.Log;
-using RPSDatabase.BLL.Consumer;
 using BasePanel.Utils;
 
 namespace US1APanel.Items

@@ -3,14 +3,8 @@ using System.Linq;
 
 using System.ComponentModel;
 using BasePanel;
-using BasePanel.Project;
-using BasePanel.Presentation;
 using BasePanel.Utils;
-using BasePanel.Project.Xml;
-using BasePanel.General;
-using BasePanel.Communication;
 using RPSDatabase.BLL;
-using BasePanel.Layout;
 using System.Xml.Serialization;
 using System.Reflection;
 

@@ -1,10 +1,8 @@
 using BasePanel;
-using BasePanel.Items;
 using System;
 using BasePanel.Log;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using US1AV4Panel.Attributes;
 
 namespace US1AV4Panel.Items
 {

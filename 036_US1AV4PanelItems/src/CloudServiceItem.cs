@@ -1,5 +1,4 @@
 using BasePanel;
-using BasePanel.Items;
 using System;
 using BasePanel.Log;
 using System.ComponentModel;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Reflection;
 using BasePanel.Log;
 using BasePanel;
-using US1AV4Panel.Structures;
 
 
 namespace US1AV4Panel.Items

@@ -7,8 +7,6 @@ using System.ComponentModel.DataAnnotations;
 using BasePanel;
 using RPSDatabase;
 using BasePanel.Utils;
-using BasePanel.Device;
-using AutoMapper;
 
 namespace US1AV4Panel.Items
 {

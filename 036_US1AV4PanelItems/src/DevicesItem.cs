@@ -5,7 +5,6 @@ namespace US1AV4Panel.Items
     using System.ComponentModel.DataAnnotations;
     using BasePanel;
     using BasePanel.Log;
-    using BasePanel.Panel;
 
     /// <summary>
     /// Each setting pairs a backing field with a Changed flag. The flags let callers separate

@@ -1,7 +1,6 @@
 using BasePanel;
 using BasePanel.Log;
 using BasePanel.Utils;
-using RPSDatabase.BLL.PIFClassDef;
 using System;
 using System.ComponentModel;
 using System.Reflection;

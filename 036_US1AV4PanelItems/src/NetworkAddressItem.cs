@@ -1,6 +1,5 @@
 using BasePanel;
 using BasePanel.Log;
-using RPSDatabase.BLL.PIFClassDef;
 using System;
 using System.ComponentModel;
 using System.Reflection;

@@ -1,4 +1,3 @@
-using AutoMapper;
 using BasePanel;
 using System.ComponentModel;
 using System.ComponentModel.Design;

@@ -2,16 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 
-using AutoMapper;
 
 using BasePanel;
 using BasePanel.Log;
 
-using RPSDatabase.DataAccess;
-using RPSDatabase.DTO;
-using RPSDatabase.Extensions;
-using RPSDatabase.Utilities;
-using RPSDatabase.Interface;
 
 namespace US1AV4Panel.Items
 {

@@ -1,8 +1,5 @@
-using AutoMapper;
 using BasePanel;
 using BasePanel.Utils;
-using RPSDatabase.BLL.DataProtocols.US1AProtocol;
-using RPSDatabase.BLL.DataProtocols.US1Protocol;
 using System;
 using System.Linq;
 

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using AutoMapper;
 
 namespace US1AV4Panel.Items
 {

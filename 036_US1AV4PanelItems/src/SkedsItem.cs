@@ -90,7 +90,7 @@ namespace US1AV4Panel.Items
 		public bool ChangedParameter3P3 { get; set; }
 		public bool ChangedParameter4P4 { get; set; }
 
-		private VALMEMEXLog m_VALMEMEXLog = VALMEMEXLog.LogSingleton;
+		private BasePanel.Log.RPSLog m_VALMEMEXLog = BasePanel.Log.RPSLog.LogSingleton;
 		/// <summary>
 		/// Every change flag starts out false, so a new entry reports no edits until a setter runs
 		/// outside a PIF load.

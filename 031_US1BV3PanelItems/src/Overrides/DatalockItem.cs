@@ -1,6 +1,5 @@
 using System;
 using BasePanel;
-using BasePanel.SupportingClasses;
 using static US1BV3Panel.Items._DatalockItem;
 
 namespace US1BV3Panel.Items.Overrides

@@ -1,6 +1,5 @@
 using System;
 using BasePanel;
-using BasePanel.SupportingClasses;
 
 namespace US1BV3Panel.Items.Overrides
 {

@@ -1,5 +1,4 @@
 using BasePanel;
-using BasePanel.Items;
 
 namespace US1AV4Panel.Items.Overrides
 {
