@@ -1,7 +1,5 @@
 #region GENERATED Source file
 using System.ComponentModel.DataAnnotations;
-using BasePanel.Panel;
-using BasePanel.PIF.Attributes;
 using BasePanel.Utils;
 using GV4Step3Panel.Items;
 using BasePanel.Log;

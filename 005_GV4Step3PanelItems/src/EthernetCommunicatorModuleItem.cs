@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using BasePanel;
 using BasePanel.Log;
-using BasePanel.Loading;
 using BasePanel.PIF;
 using RPSDatabase;
 using RPSDatabase.BLL;

@@ -1,12 +1,9 @@
 using System;
 using System.Linq;
 using BasePanel;
-using RPSDatabaseStructure;
 using GV4Step3Panel.Items.Overrides;
 
 using BasePanel.PIF;
-using RPSDatabase.BLL.BLL;
-using RPSDatabase.BLL.BLL.Validation;
 
 namespace GV4Step3Panel.Items
 {

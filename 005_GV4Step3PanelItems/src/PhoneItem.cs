@@ -4,8 +4,6 @@ using BasePanel;
 using BasePanel.Log;
 using BasePanel.Utils;
 using BasePanel.PIF;
-using RPSDatabase.DAL.Data;
-using RPSDatabase.BLL.BLL;
 using System.ComponentModel;
 
 namespace GV4Step3Panel.Items

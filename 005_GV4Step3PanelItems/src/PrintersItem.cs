@@ -8,7 +8,6 @@ using System.Xml.XPath;
 using BasePanel.PIF;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using BasePanel.DisplayList;
 
 namespace GV4Step3Panel.Items
 {

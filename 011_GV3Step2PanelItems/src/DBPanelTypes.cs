@@ -1,4 +1,3 @@
-using RPSDatabase.DB.PanelTypesDB;
 
 namespace GV3Step2Panel.Items
 {

@@ -1,8 +1,5 @@
 using AutoMapper;
 using BasePanel;
-using BasePanel.Items;
-using Database.DAO;
-using Database.Repository;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
@@ -11,7 +8,6 @@ using System.Linq;
 using System.Reflection;
 using BasePanel.Utils;
 using GV3Step2Panel;
-using GV3Step2Panel.Helpers;
 using BasePanel.Log;
 
 namespace GV3Step2Panel.Items

@@ -1,10 +1,6 @@
 using System;
 using System.Linq;
 using BasePanel;
-using BasePanel.Items;
-using BasePanel.BLL;
-using BasePanel.BLL.Database.Repositories;
-using BasePanel.BLL.Database;
 
 #pragma warning disable 0108
 
@@ -12,47 +8,8 @@ namespace GV3Step2Panel.Items
 {
     //This is the class BasePanel uses to load all items.
     //Inheritance must be from BasePIFItems.
-    public class GV3Step2Items : BasePIFItems
+    public partial class GV3Step2Items : BasePIFItems
     {
-        private int AreaItemElementCount;
-        private int WindowsItemElementCount;
-        private int CustomCommandItemElementCount;
-        private int PointIndexCodeItemElementCount;
-        private int PointItemElementCount;
-        private int RouteItemElementCount;
-        private int SkedsItemElementCount;
-        private int ShortcutsItemElementCount;
-        private int LevelsItemElementCount;
-        private int UserClassItemElementCount;
-        private int DoorItemElementCount;
-        private int PrintersItemElementCount;
-        private int UserNamesItemElementCount;
-        private int TokenTableItemElementCount;
-        private int LegacyKeypadItemElementCount;
-        private int DescriptionOnlyItemElementCount;
-
-        public Overrides.DatalockItem Datalock { get; set; }
-        public AreaItem[] Area { get; set; }
-        public PhoneItem Phone { get; set; }
-        public PanelItem Panel { get; set; }
-        public WindowsItem[] Windows { get; set; }
-        public CustomCommandItem[] CustomCommand { get; set; }
-        public HolidayItem Holiday { get; set; }
-        public PointIndexCodeItem[] PointIndexCode { get; set; }
-        public PointItem[] Point { get; set; }
-        public RouteItem[] Route { get; set; }
-        public SkedsItem[] Skeds { get; set; }
-        public ShortcutsItem[] Shortcuts { get; set; }
-        public LevelsItem[] Levels { get; set; }
-        public Overrides.UserClassItem[] UserClass { get; set; }
-        public DoorItem[] Door { get; set; }
-        public PrintersItem[] Printers { get; set; }
-        public AuxParametersItem AuxParameters { get; set; }
-        public UserNamesItem[] UserNames { get; set; }
-        public TokenTableItem[] TokenTable { get; set; }
-        public LegacyKeypadItem[] LegacyKeypad { get; set; }
-        public DescriptionOnlyItem[] DescriptionOnly { get; set; }
-
         /// <summary>
         /// Redimension the arrays here to accomodate the number of elements required
         /// This function is needed because the different panel types require different ArrayItem sizes.

@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using BasePanel;
-using BasePanel.BLL;
-using BasePanel.Items;
 
 namespace GV3Step2Panel.Items
 {

@@ -1,5 +1,4 @@
 using BasePanel;
-using BasePanel.Converters;
 using BasePanel.Log;
 using BasePanel.Utils;
 using System;

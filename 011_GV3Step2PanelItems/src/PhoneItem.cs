@@ -5,7 +5,6 @@ namespace GV3Step2Panel.Items
     using System;
     using System.ComponentModel;
     using BasePanel.Utils;
-    using BasePanel.Constants;
     using System.ComponentModel.DataAnnotations;
     using BasePanel.Log;
 

@@ -5,22 +5,7 @@ using BasePanel;
 using System.Xml.Serialization;
 using System.ComponentModel.DataAnnotations;
 
-using BasePanel.Nodes;
-using BasePanel.Serial.Packets;
-using BasePanel.Serial.Packets.Events;
-using BasePanel.Serial.Packets.Means;
-using BasePanel.Serial.Packets.Sits;
 using BasePanel.Utils;
-using BasePanel.Events;
-using BasePanel.Serial.Packets.Commands;
-using BasePanel.Serial.Packets.Responses;
-using BasePanel.Triggers;
-using GV3Step2Panel.Packets;
-using GV3Step2Panel.Packets.Commands;
-using GV3Step2Panel.Packets.Means;
-using GV3Step2Panel.Triggers;
-using GV3Step2Panel.Packets.Responses;
-using GV3Step2Panel.Packets.Sits;
 
 namespace GV3Step2Panel.Items
 {

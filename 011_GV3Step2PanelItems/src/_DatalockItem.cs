@@ -3,7 +3,6 @@ using System.Linq;
 using BasePanel;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using RPSDatabase.DB;
 using BasePanel.Log;
 using BasePanel.Utils;
 using System.Xml.Schema;

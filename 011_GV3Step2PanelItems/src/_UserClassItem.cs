@@ -4,7 +4,6 @@ using System.Reflection;
 using BasePanel;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using RPSDatabase.DB;
 using BasePanel.Log;
 using BasePanel.Utils;
 using System.Xml.Schema;

@@ -3,7 +3,6 @@ using System.Linq;
 
 using System.ComponentModel.DataAnnotations;
 using BasePanel;
-using RPSDatabase.BLL.Utils;
 
 namespace GV4Step4Panel.Items
 {

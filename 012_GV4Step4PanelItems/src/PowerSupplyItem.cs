@@ -2,7 +2,6 @@ using System;
 
 using System.ComponentModel.DataAnnotations;
 using BasePanel;
-using RPSDatabase.BLL.Utils;
 
 namespace GV4Step4Panel.Items
 {

@@ -13,18 +13,10 @@ namespace GV4Step4Panel.Items
     {
         #region PROGRAMMED ITEMS ROUTE_ITEM
         /// <summary>
-        /// Holds the settings of one reporting route. Each setter records that its value was
-        /// edited, unless the item is being loaded from a PIF file.
-        /// </summary>
-        public RouteItem()
-        {
-        }
-
-        /// <summary>
         /// Copies every setting from item into this instance when copyProperties is true. When it
         /// is false, this instance is left unchanged.
         /// </summary>
-        public override BaseItem Duplicate(BaseItem item, bool copyProperties, bool checkBounds)
+        public BaseSubItem Duplicate(BaseSubItem item, bool copyProperties, bool checkBounds)
         {
             // item must be a RouteItem, otherwise the cast throws InvalidCastException. A null
             // item passes the cast, so with copyProperties true it fails only at the first

@@ -2,7 +2,6 @@ using System;
 using BasePanel;
 using BasePanel.PIF;
 using System.ComponentModel;
-using RPSDatabase.BLL.ViewObject;
 using BasePanel.Log;
 using System.ComponentModel.DataAnnotations;
 using System.Reflection;

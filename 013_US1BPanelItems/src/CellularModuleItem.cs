@@ -3,11 +3,8 @@ using System.ComponentModel;
 using System.Xml.XPath;
 using System.Reflection;
 using System.ComponentModel.DataAnnotations;
-using BasePanel.UDO;
-using BasePanel.UI;
 using BasePanel;
 using BasePanel.Log;
-using BasePanel.File;
 
 namespace US1BPanel.Items
 {

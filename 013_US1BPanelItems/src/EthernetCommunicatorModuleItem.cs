@@ -1,15 +1,11 @@
 using BasePanel.Utils;
-using RPSDatabase.ProtocolClass;
 using System;
 using System.ComponentModel;
 using System.Linq;
 using BasePanel;
 using BasePanel.Log;
-using BasePanel.Core;
 using System.ComponentModel.DataAnnotations;
 using System.Reflection;
-using BasePanel.SchemeValidation;
-using BasePanel.Core.ValueTypeConversion;
 
 namespace US1BPanel.Items
 {

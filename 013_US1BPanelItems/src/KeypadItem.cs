@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using BasePanel.Utils;
-using BasePanel.Items;
 using BasePanel.Log;
 
 namespace US1BPanel.Items

@@ -4,7 +4,6 @@ using System.ComponentModel;
 
 using BasePanel;
 using BasePanel.Log;
-using BasePanel.Converters;
 
 namespace US1BPanel.Items
 {

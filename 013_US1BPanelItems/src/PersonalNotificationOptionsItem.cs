@@ -1,17 +1,11 @@
 using System.ComponentModel;
 using BasePanel;
 using BasePanel.Log;
-using BasePanel.Memory;
 using BasePanel.Utils;
-using BasePanel.Utils.ObrazoUtils;
 using AutoMapper.Internal;
 using AutoMapper.Configuration;
 using AutoMapper.Mappers;
 using AutoMapper.Execution;
-using PanelUS1B.Memory;
-using ObraZo.Data;
-using RPSDatabase.BLL.RPSDatabaseOperations;
-using BasePanel.Memory.FlashModels;
 
 //Generated On :08/03/2020 08:08:19
 namespace US1BPanel.Items

@@ -1,18 +1,12 @@
 using System.Linq;
 using BasePanel;
 using BasePanel.Log;
-using BasePanel.Memory;
 using BasePanel.Utils;
-using BasePanel.Utils.ObrazoUtils;
 using AutoMapper.Internal;
 using AutoMapper.Configuration;
 using AutoMapper.Mappers;
 using AutoMapper.Execution;
 using System.ComponentModel.DataAnnotations;
-using PanelUS1B.Memory;
-using ObraZo.Data;
-using RPSDatabase.BLL.RPSDatabaseOperations;
-using BasePanel.Memory.FlashModels;
 
 //Generated On :08/04/2020 08:08:19
 namespace US1BPanel.Items

@@ -5,8 +5,6 @@ using BasePanel.Utils;
 using BasePanel.Log;
 using System.ComponentModel.DataAnnotations;
 using BasePanel;
-using BasePanel.Attributes;
-using static BasePanel.Utils.BasePanelConverter;
 
 namespace US1BPanel.Items
 {

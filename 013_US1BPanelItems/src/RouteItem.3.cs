@@ -1351,7 +1351,7 @@ namespace US1BPanel.Items
 
 					// Every out-of-range value is logged at Info level, whether or not an
 					// exception follows.
-					m_VALMEMEXLog.Info(
+					m_RPSLog.Info(
 						             $"Range exception. Setting {GetType().Name}.{nm} to {value.ToString()}: Valid range from 0-16.");
 
 					// When IgnoreLoadException is true, nothing is thrown. Execution falls
@@ -1398,7 +1398,7 @@ namespace US1BPanel.Items
 						nm = nm.Substring(4);
 					}
 
-					m_VALMEMEXLog.Info(
+					m_RPSLog.Info(
 						             $"Range exception. Setting {GetType().Name}.{nm} to {value.ToString()}: Valid range from 0-16.");
 
 					// If IgnoreLoadException is set, the out-of-range value is kept after logging.
@@ -1439,7 +1439,7 @@ namespace US1BPanel.Items
 						nm = nm.Substring(4);
 					}
 
-					m_VALMEMEXLog.Info(
+					m_RPSLog.Info(
 						             $"Range exception. Setting {GetType().Name}.{nm} to {value.ToString()}: Valid range from 0-16.");
 
 					// If IgnoreLoadException is set, the out-of-range value is kept after logging.
@@ -1480,7 +1480,7 @@ namespace US1BPanel.Items
 						nm = nm.Substring(4);
 					}
 
-					m_VALMEMEXLog.Info(
+					m_RPSLog.Info(
 						             $"Range exception. Setting {GetType().Name}.{nm} to {value.ToString()}: Valid range from 0-16.");
 
 					// If IgnoreLoadException is set, the out-of-range value is kept after logging.
@@ -1521,7 +1521,7 @@ namespace US1BPanel.Items
 						nm = nm.Substring(4);
 					}
 
-					m_VALMEMEXLog.Info(
+					m_RPSLog.Info(
 						             $"Range exception. Setting {GetType().Name}.{nm} to {value.ToString()}: Valid range from 0-3.");
 
 					// If IgnoreLoadException is set, the out-of-range code is stored after

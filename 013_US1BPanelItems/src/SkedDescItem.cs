@@ -1,4 +1,3 @@
-using m = BasePanel.Methods;
 namespace US1BPanel.Items
 {
 /// <summary>

@@ -18,44 +18,35 @@ namespace PanelFactory
             BasePanel.STBasePanel panel = null;
             switch (panelType)
             {
-                case RPSEnums.DBPanelTypes.PanelGV3Step1Normal:
-                case RPSEnums.DBPanelTypes.PanelGV3Step1Tall:
-                case RPSEnums.DBPanelTypes.PanelGV3Step1Short:
-                    // The numeric enum value is passed on so the shared class can tell the Normal,
-                    // Tall and Short variants apart.
+                case RPSEnums.DBPanelTypes.GV3_STEP1_9412:
+                case RPSEnums.DBPanelTypes.GV3_STEP1_7412:
+                case RPSEnums.DBPanelTypes.GV3_STEP1_7212:
+                    // The numeric enum value is passed on so the shared class can tell the 9412,
+                    // 7412 and 7212 variants apart.
                     panel = new GV3Step1Panel.PanelGV3Step1((int)panelType);
                     break;
-                case RPSEnums.DBPanelTypes.PanelGV3Step2Normal:
-                case RPSEnums.DBPanelTypes.PanelGV3Step2Tall:
-                case RPSEnums.DBPanelTypes.PanelGV3Step2Short:
+                case RPSEnums.DBPanelTypes.GV3_STEP2_9412:
+                case RPSEnums.DBPanelTypes.GV3_STEP2_7412:
+                case RPSEnums.DBPanelTypes.GV3_STEP2_7212:
                     panel = new GV3Step2Panel.PanelGV3Step2((int)panelType);
                     break;
-                case RPSEnums.DBPanelTypes.PanelGV4Step3Normal:
-                case RPSEnums.DBPanelTypes.PanelGV4Step3Tall:
-                case RPSEnums.DBPanelTypes.PanelGV4Step3Short:
+                case RPSEnums.DBPanelTypes.GV4_STEP3_9412:
+                case RPSEnums.DBPanelTypes.GV4_STEP3_7412:
+                case RPSEnums.DBPanelTypes.GV4_STEP3_7212:
                     panel = new GV4Step3Panel.PanelGV4Step3((int)panelType);
                     break;
-                // Step4 has only Normal and Tall variants here; a Short value falls through to
-                // null.
-                case RPSEnums.DBPanelTypes.PanelGV4Step4Normal:
-                case RPSEnums.DBPanelTypes.PanelGV4Step4Tall:
+                // Step4 has only the 9412 and 7412 variants.
+                case RPSEnums.DBPanelTypes.GV4_STEP4_9412:
+                case RPSEnums.DBPanelTypes.GV4_STEP4_7412:
                     panel = new GV4Step4Panel.PanelGV4Step4((int)panelType);
                     break;
-                case RPSEnums.DBPanelTypes.PanelUS1BNormal:
-                case RPSEnums.DBPanelTypes.PanelUS1BTall:
-                case RPSEnums.DBPanelTypes.PanelUS1BShort:
+                case RPSEnums.DBPanelTypes.US1B_5512:
+                case RPSEnums.DBPanelTypes.US1B_4512:
+                case RPSEnums.DBPanelTypes.US1B_3512:
                     panel = new US1BPanel.PanelUS1B((int)panelType);
                     break;
-                case RPSEnums.DBPanelTypes.PanelUS1ANormal:
-                case RPSEnums.DBPanelTypes.PanelUS1ATall:
-                    panel = new US1APanel.PanelUS1A((int)panelType);
-                    break;
-                case RPSEnums.DBPanelTypes.PanelUS1BV3Normal:
-                case RPSEnums.DBPanelTypes.PanelUS1BV3Tall:
-                case RPSEnums.DBPanelTypes.PanelUS1BV3Long:
-                case RPSEnums.DBPanelTypes.PanelUS1BV3Short:
-                    panel = new US1BV3Panel.PanelUS1BV3((int)panelType);
-                    break;
+                // US1A and US1B V3 have item sets but no parameter-image layout and no panel class, so
+                // they give null.
             }
             return panel;
         }

@@ -9,7 +9,7 @@ public class GV3Step1Tests
 {
     static PanelGV3Step1 NewPanel()
     {
-        return new PanelGV3Step1((int)DBPanelTypes.GV3Step1_9412);
+        return (PanelGV3Step1)PanelFactory.STPanelFactory.CreatePanel(BasePanel.Enums.RPSEnums.DBPanelTypes.GV3_STEP1_9412);
     }
 
     // A panel holding a parameter image as the program loads one: the image bytes, then FromPIF.

@@ -5,7 +5,6 @@ using BasePanel.Connectors;
 using BasePanel.Interfaces;
 using BasePanel.PanelAbstractions;
 using BasePanel.PanelFamilys;
-using BasePanel.STBasePanel;
 using BasePanel.Utils;
 using GV4Step3Panel.Items;
 using GV4Step3Panel.Items.Overrides;
@@ -22,7 +21,7 @@ namespace GV4Step3Panel
     /// </summary>
     public class PanelGV4Step3 : GV4Step3BasePanel
     {
-        private Mapper mapper;
+        private IMapper mapper;
         public GV4Step3Items Items
         {
             get;

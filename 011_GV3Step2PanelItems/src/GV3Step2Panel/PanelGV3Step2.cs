@@ -5,7 +5,6 @@ using BasePanel.Interfaces;
 using BasePanel.Log;
 using BasePanel.PanelAbstractions;
 using BasePanel.PanelFamilys;
-using BasePanel.STBasePanel;
 using BasePanel.Utils;
 using GV3Step2Panel.Items;
 using GV3Step2Panel.Items.Overrides;
@@ -33,7 +32,7 @@ namespace GV3Step2Panel
         #region Mapper
 
         //--Setup Mapper for source and target object
-        private Mapper mapper;
+        private IMapper mapper;
         /// <summary>
         /// Panel storage is zero-based for area and relay numbers while the RPS models count from
         /// 1, hence the +1 on AreaNum and OutputIndex. Any field not named here maps by matching

@@ -1,7 +1,6 @@
 using System;
 using BasePanel;
 using System.ComponentModel.DataAnnotations;
-using RPSDatabase.DB;
 using BasePanel.Log;
 using BasePanel.Utils;
 using System.Xml.Schema;

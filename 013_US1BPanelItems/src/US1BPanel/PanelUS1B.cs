@@ -1,4 +1,3 @@
-using PanelUtils1000;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,7 +9,6 @@ using System.Data.SqlClient;
 using BasePanel;
 using BasePanel.PanelFamilys;
 using BasePanel.PanelAbstractions;
-using BasePanel.RecordTypes;
 using BasePanel.Interfaces;
 using System.Data;
 using BasePanel.Utils;
@@ -24,7 +22,7 @@ namespace US1BPanel
     {
         public int PanelType;
         public US1BItems Items { get; set; }
-        private Mapper mapper;
+        private IMapper mapper;
         private MapperConfiguration mapperConfig = new MapperConfiguration(cfg => {
             cfg.CreateMap<Items.PointItem, RPSPointDetail>()
                 .ForMember(dest => dest.AreaNum, act => act.MapFrom(src => src.AreaNum + 1))
@@ -72,7 +70,7 @@ namespace US1BPanel
             PanelAttributes panelAttributes = new PanelAttributes();
             // This reads Items before the null check below, so a panel built without Items throws
             // here.
-            panelAttributes.WirelessType = Items.Panel.WirelessModuleType;
+            panelAttributes.WirelessType = (PanelAttributes.WirelessTypes)Items.Panel.WirelessModuleType;
 
             if (Items != null)
             {
