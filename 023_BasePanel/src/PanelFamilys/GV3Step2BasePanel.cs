@@ -277,7 +277,7 @@ namespace BasePanel.PanelFamilys
             string dataLock = string.Empty;
 
             R0x0FStep2RequestItemBlock request = new R0x0FStep2RequestItemBlock(connector);
-            // Item 0, block 0 holds the lock; its first two bytes are swapped before decoding.
+            // Item 0, block 0 holds the lock in its first two bytes, low byte first as the items store it.
             request.BuildPacket(0, 0);
 
             await request.ExecuteAsync(true);
@@ -285,8 +285,8 @@ namespace BasePanel.PanelFamilys
             if (request.Reply.Success)
             {
                 RPSDataLock panelDataLock = new RPSDataLock();
-                dataLock = panelDataLock.FromBytes(new byte[] { request.Reply.Payload[1],
-					request.Reply.Payload[0] }); 
+                dataLock = panelDataLock.FromBytes(new byte[] { request.Reply.Payload[0],
+					request.Reply.Payload[1] }); 
             }
             // An empty string means the reply was not successful.
             return dataLock;

@@ -262,17 +262,17 @@ namespace BasePanel.PanelFamilys
 
 				if ((differences != null) && (differences.Count > 0))
 				{
-					// The read below works per subitem, so progress is counted in subitems and not
-					// in packets.
-					int blockToChange = differences.Sum(diff => diff.PIFOffset.NumberOfSubitems);
+					// The read below works per packet (numbered in two bytes, so items of more than
+					// 256 subitems come back whole), and progress is counted in packets.
+					int blockToChange = differences.Sum(diff => diff.PIFOffset.NumberOfPackets);
 
 					int block = 0;
 					foreach (PacketDifference oneDifference in differences)
 					{
 						int i = 0;
-						// Every subitem of a changed item is read again, not just the packets that
+						// Every packet of a changed item is read again, not just the packets that
 						// differ.
-						while (i < oneDifference.PIFOffset.NumberOfSubitems)
+						while (i < oneDifference.PIFOffset.NumberOfPackets)
 						{
 							if ((i % 10) == 0)
 							{
@@ -282,15 +282,15 @@ namespace BasePanel.PanelFamilys
 
 							block++;
 
-							R0x0FStep2RequestItemBlock request = new R0x0FStep2RequestItemBlock(GetCurrentConnector());
+							R0x0FRequestItemBlock request = new R0x0FRequestItemBlock(GetCurrentConnector());
 							request.BuildPacket((byte)oneDifference.Item, i);
 							
 							await request.ExecuteAsync(true);
 
-							// Subitem i lands at Offset + i * SubitemByteSize.
+							// Packet i lands at Offset + i * PacketByteSize.
 							System.Buffer.BlockCopy(request.Reply.Payload, 0,
 								PanelItems.RawPIF, 
-								oneDifference.PIFOffset.Offset + (i * oneDifference.PIFOffset.SubitemByteSize),
+								oneDifference.PIFOffset.Offset + (i * oneDifference.PIFOffset.PacketByteSize),
 								request.Reply.Payload.Length);
 
 							bChanged = true;
@@ -318,8 +318,8 @@ namespace BasePanel.PanelFamilys
 			string dataLock = string.Empty;
 
 			R0x0FStep2RequestItemBlock request = new R0x0FStep2RequestItemBlock(connector);
-			// The lock is read as item 0, block 0, and its first two payload bytes are passed to
-			// FromBytes in reverse order.
+			// The lock is read as item 0, block 0: its first two payload bytes, low byte first as the
+			// items store it.
 			request.BuildPacket(0, 0);
 
 			await request.ExecuteAsync(true);
@@ -327,7 +327,7 @@ namespace BasePanel.PanelFamilys
 			if (request.Reply.Success)
 			{
 				RPSDataLock panelDataLock = new RPSDataLock();
-				dataLock = panelDataLock.FromBytes(new byte[] {request.Reply.Payload[1], request.Reply.Payload[0] });
+				dataLock = panelDataLock.FromBytes(new byte[] {request.Reply.Payload[0], request.Reply.Payload[1] });
 			}
 			// An unsuccessful reply gives an empty string.
 			return dataLock;

@@ -74,11 +74,13 @@ namespace BasePanel.Commands.Reply
                 Buffer.BlockCopy(value, 0, checkedBytes, 0, checkedBytes.Length);
                 Error = CheckSumCalculator.Calculate(checkedBytes) == value[value.Length - 1] ? ReplyError.None : ReplyError.CheckSumError;
 
-                if (ReplyCode == ACKWITHSTATUS || ReplyCode == DATAREPLY)
+                // A reply whose checksum fails (e.g. one encrypted under another passcode) is
+                // neither an acknowledge nor a refusal.
+                if (Error == ReplyError.None && (ReplyCode == ACKWITHSTATUS || ReplyCode == DATAREPLY))
                 {
                     Type = PanelReplyType.Ack;
                 }
-                else if (ReplyCode == NAK)
+                else if (Error == ReplyError.None && ReplyCode == NAK)
                 {
                     Type = PanelReplyType.Nak;
                 }
