@@ -857,7 +857,7 @@ namespace US1BPanel.Items
                 {
 
                     // The passcode is a 24-bit value in bytes +0 to +2.
-                    if (UserClass[j].ChangedPasscode) { pif.ToPIF(byteIdx + (j * byteIdxBase), 0x0F, 24, PIFTypes.PackedNumber, UserClass[j].Passcode); }
+                    if (UserClass[j].ChangedPasscode) { pif.ToPIF(byteIdx + (j * byteIdxBase), 0x0F, 24, PIFTypes.bit_24, UserClass[j].Passcode); }
                     if (UserClass[j].ChangedUserLanguage) { pif.ToPIF(byteIdx + (j * byteIdxBase) + 3, 0x80, 1, PIFTypes.u_char, (byte)UserClass[j].UserLanguage); }
                     if (UserClass[j].ChangedUserGroup) { pif.ToPIF(byteIdx + (j * byteIdxBase) + 3, 0x0F, 4, PIFTypes.u_char, UserClass[j].UserGroup); }
                     // Area levels are 128 bits of packed BCD, which is 16 bytes, at +4 to +19,

@@ -1214,7 +1214,7 @@ namespace US1BPanel.Items
             byteIdxBase = 20;
             for (int j = 0; j < UserClass.Count(); j++)
             {
-                try { UserClass[j].Passcode = (string)pif.FromPIF(byteIdx + (j * byteIdxBase), 0x0F, 24, PIFTypes.PackedNumber); }
+                try { UserClass[j].Passcode = (string)pif.FromPIF(byteIdx + (j * byteIdxBase), 0x0F, 24, PIFTypes.bit_24); }
                 catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
                 try { UserClass[j].UserLanguage = (_UserClassItem.LanguageEnum)(byte)pif.FromPIF(byteIdx + (j * byteIdxBase) + 3, 0x80, 1, PIFTypes.u_char); }
                 catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
