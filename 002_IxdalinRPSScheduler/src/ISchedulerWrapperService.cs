@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Ixdalin.RPS.ServicesDef.Interfaces;
 
 namespace Ixdalin.RPS.Scheduler
 {

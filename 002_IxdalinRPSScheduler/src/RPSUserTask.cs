@@ -6,7 +6,7 @@ using Ixdalin.RPS.ServicesDef.Models;
 using NLog;
 using RPSDatabase.BLL.DTO;
 using BasePanel;
-using Ixdalin.RPS.ServicesDef.ServiceConfig;
+using static Ixdalin.RPS.ServicesDef.ServiceConfig;
 
 namespace Ixdalin.RPS.Scheduler
 {

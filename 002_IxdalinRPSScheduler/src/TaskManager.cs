@@ -408,6 +408,9 @@ namespace Ixdalin.RPS.Scheduler
             // Runs one job. It waits for the panel's network or VPN locks, starts the job, posts
             // the result and hands an unsuccessful job to the failed-task store.
             ManualResetEvent lockEvent = null;
+            // Posted only once the job is in the failed-task store, where Retry and Cancel of an
+            // Error task look for it.
+            TaskStatusInfo failedStatus = null;
             Connectivity connectivity = null;
             ActivityModel activity = new ActivityModel()
             {
@@ -519,7 +522,7 @@ namespace Ixdalin.RPS.Scheduler
                     // The message is split on Environment.NewLine, and the resulting array is
                     // posted as the status message.
                     var failedMessage = ex.Message.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
-                    UpdateStatus(new TaskStatusInfo(t.TaskInfo.TaskID, ex.Error, failedMessage, t.TaskInfo.PanelGUID, t.TaskInfo.PanelName, t.TaskInfo.Operator, ActionType.Error, t.TaskInfo.Type));
+                    failedStatus = new TaskStatusInfo(t.TaskInfo.TaskID, ex.Error, failedMessage, t.TaskInfo.PanelGUID, t.TaskInfo.PanelName, t.TaskInfo.Operator, ActionType.Error, t.TaskInfo.Type);
                     t.TaskInfo.TimeStamp = DateTime.Now;
                     activity.errorCode = ex.Error;
                     var message = new ErrorEventArgs(ex.Message, ex.InnerException == null ? ex.StackTrace : ex.InnerException.StackTrace + Environment.NewLine + ex.StackTrace, activity, new object[] { $"TaskID : {t.TaskInfo.TaskID} PanelID: {t.TaskInfo.PanelGUID}" });
@@ -527,7 +530,7 @@ namespace Ixdalin.RPS.Scheduler
                 }
                 catch (Exception ex)
                 {
-                    UpdateStatus(new TaskStatusInfo(t.TaskInfo.TaskID, ErrorCode.UnknowError, ex.Message, t.TaskInfo.PanelGUID, t.TaskInfo.PanelName, t.TaskInfo.Operator, ActionType.Error, t.TaskInfo.Type));
+                    failedStatus = new TaskStatusInfo(t.TaskInfo.TaskID, ErrorCode.UnknowError, ex.Message, t.TaskInfo.PanelGUID, t.TaskInfo.PanelName, t.TaskInfo.Operator, ActionType.Error, t.TaskInfo.Type);
                     t.TaskInfo.TimeStamp = DateTime.Now;
                     activity.errorCode = ErrorCode.UnknowError;
                     var message = new ErrorEventArgs(ex, activity, new object[] { $"TaskID : {t.TaskInfo.TaskID} PanelID: {t.TaskInfo.PanelGUID}" });
@@ -563,6 +566,10 @@ namespace Ixdalin.RPS.Scheduler
                         // Rethrown to the worker in PreUpdateProcess, which posts an Error status.
                         throw ex;
                     }
+                }
+                if (failedStatus != null)
+                {
+                    UpdateStatus(failedStatus);
                 }
             }
         }
@@ -807,10 +814,11 @@ namespace Ixdalin.RPS.Scheduler
                     // Wait up to 200 ms while both queues are empty
                     System.Threading.SpinWait.SpinUntil(() => hTaskQueue.Count() > 0 || taskQueue.Count() > 0, 200);
 
-                    // Forces a full collection at most every 30 minutes, and only while both
-                    // queues are empty and no job runs.
+                    // Drops idle panel caches and forces a full collection at most every 30
+                    // minutes, and only while both queues are empty and no job runs.
                     if (((DateTime.Now - lastCheck).TotalMinutes > 30) && (hTaskQueue.Count() == 0) && (taskQueue.Count() == 0) && (ReadCount() == 0))
                     {
+                        ReleaseMemoryAsync().Wait();
                         GC.Collect();
                         GC.WaitForPendingFinalizers();
                         lastCheck = DateTime.Now;

@@ -5,12 +5,8 @@ using System.Threading.Tasks;
 using System.Threading;
 
 using NLog;
-using Ixdalin.RPS.Scheduler.BLL;
 
-using Ixdalin.RPS.BLL;
-using Ixdalin.RPS.DAL;
 
-using RPSCloud = RPSDatabase.BLL.MainBLL;
 
 namespace Ixdalin.RPS.Scheduler
 {

@@ -133,7 +133,7 @@ namespace Ixdalin.RPS.Scheduler.RPSTasks
 
                 try
                 {
-                    panel = await StateData.GetInstance().GetPanelExAsync(TaskInfo.OperatorGUID, TaskInfo.PanelGUID, bypass: false);
+                    panel = await StateData.GetInstance().GetPanelExAsync(TaskInfo.OperatorGUID, TaskInfo.PanelGUID, forceUpdate: false);
                 }
                 catch (AggregateException ae)
                 {

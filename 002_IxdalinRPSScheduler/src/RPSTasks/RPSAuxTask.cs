@@ -1,14 +1,11 @@
 using Ixdalin.RPS.ServicesDef.Models;
-using Ixdalin.RPS.Scheduler.Helpers;
 using BasePanel.PanelAbstractions;
 using PanelFactory;
 using System;
 using RPSDatabase.BLL.DTO;
 using NLog;
 using System.Threading.Tasks;
-using RPSDatabase.BLL.Controllers;
-using Ixdalin.RPS.ServicesDef.Interfaces;
-using Ixdalin.RPS.ServicesDef.ServiceConfig;
+using static Ixdalin.RPS.ServicesDef.ServiceConfig;
 using RPSDatabase.BLL;
 using Ixdalin.RPS.ServicesDef;
 

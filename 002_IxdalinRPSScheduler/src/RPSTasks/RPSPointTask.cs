@@ -3,13 +3,10 @@ using System.Threading.Tasks;
 using NLog;
 using PanelFactory;
 using Ixdalin.RPS.ServicesDef.Models;
-using Ixdalin.RPS.Scheduler.Helpers;
 using RPSDatabase.BLL;
-using RPSDatabase.BLL.Controllers;
 using RPSDatabase.BLL.DTO;
-using Ixdalin.RPS.ServicesDef.Interfaces;
 using Ixdalin.RPS.ServicesDef;
-using Ixdalin.RPS.ServicesDef.ServiceConfig;
+using static Ixdalin.RPS.ServicesDef.ServiceConfig;
 
 namespace Ixdalin.RPS.Scheduler.RPSTasks
 {

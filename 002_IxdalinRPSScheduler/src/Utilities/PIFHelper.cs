@@ -7,7 +7,6 @@ using BasePanel.Database.PIF;
 using BasePanel.Enums;
 using BasePanel.PanelAbstractions;
 using BasePanel.Utils;
-using Ixdalin.RPS.DBUtil;
 using Ixdalin.RPS.ServicesDef;
 using Ixdalin.RPS.ServicesDef.Models;
 using PanelFactory;

@@ -5,7 +5,7 @@ using BasePanel.PanelAbstractions;
 using BasePanel.Utils;
 using Ixdalin.RPS.ServicesDef;
 using Ixdalin.RPS.ServicesDef.Models;
-using Ixdalin.RPS.ServicesDef.ServiceConfig;
+using static Ixdalin.RPS.ServicesDef.ServiceConfig;
 using DotRas;
 using Newtonsoft.Json;
 using NLog;
@@ -23,7 +23,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Xml;
-using BasePanel.Exceptions;
 
 namespace Ixdalin.RPS.Scheduler.Utilities
 {

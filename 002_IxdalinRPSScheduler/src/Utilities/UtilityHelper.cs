@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
+using ErrorEventArgs = Ixdalin.RPS.ServicesDef.ErrorEventArgs;
 
 namespace Ixdalin.RPS.Scheduler.Utilities
 {
