@@ -93,7 +93,7 @@ namespace BasePanel.PanelAbstractions
 
             // Names the panel classes and the scheduler use for the same formats (site code up to
             // 255; none; up to 65535).
-            _13BitCardDataType = Wiegand26, Wiegand_26_Standard = Wiegand26, StandardType = Wiegand26, EngineeringType = Wiegand26, None = Wiegand26, FC_AC_Card26BitWiegand = Wiegand26,
+            _13BitCardDataType = Wiegand26, Wiegand_26_Standard = Wiegand26, StandardType = Wiegand26, None = Wiegand26, FC_AC_Card26BitWiegand = Wiegand26,
             _16BitCardDataType = Wiegand37, Wiegand_56_Continental_56BIT = Wiegand37, Wiegand = Wiegand37, AC_Card37BitHid = Wiegand37,
             _26BitIndCardDataType = Wiegand37WithSiteCode, Fidelity = Wiegand37WithSiteCode, FC_AC_Card37BitWiegand = Wiegand37WithSiteCode,
             // The same, as the user management and panel configuration code name them.
@@ -101,7 +101,10 @@ namespace BasePanel.PanelAbstractions
             Wiegand37BitSitecode = Wiegand37WithSiteCode, WiegandWithSiteCode = Wiegand37WithSiteCode,
 
             // Formats the user management code tells apart; no panel family here reports them.
-            Wiegand_35 = 3, iStar_54_bit = 4, iStar_10_byte_card = 5, TEN_AND_A_HALF_CHAR_RANGE = 6, TWELVE_CHAR_RANGE = 7
+            Wiegand_35 = 3, iStar_54_bit = 4, iStar_10_byte_card = 5, TEN_AND_A_HALF_CHAR_RANGE = 6, TWELVE_CHAR_RANGE = 7,
+
+            // The GV3 panels' engineering card format (a 16-bit access code), told apart from the standard 26-bit one.
+            EngineeringType = 8
 
 
         }
