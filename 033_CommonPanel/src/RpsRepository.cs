@@ -1,4 +1,5 @@
 using System;
+using PanelTypes = Ixdalin.PanelConfig.Interfaces.Enumeration.PanelTypes;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -16,9 +17,6 @@ using PanelFactory;
 using RPSDatabase.BLL;
 using RPSDatabase.BLL.DTO;
 using RPSCloud;
-using ApiConstants = BasePanel.Constants.ApiTypeConstants;
-using AppConstants = BasePanel.Constants.Constants;
-using AppStrings = BasePanel.Constants.Strings;
 using CommonPanel.Handlers;
 
 namespace CommonPanel

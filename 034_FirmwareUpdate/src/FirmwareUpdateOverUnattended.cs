@@ -16,6 +16,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using PanelResponseForMode2Cmd = FirmwareUpdate.FirmwareWizard.PanelResponseForMode2Cmd;
 
 namespace FirmwareUpdate
 {
@@ -57,21 +58,6 @@ namespace FirmwareUpdate
             B5512_V2 = 4,
             B4512_V2 = 2,
             B3512_V2 = 1
-        }
-
-        /// <summary>
-        /// Enum containing panel response conditions when seding mode 2 commands
-        /// </summary>
-        private enum PanelResponseForMode2Cmd
-        {
-            /// <summary>
-            /// AckReceived means the expected code (254 or 252) arrived, and any other code counts
-            /// as NakReceived. NoNakOrAckReceived covers no reply, a timeout, or a reply that could
-            /// not be parsed.
-            /// </summary>
-            AckReceived = 0,
-            NakReceived = 1,
-            NoNakOrAckReceived = 2
         }
 
         /// <summary>
@@ -799,10 +785,15 @@ namespace FirmwareUpdate
         }
 
         #endregion Start Firmware Update
-        public async Task DoWebConnectCloudMode2Connection()
+        /// <summary>
+        /// Sets oNetwork (this update's own connection when null) up for the WebConnect cloud
+        /// relay of panel m_sPanelGuid; the firmware wizard uses it for its Mode 2 connection too.
+        /// </summary>
+        public async Task DoWebConnectCloudMode2Connection(DalleLix.Network oNetwork = null)
         {
             try
             {
+                oNetwork = oNetwork ?? oNetworkMode2;
                 string panelGUID = m_sPanelGuid;
                 string cbsSignalREndPoint = "";
                 string ipAddress = "";
@@ -828,12 +819,12 @@ namespace FirmwareUpdate
                 {
                     if (!string.IsNullOrEmpty(sSignalREndPoint))
                     {
-                        oNetworkMode2._protocolWCC = "TCP";
-                        oNetworkMode2.Transport = DalleLix.Network.Protocol.WebConnectCloud;
+                        oNetwork._protocolWCC = "TCP";
+                        oNetwork.Transport = DalleLix.Network.Protocol.WebConnectCloud;
                         cbsDetails.GetCBSDetails(productID, ref sOrgType, ref sOrgGUID, ref cbsSignalREndPoint, ref ipAddress, ref TokenCacheMax, ref showMessages, ref Branding, ref SupportNumber, ref useAccountSettings, ref WaitMessageTimeout);
                         // TokenCacheMax must hold an integer text. Convert.ToInt32 throws
                         // otherwise, and the catch below logs the exception.
-                        oNetworkMode2.SetWebSocketCredentials(sSignalREndPoint, WaitMessageTimeout, "", ipAddress, Convert.ToInt32(TokenCacheMax), Branding, SupportNumber, showMessages, useAccountSettings);
+                        oNetwork.SetWebSocketCredentials(sSignalREndPoint, WaitMessageTimeout, "", ipAddress, Convert.ToInt32(TokenCacheMax), Branding, SupportNumber, showMessages, useAccountSettings);
                     }
                     else
                     {

@@ -10,15 +10,11 @@ using System.Diagnostics;
 using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Win32;
-using Interop.Convert;
 using BRATEZA;
 using BRATEZA.DataBaseManager;
 using BRATEZA.GlobalSettings;
 using BRATEZA.BRATEZAControls;
-using Cryptography.RPS.EncryptServices.Encryptdecrypt;
 using FirmwareManagerTypeLib;
-using ConfigSharedHeader;
-using CPanel = DalleLix.Panel;
 using RPSApplicationLogManager;
 
 namespace FirmwareUpdate

@@ -6,7 +6,6 @@ using FirmwareManagerTypeLib.FirmwareManagerTypeLib;
 using BRATEZA.ConfigurationSettings;
 using BRATEZA.DataStorage;
 using BRATEZA.GlobalSettings;
-using BRATEZA.ResourceHandler;
 using RPSApplicationLogManager;
 using  DalleLix;
 using BRATEZA;

@@ -9,6 +9,7 @@ namespace ServiceStack.Logging
         bool IsDebugEnabled { get; }
         void Debug(object message);
         void Info(object message);
+        void Info(object message, Exception exception);
         void InfoFormat(string format, params object[] args);
         void Error(object message, Exception exception);
     }
@@ -32,6 +33,7 @@ namespace ServiceStack.Logging
             public bool IsDebugEnabled { get { return log.IsDebugEnabled; } }
             public void Debug(object message) { log.Debug(message); }
             public void Info(object message) { log.Info(message); }
+            public void Info(object message, Exception exception) { log.Info(message, exception); }
             public void InfoFormat(string format, params object[] args) { log.InfoFormat(format, args); }
             public void Error(object message, Exception exception) { log.Error(message, exception); }
         }

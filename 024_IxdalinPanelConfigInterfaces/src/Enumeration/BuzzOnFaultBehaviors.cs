@@ -8,6 +8,16 @@ namespace Ixdalin.PanelConfig.Interfaces.Enumeration
         NoBuzz,
         BuzzUntilRestoredAndAcked,
         BuzzUntilAcked,
-        BuzzUntilRestored
+        BuzzUntilRestored,
+
+        // The image's four buzz codes, as the image reader and writer name them.
+        Never = NoBuzz,
+        On_Closing = BuzzUntilRestoredAndAcked,
+        On_Restoral = BuzzUntilAcked,
+        Always = BuzzUntilRestored,
+        AreaSounder = NoBuzz,
+        PanelSounder = BuzzUntilRestoredAndAcked,
+        PointFaultBuzzer = BuzzUntilAcked,
+        PointSounder = BuzzUntilRestored
     }
 }

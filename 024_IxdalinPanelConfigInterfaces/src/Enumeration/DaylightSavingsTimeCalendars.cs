@@ -14,5 +14,18 @@ namespace Ixdalin.PanelConfig.Interfaces.Enumeration
         AustraliaCalendar,
         NewZealandCalendar,
         EuropeanUnionCalendar,
+
+        // The names the time zone helpers and the image reader use.
+        None = Disabled,
+        N_A = Disabled,
+        USA = USCalendar,
+        US = USCalendar,
+        MarchToNovNAmerica = USCalendar,
+        Brazil = BrazilCalendar,
+        Mexico = MexicoCalendar,
+        Paraguay = ParaguayCalendar,
+        Australia = AustraliaCalendar,
+        NewZealand = NewZealandCalendar,
+        Europe = EuropeanUnionCalendar,
     }
 }

@@ -17,5 +17,15 @@ namespace Ixdalin.PanelConfig.Interfaces.Enumeration
         German,
         Dutch,
         Swedish,
+        Danish = 12,
+        Turkish = 13,
+        Arabian = 14,
+        Korean = 15,
+        Czech = 16,
+        Finnish = 17,
+        Norwegian = 18,
+        Russian = 19,
+        ForFutureUse = 20,
+        Portugese = Portuguese,
     }
 }

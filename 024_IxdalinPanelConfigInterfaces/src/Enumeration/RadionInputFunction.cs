@@ -14,6 +14,18 @@ namespace Ixdalin.PanelConfig.Interfaces.Enumeration
         PirAlarm,
         BillTrapAlarm,
         CoAlarm,
-        HeatAlarm
+        HeatAlarm,
+
+        // The transmitter inputs as the image reader and writer name them.
+        InputFunctions_Alarm = 10,
+        InputFunctions_AnyAlarm = 11,
+        InputFunctions_Aux = 12,
+        InputFunctions_Door = 13,
+        InputFunctions_DoubleKnock = 14,
+        InputFunctions_GlassBreak = 15,
+        InputFunctions_Glassbreak = 16,
+        InputFunctions_Listen = 17,
+        InputFunctions_Pendant = 18,
+        InputFunctions_Wire = 19
     }
 }

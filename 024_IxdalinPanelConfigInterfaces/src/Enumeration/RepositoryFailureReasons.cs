@@ -33,6 +33,14 @@ namespace Ixdalin.PanelConfig.Interfaces.Enumeration
         /// <summary>
         /// Add new reasons at the end to keep existing values stable.
         /// </summary>
-        ExternalSystemUpdateFailure
+        ExternalSystemUpdateFailure,
+
+        // The names the repository throws and the assistant checks.
+        PanelNotFound = EntityNotFound,
+        DuplicatePanelName = DuplicateConfigurationName,
+        NameConflict = DuplicateConfigurationName,
+        UsersConflict = DuplicateUserPasscode,
+        DuplicatePoint = DuplicateRfid,
+        RfidConflict = DuplicateRfid
     }
 }

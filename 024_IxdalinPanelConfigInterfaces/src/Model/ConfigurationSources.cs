@@ -8,6 +8,9 @@ namespace Ixdalin.PanelConfig.Interfaces.Model
         EditExistingConfiguration,
         FromDefault,
         FromTemplate,
-        FromExistingConfiguration
+        FromExistingConfiguration,
+        DefaultConfiguration = FromDefault,
+        TemplateConfiguration = FromTemplate,
+        ExistingInstallerConfiguration = FromExistingConfiguration
     }
 }

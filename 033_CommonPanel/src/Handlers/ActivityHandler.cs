@@ -1,4 +1,5 @@
 using System;
+using PanelTypes = Ixdalin.PanelConfig.Interfaces.Enumeration.PanelTypes;
 using System.Linq;
 using RPSDatabase.BLL;
 using RPSDatabase.BLL.DTO;

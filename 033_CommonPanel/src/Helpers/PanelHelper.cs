@@ -1,7 +1,7 @@
 using Ixdalin.PanelConfig.Interfaces.Model;
 using Ixdalin.PanelConfig.Interfaces.Enumeration;
 using System;
-using Ixdalin.PanelConfig.BasePanelFactory;
+using PanelTypes = Ixdalin.PanelConfig.Interfaces.Enumeration.PanelTypes;
 
 namespace CommonPanel.Helpers
 {

@@ -6,7 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using US1BV3Panel.Items;
-using US1BV3Panel.Items.PanelItem;
+using static US1BV3Panel.Items.PanelItem;
 
 namespace CommonPanel.Helpers
 {

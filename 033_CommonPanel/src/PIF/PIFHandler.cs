@@ -148,7 +148,7 @@ namespace CommonPanel.PIF
                 }
 
                 // The record is looked up by panelGuid but saved under the configuration's own ID.
-                datItem.GUID = panelConfig.ConfigurationId;
+                datItem.GUID = (string)panelConfig.ConfigurationId;
                 RPSDat.Change(datItem);
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using PanelTypes = Ixdalin.PanelConfig.Interfaces.Enumeration.PanelTypes;
 using System.ComponentModel;
 using System.Linq;
 using BasePanel;
@@ -8,8 +9,6 @@ using CommonPanel.Helpers;
 using PanelFactory;
 using RPSDatabase.BLL;
 using RPSDatabase.BLL.DTO;
-using RPSDatabase.Helpers;
-using RPSIntegration.BLL;
 
 namespace CommonPanel.Panel
 {

@@ -1,7 +1,7 @@
 using BasePanel.Utils;
 using Ixdalin.RpsSystemData.Interfaces.Model;
 using CommonPanel.Helpers;
-using CyveDex;
+using RPSCloud;
 using System;
 
 namespace CommonPanel.SystemConfig

@@ -4,10 +4,10 @@ using CommonPanel.Validators;
 using BasePanel.PanelAbstractions;
 using CommonPanel.Helpers;
 using US1BPanel.Items;
-using US1BPanel.Bases;
 using BasePanel;
 using BasePanel.Enums;
 using Ixdalin.PanelConfig.Interfaces.Enumeration;
+using PointSources = Ixdalin.PanelConfig.Interfaces.Enumeration.PointSources;
 
 namespace CommonPanel.PIF.US1B
 {

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Ixdalin.PanelConfig.Interfaces.Model;
-using CommonPanel.PIF.Helper;
 using CommonPanel.PIF.Interface;
 using CommonPanel.Validators;
-using PanelUS1B;
 using US1BV3Panel;
 using US1BV3Panel.Items;
 

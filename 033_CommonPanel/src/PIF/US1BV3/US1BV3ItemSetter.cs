@@ -3,6 +3,7 @@ namespace CommonPanel.PIF.US1BV3 {
   using BasePanel.Enums;
   using BasePanel.PanelAbstractions;
   using Ixdalin.PanelConfig.Interfaces.Enumeration;
+  using PointSources = Ixdalin.PanelConfig.Interfaces.Enumeration.PointSources;
   using Ixdalin.PanelConfig.Interfaces.Model;
   using Ixdalin.PanelConfig.Interfaces.Model.Reporting;
   using CommonPanel.Helpers;
