@@ -259,7 +259,17 @@ namespace US1BPanel.Items
             Delux = 3,
 
             [Description("Premium")]
-            Premium = 4
+            Premium = 4,
+            // Names the configuration code uses: aliases where this enum has the same setting, else values of their own.
+            eGP250_RED = 5,
+            eGP250_BLUE = 6,
+            eGP250_BLACK = 7,
+            eSIO80N = 8,
+            eGP250_WHITE = 9,
+            Touchscreen = 10,
+            Alpha = 11,
+            DigiAlphaRemote = 12,
+            DigiSecurityOnly = 13,
         }
 
         [Description("Idle Text Scroll Lock: ")]

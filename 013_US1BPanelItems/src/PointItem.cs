@@ -49,6 +49,14 @@ namespace US1BPanel.Items
 
             [Description("Popex")]
             Popex = 8,
+            // Names the configuration code uses: aliases where this enum has the same setting, else values of their own.
+            OnboardPoint = Onboard,
+            RFModule = RF,
+            EwayModule = 9,
+            ePanel_ONBOARD = Onboard,
+            ePanel_DCTADAPTERS = 10,
+            ePanel_SMRTADPTRS = 11,
+            ePanel_PANELEXAPTG = 12,
 
         }
 

@@ -153,7 +153,9 @@ namespace US1BV3Panel.Items
             [System.ComponentModel.Description("Mode2")]
             Mode2 = 0x4,
             [System.ComponentModel.Description("Mode1usingB42Xmoduleatsdiaddress2")]
-            Mode1usingB42Xmoduleatsdiaddress2 = 0x5
+            Mode1usingB42Xmoduleatsdiaddress2 = 0x5,
+            // Names the configuration code uses: aliases where this enum has the same setting, else values of their own.
+            SDI2 = Mode1usingB420moduleatsdi2address1,
         }
 
         [System.ComponentModel.Description("Supervise SDI 80: ")]
@@ -451,7 +453,17 @@ namespace US1BV3Panel.Items
             [System.ComponentModel.Description("NewZealandCalendar")]
             NewZealandCalendar = 0x7,
             [System.ComponentModel.Description("EUCalendar")]
-            EUCalendar = 0x8
+            EUCalendar = 0x8,
+            // Names the configuration code uses: aliases where this enum has the same setting, else values of their own.
+            Europe = EUCalendar,
+            Brazil = BrazilCalendar,
+            Mexico = MexicoCalendar,
+            Paraguay = ParaguayCalendar,
+            Australia = AustraliaCalendar,
+            NewZealand = NewZealandCalendar,
+            USA = USCalendar,
+            None = Disabled,
+            Off = Disabled,
         }
 
         [System.ComponentModel.Description("Daylight Savings Time Calendar: ")]
@@ -776,7 +788,20 @@ namespace US1BV3Panel.Items
             [System.ComponentModel.Description("Dutch")]
             Dutch = 0xA,
             [System.ComponentModel.Description("Swedish")]
-            Swedish = 0xB
+            Swedish = 0xB,
+            // Names the configuration code uses: aliases where this enum has the same setting, else values of their own.
+            EnglishAndApprovedFrench = 12,
+            FrenchOnly = French,
+            SpanishOnly = Spanish,
+            Russian = 13,
+            Norwegian = 14,
+            Czeck = 15,
+            Danish = 16,
+            Finnish = 17,
+            ForFutureUse = 18,
+            Portugese = Portuguese,
+            Turkish = 19,
+            Arabian = 20,
         }
 
         [System.ComponentModel.Description("First Panel Language: ")]

@@ -403,7 +403,21 @@ namespace US1BV3Panel.Items
             [Description("ContactID_using_SIA_DC09_UDP")]
             ContactID_using_SIA_DC09_UDP = 0x07,
             [Description("CSV_IP")]
-            CSV_IP = 0x08
+            CSV_IP = 0x08,
+            // Names the configuration code uses: aliases where this enum has the same setting, else values of their own.
+            VisionKeyAES = 9,
+            VisionKeyDES = 10,
+            VisionKeyOptional = 11,
+            VisionKeyRequired = 12,
+            ContactID = ExtendedContactID,
+            SIA = 13,
+            SIADCS = 14,
+            ContactId = ExtendedContactID,
+            SiaIP = 15,
+            SiaIPsupp1 = 16,
+            SiaIPsupp2 = 17,
+            ModemIIIcsv = 18,
+            Scip125k = 19,
         }
 
         #endregion Enums

@@ -63,7 +63,14 @@ namespace US1BV3Panel.Items
         {
             [Description("NoEffect")]NoEffect                     = 0,
             [Description("OutputFollowsPoint")]OutputFollowsPoint = 1,
-            [Description("OutputLatches")]OutputLatches           = 2
+            [Description("OutputLatches")]OutputLatches           = 2,
+            // Names the configuration code uses: aliases where this enum has the same setting, else values of their own.
+            Panel = 3,
+            Area = 4,
+            Point = 5,
+            Immediate = 6,
+            OnClosing = 7,
+            OnRestoral = 8,
         }
 
         public enum PointBuzzOnFaultEnum : byte
@@ -71,7 +78,16 @@ namespace US1BV3Panel.Items
             [Description("NoBuzz")]NoBuzz                   = 0,
             [Description("BuzzCannotSilence")]BuzzCannotSilence = 1,
             [Description("BuzzSilenceWithCMD4")]BuzzSilenceWithCMD4 = 2,
-            [Description("BuzzSilenceOnRestore")]BuzzSilenceOnRestore = 3
+            [Description("BuzzSilenceOnRestore")]BuzzSilenceOnRestore = 3,
+            // Names the configuration code uses: aliases where this enum has the same setting, else values of their own.
+            AreaSounder = 4,
+            PanelSounder = 5,
+            PointFaultBuzzer = 6,
+            PointSounder = 7,
+            Never = 8,
+            OnClosing = 9,
+            OnRestoral = 10,
+            Always = 11,
         }
 
         /// <summary>

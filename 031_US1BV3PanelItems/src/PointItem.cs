@@ -48,6 +48,23 @@ namespace US1BV3Panel.Items
             Zrf1 = 11,
             [DescriptionAttribute("Zrf2")]
             Zrf2 = 12,
+            // Names the configuration code uses: aliases where this enum has the same setting, else values of their own.
+            Normal = Onboard,
+            ClassBus = 14,
+            Peripheral = 15,
+            Periscope = 16,
+            Time = Virtual,
+            HardwiredRedundant = 18,
+            Hardwired = Onboard,
+            NineT = 19,
+            Radion = Wireless,
+            SDI2 = SDI2OctoInput,
+            Virtual = 20,
+            Expansion = 21,
+            NotUsed = Unassigned,
+            LocalIP = 23,
+            DestinationMatch = 24,
+            ProgramModeLost = 25,
         }
         /// <summary>
         /// As with PointSourceEnum, each number stands for a stored device type code, so existing
@@ -89,6 +106,24 @@ namespace US1BV3Panel.Items
             PanicOneButtonFixedPosition = 15,
             [DescriptionAttribute("Heat")]
             Heat = 16,
+            // Names the configuration code uses: aliases where this enum has the same setting, else values of their own.
+            Undefined = None,
+            Keyfob = 17,
+            OneWay_PIR = 18,
+            OneWay_DC_PIR = 19,
+            OUTDOOR_DC_PIR = 20,
+            OneWay_Door = 21,
+            TwoWay_Door = 22,
+            OneWay_Shock = 23,
+            TwoWay_Shock = 24,
+            TwoWay_2Input = 25,
+            OneWay_Shock_Plus = 26,
+            TwoWay_Wire_Outdoor_Siren = 27,
+            OUTDOOR_PIR = 28,
+            OUTDOOR_SIREN = 29,
+            Outdoor_AC_Motion_W_Camera = 30,
+            Outdoor_DC_Motion_W_Camera = 31,
+            TwoWay_PIR = 32,
         }
         private byte m_AreaNum;
         private int m_RfidPoint;

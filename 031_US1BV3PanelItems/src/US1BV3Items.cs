@@ -3,7 +3,7 @@ using US1BV3Panel.Items.Overrides;
 
 namespace US1BV3Panel.Items
 {
-    public class US1BV3Items : BasePIFItems
+    public partial class US1BV3Items : BasePIFItems
     {
         #region element counts
 

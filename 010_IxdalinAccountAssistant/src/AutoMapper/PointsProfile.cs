@@ -39,12 +39,12 @@ namespace Ixdalin.AccountAssistant.AutoMapper
                 .ForMember(dest => dest.ValidPointSourceCollection,
                     opts => { opts.MapFrom(src => _validPointSourceProvider.GetSourcesForPoint(src.Number)); })
                 .ForMember(dest => dest.IsRadionWireless, opt => opt.Ignore())
-                .ForMember(dest => dest.AvailableInputFunctions, opt => opt.ResolveUsing<InputFunctionsResolver>())
+                .ForMember(dest => dest.AvailableInputFunctions, opt => opt.MapFrom<InputFunctionsResolver>())
                 .ForMember(dest => dest.IsNonDisabledProfileSelected, opt => opt.Ignore())
                 .ForMember(dest => dest.ActivePointProfileElementCollection, opt => opt.Ignore())
-                .ForMember(dest => dest.AreaName, opt => opt.ResolveUsing<AreaNameResolver>())
+                .ForMember(dest => dest.AreaName, opt => opt.MapFrom<AreaNameResolver>())
                 .ForMember(dest => dest.SelectedPointProfile, MapSelectedPointProfile)
-                .ForMember(dest => dest.RadionInputFunctionProvider, opt => opt.UseValue(_radionInputFunctionProvider))
+                .ForMember(dest => dest.RadionInputFunctionProvider, opt => opt.MapFrom(src => _radionInputFunctionProvider))
                 .ForMember(dest => dest.RadionDeviceTypeUi,
                     opt => opt.MapFrom(src => new RadionDeviceTypesUi
                     {

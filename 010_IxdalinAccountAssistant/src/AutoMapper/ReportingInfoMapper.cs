@@ -220,7 +220,7 @@ namespace Ixdalin.AccountAssistant.AutoMapper
 		/// Builds new stored data from the screen form. Each route group must have all four
 		/// selected devices set.
 		/// </summary>
-		public static ReportingInfoDto ToDto(ReportingInfoViewModel viewModel)
+		public static ReportingInfoDto ToDto(this ReportingInfoViewModel viewModel)
 		{
 			var result =
 				new ReportingInfoDto

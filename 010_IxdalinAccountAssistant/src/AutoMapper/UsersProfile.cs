@@ -24,7 +24,7 @@ namespace Ixdalin.AccountAssistant.AutoMapper
           {
             // The resolver takes the list of authority levels in its constructor, so the mapper
             // must be set up to build it with that list.
-            opt.ResolveUsing<UserAuthorityLevelResolver>();
+            opt.MapFrom<UserAuthorityLevelResolver>();
           }
         )
         .ForMember(

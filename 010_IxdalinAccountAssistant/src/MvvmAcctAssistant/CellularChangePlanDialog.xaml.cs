@@ -36,6 +36,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant
     private void CancelButton_Click(object sender, RoutedEventArgs e)
     {
       Log.Info("Cancel button click on Cellular Change Plan Popup Dialog");
+      this.DialogResult = false;
     }
   }
 }

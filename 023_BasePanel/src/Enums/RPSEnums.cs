@@ -218,9 +218,13 @@ namespace BasePanel.Enums
 
             // Further model codes the panel configuration code and UMM switch on; no panel type
             // stored by this version carries them.
-            eUS1BPIX00 = 0x100, eUS1BPIX01, eUS1BPIX02, eUS1BPIX03, eUS1BPIX04, eUS1BPIX05, eUS1BPIX06, eUS1BPIX07, eUS1BPIX08,
-            eUS1BPIX09, eUS1BPIX10, eUS1BPIX11, eUS1BPIX20, eUS1BPIX30, eUS1BV2, eUS1BV2OEM, eUS1BV3, eUS1BV3RF, eUS1BV3I, eUS1BV3DD,
-            UNC32panel, UNC50panel, CivpHCe, CivpFull, CivfHCe, CivfFull,
+            eUS1BPIX00 = 0x100, eUS1BPIX01, eUS1BPIX02, eUS1BPIX04 = 0x104, eUS1BPIX05, eUS1BPIX06, eUS1BPIX07, eUS1BPIX08,
+            eUS1BPIX09, eUS1BPIX10, eUS1BPIX11, eUS1BPIX20, eUS1BPIX30,
+            // The configuration code's handler choice groups these with the model codes it maps
+            // panel types to, so each stands for one of those models.
+            eUS1BV2 = B5512V2, eUS1BV2OEM = B4512V2, eUS1BPIX03 = B3512V2,
+            eUS1BV3 = B3512V3, eUS1BV3RF = B4512V3, eUS1BV3I = B5512V3, eUS1BV3DD = B6512V3,
+            UNC32panel = 0x114, UNC50panel, CivpHCe, CivpFull, CivfHCe, CivfFull,
             GV100, GV150, GV200, GV300, GV300P, GV600, GV3, GV3v2, GV4, GV4v2, GV5, GV5v2, NXG1000, NXG1600, NXG2000, Intel_Mercury, MercuryEP1502,
         }
         /// <summary>

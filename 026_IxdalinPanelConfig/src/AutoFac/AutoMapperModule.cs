@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Autofac;
 using AutoMapper;
 using System.Reflection;
+using Module = Autofac.Module;
 
 namespace Ixdalin.PanelConfig.AutoFac
 {

@@ -40,7 +40,7 @@ namespace Ixdalin.PanelConfig.AutoMapper
             // Only this direction fills the list of offered supervision times. The reverse map
             // copies the device fields by name.
             CreateMap<EthernetDevice, EthernetDeviceDto>()
-                .ForMember(x => x.AvailableReceiverSupervisionTimes, opt => opt.ResolveUsing<AvailableReceiverSupervisionTimesResolver>());
+                .ForMember(x => x.AvailableReceiverSupervisionTimes, opt => opt.MapFrom<AvailableReceiverSupervisionTimesResolver>());
             CreateMap<EthernetDeviceDto, EthernetDevice>();
             CreateMap<PhoneDevice, PhoneDeviceDto>();
             CreateMap<PhoneDeviceDto, PhoneDevice>();
@@ -59,9 +59,9 @@ namespace Ixdalin.PanelConfig.AutoMapper
             // Route groups store a flat report list, while the DTO groups reports by report group
             // name. The two resolvers below convert between these forms.
             CreateMap<RouteGroup, RouteGroupDto>()
-                .ForMember(target => target.ReportGroupAssignments, opt => opt.ResolveUsing<ReportGroupRoutingResolver>());
+                .ForMember(target => target.ReportGroupAssignments, opt => opt.MapFrom<ReportGroupRoutingResolver>());
             CreateMap<RouteGroupDto, RouteGroup>()
-                .ForMember(target => target.AssignedReports, opt => opt.ResolveUsing<AssignedReportsResolver>());
+                .ForMember(target => target.AssignedReports, opt => opt.MapFrom<AssignedReportsResolver>());
 
             CreateMap<ReportingInfo, ReportingInfoDto>();
             CreateMap<ReportingInfoDto, ReportingInfo>();

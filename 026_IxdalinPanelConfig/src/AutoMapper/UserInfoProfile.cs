@@ -14,7 +14,7 @@ namespace Ixdalin.PanelConfig.AutoMapper
         public UserInfoProfile()
         {
             CreateMap<UserInfo, UserInfoDto>()
-                .ForMember(target => target.AvailableAuthorityLevels, opt => opt.ResolveUsing<UserAvailableAuthorityLevelsResolver>());
+                .ForMember(target => target.AvailableAuthorityLevels, opt => opt.MapFrom<UserAvailableAuthorityLevelsResolver>());
             CreateMap<UserInfoDto, UserInfo>();
         }
     }

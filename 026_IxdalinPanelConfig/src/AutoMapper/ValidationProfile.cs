@@ -12,6 +12,7 @@ namespace Ixdalin.PanelConfig.AutoMapper
         public ValidationProfile()
         {
             CreateMap<ValidationFailure, ValidationErrorDto>();
+            CreateMap<ValidationResult, ValidationResultDto>();
         }
     }
 }

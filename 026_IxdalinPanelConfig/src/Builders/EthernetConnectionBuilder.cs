@@ -8,6 +8,7 @@ using Ixdalin.PanelConfig.Interfaces.Model;
 using Ixdalin.PanelConfig.Validation;
 using FluentValidation;
 using ServiceStack;
+using ValidationException = Ixdalin.PanelConfig.Validation.ValidationException;
 
 namespace Ixdalin.PanelConfig.Builders
 {

@@ -11,6 +11,10 @@ namespace Ixdalin.PanelConfig.Validation
         NotUtf8 = 0,
         Utf8EnforcedAlready = 1,
         PrimaryLanguageIsMultibyte = 2,
-        SecondaryLanguageIsMulitbyte = 4
+        SecondaryLanguageIsMulitbyte = 4,
+
+        // Names the assistant uses for the plain (not UTF-8) set of extended ASCII characters.
+        None = NotUtf8,
+        CxTextSet = NotUtf8
     }
 }

@@ -7,5 +7,7 @@ namespace Ixdalin.PanelConfig.Validation
     {
         Latin1 = 0,
         Utf8 = 1,
+        Ascii7Bit = Latin1,
+        Utf8Encoding = Utf8,
     }
 }

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using Autofac;
+using IContainer = Autofac.IContainer;
 using Ixdalin.AccountAssistant.MvvmConfigAssistant.Interfaces;
 using Ixdalin.AccountAssistant.MvvmConfigAssistant.Model;
 using Ixdalin.AccountAssistant.MvvmConfigAssistant.Sections.Callback;

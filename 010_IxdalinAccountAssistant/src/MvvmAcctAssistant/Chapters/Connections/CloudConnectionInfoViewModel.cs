@@ -6,7 +6,6 @@ using System.Reflection;
 using AutoMapper;
 using Ixdalin.AccountAssistant.Providers;
 using Ixdalin.AccountAssistant.Shared.Messages;
-using Ixdalin.AccountAssistant.Shared.ViewModels;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;

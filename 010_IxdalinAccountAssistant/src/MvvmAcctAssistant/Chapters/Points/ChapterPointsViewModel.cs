@@ -6,8 +6,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Points
   using System.Linq;
   using System.Reflection;
   using System.Windows;
-  using AutoMapper;
-  using Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Areas;
+  using global::AutoMapper;
   using Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Points.Pages;
   using Ixdalin.PanelConfig.Builders;
   using Ixdalin.PanelConfig.Dtos;

@@ -7,7 +7,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Users
     using System.Windows;
     using System.Windows.Threading;
 
-    using AutoMapper;
+    using global::AutoMapper;
 
     using Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Users.Pages;
     using Ixdalin.PanelConfig.Builders;

@@ -10,6 +10,7 @@ using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using Newtonsoft.Json;
 using RpsConfigurationServices;
+using RpsConfigurationServices.Interfaces;
 using ServiceStack.Logging;
 using ServiceStack.Text;
 

@@ -1,8 +1,6 @@
 namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Points.Pages
 {
   using Ixdalin.AccountAssistant.MvvmAcctAssistant.Interfaces;
-  using Ixdalin.AccountAssistant.Shared.Core;
-  using Ixdalin.AccountAssistant.Shared.Utility;
   using GalaSoft.MvvmLight;
   using GalaSoft.MvvmLight.Messaging;
 

@@ -1,6 +1,4 @@
 using System.Windows.Controls;
-using Ixdalin.AccountAssistant.MvvmAcctAssistant.Common;
-using Syncfusion.Windows.Controls;
 
 namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Welcome.Pages
 {

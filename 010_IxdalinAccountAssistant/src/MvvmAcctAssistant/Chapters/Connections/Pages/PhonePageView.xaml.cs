@@ -1,0 +1,12 @@
+namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Connections.Pages
+{
+    public partial class PhonePageView
+    {
+        public PhonePageView()
+        {
+            HeadingText = "Phone";
+            SubHeadingText = "";
+            InitializeComponent();
+        }
+    }
+}
