@@ -18,6 +18,7 @@ namespace Ixdalin.RPS.APIHttpServer
                 .EnableSwagger(c => 
                     {  
                          c.SingleApiVersion("v1", "Ixdalin.RPS.APIHttpServer");  
+                         c.OperationFilter<AssignOAuth2SecurityRequirements>();
                     })  
                 .EnableSwaggerUi(c => { });
         }

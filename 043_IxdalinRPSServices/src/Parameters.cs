@@ -41,6 +41,9 @@ namespace Ixdalin.RPS.Services
             {
                 foreach (string input in args)
                 {
+                    // Enum.Parse also takes numbers ("0" is DEBUG_MODE), which are values of
+                    // other switches, so only the names count.
+                    if (!Enum.IsDefined(typeof(ParamTypes), input)) continue;
                     try
                     {
                         ParamTypes type = (ParamTypes)Enum.Parse(typeof(ParamTypes), input);

@@ -24,12 +24,13 @@ namespace Ixdalin.RPS.Services
             }
 
             // False under the service controller, which then gets the process through
-            // ServiceBase.Run.
-            if (System.Environment.UserInteractive)
+            // ServiceBase.Run. Mono reports false in a terminal too: the CONSOLE_MODE argument
+            // asks for console mode there.
+            if (System.Environment.UserInteractive || (bool)Parameters.Parser(args).Settings[ParamTypes.CONSOLE_MODE])
             {
                 try
                 {
-                    RestAPIService service = new RestAPIService();
+                    RestAPIService service = new RestAPIService(args);
                     service.RunConsoleMode(args, true);
                 }
                 catch (Exception ex)
@@ -45,7 +46,7 @@ namespace Ixdalin.RPS.Services
             else
             {
                 //calling as a windows service
-                ServiceBase.Run(new RestAPIService());
+                ServiceBase.Run(new RestAPIService(args));
             }
         }
     }

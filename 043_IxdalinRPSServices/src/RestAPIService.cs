@@ -3,6 +3,7 @@ using System.ServiceProcess;
 using Ixdalin.RPS.APIHttpServer;
 using Ixdalin.RPS.Scheduler;
 using Ixdalin.RPS.ServicesDef;
+using Ixdalin.RPS.ServicesDef.Models;
 
 namespace Ixdalin.RPS.Services
 {
@@ -24,6 +25,7 @@ namespace Ixdalin.RPS.Services
         public RestAPIService(System.String[] args) :this()
         {
             this.param = Parameters.Parser(args);
+            EngineerModel.DEBUG_MODE = (bool)this.param.Settings[ParamTypes.DEBUG_MODE];
         }
 
         public RestAPIService()
@@ -56,12 +58,14 @@ namespace Ixdalin.RPS.Services
             //start windows service
             this.OnStart(args);
 
-            ConsoleKeyInfo key;
+            int key;
             do
             {
-                // Only a lowercase 'q' ends the loop, and ReadKey echoes each key.
-                key = Console.ReadKey(); //blocking call --> wait until key pressed
-            } while (key.KeyChar != 'q');
+                // Only a lowercase 'q' ends the loop, and ReadKey echoes each key. Input that is
+                // not a terminal is read as text, and its end also ends the loop.
+                key = Console.IsInputRedirected ? Console.In.Read() : Console.ReadKey().KeyChar; //blocking call --> wait until key pressed
+            } while (key != 'q' && key != -1);
+            this.OnStop();
         }
 
         /// <summary>

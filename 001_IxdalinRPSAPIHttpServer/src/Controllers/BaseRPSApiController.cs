@@ -3,7 +3,6 @@ using Ixdalin.RPS.Scheduler;
 using Ixdalin.RPS.Scheduler.Utilities;
 using Ixdalin.RPS.ServicesDef;
 using Ixdalin.RPS.ServicesDef.Models;
-using Microsoft.Owin;
 using Newtonsoft.Json;
 using NLog;
 using RPSDatabase.BLL;
@@ -107,10 +106,10 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
                     result = Ok(remodel);
                     break;
                 case ResultType.error:
-                // Forbidden also maps to a 400 result, not 403, so ForbiddenContentResult is not
-                // used here.
-                case ResultType.forbidden:
                     result = BadRequest(remodel);
+                    break;
+                case ResultType.forbidden:
+                    result = Forbidden(remodel);
                     break;
             }
 
@@ -273,9 +272,9 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
 
             try
             {
-                // Reads the OWIN context stored in the request properties; when it is absent the
-                // catch returns an empty string.
-                return ((OwinContext)request.Properties["MS_OwinContext"]).Request.RemoteIpAddress;
+                // Reads the listener context the host stores in the request properties; when it is
+                // absent the catch returns an empty string.
+                return ((System.Net.HttpListenerContext)request.Properties["MS_HttpListenerContext"]).Request.RemoteEndPoint.Address.ToString();
             }
             catch
             {
@@ -361,7 +360,6 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
             {
                 if (CheckSecurity(securityType) == false)
                 {
-                    // Forbidden flows through HandleResult, which returns 400 rather than 403.
                     return HandleResult(ResultType.forbidden, ErrorCode.forbiddenError);
                 }
                 else

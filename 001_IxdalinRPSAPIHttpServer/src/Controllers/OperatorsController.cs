@@ -9,7 +9,6 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
     using Ixdalin.RPS.ServicesDef;
     using Ixdalin.RPS.ServicesDef.Models;
     using Ixdalin.RPS.APIHttpServer.ExampleModel;
-    using BasePanel.Logging;
 
     using RPSDatabase.BLL;
     using Scheduler.Utilities;

@@ -2,10 +2,7 @@ using Ixdalin.RPS.APIHttpServer.ExampleModel;
 using Ixdalin.RPS.Scheduler;
 using Ixdalin.RPS.Scheduler.Utilities;
 using Ixdalin.RPS.ServicesDef;
-using Ixdalin.RPS.ServicesDef.Interfaces;
 using Ixdalin.RPS.ServicesDef.Models;
-using Ixdalin.RPS.ServicesDef.Models.AccountControl;
-using Ixdalin.RPS.ServicesDef.Models.EcDevices;
 using Microsoft.Web.Http;
 using Newtonsoft.Json;
 using RPSDatabase.BLL;
@@ -249,7 +246,7 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
                 // whatever default RPSApiException assigns.
                 if (cellular.CellNumber.Length > 32)
                 {
-                    throw new RPSApiException("Cell number attribute cannot be longer than 32 characters.");
+                    throw new RPSApiException("Cell number attribute cannot be longer than 32 characters.", ErrorCode.INVALID_API_SETTINGS);
                 }
                 // A port of 0 means the client left it unset; 7700 is substituted and also echoed
                 // back in the response.

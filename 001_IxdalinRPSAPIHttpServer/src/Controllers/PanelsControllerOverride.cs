@@ -1,14 +1,11 @@
 using Ixdalin.RPS.Scheduler;
 using Ixdalin.RPS.Scheduler.Utilities;
 using Ixdalin.RPS.ServicesDef;
-using Ixdalin.RPS.ServicesDef.Interfaces;
 using Ixdalin.RPS.ServicesDef.Models;
-using Ixdalin.RPS.ServicesDef.Models.AccountControl;
 using BasePanel;
 using Newtonsoft.Json;
 using RPSDatabase.BLL;
 using RPSDatabase.BLL.DTO;
-using RPSDatabase.BLL.Utilities;
 using Swashbuckle.Swagger.Annotations;
 using System;
 using System.Collections.Concurrent;
@@ -23,8 +20,6 @@ using System.Threading.Tasks;
 using System.Web.Http;
 using System.Web.Http.Description;
 using System.Web.Http.Results;
-using RPSDatabase.BLL.Utilities.RespPacket;
-using static BasePanel.Constants;
 using Ixdalin.RPS.APIHttpServer.ExampleModel;
 
 namespace Ixdalin.RPS.APIHttpServer.Controllers
@@ -582,7 +577,7 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
                 catch(Exception ex)
                 {
                     Logger.Error("There was an error trying to parse the panel account numbers.");
-                    throw new RPSApiException("There was an error trying to parse the panel account numbers.");
+                    throw new RPSApiException("There was an error trying to parse the panel account numbers.", ErrorCode.InvalidInputArguments);
                 }
             }
 

@@ -9,8 +9,7 @@ using Ixdalin.RPS.ServicesDef;
 using Ixdalin.RPS.ServicesDef.Models;
 using Ixdalin.RPS.APIHttpServer.ExampleModel;
 using Ixdalin.RPS.Scheduler.Utilities;
-using BasePanel.PanelAbstractions.PanelAttributes;
-using BasePanel.Logging;
+using static BasePanel.PanelAbstractions.PanelAttributes;
 
 using RPSDatabase.BLL;
 using RPSDatabase.BLL.DTO;

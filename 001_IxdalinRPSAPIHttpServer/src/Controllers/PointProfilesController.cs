@@ -10,8 +10,6 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
     using Ixdalin.RPS.ServicesDef.Models;
     using Ixdalin.RPS.APIHttpServer.ExampleModel;
     using BasePanel.PanelAbstractions;
-    using BasePanel.PanelAbstractions.PanelAttributes;
-    using BasePanel.Logging;
 
     using RPSDatabase.BLL;
     using RPSDatabase.BLL.DTO;

@@ -7,6 +7,7 @@ using Ixdalin.RPS.APIHttpServer.ExampleModel;
 using Ixdalin.RPS.Scheduler;
 using Ixdalin.RPS.ServicesDef;
 using Ixdalin.RPS.ServicesDef.Models;
+using Models = Ixdalin.RPS.ServicesDef.Models;
 using Microsoft.Web.Http;
 using Swashbuckle.Examples;
 using Swashbuckle.Swagger.Annotations;

@@ -256,7 +256,7 @@ namespace Ixdalin.RPS.APIHttpServer.ExampleModel
                     new ArmAreaModel
                     {
                         AreaId = 1,
-                        ArmingType = BasePanel.PanelAbstractions.ArmingType.ArmAreaFull
+                        ArmingType = BasePanel.PanelAbstractions.ArmingType.Arm
                     }
                 },
                 Priority = PriorityType.Medium

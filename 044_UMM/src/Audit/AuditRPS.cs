@@ -168,7 +168,8 @@ namespace UMM.Audit
         {
             Success,
             Fail,
-            NothingToAudit 
+            NothingToAudit,
+            OK = Success
         }
 
         /// <summary>

@@ -6,8 +6,8 @@ using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using System.Collections.Generic;
 using System.Linq;
-using VALMEMEXDatabase.BLL;
-using VALMEMEXDatabase.BLL.DTO;
+using RPSDatabase.BLL;
+using RPSDatabase.BLL.DTO;
 
 namespace UMM.CustomControls
 {
@@ -17,7 +17,7 @@ namespace UMM.CustomControls
         private const string GET500RECORDS = "Get latest 500 records";
         private const string GETALLRECORDS = "Get all records";
 
-        private BasePanel.Log.VALMEMEXLog _UMMLog = (BasePanel.Log.VALMEMEXLog)BasePanel.Log.VALMEMEXLog.LogSingleton;
+        private BasePanel.Log.RPSLog _UMMLog = (BasePanel.Log.RPSLog)BasePanel.Log.RPSLog.LogSingleton;
 
         // -------------------------------------------------------------------------- Properties        
         public enum HistoryColIndex
@@ -112,15 +112,15 @@ namespace UMM.CustomControls
                 _refreshSplitBtn.Text = GETALLRECORDS;
 
                 // The Refresh drop down list includes choices for several differing numbers of recent history rows
-                var item = new Syncfusion.Windows.Forms.Tools.toolstripitem();
+                var item = new ToolStripMenuItem();
                 item.Text = GET50RECORDS;
                 _refreshSplitBtn.DropDownItems.Add(item);
 
-                item = new Syncfusion.Windows.Forms.Tools.toolstripitem();
+                item = new ToolStripMenuItem();
                 item.Text = GET500RECORDS;
                 _refreshSplitBtn.DropDownItems.Add(item);
 
-                item = new Syncfusion.Windows.Forms.Tools.toolstripitem();
+                item = new ToolStripMenuItem();
                 item.Text = GETALLRECORDS;
                 _refreshSplitBtn.DropDownItems.Add(item);
             }

@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using Syncfusion.GridHelperClasses;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Tools;
-using PanelUS1B;
 using BasePanel;
 using BasePanel.Database.Accounts;
 using BasePanel.Database.PIF;

@@ -8,6 +8,7 @@ namespace UMM.EventObjects
     {
         Refresh,
         Remove,
-        Update
+        Update,
+        Show = Refresh
     }
 }

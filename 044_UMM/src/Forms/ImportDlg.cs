@@ -8,7 +8,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 using UMM.DB;
-using UMM.DB._uow;
 using RPSDatabase.BLL;
 using RPSDatabase.BLL.DTO;
 using LogicNP.CryptoLicensing;

@@ -12,7 +12,6 @@ using BasePanel.PanelAbstractions;
 
 using PanelFactory;
 using UMM.Audit;
-using UMM.Controls;
 using UMM.EventObjects;
 using UMM.OnLineHelp;
 using RPSDatabase.BLL;

@@ -13,7 +13,6 @@ using BasePanel.Database.Accounts;
 using BasePanel.Enums;
 using BasePanel.Log;
 using PanelFactory;
-using RPSBLL;
 using Syncfusion.Grouping;
 using Syncfusion.GridHelperClasses;
 using Syncfusion.Windows.Forms;
@@ -119,7 +118,7 @@ namespace UMM.Forms
                             desc = oneAccount.Description;
                         }
                         // The value order must match the column order added in the Load handler.
-                        _dt.Rows.Add(oneAccount.Name, oneAccount.PanelType.GetDescription(), loc, desc);
+                        _dt.Rows.Add(oneAccount.Name, RPSEnums.GetDescription(oneAccount.PanelType), loc, desc);
                     }
                 }
 

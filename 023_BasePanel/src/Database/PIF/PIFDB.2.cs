@@ -113,15 +113,15 @@ namespace BasePanel.Database.PIF {
         }
 
         /// <summary>
-        /// Encoding.Default is the machine's ANSI code page, so both conversions must use the same
-        /// one or non-ASCII bytes change on a round trip.
+        /// Code page 1252, as 008 stores the images; both conversions must use the same one or
+        /// non-ASCII bytes change on a round trip.
         /// </summary>
         private byte[] ConvertDBStringToBytes(string str) {
-            return System.Text.Encoding.Default.GetBytes(str);
+            return System.Text.Encoding.GetEncoding(1252).GetBytes(str);
         }
 
         private string ConvertBytesToDBString(byte[] bytes) {
-            return System.Text.Encoding.Default.GetString(bytes);
+            return System.Text.Encoding.GetEncoding(1252).GetString(bytes);
         }
     
         /// <summary>

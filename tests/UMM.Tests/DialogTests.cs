@@ -1,0 +1,159 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using RPSDatabase.BLL;
+using RPSDatabase.BLL.DTO;
+using Syncfusion.Windows.Forms.Tools;
+using UMM.DB;
+using UMM.Forms;
+using UMM.Locks;
+using Xunit;
+
+namespace UMM.Tests
+{
+    [Collection("UMM")]
+    public class DialogTests
+    {
+        private readonly UmmFixture _db;
+
+        public DialogTests(UmmFixture db) => _db = db;
+
+        [Fact]
+        public void AddUserRefusesAnEmptyUserID()
+        {
+            int users = UMMUsers.GetCount();
+            bool stillOpen = false;
+            using (var ui = new Ui())
+            {
+                ui.Then(f =>
+                {
+                    Ui.Find<TextBox>(f, "_firstNameTxt").Text = "Ann";
+                    Ui.Find<TextBox>(f, "_lastNameTxt").Text = "Lee";
+                    Ui.Click(f, "OKBtn");
+                    stillOpen = f.DialogResult == DialogResult.None;
+                    Ui.Click(f, "CancelBtn");
+                }).Answer(DialogResult.OK);
+                Assert.Equal(DialogResult.Cancel, new AddOneUserDlg().ShowDialog());
+                Assert.Equal(new[] { "Add User", "Error" }, ui.Seen);
+            }
+            Assert.True(stillOpen);
+            Assert.Equal(users, UMMUsers.GetCount());
+        }
+
+        [Fact]
+        public void OptionsDialogSavesAndReloadsOptions()
+        {
+            try
+            {
+                using (var ui = new Ui())
+                {
+                    ui.Then(f =>
+                    {
+                        Ui.Find<CheckBox>(f, "_optionAutoReplicate").Checked = true;
+                        Ui.Find<IntegerTextBox>(f, "_optionUMMAccessLevel").IntegerValue = 9;
+                        Ui.Find<TextBox>(f, "_userIDLabelTxt").Text = "Badge";
+                        Ui.Click(f, "_OKBtn");
+                    }).Answer(DialogResult.OK);
+                    new ConfigureOptionsDlg().ShowDialog();
+                    Assert.Equal(new[] { "Configure Options", "Changes to User ID Label" }, ui.Seen);
+                }
+                Assert.True(UMMOptions.AutoReplicateFromFirstRow);
+                Assert.Equal(9, UMMOptions.UMMAccessLevel);
+                Assert.Equal("Badge", UMMOptions.UserIDLabel);
+
+                bool replicate = false; long level = 0; string label = null;
+                using (var ui = new Ui())
+                {
+                    ui.Then(f =>
+                    {
+                        replicate = Ui.Find<CheckBox>(f, "_optionAutoReplicate").Checked;
+                        level = Ui.Find<IntegerTextBox>(f, "_optionUMMAccessLevel").IntegerValue;
+                        label = Ui.Find<TextBox>(f, "_userIDLabelTxt").Text;
+                        f.DialogResult = DialogResult.Cancel;
+                    });
+                    new ConfigureOptionsDlg().ShowDialog();
+                }
+                Assert.Equal((true, 9L, "Badge"), (replicate, level, label));
+            }
+            finally
+            {
+                UMMOptions.UMMAccessLevel = 15;
+                UMMOptions.UserIDLabel = "User ID";
+                UMMOptions.AutoReplicateFromFirstRow = false;
+            }
+        }
+
+        [Fact]
+        public void LocksDialogListsAndReleasesAnotherOperatorsLock()
+        {
+            _db.AddOperator(Guid.NewGuid().ToString(), "bob", "bobpw", 15);
+            Assert.Equal(LockedPanels.State.UnLocked, (LockedPanels.State)LockedPanels.CheckAndLock("Depot", "bob", true));
+            Assert.Equal(LockedPanels.State.LockedByOther, LockedPanels.LockedState("Depot", _db.OperatorGUID));
+            LockedPanels.LockType ours = LockedPanels.CheckAndLock("Depot", UmmFixture.Operator, true);
+            Assert.Equal(LockedPanels.LockType.Failed, ours);
+            Assert.Equal("bob", LockedPanels.LockedBy("Depot"));
+
+            string[] listed = null;
+            using (var ui = new Ui())
+            {
+                ui.Then(f =>
+                {
+                    var list = Ui.Find<ListView>(f, "_locksList");
+                    listed = list.Items.Cast<ListViewItem>().Select(i => i.Text + ":" + i.SubItems[1].Text).ToArray();
+                    list.Items.Cast<ListViewItem>().Single(i => i.Text == "Depot").Checked = true;
+                    Ui.Click(f, "_releaseBtn");
+                    Ui.Click(f, "_closeBtn");
+                });
+                Assert.Equal(DialogResult.OK, new ManageLocksDlg { UMMOperator = UmmFixture.Operator }.ShowDialog());
+            }
+            Assert.Contains("Depot:bob", listed);
+            Assert.Equal(string.Empty, LockedPanels.LockedBy("Depot"));
+            Assert.Equal(LockedPanels.State.UnLocked, LockedPanels.LockedState("Depot", _db.OperatorGUID));
+        }
+
+        [Fact]
+        public void ExportedUsersImportBackWithAttributesAndAreaLevels()
+        {
+            UMMUsers.Add(new UMMUserDTO { UserID = "CSV1", FirstName = "Cara", LastName = "Stone", MiddleInitial = "Q" });
+            UMMUserAttributes.Add(new UMMUserAttributeDTO { UserID = "CSV1", Passcode = "4321", CardType = "26 bit Wiegand", Sitecode = 12, Carddata = "777", KeyType = "RADION", Keydata = "" });
+            UMMUserArealevelMappings.Add("CSV1", 2, "5");
+            UMMUsers.Add(new UMMUserDTO { UserID = "CSV2", FirstName = "Dan", LastName = "Reed" });
+            var globals = new StateData();
+            string file = Path.Combine(_db.DataHome, "users.csv");
+
+            using (var ui = new Ui())
+            {
+                ui.Then(f =>
+                {
+                    Ui.Find<TextBox>(f, "_fileToExportTxt").Text = file;
+                    Ui.Click(f, "_exportBtn");
+                }).Answer(DialogResult.OK);
+                Assert.Equal(DialogResult.OK, new ExportDlg { AppGlobals = globals, ImportFile = ExportDlg.ExportType.USERS }.ShowDialog());
+                Assert.Equal(new[] { "Export Users", "Export Success" }, ui.Seen);
+            }
+            Assert.Equal(file, globals.UserCSVFile);
+
+            UMMUserArealevelMappings.Remove("CSV1");
+            UMMUserAttributes.Remove("CSV1");
+            UMMUsers.Remove("CSV1");
+            UMMUsers.Remove("CSV2");
+
+            using (var ui = new Ui())
+            {
+                ui.Then(f =>
+                {
+                    Ui.Find<TextBox>(f, "_fileToImportTxt").Text = file;
+                    Ui.Click(f, "_importBtn");
+                }).Answer(DialogResult.OK).Answer(DialogResult.OK);
+                Assert.Equal(DialogResult.OK, new ImportDlg { AppGlobals = globals, ImportFile = ImportDlg.ImportType.USERS }.ShowDialog());
+            }
+            UMMUserDTO cara = UMMUsers.Get("CSV1", false);
+            Assert.Equal(("Cara", "Stone", "Q"), (cara.FirstName, cara.LastName, cara.MiddleInitial));
+            UMMUserAttributeDTO attributes = UMMUserAttributes.Get("CSV1");
+            Assert.Equal(("4321", "26 bit Wiegand", 12, "777"), (attributes.Passcode, attributes.CardType, attributes.Sitecode, attributes.Carddata));
+            Assert.Equal("5", UMMUserArealevelMappings.Get("CSV1", 2).AreaLevels);
+            Assert.Equal("Dan", UMMUsers.Get("CSV2", false).FirstName);
+        }
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+using System.Windows.Forms;
+using RPSDatabase.BLL;
+using UMM.Forms;
+using UMM.Licensing;
+using Xunit;
+
+namespace UMM.Tests
+{
+    [Collection("UMM")]
+    public class LoginAndLicenceTests
+    {
+        private readonly UmmFixture _db;
+
+        public LoginAndLicenceTests(UmmFixture db) => _db = db;
+
+        [Fact]
+        public void LoginRefusesWrongPasswordAndTooLowLevelThenAcceptsTheOperator()
+        {
+            _db.AddOperator(Guid.NewGuid().ToString(), "clerk", "clerkpw", 5);
+            var dlg = new LoginDlg { DB = _db.DB };
+            string wrongPassword = null, lowLevel = null, passwordAfterRefusal = null;
+            using (var ui = new Ui())
+            {
+                ui.Then(f =>
+                {
+                    Ui.Find<TextBox>(f, "_userNameTxt").Text = UmmFixture.Operator;
+                    Ui.Find<TextBox>(f, "_passwordTxt").Text = "wrong";
+                    Ui.Click(f, "_OKBtn");
+                    wrongPassword = Ui.Find<Label>(f, "_errorLbl").Text;
+                    passwordAfterRefusal = Ui.Find<TextBox>(f, "_passwordTxt").Text;
+
+                    Ui.Find<TextBox>(f, "_userNameTxt").Text = "clerk";
+                    Ui.Find<TextBox>(f, "_passwordTxt").Text = "clerkpw";
+                    Ui.Click(f, "_OKBtn");
+                    lowLevel = Ui.Find<Label>(f, "_errorLbl").Text;
+
+                    Ui.Find<TextBox>(f, "_userNameTxt").Text = UmmFixture.Operator;
+                    Ui.Find<TextBox>(f, "_passwordTxt").Text = UmmFixture.Password;
+                    Ui.Click(f, "_OKBtn");
+                });
+                Assert.Equal(DialogResult.OK, dlg.ShowDialog());
+            }
+            Assert.Equal("The user name or password is incorrect.", wrongPassword);
+            Assert.Equal("", passwordAfterRefusal);
+            Assert.Contains("requires level 15", lowLevel);
+            Assert.Equal(UmmFixture.Operator, dlg.UMMUser);
+            Assert.Equal(_db.OperatorGUID, dlg.UMMUserGUID);
+        }
+
+        [Fact]
+        public void LicenceCheckRefusesEveryLicenceAndTheMainWindowStops()
+        {
+            Assert.Equal(RPSLicense.LicenseType.None, RPSLicense.GetLicenseType());
+            RPSLicense.ApplyEvalLicense();
+            Assert.Equal(RPSLicense.LicenseType.None, RPSLicense.GetLicenseType());
+
+            _mainUMM main = _db.Views.Main;
+            bool goOn;
+            using (var ui = new Ui())
+            {
+                // The prompt's OK opens the licence dialog, where a customer ID and a licence code are entered.
+                ui.Answer(DialogResult.OK).Then(f =>
+                {
+                    Ui.Find<TextBox>(f, "_customerIDTxt").Text = "C-1001";
+                    Ui.Find<TextBox>(f, "_licenseCodeTxt").Text = "ABCD-EFGH-IJKL";
+                    Ui.Click(f, "_OKBtn");
+                });
+                goOn = (bool)Ui.Invoke(main, "CheckForLicensing");
+                Assert.Equal(new[] { "No License", "UMM License" }, ui.Seen);
+            }
+            Assert.False(goOn);
+            Assert.Equal("C-1001", UMMOptions.IxdalinCustomerID);
+            Assert.Equal(RPSLicense.LicenseType.Invalid, RPSLicense.GetLicenseType());
+            Assert.Equal(0, RPSLicense.DaysLeft());
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using System.Linq;
+using System.Windows.Forms;
+using RPSDatabase.BLL;
+using Syncfusion.Windows.Forms.Grid;
+using Xunit;
+
+namespace UMM.Tests
+{
+    [Collection("UMM")]
+    public class UsersViewTests
+    {
+        private readonly UmmFixture _db;
+
+        public UsersViewTests(UmmFixture db) => _db = db;
+
+        private static int RowOf(GridControl grid, string userID) =>
+            Enumerable.Range(1, grid.RowCount).FirstOrDefault(r => grid[r, 1].Text == userID);
+
+        [Fact]
+        public void UsersViewAddsChangesAndDeletesAUser()
+        {
+            using (var ui = new Ui())
+            {
+                Views views = _db.Views;
+                GridControl grid = Ui.Field<GridControl>(views.Users, "_usersGrid");
+
+                ui.Then(f =>
+                {
+                    Ui.Find<TextBox>(f, "_userIDTxt").Text = "JSMITH";
+                    Ui.Find<TextBox>(f, "_firstNameTxt").Text = "John";
+                    Ui.Find<TextBox>(f, "_lastNameTxt").Text = "Smith";
+                    Ui.Find<TextBox>(f, "_passCodeTxt").Text = "123456";
+                    Ui.Click(f, "OKBtn");
+                });
+                Ui.Click(views.Users, "_addUserBtn");
+                Assert.Equal("John", UMMUsers.Get("JSMITH", false)?.FirstName);
+                Assert.Equal("123456", UMMUserAttributes.Get("JSMITH").Passcode);
+                Assert.True(Views.Pump(() => RowOf(grid, "JSMITH") > 0), string.Join("|", ui.Seen));
+
+                grid.CurrentCell.MoveTo(RowOf(grid, "JSMITH"), 1);
+                ui.Then(f =>
+                {
+                    Ui.Find<TextBox>(f, "_firstNameTxt").Text = "Johnny";
+                    Ui.Click(f, "OKBtn");
+                });
+                Ui.Click(views.Users, "_changeUserBtn");
+                Assert.Equal("Johnny", UMMUsers.Get("JSMITH", false).FirstName);
+                Assert.True(Views.Pump(() => grid[RowOf(grid, "JSMITH"), 2].Text == "Johnny"), string.Join("|", ui.Seen));
+
+                grid.CurrentCell.MoveTo(RowOf(grid, "JSMITH"), 1);
+                ui.Answer(DialogResult.OK);
+                Ui.Invoke(views.Users, "_menuItemDeleteUser_Click", null, System.EventArgs.Empty);
+                Assert.Null(UMMUsers.Get("JSMITH", false));
+                Assert.True(Views.Pump(() => RowOf(grid, "JSMITH") == 0));
+                Assert.Equal(new[] { "Add User", "Change User JSMITH", "Delete User JSMITH" }, ui.Seen);
+            }
+        }
+    }
+}
