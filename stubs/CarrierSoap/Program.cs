@@ -9,6 +9,7 @@
 //     <sim id="<ICCID or decimal MEID>" [meid="<hex MEID of a CDMA radio>"] phone=".." status="Inactive|Active|Suspended" plan="0" ip=""/>
 //     <sms to=".." text=".."/>   (added for every SMS sent)
 //   </carrier>
+// Authenticate issues a session key; a later call carrying a key that was not issued is faulted (one with no key passes).
 using System;
 using System.IO;
 using System.Linq;
@@ -28,6 +29,7 @@ namespace CarrierSoap
 
         private static string statePath;
         private static XElement state;
+        private static readonly System.Collections.Generic.HashSet<string> sessionKeys = new System.Collections.Generic.HashSet<string>();
 
         private static void Main(string[] args)
         {
@@ -89,9 +91,18 @@ namespace CarrierSoap
                 && (string)a.Attribute("password") == Value(credential, "Password")
                 && (string)a.Attribute("partnerId") == (Value(credential, "PartnerId") ?? "0"));
             if (op == "Authenticate")
-                return Result(op, account == null ? "" : Guid.NewGuid().ToString());
+            {
+                string key = account == null ? "" : Guid.NewGuid().ToString();
+                if (account != null)
+                    sessionKeys.Add(key);
+                return Result(op, key);
+            }
             if (account == null)
                 throw new InvalidOperationException("Invalid login");
+            // A call may carry no session key (login and password alone), but a key it carries must be one issued here.
+            string sessionKey = Value(credential, "SessionKey");
+            if (!string.IsNullOrEmpty(sessionKey) && !sessionKeys.Contains(sessionKey))
+                throw new InvalidOperationException("Invalid session key");
 
             switch (op)
             {

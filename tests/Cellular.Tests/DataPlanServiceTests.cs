@@ -50,6 +50,13 @@ public class DataPlanServiceTests
             Assert.Equal(PortalLoginResults.UserNotFound, await portal.VerifyCredentials(
                 new WylessPortalInfo { ApiBaseUri = Url(server), Username = "dealer", Password = "wrong", PartnerId = 42 }, noProxy));
             Assert.ThrowsAny<System.Exception>(() => new DataPlanService("dealer", "wrong", 42, Url(server)).GetDataPlans());
+            // The carrier checks the session key each call carries: the one Authenticate issued passes, another is refused.
+            var client = new RpsConfigurationServices.WylessAdmin.PorthosWSF2SoapClient(new System.ServiceModel.BasicHttpBinding(), new System.ServiceModel.EndpointAddress(Url(server)));
+            var credential = new RpsConfigurationServices.WylessAdmin.Credential { Login = "dealer", Password = "secret", PartnerId = 42 };
+            credential.SessionKey = client.Authenticate(credential);
+            Assert.Equal("7", client.echoInt(credential, 7));
+            credential.SessionKey = System.Guid.NewGuid().ToString();
+            Assert.ThrowsAny<System.ServiceModel.FaultException>(() => client.echoInt(credential, 7));
 
             Assert.Equal(System.Net.HttpStatusCode.OK, (await new IxdalinHttpClient(noProxy).GetAsync(Url(server))).StatusCode);
             var proxy = new WebProxyBuilder().BuildProxy(new WebProxyInfo { UseProxy = true, ProxyUri = "http://127.0.0.1", ProxyPort = 3128,

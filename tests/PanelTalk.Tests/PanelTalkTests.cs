@@ -26,7 +26,7 @@ namespace PanelTalk.Tests
     {
         public static readonly RPSEnums.DBPanelTypes[] Types =
         {
-            RPSEnums.DBPanelTypes.GV3_STEP2_9412, RPSEnums.DBPanelTypes.GV4_STEP3_9412,
+            RPSEnums.DBPanelTypes.GV3_STEP1_9412, RPSEnums.DBPanelTypes.GV3_STEP2_9412, RPSEnums.DBPanelTypes.GV4_STEP3_9412,
             RPSEnums.DBPanelTypes.GV4_STEP4_9412, RPSEnums.DBPanelTypes.US1B_5512
         };
 
@@ -102,10 +102,12 @@ namespace PanelTalk.Tests
         private static string SetPasscode(STBasePanel panel)
         {
             dynamic item = ((dynamic)panel).Items.Panel;
-            PropertyInfo rpsPasscode = ((object)item).GetType().GetProperty("RpsPasscode");
+            Type type = ((object)item).GetType();
+            PropertyInfo rpsPasscode = type.GetProperty("RpsPasscode");
             if (rpsPasscode == null)
             {
-                item.ReservedOldRPSPasscode = new[] { 1, 2, 3, 4, 5, 6, 0, 0, 0, 0 };
+                // GV3 Step1 keeps the same digits under the name RPSPasscode.
+                (type.GetProperty("ReservedOldRPSPasscode") ?? type.GetProperty("RPSPasscode")).SetValue(item, new[] { 1, 2, 3, 4, 5, 6, 0, 0, 0, 0 });
             }
             else
             {
