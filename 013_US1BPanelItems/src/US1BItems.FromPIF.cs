@@ -16,10 +16,6 @@ namespace US1BPanel.Items
         /// </summary>
         public override List<string> FromPIF(bool ignoreException)
         {
-            List<string> retVal = new List<string>();
-            int byteIdx = 0;
-            int byteIdxBase = 0;
-            var pif = new PIFAssembler(RawPIF);
 
             Datalock = new Overrides.DatalockItem { PanelType = PanelType, IgnoreLoadException = ignoreException, LoadingFromPIF = true };
             for (int n = 0; n < Area.Count(); n++) { Area[n] = new AreaItem { PanelType = PanelType, IgnoreLoadException = ignoreException, LoadingFromPIF = true }; }
@@ -65,6 +61,20 @@ namespace US1BPanel.Items
             for (int n = 0; n < PointDesc.Count(); n++) { PointDesc[n] = new PointDescItem { PanelType = PanelType, IgnoreLoadException = ignoreException, LoadingFromPIF = true }; }
             for (int n = 0; n < PersonalNotificationText.Count(); n++) { PersonalNotificationText[n] = new PersonalNotificationTextItem { PanelType = PanelType, IgnoreLoadException = ignoreException, LoadingFromPIF = true }; }
 
+            return ReadPIF(ignoreException);
+        }
+
+        /// <summary>
+        /// Reads RawPIF into the items that are already set: those FromPIF has just created, or those a
+        /// container on the same image layout hands in (the GV4 Step4 one). An empty array and a null item are
+        /// skipped, so such a container reads the blocks of its own item classes itself.
+        /// </summary>
+        public List<string> ReadPIF(bool ignoreException)
+        {
+            List<string> retVal = new List<string>();
+            int byteIdx = 0;
+            int byteIdxBase = 0;
+            var pif = new PIFAssembler(RawPIF);
             byteIdx = 0;
             try { ((_DatalockItem)Datalock).DataLockCode = (byte[])pif.FromPIF(byteIdx, 0xFFFF, 16, PIFTypes.array8); }
             catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
@@ -1779,65 +1789,71 @@ namespace US1BPanel.Items
                 catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
             }
             byteIdx = 97807;
-            try { CellularModule.ReservedForModemFirmwareUpdate = (bool)pif.FromPIF(byteIdx, 0x80, 1, PIFTypes.u_bool); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { CellularModule.InboundSMS = (bool)pif.FromPIF(byteIdx, 0x40, 1, PIFTypes.u_bool); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { CellularModule.ReservedForRadioResponseTimeout = (int)pif.FromPIF(byteIdx + 1, 0xFFFF, 16, PIFTypes.bit_16); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { CellularModule.ModemResetPeriod = (int)pif.FromPIF(byteIdx + 3, 0xFFFF, 16, PIFTypes.bit_16); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { CellularModule.SessionKeepAlivePeriod = (int)pif.FromPIF(byteIdx + 5, 0xFFFF, 16, PIFTypes.bit_16); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { CellularModule.InactivityTimeout = (int)pif.FromPIF(byteIdx + 7, 0xFFFF, 16, PIFTypes.bit_16); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { CellularModule.ReportingDelayForLowSignalStrength = (int)pif.FromPIF(byteIdx + 9, 0xFFFF, 16, PIFTypes.bit_16); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { CellularModule.ReportingDelayForNoService = (int)pif.FromPIF(byteIdx + 11, 0xFFFF, 16, PIFTypes.bit_16); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { CellularModule.ReportingDelayForOnly1TowerConnection = (int)pif.FromPIF(byteIdx + 13, 0xFFFF, 16, PIFTypes.bit_16); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { CellularModule.OutgoingSMSLength = (int)pif.FromPIF(byteIdx + 15, 0xFFFF, 16, PIFTypes.bit_16); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { CellularModule.ModuleUniqueIdentifier = (string)pif.FromPIF(byteIdx + 17, 0x00, 160, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { CellularModule.IPv4TestAddress = (string)pif.FromPIF(byteIdx + 37, 0x00, 2048, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { CellularModule.DataPlanIdentifier = (string)pif.FromPIF(byteIdx + 549, 0x00, 160, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+            if (CellularModule != null)
+            {
+                try { CellularModule.ReservedForModemFirmwareUpdate = (bool)pif.FromPIF(byteIdx, 0x80, 1, PIFTypes.u_bool); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { CellularModule.InboundSMS = (bool)pif.FromPIF(byteIdx, 0x40, 1, PIFTypes.u_bool); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { CellularModule.ReservedForRadioResponseTimeout = (int)pif.FromPIF(byteIdx + 1, 0xFFFF, 16, PIFTypes.bit_16); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { CellularModule.ModemResetPeriod = (int)pif.FromPIF(byteIdx + 3, 0xFFFF, 16, PIFTypes.bit_16); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { CellularModule.SessionKeepAlivePeriod = (int)pif.FromPIF(byteIdx + 5, 0xFFFF, 16, PIFTypes.bit_16); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { CellularModule.InactivityTimeout = (int)pif.FromPIF(byteIdx + 7, 0xFFFF, 16, PIFTypes.bit_16); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { CellularModule.ReportingDelayForLowSignalStrength = (int)pif.FromPIF(byteIdx + 9, 0xFFFF, 16, PIFTypes.bit_16); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { CellularModule.ReportingDelayForNoService = (int)pif.FromPIF(byteIdx + 11, 0xFFFF, 16, PIFTypes.bit_16); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { CellularModule.ReportingDelayForOnly1TowerConnection = (int)pif.FromPIF(byteIdx + 13, 0xFFFF, 16, PIFTypes.bit_16); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { CellularModule.OutgoingSMSLength = (int)pif.FromPIF(byteIdx + 15, 0xFFFF, 16, PIFTypes.bit_16); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { CellularModule.ModuleUniqueIdentifier = (string)pif.FromPIF(byteIdx + 17, 0x00, 160, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { CellularModule.IPv4TestAddress = (string)pif.FromPIF(byteIdx + 37, 0x00, 2048, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { CellularModule.DataPlanIdentifier = (string)pif.FromPIF(byteIdx + 549, 0x00, 160, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+            }
             byteIdx = 98747;
-            try { PersonalNotification.PersonalNotificationDestination1 = (string)pif.FromPIF(byteIdx, 0x00, 2048, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { PersonalNotification.PersonalNotificationDestination2 = (string)pif.FromPIF(byteIdx + 256, 0x00, 2048, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { PersonalNotification.PersonalNotificationDestination3 = (string)pif.FromPIF(byteIdx + 512, 0x00, 2048, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { PersonalNotification.PersonalNotificationDestination4 = (string)pif.FromPIF(byteIdx + 768, 0x00, 2048, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { PersonalNotification.PersonalNotificationDestination5 = (string)pif.FromPIF(byteIdx + 1024, 0x00, 2048, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { PersonalNotification.PersonalNotificationDestination6 = (string)pif.FromPIF(byteIdx + 1280, 0x00, 2048, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { PersonalNotification.PersonalNotificationDestination7 = (string)pif.FromPIF(byteIdx + 1536, 0x00, 2048, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { PersonalNotification.PersonalNotificationDestination8 = (string)pif.FromPIF(byteIdx + 1792, 0x00, 2048, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { PersonalNotification.PersonalNotificationDestination9 = (string)pif.FromPIF(byteIdx + 2048, 0x00, 2048, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { PersonalNotification.PersonalNotificationDestination10 = (string)pif.FromPIF(byteIdx + 2304, 0x00, 2048, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { PersonalNotification.PersonalNotificationDestination11 = (string)pif.FromPIF(byteIdx + 2560, 0x00, 2048, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { PersonalNotification.PersonalNotificationDestination12 = (string)pif.FromPIF(byteIdx + 2816, 0x00, 2048, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { PersonalNotification.PersonalNotificationDestination13 = (string)pif.FromPIF(byteIdx + 3072, 0x00, 2048, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { PersonalNotification.PersonalNotificationDestination14 = (string)pif.FromPIF(byteIdx + 3328, 0x00, 2048, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { PersonalNotification.PersonalNotificationDestination15 = (string)pif.FromPIF(byteIdx + 3584, 0x00, 2048, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { PersonalNotification.PersonalNotificationDestination16 = (string)pif.FromPIF(byteIdx + 3840, 0x00, 2048, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+            if (PersonalNotification != null)
+            {
+                try { PersonalNotification.PersonalNotificationDestination1 = (string)pif.FromPIF(byteIdx, 0x00, 2048, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { PersonalNotification.PersonalNotificationDestination2 = (string)pif.FromPIF(byteIdx + 256, 0x00, 2048, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { PersonalNotification.PersonalNotificationDestination3 = (string)pif.FromPIF(byteIdx + 512, 0x00, 2048, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { PersonalNotification.PersonalNotificationDestination4 = (string)pif.FromPIF(byteIdx + 768, 0x00, 2048, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { PersonalNotification.PersonalNotificationDestination5 = (string)pif.FromPIF(byteIdx + 1024, 0x00, 2048, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { PersonalNotification.PersonalNotificationDestination6 = (string)pif.FromPIF(byteIdx + 1280, 0x00, 2048, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { PersonalNotification.PersonalNotificationDestination7 = (string)pif.FromPIF(byteIdx + 1536, 0x00, 2048, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { PersonalNotification.PersonalNotificationDestination8 = (string)pif.FromPIF(byteIdx + 1792, 0x00, 2048, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { PersonalNotification.PersonalNotificationDestination9 = (string)pif.FromPIF(byteIdx + 2048, 0x00, 2048, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { PersonalNotification.PersonalNotificationDestination10 = (string)pif.FromPIF(byteIdx + 2304, 0x00, 2048, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { PersonalNotification.PersonalNotificationDestination11 = (string)pif.FromPIF(byteIdx + 2560, 0x00, 2048, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { PersonalNotification.PersonalNotificationDestination12 = (string)pif.FromPIF(byteIdx + 2816, 0x00, 2048, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { PersonalNotification.PersonalNotificationDestination13 = (string)pif.FromPIF(byteIdx + 3072, 0x00, 2048, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { PersonalNotification.PersonalNotificationDestination14 = (string)pif.FromPIF(byteIdx + 3328, 0x00, 2048, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { PersonalNotification.PersonalNotificationDestination15 = (string)pif.FromPIF(byteIdx + 3584, 0x00, 2048, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { PersonalNotification.PersonalNotificationDestination16 = (string)pif.FromPIF(byteIdx + 3840, 0x00, 2048, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+            }
             byteIdx = 102947;
             byteIdxBase = 15;
             for (int j = 0; j < Keypad.Count(); j++)
@@ -1988,77 +2004,83 @@ namespace US1BPanel.Items
                 catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
             }
             byteIdx = 114851;
-            try { BusDeviceCellular.ReservedForModemFirmwareUpdate = (bool)pif.FromPIF(byteIdx, 0x80, 1, PIFTypes.u_bool); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.InboundSMS = (bool)pif.FromPIF(byteIdx, 0x40, 1, PIFTypes.u_bool); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.ReservedForIPv6DisableSlaac = (bool)pif.FromPIF(byteIdx, 0x20, 1, PIFTypes.u_bool); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.ReservedForIPv6EnableTmpSlaac = (bool)pif.FromPIF(byteIdx, 0x10, 1, PIFTypes.u_bool); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.ReservedForIPv6DisableDHCPv6 = (bool)pif.FromPIF(byteIdx, 0x08, 1, PIFTypes.u_bool); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.ReservedForDNSPreferIPv4Address = (bool)pif.FromPIF(byteIdx, 0x04, 1, PIFTypes.u_bool); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.ReservedForRadioResponseTimeout = (int)pif.FromPIF(byteIdx + 1, 0xFFFF, 16, PIFTypes.bit_16); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.ModemResetPeriod = (int)pif.FromPIF(byteIdx + 3, 0xFFFF, 16, PIFTypes.bit_16); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.SessionKeepAlivePeriod = (int)pif.FromPIF(byteIdx + 5, 0xFFFF, 16, PIFTypes.bit_16); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.InactivityTimeout = (int)pif.FromPIF(byteIdx + 7, 0xFFFF, 16, PIFTypes.bit_16); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.ReportingDelayForLowSignalStrength = (int)pif.FromPIF(byteIdx + 9, 0xFFFF, 16, PIFTypes.bit_16); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.ReportingDelayForNoService = (int)pif.FromPIF(byteIdx + 11, 0xFFFF, 16, PIFTypes.bit_16); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.ReportingDelayForOnly1TowerConnection = (int)pif.FromPIF(byteIdx + 13, 0xFFFF, 16, PIFTypes.bit_16); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.OutgoingSMSLength = (int)pif.FromPIF(byteIdx + 15, 0xFFFF, 16, PIFTypes.bit_16); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.ModuleUniqueIdentifier = (string)pif.FromPIF(byteIdx + 17, 0x00, 160, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.IPv4TestAddress = (string)pif.FromPIF(byteIdx + 37, 0x00, 2048, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.ReservedForIPv6TestAddress = (byte[])pif.FromPIF(byteIdx + 293, 0x00, 2048, PIFTypes.array8); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.DataPlanIdentifier = (string)pif.FromPIF(byteIdx + 549, 0x00, 160, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.IPv4DNSServerIPAddress = (int)pif.FromPIF(byteIdx + 569, 0x00, 32, PIFTypes.bit_16); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.ReservedForIPv6DNSServerIPAddress = (byte[])pif.FromPIF(byteIdx + 573, 0x00, 128, PIFTypes.array8); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.NetworkStackDNSServerTimeoutSeconds = (byte)pif.FromPIF(byteIdx + 589, 0x00, 8, PIFTypes.u_char); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.AlternateIPv4DNSServerIPAddress = (int)pif.FromPIF(byteIdx + 590, 0x00, 32, PIFTypes.bit_16); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.ReservedForAlternateIPv6DNSServerIPAddress = (byte[])pif.FromPIF(byteIdx + 594, 0x00, 128, PIFTypes.array8); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.BusDeviceCellularEnclosureTamperEnable = (bool)pif.FromPIF(byteIdx + 610, 0x40, 1, PIFTypes.u_bool); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.WebAccessEnable = (bool)pif.FromPIF(byteIdx + 611, 0x10, 1, PIFTypes.u_bool); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.FirmwareUpgradeEnable = (bool)pif.FromPIF(byteIdx + 611, 0x04, 1, PIFTypes.u_bool); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.TLSSecurityForAutomation = (bool)pif.FromPIF(byteIdx + 611, 0x02, 1, PIFTypes.u_bool); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.WebAccessPortNumber = (int)pif.FromPIF(byteIdx + 612, 0xFFFF, 16, PIFTypes.bit_16); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.WebLoginPassword = (string)pif.FromPIF(byteIdx + 614, 0x00, 80, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { BusDeviceCellular.ReservedForWebPasswordExpansionPadding = (string)pif.FromPIF(byteIdx + 624, 0x00, 128, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+            if (BusDeviceCellular != null)
+            {
+                try { BusDeviceCellular.ReservedForModemFirmwareUpdate = (bool)pif.FromPIF(byteIdx, 0x80, 1, PIFTypes.u_bool); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.InboundSMS = (bool)pif.FromPIF(byteIdx, 0x40, 1, PIFTypes.u_bool); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.ReservedForIPv6DisableSlaac = (bool)pif.FromPIF(byteIdx, 0x20, 1, PIFTypes.u_bool); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.ReservedForIPv6EnableTmpSlaac = (bool)pif.FromPIF(byteIdx, 0x10, 1, PIFTypes.u_bool); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.ReservedForIPv6DisableDHCPv6 = (bool)pif.FromPIF(byteIdx, 0x08, 1, PIFTypes.u_bool); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.ReservedForDNSPreferIPv4Address = (bool)pif.FromPIF(byteIdx, 0x04, 1, PIFTypes.u_bool); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.ReservedForRadioResponseTimeout = (int)pif.FromPIF(byteIdx + 1, 0xFFFF, 16, PIFTypes.bit_16); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.ModemResetPeriod = (int)pif.FromPIF(byteIdx + 3, 0xFFFF, 16, PIFTypes.bit_16); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.SessionKeepAlivePeriod = (int)pif.FromPIF(byteIdx + 5, 0xFFFF, 16, PIFTypes.bit_16); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.InactivityTimeout = (int)pif.FromPIF(byteIdx + 7, 0xFFFF, 16, PIFTypes.bit_16); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.ReportingDelayForLowSignalStrength = (int)pif.FromPIF(byteIdx + 9, 0xFFFF, 16, PIFTypes.bit_16); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.ReportingDelayForNoService = (int)pif.FromPIF(byteIdx + 11, 0xFFFF, 16, PIFTypes.bit_16); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.ReportingDelayForOnly1TowerConnection = (int)pif.FromPIF(byteIdx + 13, 0xFFFF, 16, PIFTypes.bit_16); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.OutgoingSMSLength = (int)pif.FromPIF(byteIdx + 15, 0xFFFF, 16, PIFTypes.bit_16); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.ModuleUniqueIdentifier = (string)pif.FromPIF(byteIdx + 17, 0x00, 160, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.IPv4TestAddress = (string)pif.FromPIF(byteIdx + 37, 0x00, 2048, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.ReservedForIPv6TestAddress = (byte[])pif.FromPIF(byteIdx + 293, 0x00, 2048, PIFTypes.array8); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.DataPlanIdentifier = (string)pif.FromPIF(byteIdx + 549, 0x00, 160, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.IPv4DNSServerIPAddress = (int)pif.FromPIF(byteIdx + 569, 0x00, 32, PIFTypes.bit_16); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.ReservedForIPv6DNSServerIPAddress = (byte[])pif.FromPIF(byteIdx + 573, 0x00, 128, PIFTypes.array8); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.NetworkStackDNSServerTimeoutSeconds = (byte)pif.FromPIF(byteIdx + 589, 0x00, 8, PIFTypes.u_char); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.AlternateIPv4DNSServerIPAddress = (int)pif.FromPIF(byteIdx + 590, 0x00, 32, PIFTypes.bit_16); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.ReservedForAlternateIPv6DNSServerIPAddress = (byte[])pif.FromPIF(byteIdx + 594, 0x00, 128, PIFTypes.array8); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.BusDeviceCellularEnclosureTamperEnable = (bool)pif.FromPIF(byteIdx + 610, 0x40, 1, PIFTypes.u_bool); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.WebAccessEnable = (bool)pif.FromPIF(byteIdx + 611, 0x10, 1, PIFTypes.u_bool); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.FirmwareUpgradeEnable = (bool)pif.FromPIF(byteIdx + 611, 0x04, 1, PIFTypes.u_bool); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.TLSSecurityForAutomation = (bool)pif.FromPIF(byteIdx + 611, 0x02, 1, PIFTypes.u_bool); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.WebAccessPortNumber = (int)pif.FromPIF(byteIdx + 612, 0xFFFF, 16, PIFTypes.bit_16); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.WebLoginPassword = (string)pif.FromPIF(byteIdx + 614, 0x00, 80, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { BusDeviceCellular.ReservedForWebPasswordExpansionPadding = (string)pif.FromPIF(byteIdx + 624, 0x00, 128, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+            }
             byteIdx = 115791;
-            try { Email.MailServerName = (string)pif.FromPIF(byteIdx, 0x00, 2048, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { Email.MailServerPortNumber = (int)pif.FromPIF(byteIdx + 256, 0xFFFF, 16, PIFTypes.bit_16); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { Email.Username = (string)pif.FromPIF(byteIdx + 258, 0x00, 2048, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { Email.Password = (string)pif.FromPIF(byteIdx + 514, 0x00, 400, PIFTypes.ascii); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-            try { Email.SecurityOptions = (EmailItem.SecurityOptionsEnum)(byte)pif.FromPIF(byteIdx + 564, 0xFF, 8, PIFTypes.u_char); }
-            catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+            if (Email != null)
+            {
+                try { Email.MailServerName = (string)pif.FromPIF(byteIdx, 0x00, 2048, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { Email.MailServerPortNumber = (int)pif.FromPIF(byteIdx + 256, 0xFFFF, 16, PIFTypes.bit_16); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { Email.Username = (string)pif.FromPIF(byteIdx + 258, 0x00, 2048, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { Email.Password = (string)pif.FromPIF(byteIdx + 514, 0x00, 400, PIFTypes.ascii); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+                try { Email.SecurityOptions = (EmailItem.SecurityOptionsEnum)(byte)pif.FromPIF(byteIdx + 564, 0xFF, 8, PIFTypes.u_char); }
+                catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
+            }
             byteIdx = 117831;
             byteIdxBase = 13;
             for (int j = 0; j < PersonalNotificationOptions.Count(); j++)
@@ -2186,13 +2208,13 @@ namespace US1BPanel.Items
             foreach (var item in UserRfid) { item.LoadingFromPIF = false; }
             foreach (var item in RfRepeater) { item.LoadingFromPIF = false; }
             foreach (var item in RfModule) { item.LoadingFromPIF = false; }
-            CellularModule.LoadingFromPIF = false;
-            PersonalNotification.LoadingFromPIF = false;
+            if (CellularModule != null) { CellularModule.LoadingFromPIF = false; }
+            if (PersonalNotification != null) { PersonalNotification.LoadingFromPIF = false; }
             foreach (var item in Keypad) { item.LoadingFromPIF = false; }
             foreach (var item in OutputText) { item.LoadingFromPIF = false; }
             foreach (var item in PointExtended) { item.LoadingFromPIF = false; }
-            BusDeviceCellular.LoadingFromPIF = false;
-            Email.LoadingFromPIF = false;
+            if (BusDeviceCellular != null) { BusDeviceCellular.LoadingFromPIF = false; }
+            if (Email != null) { Email.LoadingFromPIF = false; }
             foreach (var item in PersonalNotificationOptions) { item.LoadingFromPIF = false; }
             foreach (var item in CellularGprsParameters) { item.LoadingFromPIF = false; }
             foreach (var item in IPCamera) { item.LoadingFromPIF = false; }
