@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using BasePanel;
+using HolidayItem = GV3Step2Panel.Items.HolidayItem;
 
 namespace GV4Step3Panel.Items
 {

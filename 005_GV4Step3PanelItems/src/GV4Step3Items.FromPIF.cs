@@ -4,6 +4,7 @@ using System.Linq;
 using BasePanel;
 using BasePanel.PIF;
 using GV4Step3Panel.Items.Overrides;
+using HolidayItem = GV3Step2Panel.Items.HolidayItem;
 
 namespace GV4Step3Panel.Items
 {
