@@ -15,6 +15,8 @@ namespace GV3Step2Panel.Items
         public bool ChangedCustomFunctionTextEnglish { get; set; }
         public bool ChangedFunctionCode1 { get; set; }
         private RPSLog m_RPSLog = RPSLog.LogSingleton;
+        // The longest label the family's image holds; GV3 Step1 packs 16 characters into the same 12 bytes.
+        protected virtual int MaxTextLength { get { return 12; } }
         public CustomCommandItem() : base()
         {
             this.ChangedCustomFunctionTextEnglish = false;
@@ -28,8 +30,8 @@ namespace GV3Step2Panel.Items
             {
                 string temp12 = value;
                 // Null or whitespace-only labels skip the length check; whitespace runs longer
-                // than 12 characters are accepted.
-                if (!string.IsNullOrWhiteSpace(temp12) && temp12.Length > 12)
+                // than the limit are accepted.
+                if (!string.IsNullOrWhiteSpace(temp12) && temp12.Length > MaxTextLength)
                 {
                     string temp1 = MethodBase.GetCurrentMethod().Name;
                     // Inside a property setter the method name is "set_CustomFunctionTextEnglish",
@@ -38,13 +40,13 @@ namespace GV3Step2Panel.Items
                     {
                         temp1 = temp1.Substring(4);
                     }
-                    m_RPSLog.Info(string.Format("Input length exception. {0}.{1} length must not exceed 12 characters : ", this.GetType().Name, temp1));
+                    m_RPSLog.Info(string.Format("Input length exception. {0}.{1} length must not exceed {2} characters : ", this.GetType().Name, temp1, MaxTextLength));
                     // With IgnoreLoadException set, an over-long label is only logged and is still
                     // stored below; otherwise the throw leaves the old value and change flag
                     // untouched.
                     if (!this.IgnoreLoadException)
                     {
-                        throw new ValidationException(string.Format("Input length exception. {0}.{1} length must not exceed 12 characters : ", this.GetType().Name, temp1));
+                        throw new ValidationException(string.Format("Input length exception. {0}.{1} length must not exceed {2} characters : ", this.GetType().Name, temp1, MaxTextLength));
                     }
                 }
                 // Values assigned while loading from a PIF file are not marked as user changes, so

@@ -5,6 +5,10 @@ using System.Linq;
 using RPSDatabase.BLL;
 using BasePanel;
 using BasePanel.PIF;
+using DescriptionOnlyItem = GV3Step2Panel.Items.DescriptionOnlyItem;
+using DoorItem = GV3Step2Panel.Items.DoorItem;
+using PointIndexCodeItem = GV3Step2Panel.Items.PointIndexCodeItem;
+using PointItem = GV3Step2Panel.Items.PointItem;
 
 
 namespace GV3Step1Panel.Items

@@ -61,19 +61,19 @@ namespace GV3Step1Panel.Items
             Windows = new GV3Step1Panel.Items.WindowsItem[WindowsItemElementCount];
             CustomCommand = new GV3Step1Panel.Items.CustomCommandItem[CustomCommandItemElementCount];
             Holiday = new GV3Step1Panel.Items.HolidayItem();
-            PointIndexCode = new GV3Step1Panel.Items.PointIndexCodeItem[PointIndexCodeItemElementCount];
-            Point = new GV3Step1Panel.Items.PointItem[PointItemElementCount];
+            PointIndexCode = new GV3Step2Panel.Items.PointIndexCodeItem[PointIndexCodeItemElementCount];
+            Point = new GV3Step2Panel.Items.PointItem[PointItemElementCount];
             Route = new GV3Step1Panel.Items.RouteItem[RouteItemElementCount];
             Skeds = new GV3Step1Panel.Items.SkedsItem[SkedsItemElementCount];
             Shortcuts = new GV3Step1Panel.Items.ShortcutsItem[ShortcutsItemElementCount];
             Levels = new GV3Step1Panel.Items.LevelsItem[LevelsItemElementCount];
             UserClass = new GV3Step1Panel.Items.Overrides.UserClassItem[UserClassItemElementCount];
-            Door = new GV3Step1Panel.Items.DoorItem[DoorItemElementCount];
+            Door = new GV3Step2Panel.Items.DoorItem[DoorItemElementCount];
             Device = new GV3Step1Panel.Items.DeviceItem[DeviceItemElementCount];
             AuxParameters = new GV3Step1Panel.Items.AuxParametersItem();
             UserNames = new GV3Step1Panel.Items.UserNamesItem[UserNamesItemElementCount];
             TokenTable = new GV3Step1Panel.Items.TokenTableItem[TokenTableItemElementCount];
-            DescriptionOnly = new GV3Step1Panel.Items.DescriptionOnlyItem[DescriptionOnlyItemElementCount];
+            DescriptionOnly = new GV3Step2Panel.Items.DescriptionOnlyItem[DescriptionOnlyItemElementCount];
         }
 
         /// <summary>

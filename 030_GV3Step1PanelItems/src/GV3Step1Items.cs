@@ -1,5 +1,9 @@
 using GV3Step1Panel.Items.Overrides;
 using System.Collections.Generic;
+using DescriptionOnlyItem = GV3Step2Panel.Items.DescriptionOnlyItem;
+using DoorItem = GV3Step2Panel.Items.DoorItem;
+using PointIndexCodeItem = GV3Step2Panel.Items.PointIndexCodeItem;
+using PointItem = GV3Step2Panel.Items.PointItem;
 
 namespace GV3Step1Panel.Items
 {

@@ -43,7 +43,7 @@ public class GV3Step1Tests
         panel.Items.DescriptionOnly[1].AreaDescription = "Warehouse";
         panel.Items.Area[1].AreaOn = true;
         panel.Items.Area[1].ExitDelay = 12;
-        panel.Items.PointIndexCode[3].PointType = PointIndexCodeItem.PointTypeEnum.Fire;
+        panel.Items.PointIndexCode[3].PointType = GV3Step2Panel.Items.PointIndexCodeItem.PointTypeEnum.Fire;
         Assert.True(panel.SetUser(5, new RPSUser
         {
             Passcode = "2468", UserGroup = 3, AreaLevels = new[] { 7, 0, 2, 0, 0, 0, 0, 15 },

@@ -13,6 +13,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using PointItem = GV3Step2Panel.Items.PointItem;
 
 namespace GV3Step1Panel
 {
