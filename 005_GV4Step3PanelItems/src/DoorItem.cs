@@ -135,6 +135,10 @@ namespace GV4Step3Panel.Items
             Wiegand32Bit0x2 = 2,
             [System.ComponentModel.Description("Fidelity37Bit")]
             Fidelity37Bit = 3,
+            // The US1B and GV4 Step4 panel classes read this name as "no card reader"; no layout in the
+            // repository numbers it, so it takes the 4-bit field's all-ones value.
+            [System.ComponentModel.Description("Disabled")]
+            Disabled = 15,
         }
         /// <summary>
         /// Until it is set, this holds Wiegand26Bit, the zero value of the enum.

@@ -9,10 +9,11 @@ using BasePanel.Utils;
 namespace US1BPanel.Items
 {
     /// <summary>
-    /// Members of AreaItem that the US1B image layout has beyond the copy beside this file (taken from the US1B V3 AreaItem).
+    /// The GV4 Step3 AreaItem with the members that the US1B image layout has beyond it (taken from the US1B V3 AreaItem).
     /// </summary>
-    public partial class AreaItem
+    public class AreaItem : GV4Step3Panel.Items.AreaItem
     {
+        private RPSLog m_RPSLog = RPSLog.LogSingleton;
         private GasBellPatternEnum m_GasPattern;
         public bool ChangedGasPattern { get; set; }
         [Description("Gas Pattern: ")]

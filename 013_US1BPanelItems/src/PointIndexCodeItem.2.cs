@@ -9,10 +9,11 @@ using BasePanel.Utils;
 namespace US1BPanel.Items
 {
     /// <summary>
-    /// Members of PointIndexCodeItem that the US1B image layout has beyond the copy beside this file (taken from the US1B V3 PointIndexCodeItem).
+    /// The GV4 Step3 PointIndexCodeItem with the members that the US1B image layout has beyond it (taken from the US1B V3 PointIndexCodeItem).
     /// </summary>
-    public partial class PointIndexCodeItem
+    public class PointIndexCodeItem : GV4Step3Panel.Items.PointIndexCodeItem
     {
+        private RPSLog m_RPSLog = RPSLog.LogSingleton;
         private byte                       m_CustomFunctionNumber;
         public bool ChangedCustomFunctionNumber { get; set; }
         [Description("Custom Function Number: ")]

@@ -9,9 +9,9 @@ using BasePanel.Utils;
 namespace US1BPanel.Items
 {
     /// <summary>
-    /// Members of RfModuleItem that the US1B image layout has beyond the copy beside this file (taken from the US1A V4 LegacyRFModuleItem).
+    /// The GV4 Step3 RfModuleItem with the member that the US1B image layout has beyond it (taken from the US1A V4 LegacyRFModuleItem).
     /// </summary>
-    public partial class RfModuleItem
+    public class RfModuleItem : GV4Step3Panel.Items.RfModuleItem
     {
         private bool m_JammingDetection;
         public bool ChangedJammingDetection { get; set; }

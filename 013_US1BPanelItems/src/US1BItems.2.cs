@@ -3,6 +3,12 @@ using BasePanel;
 using BasePanel.PIF;
 using System;
 using System.Linq;
+using DoorItem = GV4Step3Panel.Items.DoorItem;
+using LegacyKeypadItem = GV4Step3Panel.Items.LegacyKeypadItem;
+using PrintersItem = GV4Step3Panel.Items.PrintersItem;
+using RfRepeaterItem = GV4Step3Panel.Items.RfRepeaterItem;
+using SkedsItem = GV3Step2Panel.Items.SkedsItem;
+using TokenTableItem = GV3Step2Panel.Items.TokenTableItem;
 
 namespace US1BPanel.Items
 {

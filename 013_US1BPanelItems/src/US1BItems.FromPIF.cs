@@ -4,6 +4,12 @@ using System.Linq;
 using BasePanel;
 using BasePanel.PIF;
 using US1BPanel.Items.Overrides;
+using DoorItem = GV4Step3Panel.Items.DoorItem;
+using LegacyKeypadItem = GV4Step3Panel.Items.LegacyKeypadItem;
+using PrintersItem = GV4Step3Panel.Items.PrintersItem;
+using RfRepeaterItem = GV4Step3Panel.Items.RfRepeaterItem;
+using SkedsItem = GV3Step2Panel.Items.SkedsItem;
+using TokenTableItem = GV3Step2Panel.Items.TokenTableItem;
 
 namespace US1BPanel.Items
 {

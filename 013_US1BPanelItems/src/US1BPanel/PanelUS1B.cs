@@ -15,6 +15,7 @@ using BasePanel.Utils;
 using System.Threading.Tasks;
 using AutoMapper;
 using System.Text;
+using DoorItem = GV4Step3Panel.Items.DoorItem;
 
 namespace US1BPanel
 {
@@ -99,7 +100,7 @@ namespace US1BPanel
 
                 // The card format of door 0 decides how every user's token bytes are read and
                 // written in GetUser and SetUser.
-                US1BPanel.Items.DoorItem.CardTypeEnum cardtype = Items.Door[0].CardFormat;
+                DoorItem.CardTypeEnum cardtype = Items.Door[0].CardFormat;
                 switch (cardtype)
                 {
                     case DoorItem.CardTypeEnum.Disabled:
