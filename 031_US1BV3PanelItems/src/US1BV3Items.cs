@@ -1,5 +1,30 @@
 using BasePanel;
 using US1BV3Panel.Items.Overrides;
+// Item classes this family shares with US1A (035), US1A V4 (036) and GV4 Step3 (005), used where they stand.
+using AuthorityLevelNameItem = US1APanel.Items.AuthorityLevelNameItem;
+using BusDeviceCellularItem = US1APanel.Items.BusDeviceCellularItem;
+using DoorNameItem = US1APanel.Items.DoorNameItem;
+using EmailItem = US1APanel.Items.EmailItem;
+using EthernetCommunicatorModuleItem = US1APanel.Items.EthernetCommunicatorModuleItem;
+using KeypadItem = US1APanel.Items.KeypadItem;
+using PersonalNotificationItem = US1APanel.Items.PersonalNotificationItem;
+using PersonalNotificationNameItem = US1APanel.Items.PersonalNotificationNameItem;
+using PersonalNotificationOptionsItem = US1APanel.Items.PersonalNotificationOptionsItem;
+using PlugInCellularItem = US1APanel.Items.PlugInCellularItem;
+using PointExtendedItem = US1APanel.Items.PointExtendedItem;
+using ShortcutsItem = US1APanel.Items.ShortcutsItem;
+using ThermostatItem = US1APanel.Items.ThermostatItem;
+using TokenTableItem = US1APanel.Items.TokenTableItem;
+using DoorItem = US1AV4Panel.Items.DoorItem;
+using LevelsItem = US1AV4Panel.Items.LevelsItem;
+using NetworkAddressItem = US1AV4Panel.Items.NetworkAddressItem;
+using OctoInputItem = US1AV4Panel.Items.OctoInputItem;
+using OctoOutputItem = US1AV4Panel.Items.OctoOutputItem;
+using OutputNameTextItem = US1AV4Panel.Items.OutputNameTextItem;
+using PhoneItem = US1AV4Panel.Items.PhoneItem;
+using SkedsItem = US1AV4Panel.Items.SkedsItem;
+using RfModuleItem = GV4Step3Panel.Items.RfModuleItem;
+using RfRepeaterItem = GV4Step3Panel.Items.RfRepeaterItem;
 
 namespace US1BV3Panel.Items
 {

@@ -854,10 +854,29 @@ namespace US1APanel.Items
             Reserved_14 = 14,
 
             /// <summary>
-            /// D126X, at 15, is the highest named value.
+            /// D126X, at 15, is the highest value a panel names.
             /// </summary>
             [Description("D126X")]
-            D126X = 15
+            D126X = 15,
+            // Names the configuration code uses: aliases where this enum has the same setting, else values of their own.
+            Easy_Entry = 16,
+            Emulator = 17,
+            LCD_Keyfob = 18,
+            LCD = 19,
+            Emulator_Keyfob = 20,
+            Virtual = 21,
+            SDI = 22,
+            SDI2ScreenDevice = 23,
+            SDIDigital = 24,
+            SDINonSAK = 25,
+            SDISAK = 26,
+            SDI2Thin = 27,
+            SDI2Plus = 28,
+            SDI2Multiplex = 29,
+            SDI2IOUnitDevice = 30,
+            SDI2BatiSAK = 31,
+            SDI2RS485 = 32,
+            RPS = 33,
 
         }
 

@@ -105,6 +105,24 @@ namespace US1APanel.Items
 
             [Description("CellularIPpath4")]
             CellularIPpath4,
+            // Names the configuration code uses: aliases where this enum has the same setting, else values of their own.
+            NotSpecified = Nodevice,
+            Modem1Xmit1 = 29,
+            Cellular = CellularIPpath1,
+            PSTN1 = Phone1,
+            Ethernet1 = OnboardIPpath1,
+            Modem1Xmit2 = 30,
+            Modem1Xmit3 = 31,
+            Modem1Xmit4 = 32,
+            Cellular2 = CellularIPpath2,
+            Cellular3 = CellularIPpath3,
+            Cellular4 = CellularIPpath4,
+            PSTN2 = Phone2,
+            PSTN3 = Phone3,
+            PSTN4 = Phone4,
+            Ethernet2 = OnboardIPpath2,
+            Ethernet3 = OnboardIPpath3,
+            Ethernet4 = OnboardIPpath4,
         }
 
     }

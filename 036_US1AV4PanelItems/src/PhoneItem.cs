@@ -210,7 +210,10 @@ namespace US1AV4Panel.Items
             [Description("Unused")]
             Unused = 0,
             [Description("Unused1")]
-            Unused1 = 3
+            Unused1 = 3,
+            // Names the configuration code uses: aliases where this enum has the same setting, else values of their own.
+            SIA = 4,
+            FBI = 5,
         }
         public bool ChangedPhone1Format { get; set; }
         /// <summary>

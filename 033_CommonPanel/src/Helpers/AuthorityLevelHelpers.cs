@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection; //MethodBase
 using US1BV3Panel;
 using US1BV3Panel.Items;
+using LevelsItem = US1AV4Panel.Items.LevelsItem;
 using Ixdalin.PanelConfig.Interfaces.Model;
 using ServiceStack.Logging;
 

@@ -151,10 +151,10 @@ namespace CommonPanel.Helpers
         /// <summary>
         /// Only SIA maps to SIA, and every other panel format reads as FBI.
         /// </summary>
-        internal static ReportingFormats GetPhoneFormat(US1BV3Panel.Items.PhoneItem.PhoneFormatsEnum phoneFormat)
+        internal static ReportingFormats GetPhoneFormat(US1AV4Panel.Items.PhoneItem.PhoneFormatsEnum phoneFormat)
         {
             ReportingFormats reportFormat = ReportingFormats.FBI;
-            if (phoneFormat == US1BV3Panel.Items.PhoneItem.PhoneFormatsEnum.SIA)
+            if (phoneFormat == US1AV4Panel.Items.PhoneItem.PhoneFormatsEnum.SIA)
             {
                 reportFormat = ReportingFormats.SIA;
             }
@@ -164,16 +164,16 @@ namespace CommonPanel.Helpers
         /// <summary>
         /// Only SIA and FBI can be written, and any other format throws NotSupportedException.
         /// </summary>
-        internal static  US1BV3Panel.Items.PhoneItem.PhoneFormatsEnum SetPhoneFormat(ReportingFormats reportingFormat)
+        internal static  US1AV4Panel.Items.PhoneItem.PhoneFormatsEnum SetPhoneFormat(ReportingFormats reportingFormat)
         {
-            US1BV3Panel.Items.PhoneItem.PhoneFormatsEnum reportFormat = US1BV3Panel.Items.PhoneItem.PhoneFormatsEnum.FBI;
+            US1AV4Panel.Items.PhoneItem.PhoneFormatsEnum reportFormat = US1AV4Panel.Items.PhoneItem.PhoneFormatsEnum.FBI;
 
             switch (reportingFormat)
             {
                 case ReportingFormats.SIA:
-                    reportFormat = US1BV3Panel.Items.PhoneItem.PhoneFormatsEnum.SIA; break;
+                    reportFormat = US1AV4Panel.Items.PhoneItem.PhoneFormatsEnum.SIA; break;
                 case ReportingFormats.FBI: 
-                    reportFormat = US1BV3Panel.Items.PhoneItem.PhoneFormatsEnum.FBI; break;
+                    reportFormat = US1AV4Panel.Items.PhoneItem.PhoneFormatsEnum.FBI; break;
                 default :
                     throw new NotSupportedException(string.Format("Phone Reporting format {0} is not supported", reportingFormat));
             }

@@ -441,35 +441,35 @@ namespace CommonPanel.PIF.US1BV3
                     new Ixdalin.PanelConfig.Interfaces.Model.KeypadDescription() { KeypadType = Ixdalin.PanelConfig.Interfaces.Enumeration.KeypadTypes.None };
                 switch (items.Keypad[i].KeypadType)
                 {
-                    case US1BV3Panel.Items.KeypadItem.KeypadTypeEnum.SDI:
+                    case US1APanel.Items.KeypadItem.KeypadTypeEnum.SDI:
                         keypad.KeypadType = Ixdalin.PanelConfig.Interfaces.Enumeration.KeypadTypes.OnBoard;
                         break;
-                    case US1BV3Panel.Items.KeypadItem.KeypadTypeEnum.SDI2ScreenDevice:
+                    case US1APanel.Items.KeypadItem.KeypadTypeEnum.SDI2ScreenDevice:
                         keypad.KeypadType = Ixdalin.PanelConfig.Interfaces.Enumeration.KeypadTypes.Touchscreen;
                         break;
-                    case US1BV3Panel.Items.KeypadItem.KeypadTypeEnum.SDIDigital:
+                    case US1APanel.Items.KeypadItem.KeypadTypeEnum.SDIDigital:
                         keypad.KeypadType = Ixdalin.PanelConfig.Interfaces.Enumeration.KeypadTypes.Digital;
                         break;
-                    case US1BV3Panel.Items.KeypadItem.KeypadTypeEnum.SDINonSAK:
+                    case US1APanel.Items.KeypadItem.KeypadTypeEnum.SDINonSAK:
                         keypad.KeypadType = Ixdalin.PanelConfig.Interfaces.Enumeration.KeypadTypes.NonSak;
                         break;
-                    case US1BV3Panel.Items.KeypadItem.KeypadTypeEnum.SDISAK:
+                    case US1APanel.Items.KeypadItem.KeypadTypeEnum.SDISAK:
                         keypad.KeypadType = Ixdalin.PanelConfig.Interfaces.Enumeration.KeypadTypes.Sak;
                         break;
                     // SDI2Thin and SDI2Plus both map to Advanced, so the two cannot be told apart
                     // in the model.
-                    case US1BV3Panel.Items.KeypadItem.KeypadTypeEnum.SDI2Thin:
+                    case US1APanel.Items.KeypadItem.KeypadTypeEnum.SDI2Thin:
                         keypad.KeypadType = Ixdalin.PanelConfig.Interfaces.Enumeration.KeypadTypes.Advanced;
                         break;
-                    case US1BV3Panel.Items.KeypadItem.KeypadTypeEnum.SDI2Plus:
+                    case US1APanel.Items.KeypadItem.KeypadTypeEnum.SDI2Plus:
                         keypad.KeypadType = Ixdalin.PanelConfig.Interfaces.Enumeration.KeypadTypes.Advanced;
                         break;
                     // These SDI2 bus device kinds and RPS are all reported as SdiDiagnostic.
-                    case US1BV3Panel.Items.KeypadItem.KeypadTypeEnum.SDI2Multiplex:
-                    case US1BV3Panel.Items.KeypadItem.KeypadTypeEnum.SDI2IOUnitDevice:
-                    case US1BV3Panel.Items.KeypadItem.KeypadTypeEnum.SDI2BatiSAK:
-                    case US1BV3Panel.Items.KeypadItem.KeypadTypeEnum.SDI2RS485:
-                    case US1BV3Panel.Items.KeypadItem.KeypadTypeEnum.RPS:
+                    case US1APanel.Items.KeypadItem.KeypadTypeEnum.SDI2Multiplex:
+                    case US1APanel.Items.KeypadItem.KeypadTypeEnum.SDI2IOUnitDevice:
+                    case US1APanel.Items.KeypadItem.KeypadTypeEnum.SDI2BatiSAK:
+                    case US1APanel.Items.KeypadItem.KeypadTypeEnum.SDI2RS485:
+                    case US1APanel.Items.KeypadItem.KeypadTypeEnum.RPS:
                         keypad.KeypadType = Ixdalin.PanelConfig.Interfaces.Enumeration.KeypadTypes.SdiDiagnostic;
                         break;
                 }

@@ -12,6 +12,7 @@ namespace CommonPanel.PIF.US1BV3 {
   using System.Collections.Generic;
   using System.Linq;
   using US1BV3Panel.Items;
+  using KeypadItem = US1APanel.Items.KeypadItem;
 
   /// <summary>
   /// A class for setting the Items of a STBasePanel Object based on an intermediate representation of a Panel
