@@ -1,5 +1,6 @@
 using System.Threading.Tasks;
 using Ixdalin.RpsSystemData.Interfaces.Model;
+using WebProxyInfo = Ixdalin.ConnectorService.WebProxyInfo;
 using RpsConfigurationServices.Interfaces;
 using ServiceStack;
 using System;

@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 using Ixdalin.PanelConfig.Interfaces.Enumeration;
 using Ixdalin.PanelConfig.Interfaces.Model;
 using Ixdalin.RpsSystemData.Interfaces.Model;
+using WebProxyInfo = Ixdalin.ConnectorService.WebProxyInfo;
 using RpsConfigurationServices.CbsServiceModel;
 using RpsConfigurationServices.Interfaces;
 using ServiceStack;

@@ -2,6 +2,7 @@ using Ixdalin.PanelConfig.Interfaces.Enumeration;
 using Ixdalin.PanelConfig.Interfaces.Interfaces;
 using Ixdalin.PanelConfig.Interfaces.Model;
 using Ixdalin.RpsSystemData.Interfaces.Model;
+using WebProxyInfo = Ixdalin.ConnectorService.WebProxyInfo;
 using RpsConfigurationServices.WylessAdmin;
 using System;
 using System.Collections.Generic;

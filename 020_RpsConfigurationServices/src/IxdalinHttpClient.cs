@@ -3,6 +3,7 @@ using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
 using Ixdalin.RpsSystemData.Interfaces.Model;
+using WebProxyInfo = Ixdalin.ConnectorService.WebProxyInfo;
 using RpsConfigurationServices.Interfaces;
 
 namespace RpsConfigurationServices

@@ -10,6 +10,7 @@ using Ixdalin.PanelConfig.Interfaces.Interfaces;
 using Ixdalin.PanelConfig.Interfaces.Model;
 using Ixdalin.RpsSystemData.Interfaces.Interfaces;
 using Ixdalin.RpsSystemData.Interfaces.Model;
+using WebProxyInfo = Ixdalin.ConnectorService.WebProxyInfo;
 using IdentityModel.Client;
 using IdentityModel.OidcClient;
 using RpsConfigurationServices.Exceptions;

@@ -5,6 +5,7 @@ using Ixdalin.RpsSystemData.Dto;
 using Ixdalin.RpsSystemData.Interfaces;
 using Ixdalin.RpsSystemData.Interfaces.Interfaces;
 using Ixdalin.RpsSystemData.Interfaces.Model;
+using WebProxyInfo = Ixdalin.ConnectorService.WebProxyInfo;
 using ServiceStack.Logging;
 using ServiceStack.Text;
 

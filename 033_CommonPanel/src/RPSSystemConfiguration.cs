@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Ixdalin.RpsSystemData.Interfaces;
 using Ixdalin.RpsSystemData.Interfaces.Interfaces;
 using Ixdalin.RpsSystemData.Interfaces.Model;
+using WebProxyInfo = Ixdalin.ConnectorService.WebProxyInfo;
 using CommonPanel.Helpers;
 using CommonPanel.SystemConfig;
 using RPSDatabase.BLL;

@@ -266,7 +266,7 @@ namespace CommonPanel
         {
             WebProxyHandler moWebProxyHandler = new WebProxyHandler();
             CBSPortalHandler moCbsPortalHandler = new CBSPortalHandler();
-            Ixdalin.RpsSystemData.Interfaces.Model.WebProxyInfo proxyInfo = moWebProxyHandler.Get(_operatorGuid);
+            Ixdalin.ConnectorService.WebProxyInfo proxyInfo = moWebProxyHandler.Get(_operatorGuid);
             Ixdalin.RpsSystemData.Interfaces.Model.CbsPortalInfo cbsPortalInfo = moCbsPortalHandler.Get(_operatorGuid);
 
             WSStateInfo mWSStateInfo = new WSStateInfo();

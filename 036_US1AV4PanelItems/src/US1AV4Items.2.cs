@@ -1,4 +1,5 @@
 using BasePanel;
+using RoutableEventCodesItem = US1APanel.Items.RoutableEventCodesItem;
 
 namespace US1AV4Panel.Items
 {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using BasePanel;
+using RoutableEventCodesItem = US1APanel.Items.RoutableEventCodesItem;
 using US1AV4Panel.Items.Overrides;
 
 namespace US1AV4Panel.Items

@@ -2,6 +2,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Ixdalin.PanelConfig.Interfaces.Enumeration;
 using Ixdalin.RpsSystemData.Interfaces.Model;
+using WebProxyInfo = Ixdalin.ConnectorService.WebProxyInfo;
 using RpsConfigurationServices;
 using Xunit;
 

@@ -13,6 +13,7 @@ using Ixdalin.AccountAssistant.MvvmConfigAssistant.Sections.Cloud;
 using Ixdalin.AccountAssistant.Providers;
 using Ixdalin.RpsSystemData;
 using Ixdalin.RpsSystemData.Interfaces.Model;
+using WebProxyInfo = Ixdalin.ConnectorService.WebProxyInfo;
 using RpsConfigurationServices;
 using ServiceStack;
 using Xunit;

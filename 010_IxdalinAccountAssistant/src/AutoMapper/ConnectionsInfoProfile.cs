@@ -5,7 +5,6 @@ using Ixdalin.RpsSystemData.Dto;
 using Ixdalin.RpsSystemData.Interfaces.Model;
 using Ixdalin.PanelConfig.Interfaces.Model;
 using ConnectorServiceWebProxyInfo = Ixdalin.ConnectorService.WebProxyInfo;
-using RpsConfigServiceWebProxyInfo = Ixdalin.RpsSystemData.Interfaces.Model.WebProxyInfo;
 
 namespace Ixdalin.AccountAssistant.AutoMapper
 {
@@ -194,9 +193,8 @@ namespace Ixdalin.AccountAssistant.AutoMapper
       CreateMap<CbsPortalInfo, CbsPortalInfoDto>();
       CreateMap<CbsPortalInfoDto, CbsPortalInfo>();
 
-      // One DTO feeds two different WebProxyInfo types, told apart by the aliases above. Neither
-      // maps back to the DTO.
-      CreateMap<WebProxyInfoDto, RpsConfigServiceWebProxyInfo>();
+      // The DTO feeds the connector service's WebProxyInfo, which the system data uses too. It does
+      // not map back to the DTO.
       CreateMap<WebProxyInfoDto, ConnectorServiceWebProxyInfo>();
     }
   }

@@ -6,6 +6,7 @@ using Ixdalin.PanelConfig.Interfaces.Model;
 using Ixdalin.PanelConfig.Validators;
 using Ixdalin.RpsSystemData.Interfaces.Interfaces;
 using Ixdalin.RpsSystemData.Interfaces.Model;
+using WebProxyInfo = Ixdalin.ConnectorService.WebProxyInfo;
 using FluentValidation;
 using RpsConfigurationServices;
 

@@ -1,6 +1,7 @@
 using AutoMapper;
 using Ixdalin.RpsSystemData.Dto;
 using Ixdalin.RpsSystemData.Interfaces.Model;
+using WebProxyInfo = Ixdalin.ConnectorService.WebProxyInfo;
 
 namespace Ixdalin.RpsSystemData.AutoMapperProfiles
 {

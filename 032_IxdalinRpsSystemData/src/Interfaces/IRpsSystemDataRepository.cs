@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Ixdalin.RpsSystemData.Interfaces.Model;
+using WebProxyInfo = Ixdalin.ConnectorService.WebProxyInfo;
 
 namespace Ixdalin.RpsSystemData.Interfaces.Interfaces
 {

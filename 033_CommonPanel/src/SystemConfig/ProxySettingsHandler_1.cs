@@ -1,4 +1,5 @@
 using Ixdalin.RpsSystemData.Interfaces.Model;
+using WebProxyInfo = Ixdalin.ConnectorService.WebProxyInfo;
 using BasePanel.Utils;
 using RPSDatabase.BLL;
 using RPSDatabase.BLL.DTO;

@@ -2,6 +2,7 @@ using System;
 using Ixdalin.RpsSystemData;
 using Ixdalin.RpsSystemData.Interfaces.Interfaces;
 using Ixdalin.RpsSystemData.Interfaces.Model;
+using WebProxyInfo = Ixdalin.ConnectorService.WebProxyInfo;
 using System.Collections.Generic;
 using Ixdalin.RpsSystemData.Interfaces;
 

@@ -242,7 +242,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Roots
         /// </summary>
         private ICbsServiceClientResolver SetupCbsServiceClientResolver()
         {
-            var webProxyInfo = Container.Resolve<IWebProxyInfoProvider>().GetWebProxyInfo<Ixdalin.RpsSystemData.Interfaces.Model.WebProxyInfo>();
+            var webProxyInfo = Container.Resolve<IWebProxyInfoProvider>().GetWebProxyInfo<Ixdalin.ConnectorService.WebProxyInfo>();
 
             var cbsPortalInfoDto = Container.Resolve<IRpsSystemDataApi>().GetCbsPortalInfoDto();
 

@@ -16,6 +16,7 @@ using Ixdalin.RpsSystemData;
 using Ixdalin.RpsSystemData.Dto;
 using Ixdalin.RpsSystemData.Interfaces.Interfaces;
 using Ixdalin.RpsSystemData.Interfaces.Model;
+using WebProxyInfo = Ixdalin.ConnectorService.WebProxyInfo;
 using RpsConfigurationServices;
 using RpsConfigurationServices.Interfaces;
 using ServiceStack;

@@ -6,6 +6,7 @@ using Ixdalin.PanelConfig.Interfaces.Enumeration;
 using Ixdalin.RpsSystemData;
 using Ixdalin.RpsSystemData.Dto;
 using Ixdalin.RpsSystemData.Interfaces.Model;
+using WebProxyInfo = Ixdalin.ConnectorService.WebProxyInfo;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using Newtonsoft.Json;

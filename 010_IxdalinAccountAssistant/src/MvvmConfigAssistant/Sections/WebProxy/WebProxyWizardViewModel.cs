@@ -8,6 +8,7 @@ namespace Ixdalin.AccountAssistant.MvvmConfigAssistant.Sections.WebProxy
     using System.ComponentModel;
     using Ixdalin.PanelConfig.Interfaces.Enumeration;
     using Ixdalin.RpsSystemData.Interfaces.Model;
+    using WebProxyInfo = Ixdalin.ConnectorService.WebProxyInfo;
     using RpsConfigurationServices.Interfaces;
     using RpsConfigurationServices;
     using ServiceStack.Logging;
