@@ -20,7 +20,7 @@ using Num = System.Numerics.BigInteger;
 
 namespace PanelStandIn
 {
-    internal class StandInPanel
+    internal partial class StandInPanel
     {
         private const byte NAK = 0x02, ACK = 0x03, DATA = 0x0A;
         private const int POINTS = 32, POINTS_PER_STATUS = 8, CRCS_PER_BLOCK = 100;
