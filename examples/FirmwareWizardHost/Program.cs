@@ -4,6 +4,10 @@
 // the Setup registry values, RPS.sys, the wizard's images, and the test firmware file in the
 // database's firmware library.
 //   mono FirmwareWizardHost.exe [--server 127.0.0.1,14330] [--folder /tmp/rps] [--armed] [--ac-fail] [--corrupt]
+//                               [--mode2 127.0.0.1,7701 [--passcode 123456]]
+// --mode2 has the wizard send the firmware over Mode 2 on a direct network connection to the panel at that address.
+// With --unattended it runs the unattended firmware update of one panel instead, as the host's scheduled run does:
+//   mono FirmwareWizardHost.exe --unattended [--panel 127.0.0.1,7701] [--passcode 123456] [--server ...] [--folder ...]
 using System;
 using System.Data.SqlClient;
 using System.Drawing;
@@ -29,12 +33,17 @@ namespace FirmwareWizardHost
         {
             Install(Option(args, "--folder", Path.Combine(Path.GetTempPath(), "rps")), Option(args, "--server", "127.0.0.1,14330"));
             RegisterFirmware(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TestFirmware.kfw"), "3.12.0", TEST_GROUP_ID);
+            if (args.Contains("--unattended"))
+                return Unattended(Option(args, "--panel", "127.0.0.1,7701"), Option(args, "--passcode", "123456"));
 
             CCommUtil oHost = new CCommUtil();
             oHost.AreaArmed = args.Contains("--armed");
             oHost.AcFail = args.Contains("--ac-fail");
             oHost.CorruptTransfer = args.Contains("--corrupt");
             oHost.PacketDelay = 400;
+            oHost.RPSPassword = Option(args, "--passcode", "123456");
+            string sMode2 = Option(args, "--mode2", null);
+            object oProtocol = sMode2 == null ? null : UseMode2(sMode2);
             // This host's panels reconnect by themselves after the update.
             BRATEZA.CFirmwareUpdate.IsAutoConnectSupported = true;
 
@@ -44,9 +53,76 @@ namespace FirmwareWizardHost
             Application.Idle += (s, e) => { if (Application.OpenForms.Count == 0) Application.ExitThread(); };
             Application.Run();
 
-            Console.WriteLine("panel image received: {0} bytes, rebooted: {1}, disconnected: {2}", oHost.PanelImage.Count, oHost.Rebooted, oHost.Disconnected);
+            if (sMode2 != null)
+            {
+                using (RegistryKey oKey = Registry.LocalMachine.CreateSubKey(COMMUNICATIONS))
+                    if (oProtocol != null) oKey.SetValue("NetworkProtocol", oProtocol); else oKey.DeleteValue("NetworkProtocol", false);
+                Console.WriteLine("Mode 2 session log: " + string.Join("; ", oHost.SessionLog));
+                Console.WriteLine("panel rebooted over Mode 2, reconnect: {0}", oHost.Mode2RebootReconnect);
+            }
+            else
+                Console.WriteLine("panel image received: {0} bytes, rebooted: {1}, disconnected: {2}", oHost.PanelImage.Count, oHost.Rebooted, oHost.Disconnected);
             foreach (string sActivity in oHost.Activities)
                 Console.WriteLine("activity: " + sActivity);
+            return 0;
+        }
+
+        private const string COMMUNICATIONS = @"SOFTWARE\Ixdalin\RPS\Communications";
+
+        /// <summary>
+        /// The host's setting for a firmware send over Mode 2 on a direct network connection (Communications
+        /// NetworkProtocol 2, until the wizard closes; the value it had is returned), and the panel's address
+        /// ("address,port" of its Mode 2 port) where the host's own connection leaves it, in DalleLix.
+        /// </summary>
+        public static object UseMode2(string sAddress)
+        {
+            using (RegistryKey oKey = Registry.LocalMachine.CreateSubKey(COMMUNICATIONS))
+            {
+                object oOld = oKey.GetValue("NetworkProtocol");
+                oKey.SetValue("NetworkProtocol", "2");
+                DalleLix.Network.PanelIpAddress = sAddress.Split(',')[0];
+                DalleLix.Network.PanelPort = sAddress.Split(',')[1];
+                return oOld;
+            }
+        }
+
+        /// <summary>
+        /// The unattended update of one panel on firmware 3.10.0 (type 74) on a network connection at sAddress
+        /// ("address,port" of its Mode 2 port), enabled with the test firmware's version as target: the rows
+        /// StartFirmwareUpdate reads, the call, then the outcome it recorded and the panel's activity entries.
+        /// </summary>
+        public static int Unattended(string sAddress, string sPasscode)
+        {
+            const string GUID = "00000034-0000-4000-8000-00000000f1f1", NAME = "Unattended example panel";
+            using (SqlConnection cnn = new SqlConnection(CGlobalSettings.GetServerDBConnectString()))
+            {
+                cnn.Open();
+                Command(cnn, "DELETE FROM Activity WHERE PanelName = @Name", "@Name", NAME).ExecuteNonQuery();
+                Command(cnn, "DELETE FROM Panel WHERE GUID = @GUID", "@GUID", GUID).ExecuteNonQuery();
+                Command(cnn, "DELETE FROM PanelFirmwareUpdateOverUnattended WHERE PanelGUID = @GUID", "@GUID", GUID).ExecuteNonQuery();
+                Command(cnn, "INSERT INTO Panel (GUID, PanelType, Name, RomRevision, TempPassCode, AccountID, UnattendedStatus) VALUES (@GUID, 74, @Name, '3.10.0', @Address, 'A-0034', 1)",
+                    "@GUID", GUID, "@Name", NAME, "@Address", sAddress).ExecuteNonQuery();
+                Command(cnn, "INSERT INTO PanelFirmwareUpdateOverUnattended (PanelGUID, UnattendedPanelFirmwareUpdateEnabled, TargetPanelFirmware) VALUES (@GUID, 1, '3.12.0')",
+                    "@GUID", GUID).ExecuteNonQuery();
+            }
+
+            new FirmwareUpdate.FirmwareUpdateOverUnattended
+            {
+                m_sPanelGuid = GUID, m_FirmwareGroupId = TEST_GROUP_ID, m_sCurrentFwVersion = "3.10.0",
+                m_sPasscode = sPasscode, m_OnsiteAuthorization = true,
+            }.StartFirmwareUpdate();
+
+            using (SqlConnection cnn = new SqlConnection(CGlobalSettings.GetServerDBConnectString()))
+            {
+                cnn.Open();
+                using (SqlDataReader row = Command(cnn, "SELECT UnattendedPanelFirmwareUpdateEnabled, FwUpdateOverUnattendedStatus FROM PanelFirmwareUpdateOverUnattended WHERE PanelGUID = @GUID", "@GUID", GUID).ExecuteReader())
+                    while (row.Read())
+                        Console.WriteLine("status: {0}, update still enabled: {1}", row.IsDBNull(1) ? "none recorded"
+                            : ((FirmwareUpdate.FirmwareUpdateOverUnattended.FwOverUnattendedStatus)Convert.ToInt16(row[1])).ToString(), row[0]);
+                using (SqlDataReader row = Command(cnn, "SELECT Category, [Group], Details FROM Activity WHERE PanelName = @Name", "@Name", NAME).ExecuteReader())
+                    while (row.Read())
+                        Console.WriteLine("activity: {0} by {1}: {2}", row[0], row[1], row[2]);
+            }
             return 0;
         }
 

@@ -2,10 +2,13 @@
 // type library that the host hands to the firmware wizard. It is no panel link: it answers the
 // wizard from its own state (panel type and revision, panel and area status, the image the panel
 // received and its CRC, on-site authorisation, reboot) and calls IFirmwareUpdate.UpdateStatus back
-// later on the wizard's thread, as the host does when the panel replies.
+// later on the wizard's thread, as the host does when the panel replies. For a firmware send over Mode 2
+// (ICommUtilityForMode2ForUS1Panels) it gives the RPS passcode and the length bytes, closes its own link,
+// keeps the session log and takes over after the panel's reboot.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -13,7 +16,7 @@ using FirmwareManagerTypeLib.FirmwareManagerTypeLib;
 
 namespace FirmwareManagerTypeLib
 {
-    public class CCommUtil : ICommUtility
+    public class CCommUtil : ICommUtility, ICommUtilityForMode2ForUS1Panels
     {
         /// <summary>Panel type ids as getPanelType reports them.</summary>
         public enum AxsPanelTypes
@@ -46,12 +49,17 @@ namespace FirmwareManagerTypeLib
         /// <summary>Pause before each packet's answer, so a user sees the progress.</summary>
         public int PacketDelay;
 
+        public string RPSPassword = "123456";
+
         public bool OnsiteAuthRequested { get; private set; }
         public bool Rebooted { get; private set; }
         public bool RebootBootup { get; private set; }
         public bool Disconnected { get; private set; }
         public bool Cancelled { get; private set; }
+        /// <summary>Set when the wizard hands the panel's Mode 2 reboot over: whether RPS reconnects after it.</summary>
+        public bool? Mode2RebootReconnect { get; private set; }
         public readonly List<string> Activities = new List<string>();
+        public readonly List<string> SessionLog = new List<string>();
         /// <summary>The image as the panel stored it.</summary>
         public readonly List<byte> PanelImage = new List<byte>();
         private byte[] m_obSent = new byte[0];
@@ -142,6 +150,24 @@ namespace FirmwareManagerTypeLib
         public void DisconnectFromPanel() { Disconnected = true; }
         public void DisconnectForModuleUpdate() { Disconnected = true; }
         public void WriteToActivity(string sActivity) { Activities.Add(sActivity); }
+
+        public void CloseRPSProtocolConnection() { Disconnected = true; }
+        public string getRPSPassword() { return RPSPassword; }
+        public void RebootProcessingForMode2Command(bool bAutoReconnect) { Mode2RebootReconnect = bAutoReconnect; }
+        public void AddLogEntry(string szEntry) { SessionLog.Add(szEntry); }
+        public void AddLogEntryWithData(string szEntry, object vData)
+        {
+            SessionLog.Add(vData is byte[] ? szEntry + ": " + BitConverter.ToString((byte[])vData) : szEntry);
+        }
+        // A direct network connection: no cloud account or operator to name.
+        public string getAccountGUID() { return ""; }
+        public string getOperatorGUID() { return ""; }
+
+        /// <summary>The length as four byte values, most significant first ("0,0,3,232" for 1000).</summary>
+        public string getCRCByte(long lLength)
+        {
+            return string.Join(",", new[] { 24, 16, 8, 0 }.Select(iShift => (lLength >> iShift) & 0xFF));
+        }
 
         private void Answer(int iDelay, IFirmwareUpdate.NotifyStatus eStatus, params bool[] abResult)
         {

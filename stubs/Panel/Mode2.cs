@@ -1,6 +1,6 @@
 // Stands in for the alarm panel's Mode 2 port: a TLS connection (certificate for panel.example, TestCertificates/)
 // carrying Mode 2 frames (byte 4, a two-byte big-endian count of the bytes after it, the command), and the panel's
-// answers to the commands that the firmware update (034) sends, from the panel's state: its passcode, its areas,
+// answers to the commands that the firmware update (034: unattended, and the wizard's Mode 2 send) sends, from the panel's state: its passcode, its areas,
 // the firmware image it receives and that image's CRC; the start of the firmware update reboots it.
 using System;
 using System.IO;
@@ -119,6 +119,8 @@ namespace PanelStandIn
                     return StoreFirmwareItem(args[3] << 8 | args[4], args.Skip(5).ToArray());
                 case 0x71: // Request Firmware CRC [1, 6, 1, image length (4 bytes)] → [CRC, high byte first]
                     return FirmwareCrc(args[3] << 24 | args[4] << 16 | args[5] << 8 | args[6]);
+                case 0x20: // Request Panel System Status → 7 bytes, the last: 0x20 AC fail, 0x10 battery missing, 0x08 low
+                    return Mode2Reply(M2_INFO, 0, 0, 0, 0, 0, 0, 0); // power sound; the other bytes hold nothing read here
                 case 0x26: // Request Area Status [area numbers, 2 bytes each; none: every area] → [area (2 bytes), state]...
                     return AreaStatus(args);
                 case 0x7A: // Start Firmware Update [1, 1]: the panel applies the image and reboots

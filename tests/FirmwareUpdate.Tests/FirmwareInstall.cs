@@ -33,11 +33,14 @@ public sealed class FirmwareInstall : IDisposable
         Execute("INSERT INTO Firmware (GUID, FileName, Version, Description, GroupId, data) VALUES ('other', 'B9512G.kfw', '3.14.0', 'B9512G/B8512G', 26, '')");
     }
 
-    public static void Execute(string sql)
+    /// <summary>Runs the statement with its parameters given as name, value pairs.</summary>
+    public static void Execute(string sql, params object[] parameters)
     {
         using (var cnn = new SqlConnection(CGlobalSettings.GetServerDBConnectString()))
         using (var cmd = new SqlCommand(sql, cnn))
         {
+            for (int i = 0; i < parameters.Length; i += 2)
+                cmd.Parameters.AddWithValue((string)parameters[i], parameters[i + 1]);
             cnn.Open();
             cmd.ExecuteNonQuery();
         }
