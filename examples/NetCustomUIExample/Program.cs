@@ -62,6 +62,7 @@ namespace NetCustomUIExample
             {
                 WindowsTimeZones.EnsureRegistered();
                 new clsTimeZoneSelectorGV4_US1B().ShowTimezoneSelectorInformation(ref tzMinutes, ref tzSign, ref tzCountry);
+                Enabled = true; // the dialog ends itself with Hide(), after which Mono leaves this window disabled
                 Write("Time zone: " + (tzSign == "1" ? "-" : "+") + tzMinutes + " minutes, country " + tzCountry);
             });
             Add(buttons, "Signal strength...", () =>
