@@ -56,7 +56,10 @@ namespace UMM.Tests
             Assert.Equal(RPSLicense.LicenseType.None, RPSLicense.GetLicenseType());
 
             _mainUMM main = _db.Views.Main;
-            bool goOn;
+            bool goOn, closing = false;
+            // The refused check closes the main window; the close is noted and cancelled, as the other tests share the window.
+            FormClosingEventHandler keepOpen = (s, e) => { closing = true; e.Cancel = true; };
+            main.FormClosing += keepOpen;
             using (var ui = new Ui())
             {
                 // The prompt's OK opens the licence dialog, where a customer ID and a licence code are entered.
@@ -69,7 +72,9 @@ namespace UMM.Tests
                 goOn = (bool)Ui.Invoke(main, "CheckForLicensing");
                 Assert.Equal(new[] { "No License", "UMM License" }, ui.Seen);
             }
+            main.FormClosing -= keepOpen;
             Assert.False(goOn);
+            Assert.True(closing);
             Assert.Equal("C-1001", UMMOptions.IxdalinCustomerID);
             Assert.Equal(RPSLicense.LicenseType.Invalid, RPSLicense.GetLicenseType());
             Assert.Equal(0, RPSLicense.DaysLeft());

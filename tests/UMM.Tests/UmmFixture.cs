@@ -109,9 +109,14 @@ namespace UMM.Tests
             if (_steps.Count == 0) top.DialogResult = DialogResult.Cancel;
             else
             {
-                // Run outside the timer's tick, so a window the step opens is handled by the next step.
+                // Run outside the timer's tick, so a window the step opens is handled by the next step. A step that
+                // throws is noted and its window cancelled, so the test fails instead of waiting.
                 Func<Form, bool> step = _steps.Dequeue();
-                top.BeginInvoke((Action)(() => step(top)));
+                top.BeginInvoke((Action)(() =>
+                {
+                    try { step(top); }
+                    catch (Exception e) { Seen.Add(e.GetType().Name + ": " + e.Message); top.DialogResult = DialogResult.Cancel; }
+                }));
             }
         }
 

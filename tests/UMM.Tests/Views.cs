@@ -1,22 +1,20 @@
 using System;
 using System.Diagnostics;
+using System.Reflection;
 using System.Windows.Forms;
-using BasePanel.Database.Accounts;
+using Syncfusion.Windows.Forms.Tools;
 using UMM.CustomControls;
 using UMM.DB;
 
 namespace UMM.Tests
 {
     /// <summary>
-    /// The program's main window and its five views. The views are shown in a plain window and loaded as
-    /// _mainUMM.LoadUp loads them once the operator is logged in and the licence check has passed (here the
-    /// check refuses, so the views are loaded directly behind it).
+    /// The program's main window with its five docked views, loaded by its own LoadUp as it is once the operator
+    /// is logged in and the licence check has passed (here the check refuses, so the window is shown without its
+    /// splash and LoadUp is called behind the check).
     /// </summary>
     public sealed class Views : IDisposable
     {
-        public readonly Form Host = new Form { Width = 1200, Height = 900 };
-        public readonly StateData AppGlobals;
-        public readonly AccountsVM Accounts = new AccountsVM();
         public readonly _mainUMM Main = new _mainUMM();
         public readonly UsersControl Users;
         public readonly AuditControl Audit;
@@ -26,63 +24,20 @@ namespace UMM.Tests
 
         public Views(UmmFixture db)
         {
+            Ui.Field<SplashControl>(Main, "_mainSplashControl").HostForm = null;
+            Main.Show();
+            // What the splash's handler sets when the login dialog returns OK.
+            Ui.Field<StateData>(Main, "_AppGlobals").DB = db.DB;
+            typeof(_mainUMM).GetField("_ummOperator", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Main, UmmFixture.Operator);
+            typeof(_mainUMM).GetField("_ummOperatorGUID", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Main, db.OperatorGUID);
+            // What it runs once the licence check passes.
+            Ui.Invoke(Main, "LoadUp");
+            Ui.Invoke(Main, "SerializeDockingManagerState", Enum.Parse(typeof(_mainUMM).GetNestedType("DockingState", BindingFlags.NonPublic), "Load"));
             Users = Ui.Field<UsersControl>(Main, "_dockChildUsers");
             Audit = Ui.Field<AuditControl>(Main, "_dockChildAudit");
             History = Ui.Field<HistoryControl>(Main, "_dockChildHistory");
             PanelUsers = Ui.Field<PanelUsersControl>(Main, "_dockChildPanelUsers");
             Mappings = Ui.Field<UserMappingsControl>(Main, "_dockChildUserMappings");
-            AppGlobals = StateData.DeserializeXML();
-            AppGlobals.MainWindow = Host;
-            AppGlobals.DB = db.DB;
-            var tabs = new TabControl { Dock = DockStyle.Fill };
-            foreach (Control view in new Control[] { Mappings, PanelUsers, Users, Audit, History })
-            {
-                var page = new TabPage(view.GetType().Name);
-                view.Parent?.Controls.Remove(view);
-                view.Dock = DockStyle.Fill;
-                page.Controls.Add(view);
-                tabs.TabPages.Add(page);
-            }
-            Host.Controls.Add(tabs);
-            Host.Show();
-
-            Accounts.LoadFromDB(AppGlobals.DB.SQLServer, AppGlobals.DB.RPSDB, AppGlobals.DB.SQLUser, AppGlobals.DB.SQLPassword, AppGlobals.DB.UseWindowsAuth);
-
-            PanelUsers.PanelAccounts = Accounts.Accounts;
-            PanelUsers.UMMOperator = UmmFixture.Operator;
-            PanelUsers.UMMOperatorGUID = db.OperatorGUID;
-            PanelUsers.MainWindow = Host;
-            PanelUsers.UMMEvents = AppGlobals.UMMEvents;
-            PanelUsers.ColumnWidths = AppGlobals.LocalConfig.ColWidthsForPanelUsers;
-            PanelUsers.DB = AppGlobals.DB;
-            PanelUsers.LoadControls();
-
-            Mappings.MainWindow = Host;
-            Mappings.UMMOperator = UmmFixture.Operator;
-            Mappings.UMMOperatorGUID = db.OperatorGUID;
-            Mappings.UMMEvents = AppGlobals.UMMEvents;
-            Mappings.ColumnWidths = AppGlobals.LocalConfig.ColWidthsForUserMapping;
-            Mappings.DB = AppGlobals.DB;
-            Mappings.PanelAccounts = Accounts.Accounts;
-            Mappings.LoadControls();
-
-            Users.MainWindow = Host;
-            Users.UMMEvents = AppGlobals.UMMEvents;
-            Users.ColumnWidths = AppGlobals.LocalConfig.ColWidthsForUsers;
-            Users.PanelAccounts = Accounts.Accounts;
-            Users.DB = AppGlobals.DB;
-            Users.UMMOperator = UmmFixture.Operator;
-            Users.LoadControls(RPSDatabase.BLL.UMMUsers.UsersColumnsEnum.RPSUser, true);
-
-            Audit.MainWindow = Host;
-            Audit.UMMEvents = AppGlobals.UMMEvents;
-            Audit.ColumnWidths = AppGlobals.LocalConfig.ColWidthsForAudit;
-            Audit.LoadControls();
-
-            History.MainWindow = Host;
-            History.UMMEvents = AppGlobals.UMMEvents;
-            History.ColumnWidths = AppGlobals.LocalConfig.ColWidthsForHistory;
-            History.LoadControls();
             Pump(() => false, 300);
         }
 
@@ -101,8 +56,8 @@ namespace UMM.Tests
 
         public void Dispose()
         {
-            Host.Close();
-            Host.Dispose();
+            Main.Close();
+            Main.Dispose();
         }
     }
 }
