@@ -153,12 +153,13 @@ namespace ApiService.Tests
             Assert.Equal(HttpStatusCode.OK, status);
             Assert.Equal("Cellular", (string)(await _f.GetOkAsync("rpsapi/v1/connectionTypes/priorities"))["firstConnection"]);
 
-            // The VPN list is read from RPSSettings.xml in the RPS install folder the registry names.
+            // The VPN list is read from RPSSettings.xml in the RPS install folder the registry names: the file 033
+            // ships, with one connection added under its VPNSettings.
             string folder = Path.Combine(_f.DataFolder, "rps");
             Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "RPSSettings.xml"), "<?xml version=\"1.0\"?><RPSSettings><VPNConnections><VPNConnection>" +
-                "<VPNID>7</VPNID><ConnectionName>Office</ConnectionName><VPNName>office-vpn</VPNName><UserName>tech</UserName><Password>x</Password>" +
-                "</VPNConnection></VPNConnections></RPSSettings>");
+            File.WriteAllText(Path.Combine(folder, "RPSSettings.xml"), File.ReadAllText(SqlServerStandIn.RepoPath("033_CommonPanel/RPSSettings.xml"))
+                .Replace("<VPNSettings />", "<VPNSettings><VPNConnection><VPNID>7</VPNID><ConnectionName>Office</ConnectionName>" +
+                "<VPNName>office-vpn</VPNName><UserName>tech</UserName><Password>x</Password></VPNConnection></VPNSettings>"));
             var key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Ixdalin\RPS\Setup");
             object before = key.GetValue("RPSPath");
             key.SetValue("RPSPath", folder);
