@@ -1,7 +1,8 @@
 // Stand-in for the MTGCComboBox multi-column combo box: a WinForms ComboBox whose items carry up to four
 // column texts, loaded from a DataTable (the columns named in SourceDataString), drawn as columns of the
 // widths in ColumnWidth ("100;300"). The text of an item is its first column; setting Text selects the
-// first item whose first column matches.
+// first item whose first column matches. A selection changed while the list is open is reported
+// once the list has closed, as the control this stands for does.
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -31,6 +32,7 @@ public class MTGCComboBox : ComboBox
     public enum CaricamentoCombo { ComboBoxItem, DataTable }
 
     private DataTable sourceDataTable;
+    private bool changedWhileDroppedDown;
 
     public MTGCComboBox()
     {
@@ -126,6 +128,24 @@ public class MTGCComboBox : ComboBox
         for (int i = 0; i < widths.Length; i++)
             widths[i] = i < parts.Length && int.TryParse(parts[i], out int w) ? w : 100;
         return widths;
+    }
+
+    protected override void OnSelectedIndexChanged(EventArgs e)
+    {
+        if (DroppedDown)
+            changedWhileDroppedDown = true;
+        else
+            base.OnSelectedIndexChanged(e);
+    }
+
+    protected override void OnDropDownClosed(EventArgs e)
+    {
+        base.OnDropDownClosed(e);
+        if (changedWhileDroppedDown)
+        {
+            changedWhileDroppedDown = false;
+            base.OnSelectedIndexChanged(e);
+        }
     }
 
     protected override void OnDrawItem(DrawItemEventArgs e)

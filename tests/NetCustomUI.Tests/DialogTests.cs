@@ -157,7 +157,9 @@ public class DialogTests
             {
                 MTGCComboBox combo = Ui.Field<MTGCComboBox>(form, "cbotimezone");
                 Assert.Equal("[UTC-05:00]", combo.Text);
+                combo.DroppedDown = true;
                 combo.SelectedIndex = combo.Items.Cast<MTGCComboBoxItem>().ToList().FindIndex(i => i.Col2.Trim() == "Chennai, Kolkata, Mumbai, New Delhi");
+                combo.DroppedDown = false;
                 Ui.Click(form, "btnOk");
             });
             int india = CGlobalSettings._tzRegions.First(r => r.Value == "Chennai, Kolkata, Mumbai, New Delhi").Key;
