@@ -133,8 +133,8 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
                 panel = await GetPanelDTOAsync(guid);
 
                 // The IP settings live inside TempPassCode as a comma-separated list whose first
-                // two fields are address and port; if TempPassCode is empty nothing is written and
-                // the request still reports success.
+                // two fields are address and port; if TempPassCode is empty it is built from the
+                // requested address and port.
                 if (!string.IsNullOrWhiteSpace(panel.TempPassCode))
                 {
                     string[] codeParts = panel.TempPassCode.Split(',');
@@ -150,6 +150,10 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
                         // shape, so it is rebuilt from scratch with 15 as the third field.
                         panel.TempPassCode = $"{ip.IPAddress},{ip.Port},15";
                     }
+                }
+                else
+                {
+                    panel.TempPassCode = $"{ip.IPAddress},{ip.Port},15";
                 }
 
                 // The database is written first and the cached DTO is updated afterwards, so a
