@@ -70,9 +70,9 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
                 string message = ex is RPSApiException ? ex.Message : null;
                 ErrorEventArgs args = new ErrorEventArgs(ex, GetActivityModel(errCode, panel), guid);
                 Logger.Error(ex, args.Message);
-                // Unlike the single profile endpoint, this reply carries the raw exception message
-                // for any exception type.
-                return this.HandleResult(ResultType.Failed, errCode, ex.Message, null);
+                // Like the single profile endpoint, this reply carries the exception message only
+                // for RPSApiException.
+                return this.HandleResult(ResultType.Failed, errCode, message, null);
             }
         }
 
