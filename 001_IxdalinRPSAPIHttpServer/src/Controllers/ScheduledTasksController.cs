@@ -74,10 +74,10 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
                 tasksList.AddRange(_scheduler.GetTasksStatus());
 
                 if (!string.IsNullOrWhiteSpace(panelGuid))
-                    tasksList = tasksList.Where(t => t?.PanelGUID == panelGuid).DefaultIfEmpty().ToList();
+                    tasksList = tasksList.Where(t => t?.PanelGUID == panelGuid).ToList();
 
                 if (actionType != null && tasksList.Count() > 0)
-                    tasksList = tasksList.Where(t => t?.Action == actionType).DefaultIfEmpty().ToList();
+                    tasksList = tasksList.Where(t => t?.Action == actionType).ToList();
 
                 pageSize = CheckPageSize(currentPage, pageSize);
                 if (pageSize != null)
