@@ -172,7 +172,7 @@ namespace Ixdalin.RPS.Scheduler
             try
             {
                 await _semUsers.WaitAsync();
-                return usersCache;
+                return new List<RPSUser>(usersCache);
             }
             finally
             {
