@@ -217,13 +217,14 @@ namespace Ixdalin.RPS.Scheduler.RPSTasks
             //Get PIF from the panel
             await _BasePanel.GetPIFBytesAsync(true);
             var retVal = await SetAttributeToPifAsync(operatorID, _BasePanel, panel, TaskInfo.Attribute);
+            var dbResult = true;
 
             // SyncFromPanel and SyncBidirectional first copy the panel's PIF to the database.
             // Bidirectional stops there, and its result becomes retVal.
             if (TaskInfo.Mode == OperationMode.SyncFromPanel
              || TaskInfo.Mode == OperationMode.SyncBidirectional)
             {
-                retVal = await _PifHelper.Value.SetPifToDbAsync(operatorID, panel, _BasePanel);
+                dbResult = retVal = await _PifHelper.Value.SetPifToDbAsync(operatorID, panel, _BasePanel);
 
                 if (retVal)
                 {
@@ -246,7 +247,7 @@ namespace Ixdalin.RPS.Scheduler.RPSTasks
                 var connection = await _PanelManager.GetConnectionInfoAsync(TaskInfo.PanelGUID);
                 retVal = await _PanelCommandHelper.Value.SetPifToPanelAsync(
                      operatorID, panel, connection.ConnectType, SocketType, operatorGUID, 
-                     connection.VPN, _BasePanel); //Set panel PIF
+                     connection.VPN, _BasePanel) && dbResult; //Set panel PIF
 
                 if (retVal
                  && TaskInfo.Mode != OperationMode.SyncFromPanel
@@ -261,7 +262,8 @@ namespace Ixdalin.RPS.Scheduler.RPSTasks
             var users = _BasePanel.GetAllUsers();
             await ctrlPanel.UpdateUsersAsync(users);
 
-            // retVal holds the result of the last step that ran, not of every step.
+            // retVal holds the result of the last step that ran, combined with the earlier
+            // database write in SyncFromPanel mode.
             return new TaskResult(retVal, null);
         }
 
