@@ -178,13 +178,16 @@ namespace Ixdalin.RPS.Scheduler
                     throw new RPSApiException($"Too many pending tasks {count}, please try it later. ", ErrorCode.TaskPendingExceedMaxQueue);
                 }
 
-                if (task.TaskInfo.Priority == PriorityType.High)
+                lock (lockTasks)
                 {
-                    hTaskQueue.Enqueue(task);
-                }
-                else
-                {
-                    taskQueue.Enqueue(task);
+                    if (task.TaskInfo.Priority == PriorityType.High)
+                    {
+                        hTaskQueue.Enqueue(task);
+                    }
+                    else
+                    {
+                        taskQueue.Enqueue(task);
+                    }
                 }
 
             }
@@ -291,15 +294,18 @@ namespace Ixdalin.RPS.Scheduler
 
                     // A Queuing task sits in one of the two queues. Find out which, so only that
                     // queue is rebuilt.
-                    var tempR = hTaskQueue.Where(q => q.TaskInfo.TaskID == taskID).FirstOrDefault();
-                    if (tempR != null)
+                    lock (lockTasks)
                     {
-                        // RemoveFromQueue returns a new queue, so the field must be reassigned.
-                        hTaskQueue = RemoveFromQueue(hTaskQueue, taskID);
-                    }
-                    else
-                    {
-                        taskQueue = RemoveFromQueue(taskQueue, taskID);
+                        var tempR = hTaskQueue.Where(q => q.TaskInfo.TaskID == taskID).FirstOrDefault();
+                        if (tempR != null)
+                        {
+                            // RemoveFromQueue returns a new queue, so the field must be reassigned.
+                            hTaskQueue = RemoveFromQueue(hTaskQueue, taskID);
+                        }
+                        else
+                        {
+                            taskQueue = RemoveFromQueue(taskQueue, taskID);
+                        }
                     }
                     result = true;
                     break;
@@ -368,6 +374,7 @@ namespace Ixdalin.RPS.Scheduler
                     // Completed makes UpdateWorkAsync remove the task from the status manager. The
                     // status code of the finished update is carried over.
                     UpdateStatus(new TaskStatusInfo(query.TaskID, query.Status.StatusCode, "completed", query.PanelGUID, query.PanelName, query.Operator, ActionType.Completed, query.Type));
+                    result = true;
                     break;
                 default:
                     throw new RPSApiException("Task may be udpating, could not be completed.", ErrorCode.InternalCanNotDo);
@@ -650,7 +657,10 @@ namespace Ixdalin.RPS.Scheduler
                     // The job then goes back to the tail of the same queue, behind any jobs added
                     // meanwhile.
                     SpinWait.SpinUntil(() => RunningTasksOnSameDevice(rpsTask) == false, 15000);
-                    queue.Enqueue(rpsTask);
+                    lock (lockTasks)
+                    {
+                        (rpsTask.TaskInfo.Priority == PriorityType.High ? hTaskQueue : taskQueue).Enqueue(rpsTask);
+                    }
                     DecreaseCount();
                 }
             }
@@ -739,13 +749,18 @@ namespace Ixdalin.RPS.Scheduler
                     }
                     catch (AggregateException ex)
                     {
-                        // An AggregateException keeps the loop running. Any other exception ends
-                        // it, and status updates stop until the next Start.
+                        // An AggregateException keeps the loop running, as does any other
+                        // exception caught below.
                         foreach (var inner in ex.Flatten().InnerExceptions)
                         {
                             ErrorEventArgs error = new ErrorEventArgs(MsgTypes.ErrorMsg, ErrorCode.UnknowError, inner);
                             _logger.Error(inner, error.Message);
                         }
+                    }
+                    catch (Exception ex)
+                    {
+                        ErrorEventArgs error = new ErrorEventArgs(MsgTypes.ErrorMsg, ErrorCode.UnknowError, ex);
+                        _logger.Error(ex, error.Message);
                     }
                 }
             }
