@@ -118,11 +118,11 @@ namespace Ixdalin.RPS.Scheduler.Utilities
                 }
                 else
                 {
-                    newAct.Group = act.operatorID;
-                    newAct.Details = GetActivityDetails(act.requestURL, details);
-                    newAct.PanelName = act.panelName;
-                    newAct.AccountNum = act.accountNum;
-                    newAct.PanelType = act.panelType;
+                    newAct.Group = "";
+                    newAct.Details = details;
+                    newAct.PanelName = "";
+                    newAct.AccountNum = "";
+                    newAct.PanelType = "";
                 }
 
                 await RPSActivity.SetActivityAsync(newAct);
