@@ -868,9 +868,8 @@ namespace Ixdalin.RPS.Scheduler.Utilities
                         proxySettings = await GetProxySettingsAsync(operatorGUID);
 
                         // This runs before the connector is set up so that OauthUrl receives the
-                        // resolved token endpoint. proxySettings may be null here, and
-                        // UpdateKeyCloakEndpoint dereferences it only when the configured URL is a
-                        // discovery document.
+                        // resolved token endpoint. proxySettings may be null here, in which case
+                        // UpdateKeyCloakEndpoint makes the discovery request without a proxy.
                         UpdateKeyCloakEndpoint(proxySettings);
                         (bool parameterCheck, string messageMobile)  = InitMobileConnector(connector, meid, port, stPanel.GetAttributes().Passcode, proxySettings, message);
                         if (!parameterCheck)
@@ -900,7 +899,7 @@ namespace Ixdalin.RPS.Scheduler.Utilities
             {
        
                 System.Net.WebProxy webProxy = null;
-                if (proxySettings.UseProxy)
+                if (proxySettings != null && proxySettings.UseProxy)
                 {
                     webProxy = new System.Net.WebProxy();
                     webProxy.Address = new Uri($"http://{proxySettings.Url}:{proxySettings.Port}");
@@ -921,7 +920,7 @@ namespace Ixdalin.RPS.Scheduler.Utilities
 
                 var httpClientHandler = new System.Net.Http.HttpClientHandler();
                 httpClientHandler.Proxy = webProxy;
-                httpClientHandler.UseProxy = proxySettings.UseProxy;
+                httpClientHandler.UseProxy = proxySettings != null && proxySettings.UseProxy;
 
                 using (var httpClient = new System.Net.Http.HttpClient(httpClientHandler))
                 {
@@ -1446,12 +1445,12 @@ namespace Ixdalin.RPS.Scheduler.Utilities
             stPanel.RaiseReportProgressMsgEvent(string.Format("{0}, Check Point Status on {1}", DateTime.Now, stPanel.PanelGUID));
 
             // Same rounded-up chunking as the full status read: maxPoint 20 gives 3 blocking reads
-            // at offsets 0, 8 and 16. A chunk is kept only when every index in it is at most
-            // maxPoint, so a last chunk that runs past maxPoint is skipped entirely, along with
-            // any in-range points it holds.
+            // at offsets 0, 8 and 16. Only points whose index is at most maxPoint are kept from
+            // each chunk, so in-range points in a last chunk that runs past maxPoint are still
+            // checked.
             Enumerable.Range(0, (maxPoint + POINT_CHUNK_SIZE - 1) / POINT_CHUNK_SIZE)
                 .Select(chunkIndex => stPanel.GetPanelPointStatusAsync((ushort)(chunkIndex * POINT_CHUNK_SIZE)).Result)
-                .Where(statuses => statuses.All(status => status.PointIndex < maxPoint + 1))
+                .Select(statuses => statuses.Where(status => status.PointIndex < maxPoint + 1))
                 .SelectMany(statuses => statuses)
                 .Where(status =>
                 {
