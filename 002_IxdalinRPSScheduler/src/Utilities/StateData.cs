@@ -152,7 +152,7 @@ namespace Ixdalin.RPS.Scheduler.Utilities
 
             //Temp fix. If the address, city, state, and zipcode aren't split by a , then at least split the address by \r\n
             var physicalAddress = PhysicalAddressHelper.Split(panel.Address);
-            panel.Address = physicalAddress.Street;
+            panel.Address = physicalAddress.Street ?? panel.Address;
             panel.City = physicalAddress.City;
             panel.State = physicalAddress.State;
             panel.ZipCode = physicalAddress.Zip;

@@ -37,8 +37,8 @@ namespace CommonPanel.Helpers
         /// <param name="mungedAddress"></param>
         public static void Split(string mungedAddress)
         {
-            // With fewer than four parts the previous static values stay unchanged. Parts beyond
-            // the fourth are ignored.
+            // With fewer than four parts the whole text is the street and the other fields are
+            // null, so no values of an earlier call remain. Parts beyond the fourth are ignored.
             string[] address = mungedAddress.Split(DELIM.ToCharArray());
             if (address.Length > 3)
             {
@@ -46,6 +46,11 @@ namespace CommonPanel.Helpers
                 City = address[1];
                 State = address[2];
                 Zip = address[3];
+            }
+            else
+            {
+                Street = mungedAddress;
+                City = State = Zip = null;
             }
         }
 
