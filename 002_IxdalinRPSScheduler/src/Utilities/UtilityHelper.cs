@@ -78,7 +78,7 @@ namespace Ixdalin.RPS.Scheduler.Utilities
             }
         }
 
-        private SubscirberList LoadSubscriptions(string folder, string path)
+        private SubscirberList LoadSubscriptions(string folder, string path, bool forSave = false)
         {
             var filename = folder + path;
             if (CheckDataFolder(folder) && File.Exists(filename))
@@ -95,10 +95,12 @@ namespace Ixdalin.RPS.Scheduler.Utilities
                 {
                     var e = new ErrorEventArgs(MsgTypes.Secure, ErrorCode.RPS_SECURE_AMQP_CONNECTION_FAIL, string.Format("Couldn't load file:{0}\t{1}", folder + path, err.Message), err.StackTrace);
                     _logger.Error(err, e.Message);
+                    if (forSave)
+                        throw;
                 }
             }
-            // A missing or unreadable file yields an empty list. Because saves truncate the file,
-            // a later save keeps only what is in this list.
+            // A missing file, or an unreadable one when only reading, yields an empty list. Because
+            // saves truncate the file, a later save keeps only what is in this list.
             return new SubscirberList();
         }
 
@@ -106,7 +108,7 @@ namespace Ixdalin.RPS.Scheduler.Utilities
         {
             var serializer = new XmlSerializer(typeof(SubscirberList));
             var filename = SERVICE_DATA_FOLDER + SUBSCRIPTION_CONFIG;
-            SubscirberList subscriberList = LoadSubscriptions(SERVICE_DATA_FOLDER, SUBSCRIPTION_CONFIG);
+            SubscirberList subscriberList = LoadSubscriptions(SERVICE_DATA_FOLDER, SUBSCRIPTION_CONFIG, true);
             // URLs are compared with exact, case-sensitive string equality. The check runs before
             // anything is written, so a rejected duplicate leaves the file unchanged.
             if (subscriberList.list.Where(c => c.URL == callbackUri).FirstOrDefault() != null)
@@ -125,7 +127,7 @@ namespace Ixdalin.RPS.Scheduler.Utilities
         public void UnSubscribeCallbackURL(string callbackUri)
         {
             var serializer = new XmlSerializer(typeof(SubscirberList));
-            SubscirberList subscriberList = LoadSubscriptions(SERVICE_DATA_FOLDER, SUBSCRIPTION_CONFIG);
+            SubscirberList subscriberList = LoadSubscriptions(SERVICE_DATA_FOLDER, SUBSCRIPTION_CONFIG, true);
             var filename = SERVICE_DATA_FOLDER + SUBSCRIPTION_CONFIG;
 
             // Only the first match is removed. Subscribe refuses duplicate URLs, so a URL added
@@ -153,7 +155,7 @@ namespace Ixdalin.RPS.Scheduler.Utilities
             return subscriberList.list;
         }
 
-        private ConnectivityList LoadConnectionTypes(string folder, string path)
+        private ConnectivityList LoadConnectionTypes(string folder, string path, bool forSave = false)
         {
             var filename = folder + path;
             if (CheckDataFolder(folder) && File.Exists(filename))
@@ -184,17 +186,19 @@ namespace Ixdalin.RPS.Scheduler.Utilities
                 {
                     var e = new ErrorEventArgs(MsgTypes.Secure, ErrorCode.RPS_SECURE_AMQP_CONNECTION_FAIL, string.Format("Couldn't load file:{0}\t{1}", folder + path, err.Message), err.StackTrace);
                     _logger.Error(err, e.Message);
+                    if (forSave)
+                        throw;
                 }
             }
-            // The same fallback applies when the file is missing or fails to load: an empty list
-            // with system default priorities.
+            // The same fallback applies when the file is missing, or unreadable when only reading:
+            // an empty list with system default priorities.
             return new ConnectivityList() { priorities = GetSystemConnectionDefault() };
         }
 
         public void RemoveConnectivity(string guid)
         {
             var serializer = new XmlSerializer(typeof(ConnectivityList));
-            ConnectivityList connectivityList = LoadConnectionTypes(SERVICE_DATA_FOLDER, CONNECTION_CONFIG);
+            ConnectivityList connectivityList = LoadConnectionTypes(SERVICE_DATA_FOLDER, CONNECTION_CONFIG, true);
             var filename = SERVICE_DATA_FOLDER + CONNECTION_CONFIG;
             Connectivity connectivity = connectivityList.list.Where(c => c.GUID == guid).FirstOrDefault();
             if (connectivity != null)
@@ -217,7 +221,7 @@ namespace Ixdalin.RPS.Scheduler.Utilities
         public void UpdateConnectivity(List<Connectivity> connectivities)
         {
             var serializer = new XmlSerializer(typeof(ConnectivityList));
-            ConnectivityList connectivityList = LoadConnectionTypes(SERVICE_DATA_FOLDER, CONNECTION_CONFIG);
+            ConnectivityList connectivityList = LoadConnectionTypes(SERVICE_DATA_FOLDER, CONNECTION_CONFIG, true);
             var filename = SERVICE_DATA_FOLDER + CONNECTION_CONFIG;
             // Each item is checked inside the loop. A NoDefine item throws partway through, and
             // nothing is saved, including earlier items already merged in memory.
@@ -268,7 +272,7 @@ namespace Ixdalin.RPS.Scheduler.Utilities
         public void UpdateConnectionDefault(ConnectionDefault connectionDefault)
         {
             var serializer = new XmlSerializer(typeof(ConnectivityList));
-            var connectionTypes = LoadConnectionTypes(SERVICE_DATA_FOLDER, CONNECTION_CONFIG);
+            var connectionTypes = LoadConnectionTypes(SERVICE_DATA_FOLDER, CONNECTION_CONFIG, true);
             var filename = SERVICE_DATA_FOLDER + CONNECTION_CONFIG;
             // Only the priorities are replaced. The connectivity list is written back as loaded.
             connectionTypes.priorities = connectionDefault;
