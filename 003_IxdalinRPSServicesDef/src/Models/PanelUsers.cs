@@ -20,10 +20,11 @@ namespace Ixdalin.RPS.ServicesDef.Models {
             get {
                 return _user;
             }
-            // The base-class _user is not set here, so changing index later does not reach this V1
+            // The base-class user is set here too, so changing index later also reaches this V1
             // user.
             set {
                 _user = value;
+                base.user = value;
                 if (_user != null)
                     _user.Index = index;
             }
