@@ -368,9 +368,8 @@ namespace Ixdalin.RPS.ServicesDef
                         }
                         else
                         {
-                            // Stored values above 65535 throw OverflowException here, even though
-                            // the default of 15000 fits.
-                            RetryWait = Convert.ToUInt16(v);
+                            // The stored value is read as a 32-bit number of milliseconds.
+                            RetryWait = Convert.ToInt32(v);
                         }
                         // No default is written back for these two values; an absent value keeps
                         // the current setting.
