@@ -480,7 +480,11 @@ namespace Ixdalin.CertMakerComponent.Api
 
             var wylessConnections = new ConnectionSupport();
 
-            if (!panelSummary.SupportsWyless)
+            //the Amax 2000, 3000 and Sol 5000 doesn't support Wireless
+            if (!panelSummary.SupportsWyless ||
+                panelSummary.ProductId == ProductIds.AmaxV2 ||
+                panelSummary.ProductId == ProductIds.AmaxV3 ||
+                panelSummary.ProductId == ProductIds.Solution5000)
             {
                 //not supported - no errors
                 return wylessConnections;
