@@ -506,8 +506,8 @@ namespace GV4Step3Panel.Items
         }
 
         /// <summary>
-        /// Whole-array assignment marks the key changed; writing single bytes through XPathSetter
-        /// does not.
+        /// Whole-array assignment marks the key changed, as does writing single bytes through
+        /// XPathSetter outside PIF loading.
         /// </summary>
         [Description("AES Key Data: ")]
         public byte[] AESKeyData
@@ -868,10 +868,12 @@ namespace GV4Step3Panel.Items
                 case "reservedipv6address":
 
                     // Writing one element in place goes through the array getter, not the setter,
-                    // so ChangedReservedIPv6Address is not set by this path; the same holds for
+                    // so ChangedReservedIPv6Address is set here explicitly; the same holds for
                     // the other indexed cases below. propertyIndex must lie within the array's
                     // length, 0 to 15 for the 16-byte arrays set up in the constructor.
                     ReservedIPv6Address[propertyIndex] = (byte)converter.FromString(value, ReservedIPv6Address[propertyIndex]);
+                    if (!LoadingFromPIF)
+                        ChangedReservedIPv6Address = true;
                     break;
                 case "reservedipv6subnetprefixlength":
 
@@ -880,10 +882,14 @@ namespace GV4Step3Panel.Items
                 case "reservedipv6defaultgateway":
 
                     ReservedIPv6DefaultGateway[propertyIndex] = (byte)converter.FromString(value, ReservedIPv6DefaultGateway[propertyIndex]);
+                    if (!LoadingFromPIF)
+                        ChangedReservedIPv6DefaultGateway = true;
                     break;
                 case "ipv6dnsserveripaddress":
 
                     IPv6DNSServerIPAddress[propertyIndex] = (byte)converter.FromString(value, IPv6DNSServerIPAddress[propertyIndex]);
+                    if (!LoadingFromPIF)
+                        ChangedIPv6DNSServerIPAddress = true;
                     break;
                 case "localportnumber":
 
@@ -903,10 +909,12 @@ namespace GV4Step3Panel.Items
                     break;
                 case "aeskeydata":
 
-                    // The indexed write leaves ChangedAESKeyData untouched. propertyIndex must be
+                    // The indexed write sets ChangedAESKeyData outside PIF loading. propertyIndex must be
                     // 0 to 31 for the 32-byte array allocated in the constructor, or the array
                     // access throws IndexOutOfRangeException.
                     AESKeyData[propertyIndex] = (byte)converter.FromString(value, AESKeyData[propertyIndex]);
+                    if (!LoadingFromPIF)
+                        ChangedAESKeyData = true;
                     break;
                 case "webloginpasswordb420only":
 

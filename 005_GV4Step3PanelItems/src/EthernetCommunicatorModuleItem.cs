@@ -921,26 +921,29 @@ namespace GV4Step3Panel.Items
                     break;
                 case "reservedipv6address":
                     // Writing one element reads the array through the getter and indexes into it,
-                    // so the setter never runs and ChangedReservedIPv6Address keeps its value
-                    // whether or not LoadingFromPIF is set. With the array made in the
+                    // so the setter never runs and ChangedReservedIPv6Address is raised here
+                    // instead, unless LoadingFromPIF is set. With the array made in the
                     // constructor, propertyIndex must be 0 to 15, or an IndexOutOfRangeException
                     // is thrown.
                     this.ReservedIPv6Address[propertyIndex] = (byte)PIFStringConverter.FromString(value, this.ReservedIPv6Address[propertyIndex]);
+                    if (!this.LoadingFromPIF) this.ChangedReservedIPv6Address = true;
                     break;
                 case "reservedipv6subnetprefixlength":
                     this.ReservedIPv6SubnetPrefixLength = (byte)PIFStringConverter.FromString(value, this.ReservedIPv6SubnetPrefixLength);
                     break;
                 case "reservedipv6defaultgateway":
                     // As above: the element write skips the setter, so
-                    // ChangedReservedIPv6DefaultGateway is not raised here, and propertyIndex must
+                    // ChangedReservedIPv6DefaultGateway is raised here, and propertyIndex must
                     // be 0 to 15.
                     this.ReservedIPv6DefaultGateway[propertyIndex] = (byte)PIFStringConverter.FromString(value, this.ReservedIPv6DefaultGateway[propertyIndex]);
+                    if (!this.LoadingFromPIF) this.ChangedReservedIPv6DefaultGateway = true;
                     break;
                 case "ipv6dnsserveripaddress":
                     // As above: the element write skips the setter, so
-                    // ChangedIPv6DNSServerIPAddress is not raised here, and propertyIndex must be
+                    // ChangedIPv6DNSServerIPAddress is raised here, and propertyIndex must be
                     // 0 to 15.
                     this.IPv6DNSServerIPAddress[propertyIndex] = (byte)PIFStringConverter.FromString(value, this.IPv6DNSServerIPAddress[propertyIndex]);
+                    if (!this.LoadingFromPIF) this.ChangedIPv6DNSServerIPAddress = true;
                     break;
                 case "localportnumber":
                     this.LocalPortNumber = (int)PIFStringConverter.FromString(value, this.LocalPortNumber);
@@ -956,8 +959,9 @@ namespace GV4Step3Panel.Items
                     break;
                 case "aeskeydata":
                     // The key array holds 32 bytes, so propertyIndex must be 0 to 31. The element
-                    // write skips the setter, so ChangedAESKeyData is not raised here.
+                    // write skips the setter, so ChangedAESKeyData is raised here.
                     this.AESKeyData[propertyIndex] = (byte)PIFStringConverter.FromString(value, this.AESKeyData[propertyIndex]);
+                    if (!this.LoadingFromPIF) this.ChangedAESKeyData = true;
                     break;
                 case "webloginpasswordb420only":
                     // String cases run the setter's length check, so an over-long value from a
