@@ -318,7 +318,7 @@ namespace GV4Step3Panel
         {
             List<RPSUser> userList = new List<RPSUser>();
 
-            for (int i = 0; i < this.Items.UserNames.Count(); i++)
+            for (int i = 0; i < this.Items.UserNames.Count() && i < this.Items.UserClass.Count() && i < this.Items.TokenTable.Count(); i++)
             {
                 userList.Add(this.GetUser(i));
             }

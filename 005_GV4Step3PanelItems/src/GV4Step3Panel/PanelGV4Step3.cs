@@ -203,7 +203,7 @@ namespace GV4Step3Panel
         public override List<RPSUser> GetAllUsers() {
             List<RPSUser> userList = new List<RPSUser>();
 
-            for (int i = 0; i < Items.UserNames.Count(); i++) {
+            for (int i = 0; i < Items.UserNames.Count() && i < Items.UserClass.Count() && i < Items.TokenTable.Count(); i++) {
 
                 var user = GetUser(i);
                 // Users whose passcode is empty are left out of the list.

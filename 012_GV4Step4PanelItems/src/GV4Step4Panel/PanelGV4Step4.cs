@@ -357,7 +357,7 @@ namespace GV4Step4Panel
         {
             List<RPSUser> userMasterList = new List<RPSUser>();
 
-            for (int i = 0; i < Items.UserNames.Count(); i++)
+            for (int i = 0; i < Items.UserNames.Count() && i < Items.UserClass.Count() && i < Items.TokenTable.Count(); i++)
             {
                 userMasterList.Add(GetUser(i));
             }

@@ -368,7 +368,7 @@ namespace US1BPanel
         {
             List<RPSUser> userMasterList = new List<RPSUser>();
 
-            for (int i = 0; i < Items.UserNames.Count(); i++)
+            for (int i = 0; i < Items.UserNames.Count() && i < Items.UserClass.Count() && i < Items.TokenTable.Count(); i++)
             {
                 userMasterList.Add(GetUser(i));
             }

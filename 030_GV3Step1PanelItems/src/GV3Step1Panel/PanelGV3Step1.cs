@@ -371,7 +371,7 @@ namespace GV3Step1Panel
         public override List<RPSUser> GetAllUsers()
         {
             List<RPSUser> users = new List<RPSUser>();
-            for (int i = 0; i < Items.UserNames.Count(); i++)
+            for (int i = 0; i < Items.UserNames.Count() && i < Items.UserClass.Count() && i < Items.TokenTable.Count(); i++)
             {
                 users.Add(GetUser(i));
             }

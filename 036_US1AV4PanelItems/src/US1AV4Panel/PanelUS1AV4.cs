@@ -370,7 +370,7 @@ namespace US1AV4Panel
         {
             List<RPSUser> userList = new List<RPSUser>();
 
-            for (int idx = 0; idx < Items.UserNames.Count(); idx++)
+            for (int idx = 0; idx < Items.UserNames.Count() && idx < Items.UserClass.Count() && idx < Items.TokenTable.Count(); idx++)
             {
                 userList.Add(GetUser(idx));
             }
