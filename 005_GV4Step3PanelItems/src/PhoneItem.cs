@@ -944,22 +944,27 @@ namespace GV4Step3Panel.Items
                 break;
                 case "phonenum1":
                 // Writes into the existing array element, so the PhoneNum1 setter never runs and
-                // ChangedPhoneNum1 stays as it was, whatever LoadingFromPIF says. The same holds
+                // ChangedPhoneNum1 is raised here instead, unless LoadingFromPIF is set. The same holds
                 // for the other number cases below. Index limits are the same as in XPathGetter,
                 // and the converted value must come back boxed as int.
                 PhoneNum1[propertyIndex] = (int)PIFStringConverter.FromString(value, PhoneNum1[propertyIndex]);
+                if (!LoadingFromPIF) this.ChangedPhoneNum1 = true;
                 break;
                 case "phonenum2":
                 PhoneNum2[propertyIndex] = (int)PIFStringConverter.FromString(value, PhoneNum2[propertyIndex]);
+                if (!LoadingFromPIF) this.ChangedPhoneNum2 = true;
                 break;
                 case "phonenum3":
                 PhoneNum3[propertyIndex] = (int)PIFStringConverter.FromString(value, PhoneNum3[propertyIndex]);
+                if (!LoadingFromPIF) this.ChangedPhoneNum3 = true;
                 break;
                 case "phonenum4":
                 PhoneNum4[propertyIndex] = (int)PIFStringConverter.FromString(value, PhoneNum4[propertyIndex]);
+                if (!LoadingFromPIF) this.ChangedPhoneNum4 = true;
                 break;
                 case "rpsphonenum":
                 RPSPhoneNum[propertyIndex] = (int)PIFStringConverter.FromString(value, RPSPhoneNum[propertyIndex]);
+                if (!LoadingFromPIF) this.ChangedRPSPhoneNum = true;
                 break;
                 case "phonefailoutput":
                 PhoneFailOutput = (byte)PIFStringConverter.FromString(value, PhoneFailOutput);
