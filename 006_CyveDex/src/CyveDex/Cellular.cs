@@ -728,6 +728,11 @@ namespace CyveDex
             }
             else
             {
+                if (allPlans == null)
+                {
+                    allPlans = new CellularDataPlan[0];
+                }
+
                 int currentPlanID;
 
                 foreach (CellularDataPlan plan in allPlans)
@@ -740,7 +745,7 @@ namespace CyveDex
                         // The prefix is the Name up to the first space; for example, "Gold 5GB"
                         // gives "Gold". A Name with no space leaves the prefix empty, and
                         // StartsWith("") then matches every plan of the same type.
-                        index = plan.Name.IndexOf(' ');
+                        index = (plan.Name ?? "").IndexOf(' ');
                         if (index != -1)
                         {
                             plansPrefix = plan.Name.Substring(0, index);
@@ -756,7 +761,7 @@ namespace CyveDex
                     {
                         // A plan matches only when both prefix and PlanType match. The found plan
                         // always matches itself, so resultCount is at least 1.
-                        if (plan.Name.StartsWith(plansPrefix) && plan.PlanType == currentPlan.PlanType)
+                        if ((plan.Name ?? "").StartsWith(plansPrefix) && plan.PlanType == currentPlan.PlanType)
                         {
                             resultCount++;
                         }
@@ -767,7 +772,7 @@ namespace CyveDex
                         int resultIndex = 0;
                         foreach (CellularDataPlan plan in allPlans)
                         {
-                            if (plan.Name.StartsWith(plansPrefix) && plan.PlanType == currentPlan.PlanType)
+                            if ((plan.Name ?? "").StartsWith(plansPrefix) && plan.PlanType == currentPlan.PlanType)
                             {
                                 cellularDataPlan[resultIndex] = plan;
                                 resultIndex++;
@@ -886,7 +891,7 @@ namespace CyveDex
         {
             CellularDataPlan retval = new CellularDataPlan();
 
-            string[] kvp = planName.Split('|');
+            string[] kvp = (planName ?? string.Empty).Split('|');
             for (int i = 0; i < kvp.Length; i++)
             {
                 ParseOnePlanElement(kvp[i], ref retval);
