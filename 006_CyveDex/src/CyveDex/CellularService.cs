@@ -37,7 +37,8 @@ namespace CyveDex
         public CellularService(string iniPath) : this()
         {
             // this() has already created m_ws, so SetupCellularService has a client to configure.
-            // m_iniPath is not set here, so INIPath stays empty unless assigned.
+            // m_iniPath is set here, so INIPath reports the given path.
+            m_iniPath = iniPath;
             wsInfo = new WSStateInfo();
             wsInfo.INIFilePath = iniPath;
             wsInfo.ReadSettingsFromINI();
@@ -48,6 +49,7 @@ namespace CyveDex
         {
             // Like the INI-only constructor, but the panel's cellular details for opGUID are read
             // after the INI settings and before the client is set up.
+            m_iniPath = iniPath;
             wsInfo = new WSStateInfo();
             wsInfo.INIFilePath = iniPath;
             wsInfo.ReadSettingsFromINI();
@@ -108,7 +110,7 @@ namespace CyveDex
         public void GetWylessDetails(string soperatorid)
         {
             // The operator GUID is stored even when no INI path is set. Settings are reloaded only
-            // after INIPath has been assigned, and the constructors never assign it.
+            // when an INI path is known, from the INI-path constructor or from INIPath.
             m_operatorGUID = soperatorid;
             try
             {
