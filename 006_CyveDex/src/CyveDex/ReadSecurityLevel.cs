@@ -50,8 +50,8 @@ namespace CyveDex
         /// </summary>
         public void ReadLoggedUserSecurityLevel(string PanelGUID)
         {
-            // Any exception stops the load where it happened: fields already set keep their new
-            // values and the rest keep their old ones.
+            // Any exception stops the load where it happened and is passed on to the caller:
+            // fields already set keep their new values and the rest keep their old ones.
             try
             {
 
@@ -129,6 +129,7 @@ namespace CyveDex
 
             catch (System.Exception)
             {
+                throw;
             }
         }
 
