@@ -1123,7 +1123,7 @@ namespace CyveDex
                     }
                     else
                     {
-                        ipAddress = string.Concat(ipAddress.Split(':').Select(x => int.Parse(x).ToString("D4")));
+                        ipAddress = string.Concat(addr.GetAddressBytes().Select(x => x.ToString("X2")));
                         ipAddress = "010000001700000080000000" + ipAddress + "0000000000000000";
                     }
 
