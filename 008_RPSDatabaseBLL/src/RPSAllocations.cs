@@ -118,7 +118,7 @@ namespace RPSDatabase.BLL
 		}
 
 		/// <summary>
-		/// Builds a default allocation with a new GUID; panelGuid is not stored in it.
+		/// Builds a default allocation with a new GUID, linked to the account that owns the panel.
 		/// </summary>
 		public static async Task AddAllocationsFromAlarm(string panelGuid)
 		{
@@ -134,7 +134,20 @@ namespace RPSDatabase.BLL
 				LastEventPacket = ""
 			};
 
-			await RPSAllocations.AddAsync(model);
+			Allocations newAllocations = AllocationsAssembler.ToEntity(model);
+
+			using (RPSContext ctx = new RPSContext(EFManager.ConnectionString()))
+			{
+				var theAccount = await ctx.Accounts.Include(p => p.Panels).Where(p => p.Panels.Any(c => c.GUID == panelGuid)).FirstOrDefaultAsync();
+				if (theAccount != null)
+					newAllocations.Account_GUID = theAccount.GUID;
+
+				ctx.Allocations.Add(newAllocations);
+				ctx.Entry(newAllocations).State = EntityState.Added;
+				await ctx.SaveChangesAsync();
+
+				EventThrower.ThrowOneEvent(RPSEventType.Add, AllocationsAssembler.ToDTO(newAllocations));
+			}
 		}
 		public static async Task DeleteAllocationsFromAlarm(string guid)
 		{
