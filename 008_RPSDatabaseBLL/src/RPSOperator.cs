@@ -56,7 +56,7 @@ namespace RPSDatabase.BLL
             {
                 // Both the user name and the encrypted password must match, and the password
                 // compare is case-sensitive. SingleOrDefault throws if more than one row matches.
-                var op = RPSContext.Operators.Where(n => n.UserName.Equals(userName) &&
+                var op = RPSContext.Operators.Where(n => n.UserName.Equals(userName)).AsEnumerable().Where(n =>
                 string.Compare(n.Password, password, false, new CultureInfo("en-US")) == 0
                 ).SingleOrDefault();
                 if (op != null)
