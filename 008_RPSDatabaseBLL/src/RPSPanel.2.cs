@@ -139,8 +139,15 @@ namespace RPSDatabase.BLL
                     ctx.DAT.Attach(data);
                     ctx.Entry(data).State = System.Data.Entity.EntityState.Modified;
 
-                    var t = await ctx.SaveChangesAsync();
-                    retVal = t > 0;
+                    try
+                    {
+                        var t = await ctx.SaveChangesAsync();
+                        retVal = t > 0;
+                    }
+                    catch (System.Data.Entity.Infrastructure.DbUpdateConcurrencyException)
+                    {
+                        retVal = false;
+                    }
                 }
             }
             return retVal;
@@ -215,8 +222,8 @@ namespace RPSDatabase.BLL
         }
 
         /// <summary>
-        /// Runs synchronously and returns a completed task. Load errors are only written to the
-        /// console. deepLoad does not affect the result.
+        /// Runs synchronously and returns a completed task. Load errors are written to the
+        /// console and passed on to the caller. deepLoad does not affect the result.
         /// </summary>
         public static Task<System.Collections.Generic.List<PanelDTO>> GetAllAsync(bool deepLoad)
         {
@@ -234,6 +241,7 @@ namespace RPSDatabase.BLL
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
+                throw;
             }
 
             foreach (PanelDTO panel in retVal)
