@@ -263,7 +263,7 @@ namespace RPSDatabase.BLL
         /// <summary>
         /// Adds the panel only when its GUID is new. With deepAdd, the default data matching the
         /// panel type's ID and PIFDataFile is copied into a DAT row under the same GUID, and both
-        /// rows go in one SaveChanges. The result is always false.
+        /// rows go in one SaveChanges. Returns true when the panel was inserted, else false.
         /// </summary>
         public static async Task<bool> AddAsync(PanelDTO panelToAdd, bool deepAdd)
         {
@@ -293,6 +293,7 @@ namespace RPSDatabase.BLL
                     await ctx.SaveChangesAsync();
                     // The Add event is raised only when the panel was actually inserted.
                     ThrowOneEvent(RPSEventType.Add, panelToAdd);
+                    return true;
                 }
             }
             return false;

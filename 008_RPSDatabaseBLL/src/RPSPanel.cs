@@ -168,6 +168,7 @@ namespace RPSDatabase.BLL
                     }
                     db.SaveChanges();
                     ThrowOneEvent(RPSEventType.Add, panelToAdd);
+                    return true;
                 }
             }
             return false;
