@@ -38,8 +38,8 @@ namespace RPSDatabase.BLL
 
             using (var ctx = new RPSContext(EFManager.ConnectionString()))
             {
-                var users = ctx.UMMUsers.ToList();
-                ctx.UMMUsers.RemoveRange(users);
+                var changeLogs = ctx.UMMChangeLogs.ToList();
+                ctx.UMMChangeLogs.RemoveRange(changeLogs);
                 if (await ctx.SaveChangesAsync() > 0)
                 {
                     retVal = true;
