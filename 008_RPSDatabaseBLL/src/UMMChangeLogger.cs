@@ -94,8 +94,8 @@ namespace RPSDatabase.BLL
 
             using (var dc = new RPSContext(EFManager.ConnectionString()))
             {
-                List<UMMUser> removingUsers = dc.UMMUsers.ToList();
-                dc.UMMUsers.RemoveRange(removingUsers);
+                List<UMMChangeLog> removingChangeLogs = dc.UMMChangeLogs.ToList();
+                dc.UMMChangeLogs.RemoveRange(removingChangeLogs);
 
                 // An empty table deletes nothing, so the result stays false and no event is
                 // raised.
