@@ -36,6 +36,7 @@ namespace RPSDatabase.BLL
                     ctx.UMMUserArealevelmapping.Add(oneUserAreaLevel);
                     ctx.Entry(oneUserAreaLevel).State = System.Data.Entity.EntityState.Added;
                     await ctx.SaveChangesAsync();
+                    retVal = true;
                     ThrowOneEvent(Events.RPSEventType.Add, userToAdd);
                 }
             }
@@ -71,6 +72,7 @@ namespace RPSDatabase.BLL
                 ctx.UMMUserArealevelmapping.Attach(oneUserLevel);
                 ctx.Entry(oneUserLevel).State = EntityState.Modified;
                 await ctx.SaveChangesAsync();
+                retVal = true;
                 ThrowOneEvent(Events.RPSEventType.Change, oneUserAreaLevel);
             }
             return retVal;
