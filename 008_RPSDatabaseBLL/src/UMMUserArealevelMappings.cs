@@ -31,7 +31,7 @@ namespace RPSDatabase.BLL
                 if (existing == null)
                 {
                     dc.UMMUserArealevelmapping.Add(userArealevel);
-                    dc.SaveChanges();
+                    result = dc.SaveChanges() > 0;
                     // Raised only after the row has been saved, with the caller's DTO as the item.
                     ThrowOneEvent(RPSDatabase.BLL.Events.RPSEventType.Add, userToAdd);
                 }
@@ -70,7 +70,7 @@ namespace RPSDatabase.BLL
             {
                 dc.UMMUserArealevelmapping.Attach(changingUserArealevel);
                 dc.Entry(changingUserArealevel).State = EntityState.Modified;
-                dc.SaveChanges();
+                result = dc.SaveChanges() > 0;
                 ThrowOneEvent(RPSDatabase.BLL.Events.RPSEventType.Change, oneUserAreaLevel);
             }
             return result;
