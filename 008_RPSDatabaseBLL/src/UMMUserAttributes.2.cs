@@ -30,6 +30,7 @@ namespace RPSDatabase.BLL
                     ctx.UMMUserAttributes.Add(oneUserOption);
                     ctx.Entry(oneUserOption).State = System.Data.Entity.EntityState.Added;
                     await ctx.SaveChangesAsync();
+                    retVal = true;
                     ThrowOneEvent(Events.RPSEventType.Add, userToAdd);
                 }
             }
@@ -48,6 +49,7 @@ namespace RPSDatabase.BLL
                 ctx.UMMUserAttributes.Attach(oneUserOption);
                 ctx.Entry(oneUserOption).State = System.Data.Entity.EntityState.Modified;
                 await ctx.SaveChangesAsync();
+                retVal = true;
                 ThrowOneEvent(Events.RPSEventType.Change, oneUserAttribute);
             }
             return retVal;
