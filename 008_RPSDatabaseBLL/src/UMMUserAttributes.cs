@@ -29,6 +29,7 @@ namespace RPSDatabase.BLL
                 {
                     dc.UMMUserAttributes.Add(userAttribute);
                     dc.SaveChanges();
+                    result = true;
                     ThrowOneEvent(RPSDatabase.BLL.Events.RPSEventType.Add, userToAdd);
                 }
                 else
@@ -54,6 +55,7 @@ namespace RPSDatabase.BLL
                 dc.UMMUserAttributes.Attach(changingUserAttribute);
                 dc.Entry(changingUserAttribute).State = EntityState.Modified;
                 dc.SaveChanges();
+                result = true;
                 ThrowOneEvent(RPSDatabase.BLL.Events.RPSEventType.Change, oneUserAttribute);
             }
             return result;
