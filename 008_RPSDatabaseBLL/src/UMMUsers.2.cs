@@ -39,7 +39,7 @@ namespace RPSDatabase.BLL
         /// <returns></returns>
         public static async Task<bool> AddAsync(UMMUserDTO userToAdd)
         {
-            // Nothing sets retVal to true, so callers get false even when the user was added.
+            // Returns true once the new user has been saved, and false when the user ID already exists.
             bool retVal = false;
 
             using (RPSContext ctx = new RPSContext(EFManager.ConnectionString()))
@@ -54,7 +54,7 @@ namespace RPSDatabase.BLL
                     // Add has already marked the entity Added; setting the state again does not
                     // change that.
                     ctx.Entry(oneUser).State = System.Data.Entity.EntityState.Added;
-                    await ctx.SaveChangesAsync();
+                    retVal = await ctx.SaveChangesAsync() > 0;
 
                     // Only the Add event obeys ThrowEvents. Change, Remove and Clear are always
                     // raised.
@@ -73,7 +73,7 @@ namespace RPSDatabase.BLL
         /// <param name="oneUser"></param>
         public static async Task<bool> ChangeAsync(UMMUserDTO oneUser)
         {
-            // Always returns false. All columns are written from the DTO, and the Change event is
+            // Returns true once the save has written the user. All columns are written from the DTO, and the Change event is
             // raised whatever the save did.
             var retVal = false;
             UMMUser user = UMMUserAssembler.ToEntity(oneUser);
@@ -81,7 +81,7 @@ namespace RPSDatabase.BLL
             {
                 ctx.UMMUsers.Attach(user);
                 ctx.Entry(user).State = System.Data.Entity.EntityState.Modified;
-                await ctx.SaveChangesAsync();
+                retVal = await ctx.SaveChangesAsync() > 0;
 
                 EventThrower.ThrowOneEvent(RPSEventType.Change, oneUser);
             }
