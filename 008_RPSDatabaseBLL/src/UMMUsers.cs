@@ -71,6 +71,7 @@ namespace RPSDatabase.BLL
                 {
                     ctx.UMMUsers.Add(userEntity);
                     ctx.SaveChanges();
+                    retVal = true;
                     if (_throwEvents)
                     {
                         EventThrower.ThrowOneEvent(RPSEventType.Add, userToAdd);
@@ -199,6 +200,7 @@ namespace RPSDatabase.BLL
                 ctx.UMMUsers.Attach(userEntity);
                 ctx.Entry(userEntity).State = (System.Data.Entity.EntityState.Modified);
                 ctx.SaveChanges();
+                retVal = true;
                 EventThrower.ThrowOneEvent(RPSEventType.Change, oneUser);
             }
             return retVal;
