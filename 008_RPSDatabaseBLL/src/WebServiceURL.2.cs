@@ -81,12 +81,12 @@ namespace RPSDatabase.BLL
         /// <param name="oneWebServicesDto">The one WebServices dto</param>
         public static async Task AddAsync(WebServicesDTO oneWebServicesDto)
         {
-            // Adds the DTO only when the WebServices table is empty. Once any row exists, later
-            // calls do nothing and raise no event.
+            // Adds the DTO only when no row with its ID exists. When one does, the call does
+            // nothing and raises no event.
             using (var ctx = new RPSContext(EFManager.ConnectionString()))
             {
                 WebServices oneDealerinfo = WebServicesAssembler.ToEntity(oneWebServicesDto);
-                var forceFirst = await ctx.WebServices.FirstOrDefaultAsync();
+                var forceFirst = await ctx.WebServices.FirstOrDefaultAsync(p => p.ID == oneDealerinfo.ID);
 
                 if (forceFirst == null)
                 {

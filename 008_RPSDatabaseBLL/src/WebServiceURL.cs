@@ -47,9 +47,8 @@ namespace RPSDatabase.BLL
             using (RPSContext ctx = new RPSContext(EFManager.ConnectionString()))
             {
                 WebServices webServices = WebServicesAssembler.ToEntity(oneWebServicesDto);
-                // Any existing row, whatever its ID, blocks the insert; only an empty table
-                // accepts one.
-                var entity = ctx.WebServices.FirstOrDefault();
+                // Only an existing row with the same ID blocks the insert.
+                var entity = ctx.WebServices.FirstOrDefault(p => p.ID == webServices.ID);
                 if (entity == null)
                 {
                     ctx.WebServices.Add(webServices);
