@@ -72,7 +72,7 @@ namespace PIFParameter.Validators
             // "Rx" is tested first, so it is also returned for "Rx1" and "Rx2" rules; extraction
             // still works because it skips to the first "{".
             string regexTag = GetRegularExpressionTag(strData);
-            strData = ExtractActualString(strData, regexTag);
+            if (strData.StartsWith(regexTag)) strData = ExtractActualString(strData, regexTag);
             // The pattern is not anchored here, so a match anywhere in the value counts unless the
             // rule itself uses ^ and $.
             Regex regex = new Regex(strData);
