@@ -92,7 +92,8 @@ namespace PIFParameter.Validators
         /// <returns>returns true is validation conditions are met else returns false.</returns>
         private static bool ValidateRegularExpression(string strData, object value)
         {
-            strData = ExtractActualString(strData, GetRegularExpressionTag(strData));
+            if (strData.StartsWith(ValidatorConstants.RegexType_Tag) || strData.StartsWith(ValidatorConstants.RegexType_Tag_1) || strData.StartsWith(ValidatorConstants.RegexType_Tag_2))
+                strData = ExtractActualString(strData, GetRegularExpressionTag(strData));
             // Match is not anchored, so the pattern must carry "^" and "$" to test the whole
             // value. A null value throws here.
             return System.Text.RegularExpressions.Regex.Match(value.ToString(), strData).Success;
