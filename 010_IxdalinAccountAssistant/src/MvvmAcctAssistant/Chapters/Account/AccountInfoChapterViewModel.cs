@@ -57,6 +57,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Account
         private readonly ITimeZoneDataProvider _timeZoneDataProvider;
         private DataPanelInfoViewModel _dataViewModel;
         private DataPanelInfoViewModel _baselineDataViewModel;
+        private IEnumerable<KeypadLanguages> _systemLanguagesSourceList;
 
         #endregion Fields
 
@@ -75,7 +76,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Account
             var panelInfoDto = _panelInfoBuilder.Get();
 
             _mapper.Map(panelInfoDto, DataViewModel);
-            _mapper.Map(panelInfoDto, _baselineDataViewModel);
+            _baselineDataViewModel = _mapper.Map<DataPanelInfoViewModel>(panelInfoDto);
             TimeZonePgVm.TimeZonesDataCollection = new ObservableCollection<TimeZoneData>(_timeZoneDataProvider.GetTimeZoneDataList());
 
             if (string.IsNullOrWhiteSpace(DataViewModel.PanelName))
@@ -154,7 +155,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Account
                     throw new ArgumentNullException("value");
                 }
 
-                SystemLanguagesSourceList = value;
+                _systemLanguagesSourceList = value;
                 RaisePropertyChanged("SystemLanguagesSourceList");
             }
         }
