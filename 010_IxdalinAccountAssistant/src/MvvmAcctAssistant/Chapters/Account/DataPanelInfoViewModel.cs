@@ -48,6 +48,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Account
         private string _state;
         private string _street;
         private List<KeypadLanguages> _systemLanguages;
+        private IEnumerable<KeypadLanguages> _systemLanguagesSourceList;
         private TimeZoneData _selectedTimeZoneData;
 
         #endregion Fields
@@ -65,6 +66,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Account
                 }
 
                 _city = value;
+                RaisePropertyChanged("City");
                 RaisePropertyChangeAndMessage();
             }
         }
@@ -80,6 +82,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Account
                 }
 
                 _contactName = value;
+                RaisePropertyChanged("ContactName");
                 RaisePropertyChangeAndMessage();
             }
         }
@@ -95,6 +98,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Account
                 }
 
                 _contactPhoneNumber = value;
+                RaisePropertyChanged("ContactPhoneNumber");
                 RaisePropertyChangeAndMessage();
             }
         }
@@ -110,6 +114,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Account
                 }
 
                 _description = value;
+                RaisePropertyChanged("Description");
                 RaisePropertyChangeAndMessage();
             }
         }
@@ -125,6 +130,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Account
                 }
 
                 _firstLanguage = value;
+                RaisePropertyChanged("FirstLanguage");
                 RaisePropertyChangeAndMessage();
                 SystemLanguages[0] = _firstLanguage;
                 _panelTextValidator.SetPrimaryLanguage(_firstLanguage);
@@ -158,6 +164,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Account
                 }
 
                 _postalCode = value;
+                RaisePropertyChanged("PostalCode");
                 RaisePropertyChangeAndMessage();
             }
         }
@@ -173,6 +180,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Account
                 }
 
                 _secondLanguage = value;
+                RaisePropertyChanged("SecondLanguage");
                 RaisePropertyChangeAndMessage();
                 SystemLanguages[1] = _secondLanguage;
                 _panelTextValidator.SetSecondaryLanguage(_secondLanguage);
@@ -190,6 +198,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Account
                 }
 
                 _state = value;
+                RaisePropertyChanged("State");
                 RaisePropertyChangeAndMessage();
             }
         }
@@ -205,6 +214,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Account
                 }
 
                 _street = value;
+                RaisePropertyChanged("Street");
                 RaisePropertyChangeAndMessage();
             }
         }
@@ -224,7 +234,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Account
 
         public IEnumerable<KeypadLanguages> SystemLanguagesSourceList
         {
-            get { return Enum.GetValues(typeof (KeypadLanguages)).Cast<KeypadLanguages>(); }
+            get { return _systemLanguagesSourceList ?? Enum.GetValues(typeof (KeypadLanguages)).Cast<KeypadLanguages>(); }
             set
             {
                 if (value == null)
@@ -232,7 +242,8 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Account
                     throw new ArgumentNullException("value");
                 }
 
-                SystemLanguagesSourceList = value;
+                _systemLanguagesSourceList = value;
+                RaisePropertyChanged("SystemLanguagesSourceList");
                 RaisePropertyChangeAndMessage();
             }
         }
@@ -260,7 +271,6 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Account
 
         private void RaisePropertyChangeAndMessage()
         {
-            RaisePropertyChanged("RaisePropertyChangeAndMessage");
             Messenger.Default.Send(new DataViewModelChange<DataPanelInfoViewModel>());
         }
 
@@ -279,10 +289,10 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Account
                     {
                         result = "Account Name is required.";
                     }
-                }
 
-                Error = result;
-                Messenger.Default.Send(new CanGoNextPageMessage(!HasErrors, this));
+                    Error = result;
+                    Messenger.Default.Send(new CanGoNextPageMessage(!HasErrors, this));
+                }
 
                 return result;
             }
