@@ -520,9 +520,21 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Connections
                         return;
                     }
 
-                    // Only the request is sent. DataPlanId keeps its old value, and no exception
-                    // from this call is caught here.
-                    await _cellularConnectionBuilder.DataPlanService.SetPlanAsync(Meid, newPlanId);
+                    // Only the request is sent. DataPlanId keeps its old value.
+                    try
+                    {
+                        await _cellularConnectionBuilder.DataPlanService.SetPlanAsync(Meid, newPlanId);
+                    }
+                    catch (Exception e)
+                    {
+                        Log.Error($"Error changing data plan for sim id {Meid}", e);
+                        System.Windows.MessageBox.Show("Unable to change data plan.\n" + (e.InnerException ?? e).Message,
+                                                       "Data Plan Change",
+                                                       System.Windows.MessageBoxButton.OK,
+                                                       System.Windows.MessageBoxImage.Exclamation,
+                                                       System.Windows.MessageBoxResult.OK);
+                        return;
+                    }
                     System.Windows.MessageBox.Show("Request for data plan change has been sent. This process may take up to 10 minutes to be completed.",
                                                    "Data Plan Change",
                                                    System.Windows.MessageBoxButton.OK,
