@@ -228,8 +228,8 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Outputs
 			try
 			{
 				// The baseline is replaced only after the outputs are stored, so a failed Set
-				// leaves the chapter dirty. Exceptions are logged and not rethrown, so the caller
-				// still gets the validation result.
+				// leaves the chapter dirty. Exceptions are logged and rethrown, so the caller
+				// does not receive a valid result for data that was not stored.
 				_outputCollectionBuilder.Set(updatedOutputDtos);
 				_baselineDataViewModel = _mapper.Map<List<OutputInfoViewModelDetail>>(updatedOutputDtos);
 				_areaCollectionBuilder.Set(originalAreaDtos);
@@ -237,6 +237,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Outputs
 			catch (Exception e)
 			{
 				Log.Info("Error in Output Chapter Data: " + e.Message);
+				throw;
 			}
 		}
 
