@@ -120,6 +120,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Account
             catch (Exception e)
             {
                 Log.Info("Error in Panel Info Chapter Data: " + e.Message);                
+                throw;
             }
         }
         public ObservableCollection<KeypadLanguages> AvailableLanguagesCollection { get; set; }

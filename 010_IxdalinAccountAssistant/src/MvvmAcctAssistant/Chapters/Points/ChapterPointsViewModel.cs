@@ -222,8 +222,8 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Points
     }
 
     /// <summary>
-    /// Pushes the edited points to the builder. An exception from Set is logged and not rethrown,
-    /// so ValidateChapter still returns the valid result.
+    /// Pushes the edited points to the builder. An exception from Set is logged and rethrown,
+    /// so ValidateChapter does not return a valid result for data that was not stored.
     /// </summary>
     private void SetChapterData()
     {
@@ -235,7 +235,8 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Points
       }
       catch (Exception exception)
       {
-        Log.Info("Error in Point Chapter Data: " + exception.Message);
+        Log.Error("Error in Point Chapter Data: " + exception.Message, exception);
+        throw;
       }
     }
   }
