@@ -224,12 +224,12 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Area
 
                 case "Name":
                     {
-                        var validateArea = _panelTextValidator.Validate(Name);
+                        var validateArea = _panelTextValidator.Validate(Name ?? string.Empty);
                         Log.InfoFormat("Validate area name '{0}': {1}", Name, validateArea);
 
                         // Either condition fails the name: more than 32 characters (33 fails), or
-                        // text the panel validator rejects. Name must not be null.
-                        if ((Name.Length > 32) || (!validateArea.IsValid))
+                        // text the panel validator rejects. A null name counts as empty.
+                        if (((Name ?? string.Empty).Length > 32) || (!validateArea.IsValid))
                         {
                             error = "Must be 32 or less printable ascii characters (hex 20 - 7E).";
                             _columnErrors.Add(columnName);

@@ -144,14 +144,14 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Doors
 
                 if (columnName == "Name")
                 {
-                    var response = _panelTextValidator.Validate(Name);
+                    var response = _panelTextValidator.Validate(Name ?? string.Empty);
 
                     Log.Info($"Validate Door name '{Name}': {response}");
 
                     // The 32-character limit applies even when the validator accepts the
                     // characters. For example, a 33-character name of plain letters still fails.
                     // The message describes the character set the validator reported.
-                    if (Name.Length > 32 || !response.IsValid)
+                    if ((Name ?? string.Empty).Length > 32 || !response.IsValid)
                     {
                         result = response.CharacterSetReasons == CharacterSetReasons.CxTextSet
                             ? "Must be 32 or less extended ascii characters(hex 20 - FF)."

@@ -433,11 +433,12 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Points
 
             break;
           case nameof(PointInfoViewModelDetail.Name):
-            var validationResult = _panelTextValidator.Validate(Name);
-            Log.Info($"Validate point name '{Name}': {validationResult}");
+            var pointName = Name ?? string.Empty;
+            var validationResult = _panelTextValidator.Validate(pointName);
+            Log.Info($"Validate point name '{pointName}': {validationResult}");
             // Length limit is 32 characters. Which characters are allowed is decided by the panel
             // text validator.
-            if (Name.Length > 32 
+            if (pointName.Length > 32 
                 || !validationResult.IsValid)
             {
               result = "Must be 32 or less printable ascii characters (hex 20 - 7E).";
