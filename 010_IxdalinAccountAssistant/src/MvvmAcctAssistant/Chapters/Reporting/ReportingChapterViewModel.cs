@@ -529,7 +529,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Reporting
         }
 
         /// <summary>
-        /// Exceptions from Set are shown in a message box and not rethrown.
+        /// Exceptions from Set are shown in a message box and then rethrown.
         /// </summary>
         private void SetChapterData()
         {
@@ -543,6 +543,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Reporting
             catch (Exception ex)
             {
                 MessageBox.Show("Error in Reporting Info Chapter Data: " + ex.Message, "Chapter Data Error", MessageBoxButton.OK);
+                throw;
             }
         }
     }
