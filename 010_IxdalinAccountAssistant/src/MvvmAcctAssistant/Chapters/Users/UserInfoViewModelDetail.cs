@@ -233,7 +233,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Users
                     case "Passcode":
                         // An empty passcode passes. Otherwise the length must be 3 to 6, so "12"
                         // and "1234567" fail while "123" and "123456" pass.
-                        if (Passcode.Length != 0 && ((Passcode.Length < 3) || (Passcode.Length > 6)))
+                        if (!string.IsNullOrEmpty(Passcode) && ((Passcode.Length < 3) || (Passcode.Length > 6)))
                         {
                             error = "Passcode must be 3 to 6 digits in length.";
                             _columnErrors.Add(columnName);
@@ -241,13 +241,13 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Users
 
                         break;
                     case "Name":
-                        var validationResult = _panelTextValidator.Validate(Name);
+                        var validationResult = _panelTextValidator.Validate(Name ?? string.Empty);
                         Log.Info(string.Format("Validate User name '{0}': {1}",
                             Name,
                             validationResult));
                         // Fails when the name is over 32 characters or the panel text validator
                         // rejects it. The validator's reason only picks which message is shown.
-                        if ((Name.Length > 32) || (!validationResult.IsValid))
+                        if (((Name ?? string.Empty).Length > 32) || (!validationResult.IsValid))
                         {
                             error = (validationResult.CharacterSetReasons ==
                                      CharacterSetReasons.None)
