@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using System.Reflection;
+using System.Threading.Tasks;
 using AutoMapper;
 using Autofac;
 using Autofac.Core;
@@ -113,7 +114,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Roots
             // The callback runs when the scope begins, before any Resolve below. It registers
             // services that need the built Container (proxy info, system data, mapper), so they
             // cannot be added in ComposeApplication.
-            using (var scope = Container.BeginLifetimeScope(async builder =>
+            using (var scope = Container.BeginLifetimeScope(builder =>
             {
                 ICbsServiceClientResolver cbsServiceClientResolver = SetupCbsServiceClientResolver();
                 builder.RegisterInstance(cbsServiceClientResolver).As<ICbsServiceClientResolver>();
@@ -129,7 +130,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Roots
                 // no MEID.
                 IsWyless = false;
                 if (!String.IsNullOrEmpty(cellularConnectionInfoDto.Meid)) {                    
-                    IsWyless=await providerobj.ShouldUseWyless(cellularConnectionInfoDto.Meid);
+                    IsWyless = Task.Run(() => providerobj.ShouldUseWyless(cellularConnectionInfoDto.Meid)).GetAwaiter().GetResult();
                 }
             }))
             {
