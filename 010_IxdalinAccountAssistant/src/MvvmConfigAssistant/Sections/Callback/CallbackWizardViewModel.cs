@@ -61,7 +61,7 @@ namespace Ixdalin.AccountAssistant.MvvmConfigAssistant.Sections.Callback
         public void Replace()
         {
             _rpsSystemDataApi.ReplaceRpsCallbackInfo(_infoDto);
-            _baselineInfoDto = _infoDto;
+            _baselineInfoDto = _rpsSystemDataApi.GetRpsCallbackInfoDto();
         }
 
         public override string ToString()
