@@ -160,7 +160,7 @@ namespace Ixdalin.AccountAssistant.MvvmConfigAssistant.Sections.Cellular
         public void Replace()
         {
             _rpsSystemDataApi.ReplaceWylessPortalInfo(_infoDto);
-            _baselineInfoDto = _infoDto;
+            _baselineInfoDto = JsonConvert.DeserializeObject<WylessPortalInfoDto>(JsonConvert.SerializeObject(_infoDto));
         }
 
         public override string ToString()
