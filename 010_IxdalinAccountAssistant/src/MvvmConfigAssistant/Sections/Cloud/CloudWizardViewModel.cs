@@ -136,7 +136,7 @@ namespace Ixdalin.AccountAssistant.MvvmConfigAssistant.Sections.Cloud
         public void Replace()
         {
             _rpsSystemDataApi.ReplaceCbsPortalInfo(_infoDto);
-            _baselineInfoDto = _infoDto;
+            _baselineInfoDto = _rpsSystemDataApi.GetCbsPortalInfoDto();
         }
 
         public override string ToString()
