@@ -51,8 +51,9 @@ namespace Ixdalin.AccountAssistant.MvvmConfigAssistant.Sections.Dealer
             if (_infoDto.LogoBytes != null && _infoDto.LogoBytes.Length != 0)
             {
                 using (var ms = new MemoryStream(_infoDto.LogoBytes))
+                using (var decoded = new Bitmap(ms))
                 {
-                    bitmap = new Bitmap(ms);
+                    bitmap = new Bitmap(decoded);
                 }
             }
             Logo = bitmap;
@@ -257,7 +258,8 @@ namespace Ixdalin.AccountAssistant.MvvmConfigAssistant.Sections.Dealer
         public void Replace()
         {
             _rpsSystemDataApi.ReplaceDealerInfo(_infoDto);
-            _baselineInfoDto = _infoDto;
+            _baselineInfoDto = _rpsSystemDataApi.GetDealerInfoDto();
+            _baselineInfoDto.LogoBytes = LogoBytes == null ? null : (byte[])LogoBytes.Clone();
         }
 
         /// <summary>
