@@ -126,7 +126,7 @@ namespace Ixdalin.AccountAssistant.MvvmConfigAssistant.Sections.Vpn
         public void Replace()
         {
             _rpsSystemDataApi.ReplaceVpnInfo(_infoDto);
-            _baselineInfoDto = _infoDto;
+            _baselineInfoDto = _rpsSystemDataApi.GetVpnInfoDto().ToList();
         }
 
         /// <summary>
