@@ -174,9 +174,9 @@ namespace Ixdalin.AccountAssistant.MvvmConfigAssistant.Sections.WebProxy
 
         public void Replace()
         {
-            // After saving, the baseline refers to the same object as the edited DTO.
+            // After saving, the baseline is a fresh read of the saved values, separate from the edited DTO.
             _rpsSystemDataApi.ReplaceWebProxyInfo(_infoDto);
-            _baselineInfoDto = _infoDto;
+            _baselineInfoDto = _rpsSystemDataApi.GetWebProxyInfoDto();
         }
 
         /// <summary>
