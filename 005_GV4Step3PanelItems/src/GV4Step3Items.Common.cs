@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using BasePanel;
 using HolidayItem = GV3Step2Panel.Items.HolidayItem;
@@ -134,35 +135,35 @@ namespace GV4Step3Panel.Items
         private void InitializeAllPIFItems()
         {
             Datalock = new Overrides.DatalockItem();
-            Area = new AreaItem[AreaItemElementCount];
+            Area = Enumerable.Range(0, AreaItemElementCount).Select(i => new AreaItem()).ToArray();
             Phone = new PhoneItem();
             Panel = new PanelItem();
-            Windows = new WindowsItem[WindowsItemElementCount];
-            CustomCommand = new CustomCommandItem[CustomCommandItemElementCount];
+            Windows = Enumerable.Range(0, WindowsItemElementCount).Select(i => new WindowsItem()).ToArray();
+            CustomCommand = Enumerable.Range(0, CustomCommandItemElementCount).Select(i => new CustomCommandItem()).ToArray();
             Holiday = new HolidayItem();
-            PointIndexCode = new PointIndexCodeItem[PointIndexCodeItemElementCount];
-            Point = new PointItem[PointItemElementCount];
-            Route = new RouteItem[RouteItemElementCount];
-            Skeds = new SkedsItem[SkedsItemElementCount];
-            Shortcuts = new ShortcutsItem[ShortcutsItemElementCount];
-            Levels = new LevelsItem[LevelsItemElementCount];
-            UserClass = new Overrides.UserClassItem[UserClassItemElementCount];
-            Door = new DoorItem[DoorItemElementCount];
-            Printers = new PrintersItem[PrintersItemElementCount];
+            PointIndexCode = Enumerable.Range(0, PointIndexCodeItemElementCount).Select(i => new PointIndexCodeItem()).ToArray();
+            Point = Enumerable.Range(0, PointItemElementCount).Select(i => new PointItem()).ToArray();
+            Route = Enumerable.Range(0, RouteItemElementCount).Select(i => new RouteItem()).ToArray();
+            Skeds = Enumerable.Range(0, SkedsItemElementCount).Select(i => new SkedsItem()).ToArray();
+            Shortcuts = Enumerable.Range(0, ShortcutsItemElementCount).Select(i => new ShortcutsItem()).ToArray();
+            Levels = Enumerable.Range(0, LevelsItemElementCount).Select(i => new LevelsItem()).ToArray();
+            UserClass = Enumerable.Range(0, UserClassItemElementCount).Select(i => new Overrides.UserClassItem()).ToArray();
+            Door = Enumerable.Range(0, DoorItemElementCount).Select(i => new DoorItem()).ToArray();
+            Printers = Enumerable.Range(0, PrintersItemElementCount).Select(i => new PrintersItem()).ToArray();
             AuxParameters = new AuxParametersItem();
-            UserNames = new UserNamesItem[UserNamesItemElementCount];
-            TokenTable = new TokenTableItem[TokenTableItemElementCount];
-            LegacyKeypad = new LegacyKeypadItem[LegacyKeypadItemElementCount];
+            UserNames = Enumerable.Range(0, UserNamesItemElementCount).Select(i => new UserNamesItem()).ToArray();
+            TokenTable = Enumerable.Range(0, TokenTableItemElementCount).Select(i => new TokenTableItem()).ToArray();
+            LegacyKeypad = Enumerable.Range(0, LegacyKeypadItemElementCount).Select(i => new LegacyKeypadItem()).ToArray();
             NetworkAddress = new NetworkAddressItem();
-            EthernetCommunicatorModule = new EthernetCommunicatorModuleItem[EthernetCommunicatorModuleItemElementCount];
-            OctoInput = new OctoInputItem[OctoInputItemElementCount];
-            OctoOutput = new OctoOutputItem[OctoOutputItemElementCount];
-            PowerSupply = new PowerSupplyItem[PowerSupplyItemElementCount];
-            OutputDestination = new OutputDestinationItem[OutputDestinationItemElementCount];
-            UserRfid = new UserRfidItem[UserRfidItemElementCount];
-            RfRepeater = new RfRepeaterItem[RfRepeaterItemElementCount];
-            RfModule = new RfModuleItem[RfModuleItemElementCount];
-            DescriptionOnly = new DescriptionOnlyItem[DescriptionOnlyItemElementCount];
+            EthernetCommunicatorModule = Enumerable.Range(0, EthernetCommunicatorModuleItemElementCount).Select(i => new EthernetCommunicatorModuleItem()).ToArray();
+            OctoInput = Enumerable.Range(0, OctoInputItemElementCount).Select(i => new OctoInputItem()).ToArray();
+            OctoOutput = Enumerable.Range(0, OctoOutputItemElementCount).Select(i => new OctoOutputItem()).ToArray();
+            PowerSupply = Enumerable.Range(0, PowerSupplyItemElementCount).Select(i => new PowerSupplyItem()).ToArray();
+            OutputDestination = Enumerable.Range(0, OutputDestinationItemElementCount).Select(i => new OutputDestinationItem()).ToArray();
+            UserRfid = Enumerable.Range(0, UserRfidItemElementCount).Select(i => new UserRfidItem()).ToArray();
+            RfRepeater = Enumerable.Range(0, RfRepeaterItemElementCount).Select(i => new RfRepeaterItem()).ToArray();
+            RfModule = Enumerable.Range(0, RfModuleItemElementCount).Select(i => new RfModuleItem()).ToArray();
+            DescriptionOnly = Enumerable.Range(0, DescriptionOnlyItemElementCount).Select(i => new DescriptionOnlyItem()).ToArray();
         }
 
         /// <summary>

@@ -52,28 +52,28 @@ namespace GV3Step2Panel.Items
         private void InitializeAllPIFItems()
         {
             // Every group is replaced with a new instance, so calling this again discards all
-            // previously loaded values. The arrays start with every element null.
+            // previously loaded values. Every array element starts as a new instance.
             Datalock = new Overrides.DatalockItem();
-            Area = new AreaItem[AreaItemElementCount];
+            Area = Enumerable.Range(0, AreaItemElementCount).Select(i => new AreaItem()).ToArray();
             Phone = new PhoneItem();
             Panel = new PanelItem();
-            Windows = new WindowsItem[WindowsItemElementCount];
-            CustomCommand = new CustomCommandItem[CustomCommandItemElementCount];
+            Windows = Enumerable.Range(0, WindowsItemElementCount).Select(i => new WindowsItem()).ToArray();
+            CustomCommand = Enumerable.Range(0, CustomCommandItemElementCount).Select(i => new CustomCommandItem()).ToArray();
             Holiday = new HolidayItem();
-            PointIndexCode = new PointIndexCodeItem[PointIndexCodeItemElementCount];
-            Point = new PointItem[PointItemElementCount];
-            Route = new RouteItem[RouteItemElementCount];
-            Skeds = new SkedsItem[SkedsItemElementCount];
-            Shortcuts = new ShortcutsItem[ShortcutsItemElementCount];
-            Levels = new LevelsItem[LevelsItemElementCount];
-            UserClass = new Overrides.UserClassItem[UserClassItemElementCount];
-            Door = new DoorItem[DoorItemElementCount];
-            Printers = new PrintersItem[PrintersItemElementCount];
+            PointIndexCode = Enumerable.Range(0, PointIndexCodeItemElementCount).Select(i => new PointIndexCodeItem()).ToArray();
+            Point = Enumerable.Range(0, PointItemElementCount).Select(i => new PointItem()).ToArray();
+            Route = Enumerable.Range(0, RouteItemElementCount).Select(i => new RouteItem()).ToArray();
+            Skeds = Enumerable.Range(0, SkedsItemElementCount).Select(i => new SkedsItem()).ToArray();
+            Shortcuts = Enumerable.Range(0, ShortcutsItemElementCount).Select(i => new ShortcutsItem()).ToArray();
+            Levels = Enumerable.Range(0, LevelsItemElementCount).Select(i => new LevelsItem()).ToArray();
+            UserClass = Enumerable.Range(0, UserClassItemElementCount).Select(i => new Overrides.UserClassItem()).ToArray();
+            Door = Enumerable.Range(0, DoorItemElementCount).Select(i => new DoorItem()).ToArray();
+            Printers = Enumerable.Range(0, PrintersItemElementCount).Select(i => new PrintersItem()).ToArray();
             AuxParameters = new AuxParametersItem();
-            UserNames = new UserNamesItem[UserNamesItemElementCount];
-            TokenTable = new TokenTableItem[TokenTableItemElementCount];
-            LegacyKeypad = new LegacyKeypadItem[LegacyKeypadItemElementCount];
-            DescriptionOnly = new DescriptionOnlyItem[DescriptionOnlyItemElementCount];
+            UserNames = Enumerable.Range(0, UserNamesItemElementCount).Select(i => new UserNamesItem()).ToArray();
+            TokenTable = Enumerable.Range(0, TokenTableItemElementCount).Select(i => new TokenTableItem()).ToArray();
+            LegacyKeypad = Enumerable.Range(0, LegacyKeypadItemElementCount).Select(i => new LegacyKeypadItem()).ToArray();
+            DescriptionOnly = Enumerable.Range(0, DescriptionOnlyItemElementCount).Select(i => new DescriptionOnlyItem()).ToArray();
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using BasePanel;
 using US1BPanel.Items.Overrides;
 using System.ComponentModel.DataAnnotations;
@@ -75,53 +76,52 @@ namespace US1BPanel.Items
             // Every call replaces all items. Any settings held before a re-dimension are
             // discarded, not copied into the new arrays.
             Datalock = new Overrides.DatalockItem();
-            // new T[n] gives n null slots, and nothing here fills them. Each element has to be
-            // created before Area[i].XPathSetter or XPathGetter can be reached without a null
-            // reference.
-            Area = new AreaItem[AreaItemElementCount];
+            // Every array element starts as a new instance, so Area[i].XPathSetter and XPathGetter
+            // can be reached right after this.
+            Area = Enumerable.Range(0, AreaItemElementCount).Select(i => new AreaItem()).ToArray();
             // Single-instance items such as Phone are created whole and have no element count. The
             // get and set switches ignore itemIndex for them.
             Phone = new PhoneItem();
             Panel = new PanelItem();
-            Windows = new WindowsItem[WindowsItemElementCount];
-            CustomCommand = new CustomCommandItem[CustomCommandItemElementCount];
+            Windows = Enumerable.Range(0, WindowsItemElementCount).Select(i => new WindowsItem()).ToArray();
+            CustomCommand = Enumerable.Range(0, CustomCommandItemElementCount).Select(i => new CustomCommandItem()).ToArray();
             Holiday = new HolidayItem();
-            PointIndexCode = new PointIndexCodeItem[PointIndexCodeItemElementCount];
-            Point = new PointItem[PointItemElementCount];
-            Route = new RouteItem[RouteItemElementCount];
-            Skeds = new SkedsItem[SkedsItemElementCount];
-            Shortcuts = new ShortcutsItem[ShortcutsItemElementCount];
-            Levels = new LevelsItem[LevelsItemElementCount];
-            UserClass = new Overrides.UserClassItem[UserClassItemElementCount];
-            Door = new DoorItem[DoorItemElementCount];
-            Printers = new PrintersItem[PrintersItemElementCount];
+            PointIndexCode = Enumerable.Range(0, PointIndexCodeItemElementCount).Select(i => new PointIndexCodeItem()).ToArray();
+            Point = Enumerable.Range(0, PointItemElementCount).Select(i => new PointItem()).ToArray();
+            Route = Enumerable.Range(0, RouteItemElementCount).Select(i => new RouteItem()).ToArray();
+            Skeds = Enumerable.Range(0, SkedsItemElementCount).Select(i => new SkedsItem()).ToArray();
+            Shortcuts = Enumerable.Range(0, ShortcutsItemElementCount).Select(i => new ShortcutsItem()).ToArray();
+            Levels = Enumerable.Range(0, LevelsItemElementCount).Select(i => new LevelsItem()).ToArray();
+            UserClass = Enumerable.Range(0, UserClassItemElementCount).Select(i => new Overrides.UserClassItem()).ToArray();
+            Door = Enumerable.Range(0, DoorItemElementCount).Select(i => new DoorItem()).ToArray();
+            Printers = Enumerable.Range(0, PrintersItemElementCount).Select(i => new PrintersItem()).ToArray();
             AuxParameters = new AuxParametersItem();
-            UserNames = new UserNamesItem[UserNamesItemElementCount];
-            TokenTable = new TokenTableItem[TokenTableItemElementCount];
-            LegacyKeypad = new LegacyKeypadItem[LegacyKeypadItemElementCount];
+            UserNames = Enumerable.Range(0, UserNamesItemElementCount).Select(i => new UserNamesItem()).ToArray();
+            TokenTable = Enumerable.Range(0, TokenTableItemElementCount).Select(i => new TokenTableItem()).ToArray();
+            LegacyKeypad = Enumerable.Range(0, LegacyKeypadItemElementCount).Select(i => new LegacyKeypadItem()).ToArray();
             NetworkAddress = new NetworkAddressItem();
-            EthernetCommunicatorModule = new EthernetCommunicatorModuleItem[EthernetCommunicatorModuleItemElementCount];
-            OctoInput = new OctoInputItem[OctoInputItemElementCount];
-            OctoOutput = new OctoOutputItem[OctoOutputItemElementCount];
-            PowerSupply = new PowerSupplyItem[PowerSupplyItemElementCount];
-            OutputDestination = new OutputDestinationItem[OutputDestinationItemElementCount];
-            UserRfid = new UserRfidItem[UserRfidItemElementCount];
-            RfRepeater = new RfRepeaterItem[RfRepeaterItemElementCount];
-            RfModule = new RfModuleItem[RfModuleItemElementCount];
+            EthernetCommunicatorModule = Enumerable.Range(0, EthernetCommunicatorModuleItemElementCount).Select(i => new EthernetCommunicatorModuleItem()).ToArray();
+            OctoInput = Enumerable.Range(0, OctoInputItemElementCount).Select(i => new OctoInputItem()).ToArray();
+            OctoOutput = Enumerable.Range(0, OctoOutputItemElementCount).Select(i => new OctoOutputItem()).ToArray();
+            PowerSupply = Enumerable.Range(0, PowerSupplyItemElementCount).Select(i => new PowerSupplyItem()).ToArray();
+            OutputDestination = Enumerable.Range(0, OutputDestinationItemElementCount).Select(i => new OutputDestinationItem()).ToArray();
+            UserRfid = Enumerable.Range(0, UserRfidItemElementCount).Select(i => new UserRfidItem()).ToArray();
+            RfRepeater = Enumerable.Range(0, RfRepeaterItemElementCount).Select(i => new RfRepeaterItem()).ToArray();
+            RfModule = Enumerable.Range(0, RfModuleItemElementCount).Select(i => new RfModuleItem()).ToArray();
             CellularModule = new CellularModuleItem();
             PersonalNotification = new PersonalNotificationItem();
-            Keypad = new KeypadItem[KeypadItemElementCount];
-            OutputText = new OutputTextItem[OutputTextItemElementCount];
-            PointExtended = new PointExtendedItem[PointExtendedItemElementCount];
+            Keypad = Enumerable.Range(0, KeypadItemElementCount).Select(i => new KeypadItem()).ToArray();
+            OutputText = Enumerable.Range(0, OutputTextItemElementCount).Select(i => new OutputTextItem()).ToArray();
+            PointExtended = Enumerable.Range(0, PointExtendedItemElementCount).Select(i => new PointExtendedItem()).ToArray();
             BusDeviceCellular = new BusDeviceCellularItem();
             Email = new EmailItem();
-            PersonalNotificationOptions = new PersonalNotificationOptionsItem[PersonalNotificationOptionsItemElementCount];
-            CellularGprsParameters = new CellularGprsParametersItem[CellularGprsParametersItemElementCount];
-            IPCamera = new IPCameraItem[IPCameraItemElementCount];
-            DoorDesc = new DoorDescItem[DoorDescItemElementCount];
-            SkedDesc = new SkedDescItem[SkedDescItemElementCount];
-            PointDesc = new PointDescItem[PointDescItemElementCount];
-            PersonalNotificationText = new PersonalNotificationTextItem[PersonalNotificationTextItemElementCount];
+            PersonalNotificationOptions = Enumerable.Range(0, PersonalNotificationOptionsItemElementCount).Select(i => new PersonalNotificationOptionsItem()).ToArray();
+            CellularGprsParameters = Enumerable.Range(0, CellularGprsParametersItemElementCount).Select(i => new CellularGprsParametersItem()).ToArray();
+            IPCamera = Enumerable.Range(0, IPCameraItemElementCount).Select(i => new IPCameraItem()).ToArray();
+            DoorDesc = Enumerable.Range(0, DoorDescItemElementCount).Select(i => new DoorDescItem()).ToArray();
+            SkedDesc = Enumerable.Range(0, SkedDescItemElementCount).Select(i => new SkedDescItem()).ToArray();
+            PointDesc = Enumerable.Range(0, PointDescItemElementCount).Select(i => new PointDescItem()).ToArray();
+            PersonalNotificationText = Enumerable.Range(0, PersonalNotificationTextItemElementCount).Select(i => new PersonalNotificationTextItem()).ToArray();
         }
 #pragma warning restore S1188 // Anonymous functions should not be too big
 

@@ -52,28 +52,27 @@ namespace GV3Step1Panel.Items
         private void InitializeAllPIFItems()
         {
             Datalock = new Items.Overrides.DatalockItem();
-            // A new array holds only null elements. Each element has to be filled before
-            // SetItemPIFProperty or GetItemPIFProperty can reach it by index, or the call throws
-            // NullReferenceException.
-            Area = new GV3Step1Panel.Items.AreaItem[AreaItemElementCount];
+            // Every array element starts as a new instance, so SetItemPIFProperty and
+            // GetItemPIFProperty can reach it by index.
+            Area = Enumerable.Range(0, AreaItemElementCount).Select(i => new GV3Step1Panel.Items.AreaItem()).ToArray();
             Phone = new GV3Step1Panel.Items.PhoneItem();
             Panel = new GV3Step1Panel.Items.PanelItem();
-            Windows = new GV3Step1Panel.Items.WindowsItem[WindowsItemElementCount];
-            CustomCommand = new GV3Step1Panel.Items.CustomCommandItem[CustomCommandItemElementCount];
+            Windows = Enumerable.Range(0, WindowsItemElementCount).Select(i => new GV3Step1Panel.Items.WindowsItem()).ToArray();
+            CustomCommand = Enumerable.Range(0, CustomCommandItemElementCount).Select(i => new GV3Step1Panel.Items.CustomCommandItem()).ToArray();
             Holiday = new GV3Step1Panel.Items.HolidayItem();
-            PointIndexCode = new GV3Step2Panel.Items.PointIndexCodeItem[PointIndexCodeItemElementCount];
-            Point = new GV3Step2Panel.Items.PointItem[PointItemElementCount];
-            Route = new GV3Step1Panel.Items.RouteItem[RouteItemElementCount];
-            Skeds = new GV3Step1Panel.Items.SkedsItem[SkedsItemElementCount];
-            Shortcuts = new GV3Step1Panel.Items.ShortcutsItem[ShortcutsItemElementCount];
-            Levels = new GV3Step1Panel.Items.LevelsItem[LevelsItemElementCount];
-            UserClass = new GV3Step1Panel.Items.Overrides.UserClassItem[UserClassItemElementCount];
-            Door = new GV3Step2Panel.Items.DoorItem[DoorItemElementCount];
-            Device = new GV3Step1Panel.Items.DeviceItem[DeviceItemElementCount];
+            PointIndexCode = Enumerable.Range(0, PointIndexCodeItemElementCount).Select(i => new GV3Step2Panel.Items.PointIndexCodeItem()).ToArray();
+            Point = Enumerable.Range(0, PointItemElementCount).Select(i => new GV3Step2Panel.Items.PointItem()).ToArray();
+            Route = Enumerable.Range(0, RouteItemElementCount).Select(i => new GV3Step1Panel.Items.RouteItem()).ToArray();
+            Skeds = Enumerable.Range(0, SkedsItemElementCount).Select(i => new GV3Step1Panel.Items.SkedsItem()).ToArray();
+            Shortcuts = Enumerable.Range(0, ShortcutsItemElementCount).Select(i => new GV3Step1Panel.Items.ShortcutsItem()).ToArray();
+            Levels = Enumerable.Range(0, LevelsItemElementCount).Select(i => new GV3Step1Panel.Items.LevelsItem()).ToArray();
+            UserClass = Enumerable.Range(0, UserClassItemElementCount).Select(i => new GV3Step1Panel.Items.Overrides.UserClassItem()).ToArray();
+            Door = Enumerable.Range(0, DoorItemElementCount).Select(i => new GV3Step2Panel.Items.DoorItem()).ToArray();
+            Device = Enumerable.Range(0, DeviceItemElementCount).Select(i => new GV3Step1Panel.Items.DeviceItem()).ToArray();
             AuxParameters = new GV3Step1Panel.Items.AuxParametersItem();
-            UserNames = new GV3Step1Panel.Items.UserNamesItem[UserNamesItemElementCount];
-            TokenTable = new GV3Step1Panel.Items.TokenTableItem[TokenTableItemElementCount];
-            DescriptionOnly = new GV3Step2Panel.Items.DescriptionOnlyItem[DescriptionOnlyItemElementCount];
+            UserNames = Enumerable.Range(0, UserNamesItemElementCount).Select(i => new GV3Step1Panel.Items.UserNamesItem()).ToArray();
+            TokenTable = Enumerable.Range(0, TokenTableItemElementCount).Select(i => new GV3Step1Panel.Items.TokenTableItem()).ToArray();
+            DescriptionOnly = Enumerable.Range(0, DescriptionOnlyItemElementCount).Select(i => new GV3Step2Panel.Items.DescriptionOnlyItem()).ToArray();
         }
 
         /// <summary>

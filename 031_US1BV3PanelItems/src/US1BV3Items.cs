@@ -1,3 +1,4 @@
+using System.Linq;
 using BasePanel;
 using US1BV3Panel.Items.Overrides;
 // Item classes this family shares with US1A (035), US1A V4 (036) and GV4 Step3 (005), used where they stand.
@@ -177,9 +178,8 @@ namespace US1BV3Panel.Items
         }
 
         /// <summary>
-        /// Single items get a new object here. Array items get only an array of the counted length,
-        /// and each element starts as null, since that is how a C# array is created. The elements
-        /// must be filled before SetItemPIFProperty indexes into them.
+        /// Single items get a new object here. Array items get an array of the counted length,
+        /// with a new object in each element, so SetItemPIFProperty can index into them.
         /// </summary>
         private void InitializeAllPIFItems()
         {
@@ -187,59 +187,59 @@ namespace US1BV3Panel.Items
             // Each array length comes from its matching count field. A count that is never set in
             // the chosen Set...ArraySizes method stays at its previous value, which is 0 on a
             // fresh instance.
-            Area = new AreaItem[AreaItemElementCount];
-            Phone = new PhoneItem[PhoneItemElementCount];
+            Area = Enumerable.Range(0, AreaItemElementCount).Select(i => new AreaItem()).ToArray();
+            Phone = Enumerable.Range(0, PhoneItemElementCount).Select(i => new PhoneItem()).ToArray();
             Panel = new PanelItem();
             WindowsDeprecatedReplacedBy51 = new WindowsDeprecatedReplacedBy51Item();
-            CustomCommand = new CustomCommandItem[CustomCommandItemElementCount];
+            CustomCommand = Enumerable.Range(0, CustomCommandItemElementCount).Select(i => new CustomCommandItem()).ToArray();
             HolidayDeprecatedReplacedBy49 = new HolidayDeprecatedReplacedBy49Item();
-            PointIndexCode = new PointIndexCodeItem[PointIndexCodeItemElementCount];
-            Point = new PointItem[PointItemElementCount];
-            Route = new RouteItem[RouteItemElementCount];
-            Skeds = new SkedsItem[SkedsItemElementCount];
-            Shortcuts = new ShortcutsItem[ShortcutsItemElementCount];
-            Levels = new LevelsItem[LevelsItemElementCount];
-            UserClass = new Overrides.UserClassItem[UserClassItemElementCount];
-            Door = new DoorItem[DoorItemElementCount];
+            PointIndexCode = Enumerable.Range(0, PointIndexCodeItemElementCount).Select(i => new PointIndexCodeItem()).ToArray();
+            Point = Enumerable.Range(0, PointItemElementCount).Select(i => new PointItem()).ToArray();
+            Route = Enumerable.Range(0, RouteItemElementCount).Select(i => new RouteItem()).ToArray();
+            Skeds = Enumerable.Range(0, SkedsItemElementCount).Select(i => new SkedsItem()).ToArray();
+            Shortcuts = Enumerable.Range(0, ShortcutsItemElementCount).Select(i => new ShortcutsItem()).ToArray();
+            Levels = Enumerable.Range(0, LevelsItemElementCount).Select(i => new LevelsItem()).ToArray();
+            UserClass = Enumerable.Range(0, UserClassItemElementCount).Select(i => new Overrides.UserClassItem()).ToArray();
+            Door = Enumerable.Range(0, DoorItemElementCount).Select(i => new DoorItem()).ToArray();
             AuxParameters = new AuxParametersItem();
-            UserNames = new UserNamesItem[UserNamesItemElementCount];
-            TokenTable = new TokenTableItem[TokenTableItemElementCount];
-            NetworkAddress = new NetworkAddressItem[NetworkAddressItemElementCount];
-            EthernetCommunicatorModule = new EthernetCommunicatorModuleItem[EthernetCommunicatorModuleItemElementCount];
-            OctoInput = new OctoInputItem[OctoInputItemElementCount];
-            OctoOutput = new OctoOutputItem[OctoOutputItemElementCount];
-            PowerSupply = new PowerSupplyItem[PowerSupplyItemElementCount];
-            Outputs = new OutputsItem[OutputsItemElementCount];
-            UserRfid = new UserRfidItem[UserRfidItemElementCount];
-            RfRepeater = new RfRepeaterItem[RfRepeaterItemElementCount];
-            RfModule = new RfModuleItem[RfModuleItemElementCount];            
+            UserNames = Enumerable.Range(0, UserNamesItemElementCount).Select(i => new UserNamesItem()).ToArray();
+            TokenTable = Enumerable.Range(0, TokenTableItemElementCount).Select(i => new TokenTableItem()).ToArray();
+            NetworkAddress = Enumerable.Range(0, NetworkAddressItemElementCount).Select(i => new NetworkAddressItem()).ToArray();
+            EthernetCommunicatorModule = Enumerable.Range(0, EthernetCommunicatorModuleItemElementCount).Select(i => new EthernetCommunicatorModuleItem()).ToArray();
+            OctoInput = Enumerable.Range(0, OctoInputItemElementCount).Select(i => new OctoInputItem()).ToArray();
+            OctoOutput = Enumerable.Range(0, OctoOutputItemElementCount).Select(i => new OctoOutputItem()).ToArray();
+            PowerSupply = Enumerable.Range(0, PowerSupplyItemElementCount).Select(i => new PowerSupplyItem()).ToArray();
+            Outputs = Enumerable.Range(0, OutputsItemElementCount).Select(i => new OutputsItem()).ToArray();
+            UserRfid = Enumerable.Range(0, UserRfidItemElementCount).Select(i => new UserRfidItem()).ToArray();
+            RfRepeater = Enumerable.Range(0, RfRepeaterItemElementCount).Select(i => new RfRepeaterItem()).ToArray();
+            RfModule = Enumerable.Range(0, RfModuleItemElementCount).Select(i => new RfModuleItem()).ToArray();            
             PlugInCellular = new PlugInCellularItem();
-            PersonalNotification = new PersonalNotificationItem[PersonalNotificationItemElementCount];
-            Keypad = new KeypadItem[KeypadItemElementCount];
-            OutputNameText = new OutputNameTextItem[OutputNameTextItemElementCount];
-            PointExtended = new PointExtendedItem[PointExtendedItemElementCount];
+            PersonalNotification = Enumerable.Range(0, PersonalNotificationItemElementCount).Select(i => new PersonalNotificationItem()).ToArray();
+            Keypad = Enumerable.Range(0, KeypadItemElementCount).Select(i => new KeypadItem()).ToArray();
+            OutputNameText = Enumerable.Range(0, OutputNameTextItemElementCount).Select(i => new OutputNameTextItem()).ToArray();
+            PointExtended = Enumerable.Range(0, PointExtendedItemElementCount).Select(i => new PointExtendedItem()).ToArray();
             BusDeviceCellular = new BusDeviceCellularItem();
             Email = new EmailItem();
-            PersonalNotificationOptions = new PersonalNotificationOptionsItem[PersonalNotificationOptionsItemElementCount];
-            CellularGprsParameters = new CellularGprsParametersItem[CellularGprsParametersItemElementCount];
-            IpCamera = new IpCameraItem[IpCameraItemElementCount];
-            CloudService = new CloudServiceItem[CloudServiceItemElementCount];
+            PersonalNotificationOptions = Enumerable.Range(0, PersonalNotificationOptionsItemElementCount).Select(i => new PersonalNotificationOptionsItem()).ToArray();
+            CellularGprsParameters = Enumerable.Range(0, CellularGprsParametersItemElementCount).Select(i => new CellularGprsParametersItem()).ToArray();
+            IpCamera = Enumerable.Range(0, IpCameraItemElementCount).Select(i => new IpCameraItem()).ToArray();
+            CloudService = Enumerable.Range(0, CloudServiceItemElementCount).Select(i => new CloudServiceItem()).ToArray();
             SslCertificate = new SslCertificateItem();
             ZrfBackup = new ZrfBackupItem();
-            SkedName = new SkedNameItem[SkedNameItemElementCount];
-            PointIndexName = new PointIndexNameItem[PointIndexNameItemElementCount];
-            PersonalNotificationName = new PersonalNotificationNameItem[PersonalNotificationNameItemElementCount];
-            DoorName = new DoorNameItem[DoorNameItemElementCount];
-            KeypadName = new KeypadNameItem[KeypadNameItemElementCount];
-            UserGroupName = new UserGroupNameItem[UserGroupNameItemElementCount];
-            Destination = new DestinationItem[DestinationItemElementCount];
+            SkedName = Enumerable.Range(0, SkedNameItemElementCount).Select(i => new SkedNameItem()).ToArray();
+            PointIndexName = Enumerable.Range(0, PointIndexNameItemElementCount).Select(i => new PointIndexNameItem()).ToArray();
+            PersonalNotificationName = Enumerable.Range(0, PersonalNotificationNameItemElementCount).Select(i => new PersonalNotificationNameItem()).ToArray();
+            DoorName = Enumerable.Range(0, DoorNameItemElementCount).Select(i => new DoorNameItem()).ToArray();
+            KeypadName = Enumerable.Range(0, KeypadNameItemElementCount).Select(i => new KeypadNameItem()).ToArray();
+            UserGroupName = Enumerable.Range(0, UserGroupNameItemElementCount).Select(i => new UserGroupNameItem()).ToArray();
+            Destination = Enumerable.Range(0, DestinationItemElementCount).Select(i => new DestinationItem()).ToArray();
             Holiday = new HolidayItem();
-            RoutableEventCodes = new RoutableEventCodesItem[RoutableEventCodesItemElementCount];
-            Windows = new WindowsItem[WindowsItemElementCount];
-            Popex = new PopexItem[PopexItemElementCount];
+            RoutableEventCodes = Enumerable.Range(0, RoutableEventCodesItemElementCount).Select(i => new RoutableEventCodesItem()).ToArray();
+            Windows = Enumerable.Range(0, WindowsItemElementCount).Select(i => new WindowsItem()).ToArray();
+            Popex = Enumerable.Range(0, PopexItemElementCount).Select(i => new PopexItem()).ToArray();
             ZrfModule = new ZrfModuleItem();
-            Thermostat = new ThermostatItem[ThermostatItemElementCount];
-            AuthorityLevelName = new AuthorityLevelNameItem[AuthorityLevelNameItemElementCount];
+            Thermostat = Enumerable.Range(0, ThermostatItemElementCount).Select(i => new ThermostatItem()).ToArray();
+            AuthorityLevelName = Enumerable.Range(0, AuthorityLevelNameItemElementCount).Select(i => new AuthorityLevelNameItem()).ToArray();
             Future = new FutureItem();
         }
 
@@ -489,8 +489,7 @@ namespace US1BV3Panel.Items
                 case "area":
                     // Indexed cases throw IndexOutOfRangeException when itemIndex is negative or
                     // not below the length set for the current model. For example, Area has length
-                    // 1 on a 3512, so an itemIndex of 1 fails there but works on a 4512. The
-                    // element also has to be non-null, or the call throws NullReferenceException.
+                    // 1 on a 3512, so an itemIndex of 1 fails there but works on a 4512.
                     Area[itemIndex].XPathSetter(propertyName, propertyIndex, value);
                     break;
                 case "phone":

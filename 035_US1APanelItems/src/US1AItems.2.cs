@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using BasePanel;
 using US1APanel.Items.Overrides;
 using US1APanel.Items;
@@ -43,8 +44,8 @@ namespace US1APanel.Items
 
         /// <summary>
         /// Replaces every item and array with a new instance, so all values loaded earlier are
-        /// discarded. The arrays are created with null entries and are expected to be filled when
-        /// the item attributes are populated, before any value is routed to them.
+        /// discarded. Each array element starts as a new instance, so values can be routed to it
+        /// right away.
         /// </summary>
         private void InitializeAllPIFItems()
         {
@@ -54,63 +55,63 @@ namespace US1APanel.Items
             Datalock = new Overrides.DatalockItem();
             // Each array length comes from its ElementCount. A count of zero gives an empty array,
             // and any later index into it throws.
-            Area = new AreaItem[AreaItemElementCount];
-            Phone = new PhoneItem[PhoneItemElementCount];
+            Area = Enumerable.Range(0, AreaItemElementCount).Select(i => new AreaItem()).ToArray();
+            Phone = Enumerable.Range(0, PhoneItemElementCount).Select(i => new PhoneItem()).ToArray();
             // Panel and the other items created without brackets exist once per panel and are not
             // resized by model.
             Panel = new PanelItem();
             WindowsDeprecatedReplacedBy51 = new WindowsDeprecatedReplacedBy51Item();
-            CustomCommand = new CustomCommandItem[CustomCommandItemElementCount];
+            CustomCommand = Enumerable.Range(0, CustomCommandItemElementCount).Select(i => new CustomCommandItem()).ToArray();
             HolidayDeprecatedReplacedBy49 = new HolidayDeprecatedReplacedBy49Item();
-            PointIndexCode = new PointIndexCodeItem[PointIndexCodeItemElementCount];
-            Point = new PointItem[PointItemElementCount];
-            Route = new RouteItem[RouteItemElementCount];
-            Skeds = new SkedsItem[SkedsItemElementCount];
-            Shortcuts = new ShortcutsItem[ShortcutsItemElementCount];
-            Levels = new LevelsItem[LevelsItemElementCount];
-            UserClass = new Overrides.UserClassItem[UserClassItemElementCount];
-            Door = new DoorItem[DoorItemElementCount];
-            LegacyPrintersDeprecated = new LegacyPrintersDeprecatedItem[LegacyPrintersDeprecatedItemElementCount];
+            PointIndexCode = Enumerable.Range(0, PointIndexCodeItemElementCount).Select(i => new PointIndexCodeItem()).ToArray();
+            Point = Enumerable.Range(0, PointItemElementCount).Select(i => new PointItem()).ToArray();
+            Route = Enumerable.Range(0, RouteItemElementCount).Select(i => new RouteItem()).ToArray();
+            Skeds = Enumerable.Range(0, SkedsItemElementCount).Select(i => new SkedsItem()).ToArray();
+            Shortcuts = Enumerable.Range(0, ShortcutsItemElementCount).Select(i => new ShortcutsItem()).ToArray();
+            Levels = Enumerable.Range(0, LevelsItemElementCount).Select(i => new LevelsItem()).ToArray();
+            UserClass = Enumerable.Range(0, UserClassItemElementCount).Select(i => new Overrides.UserClassItem()).ToArray();
+            Door = Enumerable.Range(0, DoorItemElementCount).Select(i => new DoorItem()).ToArray();
+            LegacyPrintersDeprecated = Enumerable.Range(0, LegacyPrintersDeprecatedItemElementCount).Select(i => new LegacyPrintersDeprecatedItem()).ToArray();
             AuxParameters = new AuxParametersItem();
-            UserNames = new UserNamesItem[UserNamesItemElementCount];
-            TokenTable = new TokenTableItem[TokenTableItemElementCount];
-            LegacyKeypadDeprecatedReplacedBy31 = new LegacyKeypadDeprecatedReplacedBy31Item[LegacyKeypadDeprecatedReplacedBy31ItemElementCount];
-            NetworkAddress = new NetworkAddressItem[NetworkAddressItemElementCount];
-            EthernetCommunicatorModule = new EthernetCommunicatorModuleItem[EthernetCommunicatorModuleItemElementCount];
-            OctoInput = new OctoInputItem[OctoInputItemElementCount];
-            OctoOutput = new OctoOutputItem[OctoOutputItemElementCount];
-            PowerSupply = new PowerSupplyItem[PowerSupplyItemElementCount];
-            Outputs = new OutputsItem[OutputsItemElementCount];
-            UserRfid = new UserRfidItem[UserRfidItemElementCount];
-            RfRepeater = new RfRepeaterItem[RfRepeaterItemElementCount];
-            RfModule = new RfModuleItem[RfModuleItemElementCount];
-            PlugInCellular = new PlugInCellularItem[PlugInCellularItemElementCount];
-            PersonalNotification = new PersonalNotificationItem[PersonalNotificationItemElementCount];
-            Keypad = new KeypadItem[KeypadItemElementCount];
-            OutputNameText = new OutputNameTextItem[OutputNameTextItemElementCount];
-            PointExtended = new PointExtendedItem[PointExtendedItemElementCount];
-            BusDeviceCellular = new BusDeviceCellularItem[BusDeviceCellularItemElementCount];
+            UserNames = Enumerable.Range(0, UserNamesItemElementCount).Select(i => new UserNamesItem()).ToArray();
+            TokenTable = Enumerable.Range(0, TokenTableItemElementCount).Select(i => new TokenTableItem()).ToArray();
+            LegacyKeypadDeprecatedReplacedBy31 = Enumerable.Range(0, LegacyKeypadDeprecatedReplacedBy31ItemElementCount).Select(i => new LegacyKeypadDeprecatedReplacedBy31Item()).ToArray();
+            NetworkAddress = Enumerable.Range(0, NetworkAddressItemElementCount).Select(i => new NetworkAddressItem()).ToArray();
+            EthernetCommunicatorModule = Enumerable.Range(0, EthernetCommunicatorModuleItemElementCount).Select(i => new EthernetCommunicatorModuleItem()).ToArray();
+            OctoInput = Enumerable.Range(0, OctoInputItemElementCount).Select(i => new OctoInputItem()).ToArray();
+            OctoOutput = Enumerable.Range(0, OctoOutputItemElementCount).Select(i => new OctoOutputItem()).ToArray();
+            PowerSupply = Enumerable.Range(0, PowerSupplyItemElementCount).Select(i => new PowerSupplyItem()).ToArray();
+            Outputs = Enumerable.Range(0, OutputsItemElementCount).Select(i => new OutputsItem()).ToArray();
+            UserRfid = Enumerable.Range(0, UserRfidItemElementCount).Select(i => new UserRfidItem()).ToArray();
+            RfRepeater = Enumerable.Range(0, RfRepeaterItemElementCount).Select(i => new RfRepeaterItem()).ToArray();
+            RfModule = Enumerable.Range(0, RfModuleItemElementCount).Select(i => new RfModuleItem()).ToArray();
+            PlugInCellular = Enumerable.Range(0, PlugInCellularItemElementCount).Select(i => new PlugInCellularItem()).ToArray();
+            PersonalNotification = Enumerable.Range(0, PersonalNotificationItemElementCount).Select(i => new PersonalNotificationItem()).ToArray();
+            Keypad = Enumerable.Range(0, KeypadItemElementCount).Select(i => new KeypadItem()).ToArray();
+            OutputNameText = Enumerable.Range(0, OutputNameTextItemElementCount).Select(i => new OutputNameTextItem()).ToArray();
+            PointExtended = Enumerable.Range(0, PointExtendedItemElementCount).Select(i => new PointExtendedItem()).ToArray();
+            BusDeviceCellular = Enumerable.Range(0, BusDeviceCellularItemElementCount).Select(i => new BusDeviceCellularItem()).ToArray();
             Email = new EmailItem();
-            PersonalNotificationOptions = new PersonalNotificationOptionsItem[PersonalNotificationOptionsItemElementCount];
-            CellularGprsParameters = new CellularGprsParametersItem[CellularGprsParametersItemElementCount];
-            IpCamera = new IpCameraItem[IpCameraItemElementCount];
-            CloudService = new CloudServiceItem[CloudServiceItemElementCount];
+            PersonalNotificationOptions = Enumerable.Range(0, PersonalNotificationOptionsItemElementCount).Select(i => new PersonalNotificationOptionsItem()).ToArray();
+            CellularGprsParameters = Enumerable.Range(0, CellularGprsParametersItemElementCount).Select(i => new CellularGprsParametersItem()).ToArray();
+            IpCamera = Enumerable.Range(0, IpCameraItemElementCount).Select(i => new IpCameraItem()).ToArray();
+            CloudService = Enumerable.Range(0, CloudServiceItemElementCount).Select(i => new CloudServiceItem()).ToArray();
             SslCertificate = new SslCertificateItem();
-            ZrfBackup = new ZrfBackupItem[ZrfBackupItemElementCount];
-            SkedName = new SkedNameItem[SkedNameItemElementCount];
-            PointIndexName = new PointIndexNameItem[PointIndexNameItemElementCount];
-            PersonalNotificationName = new PersonalNotificationNameItem[PersonalNotificationNameItemElementCount];
-            DoorName = new DoorNameItem[DoorNameItemElementCount];
-            KeypadName = new KeypadNameItem[KeypadNameItemElementCount];
-            UserGroupName = new UserGroupNameItem[UserGroupNameItemElementCount];
-            Destination = new DestinationItem[DestinationItemElementCount];
+            ZrfBackup = Enumerable.Range(0, ZrfBackupItemElementCount).Select(i => new ZrfBackupItem()).ToArray();
+            SkedName = Enumerable.Range(0, SkedNameItemElementCount).Select(i => new SkedNameItem()).ToArray();
+            PointIndexName = Enumerable.Range(0, PointIndexNameItemElementCount).Select(i => new PointIndexNameItem()).ToArray();
+            PersonalNotificationName = Enumerable.Range(0, PersonalNotificationNameItemElementCount).Select(i => new PersonalNotificationNameItem()).ToArray();
+            DoorName = Enumerable.Range(0, DoorNameItemElementCount).Select(i => new DoorNameItem()).ToArray();
+            KeypadName = Enumerable.Range(0, KeypadNameItemElementCount).Select(i => new KeypadNameItem()).ToArray();
+            UserGroupName = Enumerable.Range(0, UserGroupNameItemElementCount).Select(i => new UserGroupNameItem()).ToArray();
+            Destination = Enumerable.Range(0, DestinationItemElementCount).Select(i => new DestinationItem()).ToArray();
             Holiday = new HolidayItem();
-            RoutableEventCodes = new RoutableEventCodesItem[RoutableEventCodesItemElementCount];
-            Windows = new WindowsItem[WindowsItemElementCount];
-            Popex = new PopexItem[PopexItemElementCount];
-            ZrfModule = new ZrfModuleItem[ZrfModuleItemElementCount];
-            Thermostat = new ThermostatItem[ThermostatItemElementCount];
-            AuthorityLevelName = new AuthorityLevelNameItem[AuthorityLevelNameItemElementCount];
+            RoutableEventCodes = Enumerable.Range(0, RoutableEventCodesItemElementCount).Select(i => new RoutableEventCodesItem()).ToArray();
+            Windows = Enumerable.Range(0, WindowsItemElementCount).Select(i => new WindowsItem()).ToArray();
+            Popex = Enumerable.Range(0, PopexItemElementCount).Select(i => new PopexItem()).ToArray();
+            ZrfModule = Enumerable.Range(0, ZrfModuleItemElementCount).Select(i => new ZrfModuleItem()).ToArray();
+            Thermostat = Enumerable.Range(0, ThermostatItemElementCount).Select(i => new ThermostatItem()).ToArray();
+            AuthorityLevelName = Enumerable.Range(0, AuthorityLevelNameItemElementCount).Select(i => new AuthorityLevelNameItem()).ToArray();
             Future = new FutureItem();
         }
 
