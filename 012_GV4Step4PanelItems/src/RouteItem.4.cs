@@ -108,7 +108,7 @@ namespace GV4Step4Panel.Items
 				AESKeyData = ri.AESKeyData;
 			}
 
-            return ri;
+            return this;
         }
 
 		[Description("Output State: ")]
