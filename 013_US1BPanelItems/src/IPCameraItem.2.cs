@@ -203,9 +203,9 @@ namespace US1BPanel.Items
                 // failed.
                 var count = 0;
                 PIFValidator pifValidator = new PIFValidator();
-                var varValue = value;
-                // Unlike the other string setters this loop has no null check, so assigning null
-                // throws before anything is stored.
+                var varValue = value ?? string.Empty;
+                // A null value is treated as empty for the check, so null is stored like the
+                // other string setters.
                 foreach (var varValueChar in varValue)
                 {
 
@@ -458,8 +458,8 @@ namespace US1BPanel.Items
                     CameraNamePrimaryLanguage = (string)converter.FromString(value, CameraNamePrimaryLanguage);
                     break;
                 case @"cameranamesecondarylanguage":
-                    // This setter iterates the string, so a null result from the converter throws
-                    // here.
+                    // This setter iterates the string, treating a null result from the converter
+                    // as empty.
                     CameraNameSecondaryLanguage = (string)converter.FromString(value, CameraNameSecondaryLanguage);
                     break;
                 case @"supervisionperiod":
