@@ -146,7 +146,7 @@ namespace US1BPanel.Items
                 // example, [3] means the fourth character.
                 int i = 0;
                 //Iterate over string to test characters.
-                foreach(char c in value) {  
+                foreach(char c in value ?? String.Empty) {  
                     // Each character's code must be 0 to 255, so 'é' (233) passes and 'Ω' (937)
                     // fails. With IgnoreLoadException set, the loop keeps going and logs every
                     // failing character.
