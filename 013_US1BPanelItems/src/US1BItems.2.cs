@@ -1454,7 +1454,7 @@ namespace US1BPanel.Items
                     if (Keypad[j].ChangedExitTone) { pif.ToPIF(byteIdx + (j * byteIdxBase), 0x0200, 1, PIFTypes.u_bool, Keypad[j].ExitTone); }
                     if (Keypad[j].ChangedTroubleTone) { pif.ToPIF(byteIdx + (j * byteIdxBase), 0x0100, 1, PIFTypes.u_bool, Keypad[j].TroubleTone); }
                     if (Keypad[j].ChangedPasscodeFollowsScope) { pif.ToPIF(byteIdx + (j * byteIdxBase) + 1, 0x80, 1, PIFTypes.u_bool, Keypad[j].PasscodeFollowsScope); }
-                    if (Keypad[j].ChangedReservedKeypadModuleTamper) { pif.ToPIF(byteIdx + (j * byteIdxBase) + 1, 0x04, 1, PIFTypes.u_bool, Keypad[j].ReservedKeypadModuleTamper); }
+                    if (Keypad[j].ChangedReservedKeypadModuleTamper) { pif.ToPIF(byteIdx + (j * byteIdxBase) + 1, 0x40, 1, PIFTypes.u_bool, Keypad[j].ReservedKeypadModuleTamper); }
                     if (Keypad[j].ChangedCloseDoorNumDisplaySound) { pif.ToPIF(byteIdx + (j * byteIdxBase) + 1, 0x20, 1, PIFTypes.u_bool, Keypad[j].CloseDoorNumDisplaySound); }
                     if (Keypad[j].ChangedPleaseArmNowSoundAkaArmAreaWarningTone) { pif.ToPIF(byteIdx + (j * byteIdxBase) + 1, 0x10, 1, PIFTypes.u_bool, Keypad[j].PleaseArmNowSoundAkaArmAreaWarningTone); }
                     if (Keypad[j].ChangedReservedMenuKeyLock) { pif.ToPIF(byteIdx + (j * byteIdxBase) + 1, 0x08, 1, PIFTypes.u_bool, Keypad[j].ReservedMenuKeyLock); }

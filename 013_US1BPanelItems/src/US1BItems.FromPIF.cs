@@ -1878,7 +1878,7 @@ namespace US1BPanel.Items
                 catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
                 try { Keypad[j].PasscodeFollowsScope = (bool)pif.FromPIF(byteIdx + (j * byteIdxBase) + 1, 0x80, 1, PIFTypes.u_bool); }
                 catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
-                try { Keypad[j].ReservedKeypadModuleTamper = (bool)pif.FromPIF(byteIdx + (j * byteIdxBase) + 1, 0x04, 1, PIFTypes.u_bool); }
+                try { Keypad[j].ReservedKeypadModuleTamper = (bool)pif.FromPIF(byteIdx + (j * byteIdxBase) + 1, 0x40, 1, PIFTypes.u_bool); }
                 catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
                 try { Keypad[j].CloseDoorNumDisplaySound = (bool)pif.FromPIF(byteIdx + (j * byteIdxBase) + 1, 0x20, 1, PIFTypes.u_bool); }
                 catch (Exception e) { if (ignoreException) { retVal.Add(e.Message); } else { throw; } }
