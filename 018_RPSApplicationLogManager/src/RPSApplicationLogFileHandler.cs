@@ -15,7 +15,7 @@ namespace RPSApplicationLogManager
         {
             // If the key or the RPSPath value is absent, the exception is caught and the path is
             // left as it was.
-            RegistryKey softwarePath = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Ixdalin\\RPS\\Setup", true);
+            RegistryKey softwarePath = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Ixdalin\\RPS\\Setup", false);
             try
             {
                 m_LogFilePath = softwarePath.GetValue("RPSPath").ToString() + "\\Logs\\RPSApplication.Log";
