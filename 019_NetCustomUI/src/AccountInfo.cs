@@ -26,6 +26,7 @@ namespace Net_CustomUI
             SqlCommand cmd = new SqlCommand();
             SqlDataAdapter da = new SqlDataAdapter();
             DataSet ds = new DataSet();
+            AccountInfoData accountData = new AccountInfoData();
             DataTable dt = new DataTable();
             dt.Columns.Add("Name");
             dt.Columns.Add("PanelType");
@@ -38,8 +39,7 @@ namespace Net_CustomUI
                 cmd.Parameters.Add("@guid", SqlDbType.NVarChar).Value = szGUID;
                 da.SelectCommand = cmd;
                 da.Fill(ds);
-                // With no matching row, the returned object keeps its earlier values. Those are
-                // empty strings on first use, or the last panel read by this instance.
+                // With no matching row, the returned object keeps its initial empty strings.
                 if (ds != null && ds.Tables != null && ds.Tables[0] != null && ds.Tables[0].Rows != null && ds.Tables[0].Rows.Count > 0)
                 {
                     // A database NULL comes back as DBNull, not null, and its ToString gives "".
@@ -117,8 +117,7 @@ namespace Net_CustomUI
 
         #region Fields
         /// <summary>
-        /// A single instance is shared by every getaccountDetails call on this object, so each call
-        /// returns the same reference.
+        /// Not used by getaccountDetails, which returns a new instance on each call.
         /// </summary>
         AccountInfoData accountData = new AccountInfoData();
         #endregion Fields
