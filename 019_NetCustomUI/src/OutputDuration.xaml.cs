@@ -87,7 +87,7 @@ namespace Net_CustomUI
             tmrSecond.MinValue = 0;
             tmrThird.MinValue = 0;
 
-            tmrFirst.MaxValue = 2;
+            tmrFirst.MaxValue = EndValue / 3600 < 2 ? EndValue / 3600 : 2;
             tmrSecond.MaxValue = 59;
             tmrThird.MaxValue = 59;
             // Used only in messages, e.g. EndValue 7200 shows 2 hours.
