@@ -317,11 +317,11 @@ namespace Net_CustomUI
                             
                             if (pifItem != null)
                             {
-                                // Jumps TotalItemSize bytes on from the differing byte, so a
-                                // differing item is listed once and its remaining bytes are not
-                                // compared. Example: with offset 0 and an item covering 8 to 15, a
-                                // difference at index 10 resumes the scan at 18.
-                                index += pifItem.TotalItemSize - 1;
+                                // Jumps to the last byte of the differing item, so a differing
+                                // item is listed once and its remaining bytes are not compared.
+                                // Example: with offset 0 and an item covering 8 to 15, a
+                                // difference at index 10 resumes the scan at 16.
+                                index = pifItem.Offset + pifItem.TotalItemSize - 1 - offset;
                                 itemNoList.Add(pifItem.ItemNumber);
                             }
                         }
