@@ -211,10 +211,10 @@ namespace Net_CustomUI
             else if (temp > MaxValue)
             {
                 MessageBox.Show("Data is not in a valid range. The value entered as MM:SS range between " + MinValue + " sec to " + MaxValue_MM + " minutes. To disable use 00:00.", "Invalid Entry");
-                // Clamps to the first spinner's maximum with zero in the second; for example,
-                // 60:00 in MM mode.
-                tmrFirst.Value = tmrFirst.MaxValue;
-                tmrSecond.Value = tmrSecond.MinValue;
+                // Clamps to the allowed maximum split across both spinners; for example,
+                // 10:00 for a 600 limit in MM mode.
+                tmrFirst.Value = MaxValue / 60;
+                tmrSecond.Value = MaxValue % 60;
                 txtTimeValue.Text = tmrFirst.Value.ToString("d2") + ":" + tmrSecond.Value.ToString("d2");
                 return;
             }
