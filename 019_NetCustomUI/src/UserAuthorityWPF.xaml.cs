@@ -181,9 +181,9 @@ namespace Net_CustomUI
             {
                 isEditCommit = true;
                 var combo = e.Column.GetCellContent(e.Row) as ComboBox;
-                // Accepts only a SelectedIndex of 1 to 15. No selection (-1) and the first item
+                // Accepts only a SelectedIndex of 0 to 14. No selection (-1) and the last item
                 // are rejected.
-                if (combo.SelectedIndex - 1 < 0 || combo.SelectedIndex - 1 > 14)
+                if (combo.SelectedIndex < 0 || combo.SelectedIndex > 14)
                 {
                     System.Windows.MessageBox.Show("Please select Area Authority level between 0 to 14.", "Area Authority",
                 MessageBoxButton.OK,
