@@ -34,7 +34,7 @@ namespace Net_CustomUI
             }
             else
             {
-                lblValues.Text = "Below list shows the " + title.ToLower() + " configured" + Environment.NewLine + paramtext;
+                lblValues.Text = "Below list shows the " + this.Text.ToLower() + " configured" + Environment.NewLine + paramtext;
             }
             panelID = panelId;
             
