@@ -31,7 +31,7 @@ namespace RpsConfigurationServices
 
         public async Task ActivatePanel(string cloudId, string friendlyName, string accountNumber, string destination)
         {
-            await _restClient.ActivatePanel(_portalInfo, cloudId, friendlyName, accountNumber, destination, null);
+            await _restClient.ActivatePanel(_portalInfo, cloudId, friendlyName, accountNumber, destination, _webProxyInfo);
         }
 
         public async Task<Ixdalin.PanelConfig.Interfaces.Model.PanelCloudStatus> GetStatus(string cloudId)
