@@ -377,7 +377,7 @@ namespace RpsConfigurationServices
                     searchResults.records
                         .Select(resultRecord => resultRecord as PricePlan))
             {
-                var pieces = plan.Name.Split('|');
+                var pieces = (plan.Name ?? "").Split('|');
 
                 var dataPlan = new DataPlan();
                 var name = "";
