@@ -33,7 +33,10 @@ namespace RpsConfigurationServices
             // A request taking longer than three seconds is cancelled and surfaces as an exception
             // from the await.
             client.Timeout = TimeSpan.FromSeconds(3);
-            return await client.GetAsync(uri);
+            using (client)
+            {
+                return await client.GetAsync(uri);
+            }
         }
     }
 }
