@@ -487,7 +487,13 @@ namespace RpsConfigurationServices
             if (webProxyInfo.UseProxy)
             {
                 // WCF takes the proxy as a single URI, so host and port are joined here.
-                binding.ProxyAddress = new System.Uri($"{webProxyInfo.ProxyUri}:{webProxyInfo.ProxyPort}");
+                var proxyUriBuilder = new System.UriBuilder(webProxyInfo.ProxyUri);
+                if (webProxyInfo.ProxyPort.HasValue)
+                {
+                    proxyUriBuilder.Port = webProxyInfo.ProxyPort.Value;
+                }
+                binding.ProxyAddress = proxyUriBuilder.Uri;
+                binding.UseDefaultWebProxy = false;
             }
             
             var endpointAddress = new System.ServiceModel.EndpointAddress(wylessPortalInfo.ApiBaseUri);
