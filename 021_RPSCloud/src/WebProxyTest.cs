@@ -60,10 +60,11 @@ namespace RPSCloud
             request.Credentials = proxy.Credentials;
           }
 
-          // The proxy is set after the request was created, while the request keeps the proxy it
-          // got at creation.
+          // The proxy is set after the request was created, so it is also assigned to the request
+          // below.
           WebRequest.DefaultWebProxy = proxy;
         }
+        request.Proxy = WebRequest.DefaultWebProxy;
 
         // Connect!
         HttpWebResponse response = request.GetResponse() as HttpWebResponse;
