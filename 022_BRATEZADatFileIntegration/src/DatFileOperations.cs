@@ -310,6 +310,8 @@ namespace BRATEZA.DatFileIntegration
                         myCmd.Dispose();
                     }
                 }
+                myReader.Close();
+                myCon.Close();
                 // The path is returned even when no row matched, so the file there may not exist.
                 sTempPath = GetPath(sDatFileName);
             }
@@ -394,6 +396,9 @@ namespace BRATEZA.DatFileIntegration
                         myCmd.Dispose();
                     }
                 }
+                myReader.Close();
+                myCon.Close();
+                myCmd.Dispose();
                 sTempPath = GetPath(sDatFileName);
             }
             catch (Exception ex)
@@ -534,6 +539,9 @@ namespace BRATEZA.DatFileIntegration
                         myCmd.Dispose();
                     }
                 }
+                myReader.Close();
+                myCon.Close();
+                myCmd.Dispose();
                 sTempPath = GetPath(sDatFileName);
             }
             catch (Exception ex)
