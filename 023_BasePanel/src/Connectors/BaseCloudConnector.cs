@@ -326,7 +326,7 @@ namespace BasePanel.Connectors
                             {
                                 RaiseStatusChangeEvent("Datalock not match. Cannot connect.", Utils.PanelStatusType.DATALOCK_INVALID);
                                 retVal = false;
-                                Connected = true;
+                                Disconnect();
                             }
                             else
                             #endregion
