@@ -505,7 +505,8 @@ namespace BasePanel.Connectors
                                 RaiseStatusChangeEvent("Datalock not match. Cannot connect.", BasePanel.Utils.PanelStatusType.DATALOCK_INVALID);
 
                                 retVal = false;
-                                Connected = true;
+                                Connected = false;
+                                Disconnect();
                             }
                             else
                             {
