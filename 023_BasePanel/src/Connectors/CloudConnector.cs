@@ -45,6 +45,10 @@ namespace BasePanel.Connectors
 		/// </summary>
 		private const int MAX_RETRIES = 1;
 		private DiffieHellmanEncryptionService m_encryptor;
+		/// <summary>
+		/// Serialises each send and its matching receive across the caller and heartbeat threads.
+		/// </summary>
+		private readonly object m_commLock = new object();
 
 		private PanelSessionLog m_sessionLog = PanelSessionLog.LogSingleton;
 		// cloud connection property
@@ -273,7 +277,10 @@ namespace BasePanel.Connectors
             // Log Transmit Packet
             m_sessionLog.Info(string.Format("XMIT Seq {0}-{1}", (int)transmitBuffer[0], transmitBuffer.PrintableByteArray()));
 
-            Send(transmitBuffer);
+            lock (m_commLock)
+            {
+                Send(transmitBuffer);
+            }
 
             return null;
         }
@@ -298,8 +305,11 @@ namespace BasePanel.Connectors
 
 			while (count < MAX_RETRIES)
 			{
-				Send(transmitBuffer);
-				response = Receive();
+				lock (m_commLock)
+				{
+					Send(transmitBuffer);
+					response = Receive();
+				}
 			
 				// If we got a response, then we are good to go
 
@@ -432,7 +442,7 @@ namespace BasePanel.Connectors
 							{
 								this.RaiseStatusChangeEvent("Datalock not match. Cannot connect.", PanelStatusType.DATALOCK_INVALID);
 								bRet = false;
-								this.Connected = true;
+								this.Connected = false;
 							}
                             #endregion
 							else
