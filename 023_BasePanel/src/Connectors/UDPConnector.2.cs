@@ -148,7 +148,7 @@ namespace BasePanel.Connectors
         /// <returns>Raw bytes of the response</returns>
         public virtual byte[] Receive(int MAXWAIT = 1000, int WAITAMOUNT = 10)
         {
-            byte[] buf = new byte[1024];
+            byte[] buf = new byte[0];
             int received = 0;
             bool done = false;
             int counter = 0;
