@@ -314,7 +314,7 @@ namespace BasePanel.Connectors
                             {
                                 RaiseStatusChangeEvent("Datalock not match. Cannot connect.", PanelStatusType.DATALOCK_INVALID);
                                 retVal = false;
-                                this.Connected = true;
+                                Disconnect();
                             }
                             else
                             {

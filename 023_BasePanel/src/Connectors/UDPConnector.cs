@@ -353,7 +353,7 @@ namespace BasePanel.Connectors
 							{
 								this.RaiseStatusChangeEvent("Datalock not match. Cannot connect.", PanelStatusType.DATALOCK_INVALID);
 								bRet = false;
-								this.Connected = true;
+								this.Connected = false;
 							}
 							#endregion
 
