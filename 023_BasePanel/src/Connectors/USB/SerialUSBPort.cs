@@ -43,6 +43,7 @@ namespace BasePanel.Connectors.USB
 
             // A new SerialPort is made on every call, so nothing from an earlier call carries
             // over, and OpenPort must be called afterwards to use these settings.
+            ClosePort();
             m_CommPortforUSB = new SerialPort();
             if (m_CommPortforUSB.IsOpen)
             {
