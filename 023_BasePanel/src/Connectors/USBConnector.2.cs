@@ -51,6 +51,7 @@ namespace BasePanel.Connectors
         private int m_threadMS = 15000;
         private bool isDatalockVaild = false;
         private bool disposed;
+        private readonly object m_portLock = new object();
         #endregion
 
         public USBConnector()
@@ -122,6 +123,8 @@ namespace BasePanel.Connectors
 
             int retryCount = 0;
 
+            lock (m_portLock)
+            {
             // Stamped before the write, so every command restarts the heartbeat's idle timer,
             // including the heartbeat's own polls.
             m_lastSendTime = DateTime.Now;
@@ -141,6 +144,7 @@ namespace BasePanel.Connectors
                 if ((data != null) && (data.Length > 0))
                     break;
             } // End of Retry For Loop
+            }
 
             // Running out of reads closes the port and stops the heartbeat before throwing, so the
             // caller must reconnect.
@@ -403,7 +407,7 @@ namespace BasePanel.Connectors
                 {
                     if (this.m_writer != null)
                     {
-                        GC.SuppressFinalize(this.m_writer);
+                        this.m_writer.ClosePort();
                     }
                 }
 
