@@ -33,6 +33,7 @@ namespace BasePanel.Connectors
 		private SerialUSBPort m_writer = null;
 		protected DateTime m_lastSendTime = DateTime.Now;
 		private int m_threadMS = 15000; //15sec
+		private readonly object m_portLock = new object();
 
 		#region private variable
 
@@ -104,6 +105,8 @@ namespace BasePanel.Connectors
 
             // Both buffers are flushed first, so leftover bytes are not read as the reply to this
             // packet.
+			lock (m_portLock)
+			{
             m_writer.FlushReadBuffer();
             m_writer.FlushWriteBuffer();
 
@@ -123,6 +126,7 @@ namespace BasePanel.Connectors
 				{
 					break;
 				}
+			}
 			}
 			// If we failed after all retries...fail.
 			if (count >= MAX_RETRIES)
@@ -270,6 +274,7 @@ namespace BasePanel.Connectors
 			if (Connected)
 			{
 				Thread t = new Thread(new ThreadStart(HeartBeatThread));
+				t.IsBackground = true;
 				m_threadDone = false;
 				t.Start();
 			}
@@ -317,9 +322,10 @@ namespace BasePanel.Connectors
 			{
 				string strDescription = info.Description;
 				// Cuts the text at the last "(". For example "RPS to Ixdalin ST-IN CP (COM4)"
-				// becomes "RPS to Ixdalin ST-IN CP ". A description without "(" makes Substring
-				// throw.
-				strDescription = strDescription.Substring(0, strDescription.LastIndexOf("("));
+				// becomes "RPS to Ixdalin ST-IN CP ". A description without "(" is kept whole.
+				int bracketIndex = strDescription.LastIndexOf("(");
+				if (bracketIndex >= 0)
+					strDescription = strDescription.Substring(0, bracketIndex);
 				// The first matching port wins. An empty string is returned when none match.
 				if (strDescription.Contains(PANEL_MAGIC_STRING))
 				{
