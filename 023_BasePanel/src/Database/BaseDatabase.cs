@@ -82,11 +82,11 @@ namespace BasePanel.Database
             // connection throws InvalidOperationException.
             if ( UseWindowsAuth )
             {
-                m_SQLConnectString = String.Format( "Server={0};Database={1};Integrated Security=True;", SQLServer, RPSDB );
+                m_SQLConnectString = new SqlConnectionStringBuilder { DataSource = SQLServer, InitialCatalog = RPSDB, IntegratedSecurity = true }.ConnectionString;
             }
             else if ( !String.IsNullOrWhiteSpace( SQLUser ) && !String.IsNullOrWhiteSpace( SQLPassword ) )
             {
-                m_SQLConnectString = String.Format( "Server={0};Database={1};Uid={2};Pwd={3};", SQLServer, RPSDB, SQLUser, SQLPassword );
+                m_SQLConnectString = new SqlConnectionStringBuilder { DataSource = SQLServer, InitialCatalog = RPSDB, UserID = SQLUser, Password = SQLPassword }.ConnectionString;
             }
         }
 
