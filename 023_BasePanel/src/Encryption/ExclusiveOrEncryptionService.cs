@@ -42,6 +42,9 @@ namespace BasePanel.Encryption
 
 		private byte[] DenCrypt( byte[] data )
 		{
+			if( !doEncrypt )
+				return data;
+
 			int tlen		= data.Length;
 			int key			= ((SequenceNumber + P3) & 0xff);
 			byte[] aResult	= new byte[tlen];
