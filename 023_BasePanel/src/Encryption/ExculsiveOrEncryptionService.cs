@@ -33,6 +33,7 @@ namespace BasePanel.Encryption
 
         private byte[] DenCrypt(byte[] data)
         {
+            if (!doEncrypt) return data;
 
             int Len = data.Length;
 
