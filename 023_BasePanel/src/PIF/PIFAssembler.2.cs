@@ -188,7 +188,7 @@ namespace BasePanel.PIF
             int byteNumber = m_PIFOffset;
             int strLength = 0;
 
-            for (strLength = 0; strLength < inputString.Length; strLength++)
+            for (strLength = 0; strLength < inputString.Length && strLength < lengthOfElementInBytes; strLength++)
             {
                 targetPIF[byteNumber + strLength] = (byte)inputString[strLength];
             }
@@ -232,7 +232,7 @@ namespace BasePanel.PIF
             }
             else
             {
-                for (int j = 0; j < sectionIterations; j++) // For each array element except the last one
+                for (int j = 0; j < intArray.Length; j++) // For each pair of array elements
                 {
                     int thisInteger = 0x0; // assemble a value for this round of the loop
 
@@ -240,7 +240,10 @@ namespace BasePanel.PIF
 
                     j++; // Go on to the next element of the array
 
-                    thisInteger |= (intArray[j] & 0xF); // Combine the next element of the array with the upper array element
+                    if (j < intArray.Length)
+                    {
+                        thisInteger |= (intArray[j] & 0xF); // Combine the next element of the array with the upper array element
+                    }
 
                     thisByte = thisInteger;
 
@@ -429,10 +432,13 @@ namespace BasePanel.PIF
             int i = 0;
             int pifLocation = m_PIFOffset;
 
-            while (i < lengthOfElementInBytes - 1)
+            while (i < lengthOfElementInBytes)
             {
                 intArray[i++] = ((PIF[pifLocation] >> 4) & 0xF); // Upper Nibble
-                intArray[i++] = (PIF[pifLocation] & 0xF); // Lower Nibble
+                if (i < lengthOfElementInBytes)
+                {
+                    intArray[i++] = (PIF[pifLocation] & 0xF); // Lower Nibble
+                }
                 pifLocation++;
             }
 

@@ -239,9 +239,9 @@ namespace BasePanel.PIF
             int length = m_lengthOfElementBits / 8;
             // Add characters to the target buffer.
             int sourceIndex = 0;
-            // Each character is cut to its low 8 bits. The string must fit in the field, since its
-            // full length is written.
-            for (sourceIndex = 0; sourceIndex < name.Length; sourceIndex++)
+            // Each character is cut to its low 8 bits. A string longer than the field is cut to
+            // the field length.
+            for (sourceIndex = 0; sourceIndex < name.Length && sourceIndex < length; sourceIndex++)
                 targetPIF[m_PIFOffset + sourceIndex] = (byte)name[sourceIndex];
 
             // Add nulls to the end of the string, so we fill the 16 char field with the 16 char name.
@@ -282,14 +282,15 @@ namespace BasePanel.PIF
             }
             else
             {
-                // With an odd count above one, the final value has no partner and is not written.
-                // Example: {1,2,3} writes 0x12 only.
-                for (int sourceIndex = 0; sourceIndex < lastItem; )
+                // With an odd count above one, the final value takes the high nibble of the last
+                // byte. Example: {1,2,3} writes 0x12 0x30.
+                for (int sourceIndex = 0; sourceIndex <= lastItem; )
                 {
                     int combinedValue = 0;
                     combinedValue = (array2PIF[sourceIndex] & 0x0F) << 4;
                     sourceIndex++;
-                    combinedValue |= (array2PIF[sourceIndex] & 0x0F);
+                    if (sourceIndex <= lastItem)
+                        combinedValue |= (array2PIF[sourceIndex] & 0x0F);
                     sourceIndex++;
 
                     targetPIF[m_PIFOffset + index2Write] = (byte)combinedValue;
@@ -578,12 +579,13 @@ namespace BasePanel.PIF
             int index2Read = 0;
             int targetIndex = m_PIFOffset;
 
-            // Two nibbles are read per byte, high first. With an odd count the last slot stays 0.
-            // Example: 12 bits fill slots 0 and 1 only.
-            while (index2Read < (length - 1))
+            // Two nibbles are read per byte, high first. With an odd count the last value is the
+            // high nibble of the last byte. Example: 12 bits fill slots 0, 1 and 2.
+            while (index2Read < length)
             {
                 retrievedArray[index2Read++] = (PIF[targetIndex] >> 4) & 0x0F;
-                retrievedArray[index2Read++] = PIF[targetIndex] & 0x0F;
+                if (index2Read < length)
+                    retrievedArray[index2Read++] = PIF[targetIndex] & 0x0F;
                 targetIndex++;
             }
             PIFElement = retrievedArray;
