@@ -237,6 +237,10 @@ namespace BasePanel.PanelFamilys
                             }
                             count += received;
                         }
+                        else
+                        {
+                            break;
+                        }
                     }
 
                     // Compare Full Panel CRCs and find differences
@@ -279,6 +283,10 @@ namespace BasePanel.PanelFamilys
                                         panelSubSliceCRCs[j + count] = subSliceCRCsCommand.Reply.PIFCRCs[j];
                                     }
                                     count += received;
+                                }
+                                else
+                                {
+                                    break;
                                 }
                             }
 

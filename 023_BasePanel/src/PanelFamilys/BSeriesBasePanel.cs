@@ -166,7 +166,7 @@ namespace BasePanel.PanelFamilys
                             packet0x42.BuildPacket(numberCalculated, numberToGet);
                         }
                         packet0x42.Execute();
-                        if (packet0x42.Reply.Success)
+                        if (packet0x42.Reply.Success && packet0x42.Reply.PIFCRCs.Count() > 0)
                         {
 
                             for (int index = 0; index < packet0x42.Reply.PIFCRCs.Count(); index++)
@@ -174,6 +174,10 @@ namespace BasePanel.PanelFamilys
                                 panelPIFSliceCRCs[index + numberCalculated] = packet0x42.Reply.PIFCRCs[index];
                             }
                             numberCalculated = numberCalculated + packet0x42.Reply.PIFCRCs.Count();
+                        }
+                        else
+                        {
+                            break;
                         }
                     }
 
@@ -206,7 +210,7 @@ namespace BasePanel.PanelFamilys
                                     packet0x43.BuildPacket(numberCalculated, numberToGet, i);
                                 }
                                 packet0x43.Execute();
-                                if (packet0x43.Reply.Success)
+                                if (packet0x43.Reply.Success && packet0x43.Reply.PIFCRCs.Count() > 0)
                                 {
 
                                     for (int index = 0; index < packet0x43.Reply.PIFCRCs.Count(); index++)
@@ -214,6 +218,10 @@ namespace BasePanel.PanelFamilys
                                         panelPIFSubSliceCRCs[index + numberCalculated] = packet0x43.Reply.PIFCRCs[index];
                                     }
                                     numberCalculated = numberCalculated + packet0x43.Reply.PIFCRCs.Count();
+                                }
+                                else
+                                {
+                                    break;
                                 }
                             }
 
