@@ -220,15 +220,24 @@ namespace BasePanel
         {
             try
             {
-                // Sends the end-communication request before dropping the link. Any failure here
-                // is ignored so the cleanup in finally still runs.
+                // Sends the end-communication request before dropping the link. A failure here
+                // is logged, the link is still dropped, and the cleanup in finally still runs.
                 E0x1EEndCommunication endCommunication = new E0x1EEndCommunication(m_Connectors[m_connectorIndex]);
                 endCommunication.BuildPacket(EndCommunicationOption.HangUpWithOKEvent);
                 await endCommunication.ExecuteAsync(false);
                 m_Connectors[m_connectorIndex].Disconnect();
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+                try
+                {
+                    IPanelConnector connector;
+                    if (m_Connectors.TryGetValue(m_connectorIndex, out connector) && connector.Connected)
+                        connector.Disconnect();
+                }
+                catch (Exception dex) { Logger.Error(dex); }
+            }
             finally
             {
                 // Always blocks the calling thread for 1000 ms, because the condition is never
@@ -600,9 +609,9 @@ namespace BasePanel
             bool ok = true;
             message = string.Empty;
             attributes = this.GetAttributes();
-            // The user loop, including the card and keyfob checks, runs only when the new user has
-            // a passcode. The first conflict found sets the message and stops the loop.
-            if (ok && !string.IsNullOrEmpty(oneUser.Passcode))
+            // The passcode check runs only when the new user has a passcode. The first conflict
+            // found sets the message and stops the loop.
+            if (ok)
             {
                 var users = this.GetAllUsers();
                 foreach (RPSUser user in users)
@@ -612,7 +621,7 @@ namespace BasePanel
                     if (user.Index == index)
                     { continue; }//self has conflict setting
 
-                    if (!this.ValidatePasscode(user.Passcode, oneUser.Passcode))
+                    if (!string.IsNullOrEmpty(oneUser.Passcode) && !this.ValidatePasscode(user.Passcode, oneUser.Passcode))
                     {
                         ok = false;
                         message = string.Format("Conflict exception. Setting {0}.Passcode to user {3} [{1}] conflict with exist user {4} [{2}] Passcode", this.GetType().Name, oneUser.Passcode, user.Passcode, oneUser.Index, user.Index);
