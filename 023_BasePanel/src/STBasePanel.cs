@@ -683,9 +683,8 @@ namespace BasePanel
 
         /// <summary>
         /// The new settings are compared against every user from GetAllUsers except the slot being
-        /// edited. The base list is empty, so the base always returns true. All four checks sit
-        /// inside the passcode guard, so with a blank passcode no name, card or key fob conflict is
-        /// looked for.
+        /// edited. The base list is empty, so the base always returns true. The passcode check
+        /// runs only when the new user has a passcode; the name, card and key fob checks always run.
         /// </summary>
         public bool Check_Conflict_UserAttrubute(int index, RPSUser oneUser, out String message)
         {
@@ -696,7 +695,7 @@ namespace BasePanel
 
 
             // Check passcode conflict
-            if (retVal && (!String.IsNullOrEmpty(oneUser.Passcode)))
+            if (retVal)
             {
                 var list = GetAllUsers();
                 foreach (RPSUser user in list)
@@ -706,7 +705,7 @@ namespace BasePanel
                     if (user.Index != index)
                     {
                         // ValidatePasscode also rejects nearby passcodes, not only equal ones.
-                        if (!ValidatePasscode(user.Passcode, oneUser.Passcode))
+                        if (!String.IsNullOrEmpty(oneUser.Passcode) && !String.IsNullOrEmpty(user.Passcode) && !ValidatePasscode(user.Passcode, oneUser.Passcode))
                         {
                             retVal = false;
                             message = String.Format("Conflict exception. Setting {0}.Passcode to [{1}]. Conflict with exist [{2}] passcode", GetType().Name, oneUser.Passcode, user.Passcode);
