@@ -28,9 +28,9 @@ namespace Ixdalin.PanelConfig.Interfaces.Model
 
         protected bool Equals(PanelInfo other)
         {
-            // SequenceEqual throws when either SystemLanguages list is null, so both instances
-            // need a list before they are compared.
-            return string.Equals(PanelName, other.PanelName) && string.Equals(Description, other.Description) && TimeZone == other.TimeZone && string.Equals(Street, other.Street) && string.Equals(City, other.City) && string.Equals(State, other.State) && string.Equals(PostalCode, other.PostalCode) && string.Equals(ContactName, other.ContactName) && string.Equals(ContactPhoneNumber, other.ContactPhoneNumber) && SystemLanguages.SequenceEqual(other.SystemLanguages) && WirelessPointType == other.WirelessPointType && Utf8EncodingEnforced == other.Utf8EncodingEnforced;
+            // SequenceEqual throws when either SystemLanguages list is null, so it is only
+            // called when both instances have a list.
+            return string.Equals(PanelName, other.PanelName) && string.Equals(Description, other.Description) && TimeZone == other.TimeZone && string.Equals(Street, other.Street) && string.Equals(City, other.City) && string.Equals(State, other.State) && string.Equals(PostalCode, other.PostalCode) && string.Equals(ContactName, other.ContactName) && string.Equals(ContactPhoneNumber, other.ContactPhoneNumber) && (ReferenceEquals(SystemLanguages, other.SystemLanguages) || (SystemLanguages != null && other.SystemLanguages != null && SystemLanguages.SequenceEqual(other.SystemLanguages))) && WirelessPointType == other.WirelessPointType && Utf8EncodingEnforced == other.Utf8EncodingEnforced;
         }
 
         public override bool Equals(object obj)
@@ -64,7 +64,7 @@ namespace Ixdalin.PanelConfig.Interfaces.Model
                 hashCode = (hashCode * 397) ^ (PostalCode != null ? PostalCode.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (ContactName != null ? ContactName.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (ContactPhoneNumber != null ? ContactPhoneNumber.GetHashCode() : 0);
-                hashCode = (hashCode * 397) ^ (SystemLanguages != null ? SystemLanguages.GetHashCode() : 0);
+                hashCode = (hashCode * 397) ^ (SystemLanguages != null ? SystemLanguages.Aggregate(0, (h, l) => unchecked((h * 397) ^ EqualityComparer<KeypadLanguages>.Default.GetHashCode(l))) : 0);
                 hashCode = (hashCode * 397) ^ WirelessPointType.GetHashCode();
                 hashCode = (hashCode * 397) ^ Utf8EncodingEnforced.GetHashCode();
                 return hashCode;
