@@ -59,7 +59,7 @@ namespace Ixdalin.PanelConfig.Interfaces.Model
                 hashCode = (hashCode * 397) ^ (int) PointSource;
                 hashCode = (hashCode * 397) ^ PointIndexNumber;
                 hashCode = (hashCode * 397) ^ RadionRfid;
-                hashCode = (hashCode * 397) ^ InputFunctions.GetHashCode();
+                hashCode = (hashCode * 397) ^ InputFunctions.Aggregate(0, (h, f) => (h * 397) ^ EqualityComparer<RadionInputFunction>.Default.GetHashCode(f));
                 hashCode = (hashCode * 397) ^ AreaNumber;
                 return hashCode;
             }
