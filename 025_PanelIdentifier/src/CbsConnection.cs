@@ -220,7 +220,11 @@ namespace PanelIdentifier
                 _busy = true;
                 while (_block)
                 {
-                    Monitor.Wait(Locker, TimeoutMilliseconds);
+                    if (!Monitor.Wait(Locker, TimeoutMilliseconds))
+                    {
+                        _response = null;
+                        break;
+                    }
                 }
 
                 _busy = false;
