@@ -41,7 +41,7 @@ namespace Ixdalin.PanelConfig.Builders
                 throw new ValidationException(Mapper.Map<ValidationResultDto>(validationResult));
             }
 
-            _dtos = dtos.ToList();
+            _dtos = dtos.ToJson().FromJson<List<TDto>>();
         }
 
         public ValidationResultDto Validate(IEnumerable<TDto> dtos)

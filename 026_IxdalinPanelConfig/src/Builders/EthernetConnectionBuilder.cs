@@ -53,7 +53,7 @@ namespace Ixdalin.PanelConfig.Builders
                 throw new ValidationException(_mapper.Map<ValidationResultDto>(validationResult));
             }
 
-            _connectionInfoDto = connectionInfoDto;
+            _connectionInfoDto = connectionInfoDto.ToJson().FromJson<EthernetConnectionInfoDto>();
         }
 
         /// <summary>

@@ -53,7 +53,7 @@ namespace Ixdalin.PanelConfig.Builders
                 throw new ValidationException(_mapper.Map<ValidationResultDto>(validationResult));
             }
 
-            _panelInfoDto = panelInfoDto;  
+            _panelInfoDto = panelInfoDto.ToJson().FromJson<PanelInfoDto>();  
         }
 
         /// <summary>

@@ -40,7 +40,7 @@ namespace Ixdalin.PanelConfig.Builders
                 throw new ValidationException(Mapper.Map<ValidationResultDto>(validationResult));
             }
 
-            _dto = dto;
+            _dto = dto.ToJson().FromJson<TDto>();
         }
 
         public ValidationResultDto Validate(TDto dto)
