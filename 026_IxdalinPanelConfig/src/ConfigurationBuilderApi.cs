@@ -4,6 +4,7 @@ using System.Linq;
 using AutoMapper;
 using Ixdalin.PanelConfig.Builders;
 using Ixdalin.PanelConfig.Dtos;
+using Ixdalin.PanelConfig.Dtos.Reporting;
 using Ixdalin.PanelConfig.Interfaces.Enumeration.PanelTypes;
 using Ixdalin.PanelConfig.Interfaces.Interfaces;
 using Ixdalin.PanelConfig.Interfaces.Model;
@@ -224,6 +225,10 @@ namespace Ixdalin.PanelConfig
             var reportingInfo = _mapper.Map<ReportingInfo>(_reportingInfoBuilder.Get());
             Log.Info($"PanelConfiguration: {_panelConfiguration.ReportingInfo.Dump()}");
             Log.Info($"Builder: {reportingInfo.Dump()}");
+            // ReportingInfo has no value equality, so the stored section is mapped to a DTO the
+            // way the builder holds it and the two are compared by their serialized content.
+            if (_mapper.Map<ReportingInfoDto>(_panelConfiguration.ReportingInfo).Dump() != _reportingInfoBuilder.Get().Dump())
+                return true;
 
             Log.Info("All passed - not dirty");
             return false;
