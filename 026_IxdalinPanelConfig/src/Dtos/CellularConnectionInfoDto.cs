@@ -35,10 +35,10 @@ namespace Ixdalin.PanelConfig.Dtos
         {
             unchecked
             {
-                var hashCode = (Meid != null ? Meid.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (Description != null ? Description.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (CellNumber != null ? CellNumber.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (HostAddress != null ? HostAddress.GetHashCode() : 0);
+                var hashCode = (Meid ?? "").GetHashCode();
+                hashCode = (hashCode*397) ^ (Description ?? "").GetHashCode();
+                hashCode = (hashCode*397) ^ (CellNumber ?? "").GetHashCode();
+                hashCode = (hashCode*397) ^ (HostAddress ?? "").GetHashCode();
                 hashCode = (hashCode*397) ^ UseVpn.GetHashCode();
                 hashCode = (hashCode*397) ^ Port;
                 return hashCode;
