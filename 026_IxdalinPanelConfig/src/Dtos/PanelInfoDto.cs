@@ -17,8 +17,8 @@ namespace Ixdalin.PanelConfig.Dtos
         public string ContactName { get; set; }
         public string ContactPhoneNumber { get; set; }
         /// <summary>
-        /// No constructor sets this, so it starts null. Equals needs it to be non-null on both
-        /// sides.
+        /// No constructor sets this, so it starts null. Equals accepts null on either
+        /// side.
         /// </summary>
         public List<KeypadLanguages> SystemLanguages { get; set; }
 
@@ -30,14 +30,15 @@ namespace Ixdalin.PanelConfig.Dtos
         {
             // PanelName compares strictly, so null differs from empty, while the other text fields
             // treat null as empty. TimeZone uses ==, which is reference equality unless
-            // TimeZoneData overloads it. SequenceEqual makes the language order significant and
-            // throws if either list is null.
+            // TimeZoneData overloads it. SequenceEqual makes the language order significant, and
+            // a null list equals only another null list.
             return string.Equals(PanelName, other.PanelName) &&
                    string.Equals(Description ?? "", other.Description ?? "") && TimeZone == other.TimeZone &&
                    string.Equals(Street ?? "", other.Street ?? "") && string.Equals(City ?? "", other.City ?? "") &&
                    string.Equals(State ?? "", other.State ?? "") && string.Equals(PostalCode ?? "", other.PostalCode ?? "") &&
                    string.Equals(ContactName ?? "", other.ContactName ?? "") &&
-                   string.Equals(ContactPhoneNumber ?? "", other.ContactPhoneNumber ?? "") && SystemLanguages.SequenceEqual(other.SystemLanguages) &&
+                   string.Equals(ContactPhoneNumber ?? "", other.ContactPhoneNumber ?? "") &&
+                   (SystemLanguages == null ? other.SystemLanguages == null : other.SystemLanguages != null && SystemLanguages.SequenceEqual(other.SystemLanguages)) &&
                    WirelessPointType == other.WirelessPointType && Utf8EncodingEnforced == other.Utf8EncodingEnforced;
         }
 
@@ -54,15 +55,15 @@ namespace Ixdalin.PanelConfig.Dtos
             unchecked
             {
                 var hashCode = (PanelName != null ? PanelName.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (Description != null ? Description.GetHashCode() : 0);
+                hashCode = (hashCode*397) ^ (Description ?? "").GetHashCode();
                 hashCode = (hashCode*397) ^ (TimeZone != null ? TimeZone.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (Street != null ? Street.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (City != null ? City.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (State != null ? State.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (PostalCode != null ? PostalCode.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (ContactName != null ? ContactName.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (ContactPhoneNumber != null ? ContactPhoneNumber.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (SystemLanguages != null ? SystemLanguages.GetHashCode() : 0);
+                hashCode = (hashCode*397) ^ (Street ?? "").GetHashCode();
+                hashCode = (hashCode*397) ^ (City ?? "").GetHashCode();
+                hashCode = (hashCode*397) ^ (State ?? "").GetHashCode();
+                hashCode = (hashCode*397) ^ (PostalCode ?? "").GetHashCode();
+                hashCode = (hashCode*397) ^ (ContactName ?? "").GetHashCode();
+                hashCode = (hashCode*397) ^ (ContactPhoneNumber ?? "").GetHashCode();
+                hashCode = (hashCode*397) ^ (SystemLanguages != null ? SystemLanguages.Aggregate(0, (h, l) => unchecked((h*397) ^ l.GetHashCode())) : 0);
                 hashCode = (hashCode*397) ^ WirelessPointType.GetHashCode();
                 hashCode = (hashCode*397) ^ (Utf8EncodingEnforced.GetHashCode());
                 return hashCode;
