@@ -54,7 +54,7 @@ namespace Ixdalin.PanelConfig.Dtos
                 hashCode = (hashCode*397) ^ AreaNumber;
                 hashCode = (hashCode*397) ^ RadionRfid;
                 hashCode = (hashCode*397) ^ (int) RadionDeviceType;
-                hashCode = (hashCode*397) ^ InputFunctions.GetHashCode();
+                hashCode = (hashCode*397) ^ InputFunctions.Aggregate(0, (acc, f) => (acc*397) ^ EqualityComparer<RadionInputFunction>.Default.GetHashCode(f));
                 hashCode = (hashCode*397) ^ PointIndexNumber;
                 return hashCode;
             }
