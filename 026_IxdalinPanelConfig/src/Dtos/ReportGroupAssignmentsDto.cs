@@ -49,7 +49,7 @@ namespace Ixdalin.PanelConfig.Dtos
             {
                 var hashCode = (ReportGroupName != null ? ReportGroupName.GetHashCode() : 0);
                 hashCode = (hashCode*397) ^ (RouteReports.GetHashCode());
-                hashCode = (hashCode*397) ^ (AssignedReports != null ? AssignedReports.GetHashCode() : 0);
+                hashCode = (hashCode*397) ^ (AssignedReports != null ? AssignedReports.Aggregate(0, (h, r) => unchecked((h*397) ^ (r != null ? r.GetHashCode() : 0))) : 0);
                 return hashCode;
             }
         }
