@@ -32,8 +32,8 @@ namespace Ixdalin.PanelConfig.Validators
 
         private bool BeAValidAccountNumber(string arg)
         {
-            // A null account number throws here instead of failing the rule.
-            if (arg.Length != 4 && arg.Length != 10)
+            // A null account number fails the rule.
+            if (arg == null || (arg.Length != 4 && arg.Length != 10))
             {
                 return false;
             }
