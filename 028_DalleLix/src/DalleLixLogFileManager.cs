@@ -58,6 +58,10 @@ namespace DalleLix
                         throw new Exception();
                     }
                 }
+                else
+                {
+                    throw new Exception();
+                }
                
             }
             catch (Exception)
