@@ -14,7 +14,7 @@
         {
             string[] US1APanelFriendlyPortNames = { "US1A Application" };
 
-            string[] US1BPanelFriendlyPortNames = { "USB, RPS to Ixdalin ST-IN CP", "US1B Bootloader" };
+            string[] US1BPanelFriendlyPortNames = { "USB,RPS to Ixdalin ST-IN CP", "USB, RPS to Ixdalin ST-IN CP", "US1B Bootloader" };
 
             USBPanelType m_panelType;
 

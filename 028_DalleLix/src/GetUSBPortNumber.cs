@@ -27,7 +27,7 @@ namespace DalleLix
 		string[] US1APanelFriendlyPortNames = { "US1A Application" };
 
 		//US1B Panel Friendly port names
-		string[] US1BPanelFriendlyPortNames = { "USB, RPS to Ixdalin ST-IN CP", "US1B Bootloader" };
+		string[] US1BPanelFriendlyPortNames = { "USB,RPS to Ixdalin ST-IN CP", "USB, RPS to Ixdalin ST-IN CP", "US1B Bootloader" };
 
 		#endregion
 
