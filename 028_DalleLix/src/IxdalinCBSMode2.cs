@@ -104,12 +104,12 @@ namespace DalleLix
             // must check Connected afterwards.
             try
             {
-                BubbleUP(string.Format("WS Open({0})", WSUrl));
+                BubbleUpStatus(string.Format("WS Open({0})", WSUrl));
                 _wsClient.Connect(WSUrl);
             }
             catch (nsoftware.IPWorksWS.IPWorksWSException)
             {
-                BubbleUP("failed to connect to: " + WSUrl);
+                BubbleUpStatus("failed to connect to: " + WSUrl);
             }
         }
 
@@ -210,7 +210,7 @@ namespace DalleLix
             if (wsclientDataInEventArgs.TextB != null && wsclientDataInEventArgs.TextB.Length > 0)
             {
                 m_receivedBytes = wsclientDataInEventArgs.TextB;
-                BubbleUP("WS Received " + wsclientDataInEventArgs.TextB.Length.ToString());
+                BubbleUpStatus("WS Received " + wsclientDataInEventArgs.TextB.Length.ToString());
                 if (OnReceive != null)
                 {
                     // The event is signalled before OnReceive so a thread waiting in Receive is
