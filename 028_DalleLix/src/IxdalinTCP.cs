@@ -156,6 +156,8 @@ namespace DalleLix
             {
                 m_tcpClient.Close();
             }
+            m_tcpClient = null;
+            m_socket = null;
             // These are cleared so the next Send must supply the address and port again.
             m_ipAddress = null;
             m_localPort = 0;
@@ -205,8 +207,16 @@ namespace DalleLix
             if (portNum == true && ipAddress != null && ipAddress.Length > 0)
             {
                 byte[] encryptedData = (byte[])data;
+                bool peerChanged = m_tcpClient != null && m_tcpClient.Connected
+                    && (ipAddress != m_ipAddress || ((IPEndPoint)m_tcpClient.Client.RemoteEndPoint).Port != m_localPort);
                 m_ipAddress = ipAddress;
                 m_ipVersion = ipVersion;
+                if (peerChanged)
+                {
+                    m_tcpClient.Close();
+                    m_tcpClient = null;
+                    m_socket = null;
+                }
                 if (m_tcpClient == null || !m_tcpClient.Connected)
                 {
                     Open(ipAddress, m_localPort, m_timeOutMilliSeconds, false);

@@ -418,8 +418,16 @@ namespace DalleLix
             if ((portFormatOK == true) && (ipAddress != null) && (ipAddress.Length > 0))
             {
                 byte[] encryptedData = (byte[])data;
+                bool peerChanged = m_tcpClient != null && m_tcpClient.Connected
+                    && (ipAddress != m_ipAddress || ((IPEndPoint)m_tcpClient.Client.RemoteEndPoint).Port != m_localPort);
                 m_ipAddress = ipAddress;
                 m_ipVersion = ipVersion;
+                if (peerChanged)
+                {
+                    m_tcpClient.Close();
+                    m_tcpClient = null;
+                    m_sslStream = null;
+                }
 
                 if (m_tcpClient == null || m_tcpClient.Connected == false)
                 {
