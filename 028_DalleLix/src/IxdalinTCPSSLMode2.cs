@@ -183,8 +183,7 @@ namespace DalleLix
             WriteLogData("ValidateSSLAsSender Method - Start");
 
             bool result = false;            
-            if (sslPolicyErrors == SslPolicyErrors.None ||
-                (sslPolicyErrors == SslPolicyErrors.RemoteCertificateNameMismatch && IsIssuedByPanelCA(chain)))
+            if (sslPolicyErrors == SslPolicyErrors.None)
             {
                 result = true;                
                 WriteLogData("ValidateSSLAsSender Method - Certificate Validation successful ");
@@ -352,6 +351,7 @@ namespace DalleLix
                     //Authentication failed will occur if TLS security cannot be established
                     WriteLogData("Open Method -Authentication failed - closing the connection ");
                     m_tcpClient.Close();
+                    m_sslStream = null;
                     return;
                 }
 
@@ -475,6 +475,11 @@ namespace DalleLix
                 }
             }
             catch (SocketException)
+            {
+                //This is OK, will receive exception if no data are being exchanged.
+                rc = false;
+            }
+            catch (IOException)
             {
                 //This is OK, will receive exception if no data are being exchanged.
                 rc = false;
