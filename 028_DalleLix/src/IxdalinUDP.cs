@@ -101,6 +101,7 @@ namespace DalleLix
             catch (Exception)
             {
                 //failed to open port
+                throw;
             }
         }
 
@@ -153,7 +154,7 @@ namespace DalleLix
                     m_receivedBytes = received;
                     m_ipAddress = receiveEndpoint.Address.ToString();
                     m_remotePort = receiveEndpoint.Port;
-                    BubbleUP("UDP Received " + m_receivedBytes.Length + " bytes from IP " + m_ipAddress);
+                    BubbleUpStatus("UDP Received " + m_receivedBytes.Length + " bytes from IP " + m_ipAddress);
 
                     if (OnReceive != null)
                     {
@@ -174,9 +175,13 @@ namespace DalleLix
                     }
                 }
             }
-            catch (Exception)
+            catch (ObjectDisposedException)
             {
                 //This is ok
+            }
+            catch (Exception ex)
+            {
+                BubbleUpStatus("UDP receive failed: " + ex.Message);
             }
         }
         public void Close()
