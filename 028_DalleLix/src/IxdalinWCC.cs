@@ -429,12 +429,12 @@ namespace DalleLix
                 _lastStatusCode = code;
                 _lastStatusMessage = message;
             }
-            // WC201 means the device dropped. The hub is torn down synchronously on the callback
-            // thread, and SendAsync refuses until a new Open.
+            // WC201 means the device dropped. The hub is torn down on a pool thread so this
+            // callback can return first, and SendAsync refuses until a new Open.
             if (_lastStatusCode == "WC201")
             {
                 _deviceConnected = false;
-                DisconnectAsync().GetAwaiter().GetResult();
+                Task.Run(() => DisconnectAsync());
             }
 
         }
@@ -504,6 +504,11 @@ namespace DalleLix
             _autoReconnect = false;
             _retryCount = 0;
             _deviceConnected = false;
+            lock (_statusLock)
+            {
+                _lastStatusCode = null;
+                _lastStatusMessage = null;
+            }
         }
 
         protected void Dispose(bool disposing)

@@ -538,7 +538,11 @@ namespace DalleLix
             _autoReconnect = false;
             _retryCount = 0;
             _deviceConnected = false;
-
+            lock (_statusLock)
+            {
+                _lastStatusCode = null;
+                _lastStatusMessage = null;
+            }
         }
 
         protected void Dispose(bool disposing)
