@@ -448,8 +448,8 @@ namespace DalleLix
         }
 
         /// <summary>
-        /// Stores the latest hub status. WC201 clears the device flag and tears the connection down
-        /// synchronously.
+        /// Stores the latest hub status. WC201 clears the device flag and starts tearing the
+        /// connection down in the background.
         /// </summary>
         private void ReceiveStatus(string code, string message)
         {
@@ -463,7 +463,7 @@ namespace DalleLix
             if (_lastStatusCode == "WC201")
             {
                 _deviceConnected = false;
-                DisconnectAsync().GetAwaiter().GetResult();
+                _ = Task.Run(() => DisconnectAsync());
             }
         }
 
