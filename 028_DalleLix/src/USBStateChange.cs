@@ -72,8 +72,10 @@ namespace DalleLix
                     // Description='Ixdalin CSB' looking for "CSB"           
                     string desc = v.Description;
                     // Cuts at the last "(", e.g. "Ixdalin CSB (COM4)" becomes "Ixdalin CSB "; a
-                    // description without "(" throws and ends the scan.
-                    desc = desc.Substring(0, desc.LastIndexOf("("));
+                    // description without "(" is kept whole.
+                    int paren = desc.LastIndexOf("(");
+                    if (paren >= 0)
+                        desc = desc.Substring(0, paren);
                     string COMItem = v.Name + " - " + desc;
                     list.Add(COMItem);
 
