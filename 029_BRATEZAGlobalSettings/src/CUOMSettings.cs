@@ -148,7 +148,7 @@ namespace BRATEZA.GlobalSettings
         /// </summary>
         public static string ReadInUOMRegistry(string sKey)
         {
-            RegistryKey oRPSKey = Registry.LocalMachine.OpenSubKey(UOM_REGISTRY_KEY, true);
+            RegistryKey oRPSKey = Registry.LocalMachine.OpenSubKey(UOM_REGISTRY_KEY);
             if (oRPSKey != null)
                 return (string)oRPSKey.GetValue(sKey);
             else
@@ -166,7 +166,7 @@ namespace BRATEZA.GlobalSettings
             RegistryKey oRPSKey;
             Object oValue = null;
 
-            oRPSKey = Registry.LocalMachine.OpenSubKey(UOM_REGISTRY_KEY, true);
+            oRPSKey = Registry.LocalMachine.OpenSubKey(UOM_REGISTRY_KEY);
             if (oRPSKey != null)
             {
                 oValue = oRPSKey.GetValue(sKey);
@@ -192,7 +192,7 @@ namespace BRATEZA.GlobalSettings
         }
 
         /// <summary>
-        /// Opened read-only, unlike the UOM readers. Returns "" for a missing key and null for a
+        /// Opened read-only, like the UOM readers. Returns "" for a missing key and null for a
         /// missing value.
         /// </summary>
         public static string ReadRegistry(string sSubKey, string sKey)
