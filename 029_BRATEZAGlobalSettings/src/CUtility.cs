@@ -472,9 +472,10 @@ namespace BRATEZA.GlobalSettings
                 string[] sCustomDateTime = sDateTime.Split(chSplitter);
 
 
-                // "PM" is expected as part 6. It adds 12 only to hours below 12, so "12 PM" stays
-                // 12, while "12 AM" is also left at 12.
-                if (sCustomDateTime.Length > 6 && String.Compare(sCustomDateTime[6], "PM", true) == 0)
+                // "AM"/"PM" is expected as the last part, after the minutes or seconds. "PM" adds
+                // 12 only to hours below 12, so "12 PM" stays 12, while "12 AM" becomes 0.
+                string sMarker = (sCustomDateTime.Length > 5 && !IsWholeNumber(sCustomDateTime[sCustomDateTime.Length - 1])) ? sCustomDateTime[sCustomDateTime.Length - 1] : "";
+                if (String.Compare(sMarker, "PM", true) == 0)
                 {
                     nPM = 12;
                 }
@@ -483,12 +484,14 @@ namespace BRATEZA.GlobalSettings
                     nHour = Int16.Parse(sCustomDateTime[3]);
                     if (nHour < 12)
                         nHour = (Int16)(nHour + nPM);
+                    else if (nHour == 12 && String.Compare(sMarker, "AM", true) == 0)
+                        nHour = 0;
                 }
                 if (sCustomDateTime.Length >= 5)
                 {
                     nMin = Int16.Parse(sCustomDateTime[4]);
                 }
-                if (sCustomDateTime.Length >= 6)
+                if (sCustomDateTime.Length >= 6 && IsWholeNumber(sCustomDateTime[5]))
                 {
                     nSec = Int16.Parse(sCustomDateTime[5]);
                 }
@@ -590,8 +593,8 @@ namespace BRATEZA.GlobalSettings
 
         /// <summary>
         /// When start is later than stop, the window crosses midnight. Start 22:00 and stop 06:00
-        /// at 23:00 give today 22:00 to tomorrow 06:00; at 05:00 they give a start tomorrow and a
-        /// stop today, so the stop comes before the start.
+        /// at 23:00 give today 22:00 to tomorrow 06:00; at 05:00 they give yesterday 22:00 to
+        /// today 06:00.
         /// </summary>
         public static void CalculateStartStop(DateTime dtCurrentDT, TimeSpan tStartTime, TimeSpan tStopTime, ref DateTime dtStartDT, ref DateTime dtStopDT)
         {
@@ -611,7 +614,7 @@ namespace BRATEZA.GlobalSettings
                 }
                 else
                 {
-                    dtStartDT = dtCurrentDate.AddDays(1).Add(tStartTime);
+                    dtStartDT = dtCurrentDate.AddDays(-1).Add(tStartTime);
                     dtStopDT = dtCurrentDate.Add(tStopTime);
                     return;
                 }
