@@ -308,7 +308,7 @@ namespace GV3Step1Panel.Items
 			try { Phone.BFSKACFailCode = (byte)PIF.FromPIF(loc+4, 240, 4, PIFTypes.DECNUM); }			catch (System.Exception ex) {
 				if (ignoreException) { exceptionList.Add(ex.Message); }
 				else { throw; } }
-			try { Phone.BFSKBatteryFailCode = (byte)PIF.FromPIF(loc+4, 16, 4, PIFTypes.DECNUM); }			catch (System.Exception ex) {
+			try { Phone.BFSKBatteryFailCode = (byte)PIF.FromPIF(loc+4, 15, 4, PIFTypes.DECNUM); }			catch (System.Exception ex) {
 				if (ignoreException) { exceptionList.Add(ex.Message); }
 				else { throw; } }
 			// The duress code is the upper nibble of +5. The lower nibble of +5 is not read.
@@ -1975,7 +1975,7 @@ namespace GV3Step1Panel.Items
 			try { AuxParameters.Point233Thru240_Group30 = (byte)PIF.FromPIF(loc+110, 15, 4, PIFTypes.DECNUM); }			catch (System.Exception ex) {
 				if (ignoreException) { exceptionList.Add(ex.Message); }
 				else { throw; } }
-			try { AuxParameters.Point241Thru248_Group31 = (byte)PIF.FromPIF(loc+111, 15, 4, PIFTypes.DECNUM); }			catch (System.Exception ex) {
+			try { AuxParameters.Point241Thru248_Group31 = (byte)PIF.FromPIF(loc+111, 240, 4, PIFTypes.DECNUM); }			catch (System.Exception ex) {
 				if (ignoreException) { exceptionList.Add(ex.Message); }
 				else { throw; } }
 			// Whole bytes from +112 to +115. Byte +116 is not read.
