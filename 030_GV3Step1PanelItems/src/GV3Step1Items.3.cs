@@ -332,7 +332,7 @@ namespace GV3Step1Panel.Items
                 }
                 if (Phone.ChangedBFSKBatteryFailCode)
                 {
-                    oAssembler.ToPIF(iOffset + 4, 16, 4, PIFTypes.UINT8, Phone.BFSKBatteryFailCode);
+                    oAssembler.ToPIF(iOffset + 4, 15, 4, PIFTypes.UINT8, Phone.BFSKBatteryFailCode);
                 }
                 if (Phone.ChangedBFSKDuressCode)
                 {
@@ -2315,8 +2315,8 @@ namespace GV3Step1Panel.Items
                 }
                 if (AuxParameters.ChangedPoint241Thru248_Group31)
                 {
-                    // Group 31 is written to the low nibble of +111.
-                    oAssembler.ToPIF(iOffset + 111, 15, 4, PIFTypes.UINT8, AuxParameters.Point241Thru248_Group31);
+                    // Group 31 is written to the high nibble of +111.
+                    oAssembler.ToPIF(iOffset + 111, 240, 4, PIFTypes.UINT8, AuxParameters.Point241Thru248_Group31);
                 }
                 if (AuxParameters.ChangedTwoWireSmokePoint)
                 {
