@@ -933,14 +933,22 @@ namespace GV3Step1Panel.Items
 					LogThresholdCount = (int)converter.FromString(value, LogThresholdCount);
 					break;
 				// Only one element is written, directly into the array, so the property setter
-				// never runs and ChangedRPSPasscode is not raised. The index must be 0 to 9.
+				// never runs and ChangedRPSPasscode is raised here instead. The index must be 0 to 9.
 				case "rpspasscode":
 					RPSPasscode[propertyIndex] = (int)converter.FromString(value, RPSPasscode[propertyIndex]);
+					if (!LoadingFromPIF)
+					{
+						ChangedRPSPasscode = true;
+					}
 					break;
-				// This writes a single element directly, bypassing the setter and
-				// ChangedLocalRPSPasscode. The index must be 0 to 11.
+				// This writes a single element directly, bypassing the setter, so
+				// ChangedLocalRPSPasscode is raised here. The index must be 0 to 11.
 				case "localrpspasscode":
 					LocalRPSPasscode[propertyIndex] = (int)converter.FromString(value, LocalRPSPasscode[propertyIndex]);
+					if (!LoadingFromPIF)
+					{
+						ChangedLocalRPSPasscode = true;
+					}
 					break;
 			}
 		}
