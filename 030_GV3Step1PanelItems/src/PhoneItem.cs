@@ -743,13 +743,13 @@ namespace GV3Step1Panel.Items
       ChangedRPSPhoneNum = false;
       ChangedPhoneFailOutput = false;
 
-      // These go through the setters after the flags above were cleared, so unless LoadingFromPIF
-      // is already true here, ChangedPhoneNum1 to ChangedRPSPhoneNum end up true on a new item.
-      PhoneNum1 = new int[24];
-      PhoneNum2 = new int[24];
-      PhoneNum3 = new int[24];
-      PhoneNum4 = new int[24];
-      RPSPhoneNum = new int[24];
+      // These set the fields directly, so ChangedPhoneNum1 to ChangedRPSPhoneNum stay cleared on a
+      // new item.
+      m_PhoneNum1 = new int[24];
+      m_PhoneNum2 = new int[24];
+      m_PhoneNum3 = new int[24];
+      m_PhoneNum4 = new int[24];
+      m_RPSPhoneNum = new int[24];
     }
     #endregion
 
@@ -907,20 +907,25 @@ namespace GV3Step1Panel.Items
           break;
         case "phonenum1":
           // Only one element of the existing array is written here, and the PhoneNum1 setter is
-          // never called, so ChangedPhoneNum1 is not set by this path whatever LoadingFromPIF is.
+          // never called, so ChangedPhoneNum1 is raised here instead, unless LoadingFromPIF is set.
           PhoneNum1[propertyIndex] = (int)converter.FromString(value, PhoneNum1[propertyIndex]);
+          if (!LoadingFromPIF) ChangedPhoneNum1 = true;
           break;
         case "phonenum2":
           PhoneNum2[propertyIndex] = (int)converter.FromString(value, PhoneNum2[propertyIndex]);
+          if (!LoadingFromPIF) ChangedPhoneNum2 = true;
           break;
         case "phonenum3":
           PhoneNum3[propertyIndex] = (int)converter.FromString(value, PhoneNum3[propertyIndex]);
+          if (!LoadingFromPIF) ChangedPhoneNum3 = true;
           break;
         case "phonenum4":
           PhoneNum4[propertyIndex] = (int)converter.FromString(value, PhoneNum4[propertyIndex]);
+          if (!LoadingFromPIF) ChangedPhoneNum4 = true;
           break;
         case "rpsphonenum":
           RPSPhoneNum[propertyIndex] = (int)converter.FromString(value, RPSPhoneNum[propertyIndex]);
+          if (!LoadingFromPIF) ChangedRPSPhoneNum = true;
           break;
         case "phonefailoutput":
           PhoneFailOutput = (byte)converter.FromString(value, PhoneFailOutput);
