@@ -35,9 +35,9 @@ namespace Ixdalin.RpsSystemData.Dto
             // the fields apart.
             unchecked
             {
-                var hashCode = (ApiBaseUri != null ? ApiBaseUri.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (Email != null ? Email.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (Password != null ? Password.GetHashCode() : 0);
+                var hashCode = (ApiBaseUri ?? "").GetHashCode();
+                hashCode = (hashCode*397) ^ (Email ?? "").GetHashCode();
+                hashCode = (hashCode*397) ^ (Password ?? "").GetHashCode();
                 return hashCode;
             }
         }
@@ -58,7 +58,7 @@ namespace Ixdalin.RpsSystemData.Dto
 
         public override string ToString()
         {
-            return $"ApiBaseUri: {ApiBaseUri}, Email: {Email}, Password: {Password}";
+            return $"ApiBaseUri: {ApiBaseUri}, Email: {Email}, Password: ***";
         }
     }
 }
