@@ -38,7 +38,7 @@ namespace Ixdalin.RpsSystemData.Dto
                    string.Equals(Email ?? "", other.Email ?? "") &&
                    string.Equals(PhoneNumber ?? "", other.PhoneNumber ?? "") &&
                    string.Equals(Website ?? "", other.Website ?? "") &&
-                   LogoBytes.SequenceEqual(other.LogoBytes);
+                   (LogoBytes ?? new byte[0]).SequenceEqual(other.LogoBytes ?? new byte[0]);
         }
 
         public override bool Equals(object obj)
@@ -53,12 +53,12 @@ namespace Ixdalin.RpsSystemData.Dto
         {
             unchecked
             {
-                var hashCode = (DealerName != null ? DealerName.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (ContactName != null ? ContactName.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (Address != null ? Address.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (Email != null ? Email.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (PhoneNumber != null ? PhoneNumber.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (Website != null ? Website.GetHashCode() : 0);
+                var hashCode = (DealerName ?? "").GetHashCode();
+                hashCode = (hashCode*397) ^ (ContactName ?? "").GetHashCode();
+                hashCode = (hashCode*397) ^ (Address ?? "").GetHashCode();
+                hashCode = (hashCode*397) ^ (Email ?? "").GetHashCode();
+                hashCode = (hashCode*397) ^ (PhoneNumber ?? "").GetHashCode();
+                hashCode = (hashCode*397) ^ (Website ?? "").GetHashCode();
                 // Only the logo's length goes into the hash. That keeps hashing cheap for large
                 // images, and equal arrays always have equal lengths.
                 hashCode = (hashCode*397) ^ (LogoBytes != null ? LogoBytes.Length : 0);
