@@ -34,7 +34,7 @@ namespace Ixdalin.RpsSystemData.Dto
             {
                 // On a nullable int with no value, GetHashCode returns 0, so an unset port adds
                 // nothing to the hash.
-                return ((CallbackHostAddress != null ? CallbackHostAddress.GetHashCode() : 0)*397) ^ CallbackPort.GetHashCode();
+                return ((CallbackHostAddress ?? "").GetHashCode()*397) ^ CallbackPort.GetHashCode();
             }
         }
 
