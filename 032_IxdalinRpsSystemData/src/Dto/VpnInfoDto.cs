@@ -39,10 +39,10 @@ namespace Ixdalin.RpsSystemData.Dto
             unchecked
             {
                 var hashCode = Id.GetHashCode();
-                hashCode = (hashCode*397) ^ (ConnectionName != null ? ConnectionName.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (VpnName != null ? VpnName.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (Username != null ? Username.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (Password != null ? Password.GetHashCode() : 0);
+                hashCode = (hashCode*397) ^ (ConnectionName ?? "").GetHashCode();
+                hashCode = (hashCode*397) ^ (VpnName ?? "").GetHashCode();
+                hashCode = (hashCode*397) ^ (Username ?? "").GetHashCode();
+                hashCode = (hashCode*397) ^ (Password ?? "").GetHashCode();
                 return hashCode;
             }
         }
