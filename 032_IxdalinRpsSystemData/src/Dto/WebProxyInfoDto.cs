@@ -47,13 +47,13 @@ namespace Ixdalin.RpsSystemData.Dto
             unchecked
             {
                 var hashCode = UseProxy.GetHashCode();
-                hashCode = (hashCode*397) ^ (ProxyUri != null ? ProxyUri.GetHashCode() : 0);
+                hashCode = (hashCode*397) ^ (ProxyUri ?? "").GetHashCode();
                 // An unset port hashes to 0.
                 hashCode = (hashCode*397) ^ ProxyPort.GetHashCode();
                 hashCode = (hashCode*397) ^ UseProxyDefaultCredentials.GetHashCode();
-                hashCode = (hashCode*397) ^ (OperatorSpecificUsername != null ? OperatorSpecificUsername.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (OperatorSpecificPassword != null ? OperatorSpecificPassword.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (OperatorSpecificDomain != null ? OperatorSpecificDomain.GetHashCode() : 0);
+                hashCode = (hashCode*397) ^ (OperatorSpecificUsername ?? "").GetHashCode();
+                hashCode = (hashCode*397) ^ (OperatorSpecificPassword ?? "").GetHashCode();
+                hashCode = (hashCode*397) ^ (OperatorSpecificDomain ?? "").GetHashCode();
                 return hashCode;
             }
         }
