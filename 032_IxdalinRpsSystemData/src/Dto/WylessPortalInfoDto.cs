@@ -35,9 +35,9 @@ namespace Ixdalin.RpsSystemData.Dto
             // Overflow wraps on purpose. PartnerId is mixed in directly as an int.
             unchecked
             {
-                var hashCode = (ApiBaseUri != null ? ApiBaseUri.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (Username != null ? Username.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (Password != null ? Password.GetHashCode() : 0);
+                var hashCode = (ApiBaseUri ?? "").GetHashCode();
+                hashCode = (hashCode*397) ^ (Username ?? "").GetHashCode();
+                hashCode = (hashCode*397) ^ (Password ?? "").GetHashCode();
                 hashCode = (hashCode*397) ^ PartnerId;
                 return hashCode;
             }
