@@ -78,6 +78,7 @@ namespace CommonPanel.Connectors
                 if (rpsapmdto.IsConnected == null)
                     rpsapmdto.IsConnected = false;
 
+                rpsapmdto.RSCToken = cloudInfo.AuthenticationToken;
                 if (string.IsNullOrEmpty(rpsapmdto.RSCToken))
                     rpsapmdto.RSCToken = "";
 
