@@ -53,6 +53,10 @@ namespace CommonPanel.Helpers
                     type = PointItem.WirelessDeviceTypeEnum.OneWay_Door;
                     break;
 
+                case RadionDeviceTypes.TwoWay_PIR:
+                    type = PointItem.WirelessDeviceTypeEnum.TwoWay_PIR;
+                    break;
+
                 case RadionDeviceTypes.TwoWay_Door:
                     type = PointItem.WirelessDeviceTypeEnum.TwoWay_Door;
                     break;
