@@ -153,7 +153,6 @@ namespace CommonPanel.PIF.US1B
             for (var keypadIndex = 0; keypadIndex < firstKeypad && keypadIndex < keypadDescriptionList.Count(); keypadIndex++)
             {
                 KeypadDescription keypadDesc = keypadDescriptionList.ElementAt(keypadIndex);
-                keypadDesc.KeypadType = Ixdalin.PanelConfig.Interfaces.Enumeration.KeypadTypes.None;
 
                 switch (keypadDesc.KeypadType)
                 {
