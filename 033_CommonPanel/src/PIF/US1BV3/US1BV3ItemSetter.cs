@@ -383,7 +383,6 @@ namespace CommonPanel.PIF.US1BV3 {
         && i < keypadDescriptionList.Count(); i++) {
         KeypadDescription keypadDescription
           = keypadDescriptionList.ElementAt(i);
-        keypadDescription.KeypadType = KeypadTypes.None;
         switch (keypadDescription.KeypadType) {
           case KeypadTypes.Keypad:
             items.Keypad[i].KeypadType = KeypadItem.KeypadTypeEnum.Easy_Entry;
