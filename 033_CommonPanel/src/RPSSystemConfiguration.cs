@@ -40,7 +40,7 @@ namespace CommonPanel
             string errorMessage = string.Empty;
             if (!EFManager.TestConnection(out errorMessage))
             {
-                throw new Exception(string.Format("Can not connect to EF. Connection String = {0}", EFManager.ConnectionString()));
+                throw new Exception(string.Format("Can not connect to EF. Error = {0}", errorMessage));
             }
 
             if (RPSOperator.GetOperatorByGUID(_operatorGUID) == null)

@@ -54,7 +54,7 @@ namespace CommonPanel
             string errorMessage = string.Empty;
             if (!EFManager.TestConnection(out errorMessage))
             {
-                throw new Exception("Can not connect to EF. Connection String = " +EFManager.ConnectionString());
+                throw new Exception("Can not connect to EF. Error = " + errorMessage);
             }
 
             OperatorDTO oOperator = RPSOperator.GetOperatorByGUID(_operatorGuid);
