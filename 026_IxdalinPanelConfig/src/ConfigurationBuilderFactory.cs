@@ -106,7 +106,7 @@ namespace Ixdalin.PanelConfig
                 ConfigurationSourceId = templateId
             };
             var panelConfiguration = _templateRepository.GetTemplate(templateId);
-            panelConfiguration.ConfigurationId = Guid.NewGuid();
+            panelConfiguration.ConfigurationId = Guid.NewGuid().ToString();
             
             var container = ComposeApp(panelConfiguration.PanelType, configurationMetadata, panelConfiguration);
             return container.Resolve<ConfigurationBuilderApi>();

@@ -324,7 +324,7 @@ namespace CommonPanel
                                       {KeypadLanguages.English, KeypadLanguages.Korean},
                     PanelName =  string.Empty
                 },
-                ConfigurationId = Guid.NewGuid()
+                ConfigurationId = Guid.NewGuid().ToString()
             };
            
             
