@@ -535,14 +535,14 @@ namespace FirmwareUpdate
 						{
 							try
 							{
-								// The try covers only starting the task, and the task is not
-								// awaited before disconnecting.
+								// The try covers the task, which is waited on before
+								// disconnecting.
 								System.Threading.Tasks.Task.Run(() =>
 								{
 									SendMode2StartFirmwareUpdateCommand();
 
 
-								});
+								}).Wait();
 							}
 							catch (Exception ex)
 							{
@@ -598,7 +598,7 @@ namespace FirmwareUpdate
 												 SendMode2StartFirmwareUpdateCommand();
 
 
-											 });
+											 }).Wait();
 										 }
 										 else
 										 {
@@ -771,7 +771,7 @@ namespace FirmwareUpdate
 								SendMode2StartFirmwareUpdateCommand();
 
 
-							});
+							}).Wait();
 						}
 						catch (Exception ex)
 						{
