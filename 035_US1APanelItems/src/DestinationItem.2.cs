@@ -225,10 +225,8 @@ namespace US1APanel.Items
             ChangedCSVIPPassword = false;
             // The buffer is 32 bytes, which is the size of the largest key this class names (256
             // bits / 8 = 32). XPathSetter writes into it one byte at a time and never resizes it.
-            // This assignment goes through the property setter after the flags above were cleared,
-            // so ChangedAESKeyData becomes true here whenever LoadingFromPIF is false at
-            // construction time.
-            AESKeyData = new byte[32];
+            // This sets the field directly, so ChangedAESKeyData stays cleared on a new item.
+            m_AESKeyData = new byte[32];
         }
 
         /// <summary>
@@ -745,9 +743,11 @@ namespace US1APanel.Items
                 case "aeskeydata":
                     {
                         // Only the byte at propertyIndex is replaced, 0 to 31 for the default
-                        // buffer. The array reference is unchanged, so the AESKeyData setter and
-                        // its change flag are not involved.
+                        // buffer. The array reference is unchanged, so the AESKeyData setter is not
+                        // involved and its change flag is raised here.
                         AESKeyData[propertyIndex] = (System.Byte)converter.FromString(value, AESKeyData[propertyIndex]);
+                        if (!LoadingFromPIF)
+                            ChangedAESKeyData = true;
                         break;
                     }
                 #endregion

@@ -52,7 +52,7 @@ namespace US1APanel.Items
             ChangedAESKeyData = false;
             // 32 bytes is enough for the largest usable key size, 256 bits; a 128-bit key fills 16
             // bytes and a 192-bit key fills 24.
-            AESKeyData = new byte[32];
+            m_AESKeyData = new byte[32];
         }
 
         [Description("Port Number: ")]
@@ -289,8 +289,10 @@ namespace US1APanel.Items
                     break;
                 case "aeskeydata":
                     // This writes one byte into the existing array, so the AESKeyData setter does
-                    // not run and ChangedAESKeyData is not set here.
+                    // not run and ChangedAESKeyData is set here instead.
                     AESKeyData[propertyIndex] = (byte)PIFStringConverter.FromString(value, AESKeyData[propertyIndex]);
+                    if (!LoadingFromPIF)
+                        ChangedAESKeyData = true;
                     break;
                 default:
                     break;
