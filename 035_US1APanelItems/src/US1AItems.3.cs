@@ -461,10 +461,10 @@ namespace US1APanel.Items
         {
             if (!disposed)
             {
-                // Datalock is the only section disposed here, and it is called before any null
-                // check. The other sections are only released by dropping their references, so
+                // Datalock is the only section disposed here, and only when it is assigned.
+                // The other sections are only released by dropping their references, so
                 // their own Dispose methods are not called from here.
-                Datalock.Dispose();
+                if (Datalock != null) Datalock.Dispose();
                 Datalock = null;
                 Area = null;
                 Phone = null;
