@@ -250,8 +250,8 @@ namespace US1AV4Panel.Items
             // Both IPv6 addresses start as 16 zero bytes, so the indexed reads and writes by name
             // work before any value is loaded. Assigning a different array through the property
             // replaces this one with whatever length it has.
-            this.ReservedForIPv6DNSServerIPAddress = new Byte[16];
-            this.ReservedForAlternateIPv6DNSServerIPAddress = new Byte[16];
+            this.m_ReservedForIPv6DNSServerIPAddress = new Byte[16];
+            this.m_ReservedForAlternateIPv6DNSServerIPAddress = new Byte[16];
         }
         #endregion//Public Methods
 
@@ -1180,9 +1180,11 @@ namespace US1AV4Panel.Items
                 case "reservedforipv6dnsserveripaddress":
                     // Only the byte at propertyIndex is replaced, inside the existing array. The
                     // property setter does not run, so ChangedReservedForIPv6DNSServerIPAddress is
-                    // not set by this path. propertyIndex must lie within the array, which holds
+                    // set here instead. propertyIndex must lie within the array, which holds
                     // 16 bytes unless replaced; otherwise an IndexOutOfRangeException is thrown.
                     this.ReservedForIPv6DNSServerIPAddress[propertyIndex] = (byte)this.converter.FromString(value, this.ReservedForIPv6DNSServerIPAddress[propertyIndex]);
+                    if (!this.LoadingFromPIF)
+                        this.ChangedReservedForIPv6DNSServerIPAddress = true;
                     break;
                 case "reservedfornetworkstackdnsservertimeoutseconds":
                     this.ReservedForNetworkStackDNSServerTimeoutSeconds = (byte)this.converter.FromString(value, this.ReservedForNetworkStackDNSServerTimeoutSeconds);
@@ -1192,9 +1194,11 @@ namespace US1AV4Panel.Items
                     break;
                 case "reservedforalternateipv6dnsserveripaddress":
                     // Same as the primary IPv6 DNS address: the element is written in place, the
-                    // Changed flag is untouched, and propertyIndex must be a valid index into the
+                    // Changed flag is raised, and propertyIndex must be a valid index into the
                     // array.
                     this.ReservedForAlternateIPv6DNSServerIPAddress[propertyIndex] = (byte)this.converter.FromString(value, this.ReservedForAlternateIPv6DNSServerIPAddress[propertyIndex]);
+                    if (!this.LoadingFromPIF)
+                        this.ChangedReservedForAlternateIPv6DNSServerIPAddress = true;
                     break;
                 case "reservedforbusdevicecellularenclosuretamperenable":
                     this.ReservedForBusDeviceCellularEnclosureTamperEnable = (bool)this.converter.FromString(value, this.ReservedForBusDeviceCellularEnclosureTamperEnable);
