@@ -319,8 +319,10 @@ namespace US1AV4Panel.Items
                     break;
                 case "aeskeydata":
                     // Writes one byte of the key in place. This does not go through the AESKeyData
-                    // setter, so ChangedAESKeyData is not set here.
+                    // setter, so ChangedAESKeyData is set here in the same way.
                     this.AESKeyData[propertyIndex] = (byte)converter.FromString(value, this.AESKeyData[propertyIndex]);
+                    if (!LoadingFromPIF)
+                        ChangedAESKeyData = true;
                     break;
                 case "aeskeysizeinbits":
                     this.AESKeySizeInBits = (AESKeySizeInBitsEnum)converter.FromString(value, this.AESKeySizeInBits);
