@@ -45,11 +45,11 @@ namespace US1AV4Panel.Items
             ChangedAlarmOnPhoneFailure = false;
 
             //INIT Array
-            PhoneNum1 = new int[24];
-            PhoneNum2 = new int[24];
-            PhoneNum3 = new int[24];
-            PhoneNum4 = new int[24];
-            RPSPhoneNum = new int[24];
+            m_PhoneNum1 = new int[24];
+            m_PhoneNum2 = new int[24];
+            m_PhoneNum3 = new int[24];
+            m_PhoneNum4 = new int[24];
+            m_RPSPhoneNum = new int[24];
         }
         #endregion
 
@@ -789,26 +789,36 @@ namespace US1AV4Panel.Items
                     break;
                 case "phonenum1":
                     // The element is written through the array returned by the getter, so the
-                    // PhoneNum1 setter does not run and ChangedPhoneNum1 is left unchanged. No
+                    // PhoneNum1 setter does not run and ChangedPhoneNum1 is raised here instead. No
                     // per-digit range check is made.
                     PhoneNum1[propertyIndex] = (int)converter.FromString(value, PhoneNum1[propertyIndex]);
+                    if (!LoadingFromPIF)
+                        ChangedPhoneNum1 = true;
                     break;
                 case "twophonelines":
                     TwoPhoneLines = (bool)converter.FromString(value, TwoPhoneLines);
                     break;
                 case "phonenum2":
                     PhoneNum2[propertyIndex] = (int)converter.FromString(value, PhoneNum2[propertyIndex]);
+                    if (!LoadingFromPIF)
+                        ChangedPhoneNum2 = true;
                     break;
                 case "phonenum3":
                     PhoneNum3[propertyIndex] = (int)converter.FromString(value, PhoneNum3[propertyIndex]);
+                    if (!LoadingFromPIF)
+                        ChangedPhoneNum3 = true;
                     break;
                 case "phonenum4":
                     PhoneNum4[propertyIndex] = (int)converter.FromString(value, PhoneNum4[propertyIndex]);
+                    if (!LoadingFromPIF)
+                        ChangedPhoneNum4 = true;
                     break;
                 case "rpsphonenum":
-                    // Like the other number arrays, this writes in place without setting
-                    // ChangedRPSPhoneNum.
+                    // Like the other number arrays, this writes in place and raises
+                    // ChangedRPSPhoneNum here.
                     RPSPhoneNum[propertyIndex] = (int)converter.FromString(value, RPSPhoneNum[propertyIndex]);
+                    if (!LoadingFromPIF)
+                        ChangedRPSPhoneNum = true;
                     break;
                 case "phonesupervisionmessages":
                     PhoneSupervisionMessages = (bool)converter.FromString(value, PhoneSupervisionMessages);
