@@ -104,8 +104,10 @@ namespace US1AV4Panel.Items
             {
                 case "usertoken":
                     // Writing one element changes the array in place and skips the UserToken
-                    // setter, so ChangedUserToken is not set by this path.
+                    // setter, so ChangedUserToken is set here directly.
                     UserToken[propertyIndex] = (byte)converter.FromString(value, UserToken[propertyIndex]);
+                    if (!LoadingFromPIF)
+                        ChangedUserToken = true;
                     break;
                 case "usercredentialtypereserved":
                     // Going through the property runs the range check and the change tracking.
