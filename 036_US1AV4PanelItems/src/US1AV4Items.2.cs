@@ -1,3 +1,5 @@
+using System;
+using System.Reflection;
 using BasePanel;
 using RoutableEventCodesItem = US1APanel.Items.RoutableEventCodesItem;
 
@@ -633,9 +635,8 @@ namespace US1AV4Panel.Items
         /// </summary>
         private void InitializeAllPIFItems()
         {
-            // A new array of this kind has every slot set to null. Each element must be assigned
-            // before SetItemPIFProperty indexes into it, or the XPathSetter call throws
-            // NullReferenceException.
+            // A new array of this kind has every slot set to null until the loop at the end of
+            // this method fills each slot with a new item.
             UserNames = new UserNamesItem[UserNamesItemElementCount];
 
             NetworkAddress = new NetworkAddressItem[NetworkAddressItemElementCount];
@@ -765,6 +766,21 @@ namespace US1AV4Panel.Items
             Panel = new PanelItem();
 
             IpCamera = new IpCameraItem[IpCameraItemElementCount];
+
+            // Every array slot gets its own item, so values can be set by index after initialization.
+            foreach (var property in typeof(US1AV4Items).GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+            {
+                var items = property.GetValue(this, null) as Array;
+                if (items == null)
+                {
+                    continue;
+                }
+
+                for (var i = 0; i < items.Length; i++)
+                {
+                    items.SetValue(Activator.CreateInstance(property.PropertyType.GetElementType()), i);
+                }
+            }
         }
 
         /// <summary>
