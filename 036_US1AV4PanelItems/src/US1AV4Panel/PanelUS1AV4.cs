@@ -303,7 +303,7 @@ namespace US1AV4Panel
                     }
                     else
                     {
-                        Items.TokenTable[index].UserToken[0] = (byte)((oneUser.SiteCode & 0x7000) >> 13);
+                        Items.TokenTable[index].UserToken[0] = (byte)((oneUser.SiteCode & 0xE000) >> 13);
                         Items.TokenTable[index].UserToken[1] = (byte)((oneUser.SiteCode & 0x1FE0) >> 5);
                     }
                     
