@@ -43,6 +43,7 @@ namespace US1AV4Panel.Items
             // Sized at 64 to match the area-levels description; the setter validates every
             // element, so the array starts all zeros, which lie within 0-15.
             AreaLevels = new int[64];
+            ChangedAreaLevels = false;
         }
         #endregion Constructor
 
@@ -235,9 +236,11 @@ namespace US1AV4Panel.Items
             switch (propertyName)
             {
                 case "arealevels":
-                    // Writes one element in place: skips range validation and leaves
-                    // ChangedAreaLevels untouched.
+                    // Writes one element in place: skips range validation and raises
+                    // ChangedAreaLevels here.
                     AreaLevels[propertyIndex] = (System.Int32)converter.FromString(value, AreaLevels[propertyIndex]);
+                    if (!LoadingFromPIF)
+                        ChangedAreaLevels = true;
                     break;
                 case "passcode":
                     Passcode = (System.String)converter.FromString(value, Passcode);
