@@ -82,12 +82,12 @@ namespace CommonPlatformClient
 				response = await IssuePostRequest(endpoint, "{\"token\": \"" + customerCredentialsToken.RawData + "\"}", "text/json", "text/json");
 				if (string.IsNullOrEmpty(response))
 				{
-					throw new InvalidOperationException("Unable to decode customerCredentialsToken: "+ customerCredentialsToken.RawData);
+					throw new InvalidOperationException("Unable to decode customerCredentialsToken.");
 				}
 			}
 			catch(Exception ex)
 			{
-				throw new Exception("Error trying to read token: " + customerCredentialsToken.RawData, ex);
+				throw new Exception("Error trying to read token.", ex);
 			}
 
 			try

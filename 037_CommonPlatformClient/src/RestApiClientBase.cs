@@ -81,7 +81,7 @@ namespace CommonPlatformClient
 			}
 			catch(Exception ex)
 			{
-				throw new Exception(string.Format("Error getting response from endpoint: {0} with postData:{1}", endpoint, postData), ex);
+				throw new Exception(string.Format("Error getting response from endpoint: {0}", endpoint), ex);
 			}
 
 			return retval;
