@@ -7,6 +7,7 @@ using System;
 using System.IdentityModel.Tokens.Jwt;
 using System.Net;
 using System.Net.Http;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace CommonPlatformClient
@@ -26,10 +27,11 @@ namespace CommonPlatformClient
 
         private GraphQLHttpClient _graphQLHttpClient;        
         /// <summary>
-        /// This is a relative segment, so its result depends on the trailing slash of the endpoint.
+        /// This is a relative segment, appended after the path of the endpoint.
         /// </summary>
         private const string _graphVersion = "v1";
         private string GraphUrlEndpoint { get; set; }
+        private readonly SemaphoreSlim _headerLock = new SemaphoreSlim(1, 1);
 
         protected GraphApiClientBase(ILogger logger) : base(logger)
         {
@@ -67,7 +69,7 @@ namespace CommonPlatformClient
             _graphQLHttpClient?.Dispose();
             
             // NOTE: Support for Graph platform apps which have context paths
-            Uri newUri = new Uri(new Uri(graphUrlEndpoint), _graphVersion);        
+            Uri newUri = new Uri(new Uri(graphUrlEndpoint.EndsWith("/") ? graphUrlEndpoint : graphUrlEndpoint + "/"), _graphVersion);        
 
             // Proxy support
             if (UseProxy)
@@ -134,12 +136,20 @@ namespace CommonPlatformClient
 
             // Clear first, or Add would append a second Authorization value. Clear also drops
             // every other default header set on this client.
-            _graphQLHttpClient.HttpClient.DefaultRequestHeaders.Clear();
-            // RawData is the encoded JWT as received. A null token throws here, before any request
-            // is sent.
-            _graphQLHttpClient.HttpClient.DefaultRequestHeaders.Add("Authorization", "Bearer " + token.RawData);
+            await _headerLock.WaitAsync();
+            try
+            {
+                _graphQLHttpClient.HttpClient.DefaultRequestHeaders.Clear();
+                // RawData is the encoded JWT as received. A null token throws here, before any request
+                // is sent.
+                _graphQLHttpClient.HttpClient.DefaultRequestHeaders.Add("Authorization", "Bearer " + token.RawData);
 
-            return await _graphQLHttpClient.SendQueryAsync<T>(request);
+                return await _graphQLHttpClient.SendQueryAsync<T>(request);
+            }
+            finally
+            {
+                _headerLock.Release();
+            }
         }
 
         protected virtual void Dispose(bool disposing)
