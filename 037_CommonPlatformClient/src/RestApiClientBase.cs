@@ -50,7 +50,7 @@ namespace CommonPlatformClient
 			// A new access token is requested for every POST; none is cached.
 			var token = await GetRestClientTokenAsync();
 
-			byte[] dataStream = Encoding.ASCII.GetBytes(postData);
+			byte[] dataStream = Encoding.UTF8.GetBytes(postData);
 
 			var request = (HttpWebRequest)WebRequest.Create(endpoint);
 			if (UseProxy)
