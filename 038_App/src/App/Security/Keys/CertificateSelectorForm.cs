@@ -1087,9 +1087,11 @@ namespace App.Security.Keys
 					switch (entry.GetStoreType())
 					{
 						case StoreTypeUser:
+							UserStoreComboBox.SelectedItem = BufferConverter.BytesToString(entry.GetStore());
 							SelectCertificate(UserCertList, entry);
 							break;
 						case StoreTypeMachine:
+							SystemStoreComboBox.SelectedItem = BufferConverter.BytesToString(entry.GetStore());
 							SelectCertificate(SystemCertList, entry);
 							break;
 						case StoreTypePfxFile:
