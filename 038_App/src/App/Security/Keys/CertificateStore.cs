@@ -412,7 +412,7 @@ internal class CertificateStore : CertificateComponentBase, IConnectionHost {
         keyPair = new qa(data, keyPassword);
       }
       else if (algorithmOid.Equals("1.2.840.10040.4.1")) {
-        keyPair = new WB(data, keyPassword);
+        keyPair = new WJ(data, keyPassword);
       }
       else {
         string message = "Cannot open certificate store: unknown algorithm OID: " + algorithmOid;
