@@ -109,7 +109,7 @@ namespace App.Security.Keys {
 			try
 			{
 				// stop any new connections
-				while (Removed.S() < ConnectionRegistry.Y(Connections))
+				while (Removed.S() > 0 && ConnectionRegistry.Y(Connections) > 0)
 				{
 					WaitForRemaining();
 				}
@@ -455,7 +455,16 @@ namespace App.Security.Keys {
 				found = (code == 0) || !Connections.ContainsKey(connectionId);
 				if (!found)
 				{
-					Connections.Remove(connectionId);
+					object lockSync = ((CertificateComponentBase)this).n;
+					Monitor.Enter(lockSync);
+					try
+					{
+						Connections.Remove(connectionId);
+					}
+					finally
+					{
+						Monitor.Exit(lockSync);
+					}
 				}
 			}
 		}
