@@ -543,7 +543,9 @@ namespace App.Security.Keys
       // Write buffering is off so the upload progress events fire as bytes are written, rather
       // than after everything has been buffered.
       l.AllowWriteStreamBuffering = false; // if we allow it, then none of the events will fire...
+      string savedRawCookies = rawCookies;
       sentHeaderBytes = GetRequestBytes(lpsMethod);
+      rawCookies = savedRawCookies;
       NameValueList clhHeaders = new NameValueList();
       // Headers are built without the request line and then mapped to HttpWebRequest properties,
       // because the platform rejects restricted headers set directly through Headers.
@@ -816,14 +818,15 @@ namespace App.Security.Keys
             while ((actual = ls.Read(data, 0, data.Length)) > 0)
             {
               CheckInterrupted(l);
+              int kept = actual;
+              if (transferredDataLimit > 0)
+                kept = (int)Math.Min(actual, transferredDataLimit - bytesTransferred);
               bytesTransferred += actual;
               if (dataMode == 1)
               {
                 //Store
-                if (transferredDataLimit > 0)
-                  actual = Math.Min(actual, (int)(transferredDataLimit - bytesTransferred));
-                if (actual > 0)
-                  responseData.X(data, 0, actual);
+                if (kept > 0)
+                  responseData.X(data, 0, kept);
                 //Fire
                 OnPayload(1, bytesTransferred, BufferConverter.R(data, 0, actual));
               }
@@ -1719,7 +1722,11 @@ namespace App.Security.Keys
               }
             }
             else
+            {
+              if (bodyState == 3)
+                bytesRemaining -= Math.Min(y.Length, bytesRemaining);
               bytesTransferred += y.Length;
+            }
 
             // Advancing the body state after every block is what moves to the next chunk header or
             // ends the response; skipping it would stall the wait loop in ReceiveResponse.
@@ -1761,7 +1768,7 @@ namespace App.Security.Keys
 
           // On a redirect, the body is dropped once the counted bytes reach the declared length,
           // so the response can end without reading exactly to the budget.
-          if (redirectLocation.Length > 0 && ((bytesTransferred + x) >= bytesRemaining))
+          if (redirectLocation.Length > 0 && (bytesTransferred >= bytesRemaining))
             responseState = 3;
           break;
       }
