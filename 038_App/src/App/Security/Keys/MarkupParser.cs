@@ -717,6 +717,7 @@ namespace App.Security.Keys
                 // The new node takes the current attribute list; a fresh list is then started for
                 // the next tag.
                 currentNode = new DocumentNode(currentNode, name, pendingAttributes, namespaceDeclarations, elementStart, position);
+                namespaceDeclarations = new NameValueList();
             }
             pendingAttributes = new NameValueList();
             elementName = "";
@@ -1017,7 +1018,7 @@ namespace App.Security.Keys
             NameReference name = FindCachedName(qualifiedName);
             if (name != null)
             {
-                String uri = LookupAttributeNamespace(name.vp);
+                String uri = name.vp.Equals("xml") ? name.d : LookupAttributeNamespace(name.vp);
                 if (uri != name.d) // We've matched an element on the stack using the prefix, but the actual namespace differs.
                 {
                     name = CacheName(qualifiedName, name.vp, name.f, uri);
@@ -1038,7 +1039,8 @@ namespace App.Security.Keys
                     }
                     localName = BufferConverter.S(qualifiedName, colon + 1);
                 }
-                ns = LookupAttributeNamespace(prefix);
+                if (!prefix.Equals("xml"))
+                    ns = LookupAttributeNamespace(prefix);
                 name = CacheName(qualifiedName, prefix, localName, ns);
             }
             return name;
