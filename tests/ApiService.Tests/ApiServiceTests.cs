@@ -141,6 +141,20 @@ namespace ApiService.Tests
         }
 
         [Fact]
+        public async Task IpSettingsAreWrittenForPanelWithoutStoredSettings()
+        {
+            // Category "T" keeps the panel out of the panel list the other cases count.
+            string guid = Guid.NewGuid().ToString();
+            RPSDatabase.BLL.RPSPanel.Add(new RPSDatabase.BLL.DTO.PanelDTO { GUID = guid, Name = "Annex", PanelType = (int)ApiFixture.PanelType,
+                AccountID = "9ABC", Category = "T", CreateDate = DateTime.Now }, false);
+            var (status, body, _) = await _f.SendAsync(HttpMethod.Put, "rpsapi/v2/panels/" + guid + "/ip", new { address = "10.0.0.9", port = 7705 });
+            Assert.Equal(HttpStatusCode.OK, status);
+            var ip = await _f.GetOkAsync("rpsapi/v2/panels/" + guid + "/ip");
+            Assert.Equal("10.0.0.9", (string)ip["address"]);
+            Assert.Equal(7705, (int)ip["port"]);
+        }
+
+        [Fact]
         public async Task ConnectionTypesPrioritiesAndVpnSettings()
         {
             var (status, _, _) = await _f.SendAsync(HttpMethod.Put, "rpsapi/v2/connectionTypes/",
@@ -245,6 +259,12 @@ namespace ApiService.Tests
             (status, _, _) = await _f.SendAsync(HttpMethod.Delete, "rpsapi/v2/subscriptions/?callbackUri=" + Uri.EscapeDataString(url));
             Assert.Equal(HttpStatusCode.OK, status);
             Assert.DoesNotContain(await _f.GetOkAsync("rpsapi/v1/subscriptions"), s => (string)s["url"] == url);
+        }
+
+        [Fact]
+        public async Task ScheduledTasksOfPanelWithoutTasksAreEmpty()
+        {
+            Assert.Empty(await _f.GetOkAsync("rpsapi/v2/scheduledTasks?panelGuid=" + Guid.NewGuid()));
         }
 
         [Fact]
