@@ -264,6 +264,40 @@ namespace Scheduler.Tests
         }
 
         [Fact]
+        public void UnreadableSubscriptionFileIsNotOverwritten()
+        {
+            string file = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Ixdalin RPS API\" + "SubscriptionConfig.xml";
+            var helper = UtilityHelper.GetInstance();
+            string url = "http://127.0.0.1:9/kept/";
+            helper.SubscribeCallbackURL(url, new List<HeaderInfo>(), EventType.ALL);
+            string stored = File.ReadAllText(file);
+            try
+            {
+                File.WriteAllText(file, stored.Substring(0, stored.Length / 2));
+                Assert.Empty(helper.GetAllSubscribe());
+                Assert.ThrowsAny<Exception>(() => helper.SubscribeCallbackURL("http://127.0.0.1:9/new/", new List<HeaderInfo>(), EventType.ALL));
+                Assert.Equal(stored.Substring(0, stored.Length / 2), File.ReadAllText(file));
+            }
+            finally
+            {
+                File.WriteAllText(file, stored);
+                helper.UnSubscribeCallbackURL(url);
+            }
+        }
+
+        [Fact]
+        public async Task PlainPanelAddressIsKept()
+        {
+            var panel = new PanelDTO
+            {
+                GUID = Guid.NewGuid().ToString(), Name = "Plain address", PanelType = (int)SchedulerFixture.PanelType, AccountID = "1234", Category = "U",
+                CreateDate = DateTime.Now, Address = "12 Main Street",
+            };
+            RPSPanel.Add(panel, false);
+            Assert.Equal("12 Main Street", (await StateData.GetInstance().GetPanelExAsync(_f.Operator.UserName, panel.GUID)).Address);
+        }
+
+        [Fact]
         public async Task TaskForUnansweringPanelFailsWithItsCodeAndRetries()
         {
             var panel = await _f.AddPanelAsync(FreePort());
