@@ -25,4 +25,12 @@ public class ValidatorTests
         Assert.False(validator.Validate("Rx{^[0-9]{4}$}", "12a4"));
         Assert.True(validator.Validate(" ", "anything"));
     }
+
+    [Fact]
+    public void UntaggedRuleIsUsedAsAWholePattern()
+    {
+        var validator = new ParameterTypeValidation();
+        Assert.True(validator.Validate("^[0-9]{4}$", "1234"));
+        Assert.False(validator.Validate("^[0-9]{4}$", "12a4"));
+    }
 }
