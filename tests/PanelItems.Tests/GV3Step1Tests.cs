@@ -77,4 +77,21 @@ public class GV3Step1Tests
         Assert.Throws<ValidationException>(() => panel.Items.SetPIFProperty("Area[2]/ExitDelay", "121"));
         Assert.Equal("45", panel.Items.GetPIFProperty("Area[2]/ExitDelay"));
     }
+
+    [Fact]
+    public void PhoneFailCodesAndPointGroup31KeepTheirNibbles()
+    {
+        var panel = Load(BlankImage());
+        panel.Items.Phone.BFSKACFailCode = 3;
+        panel.Items.Phone.BFSKBatteryFailCode = 5;
+        panel.Items.AuxParameters.Point233Thru240_Group30 = 2;
+        panel.Items.AuxParameters.Point241Thru248_Group31 = 7;
+
+        var copy = Load(panel.Items.ToPIF());
+
+        Assert.Equal(3, copy.Items.Phone.BFSKACFailCode);
+        Assert.Equal(5, copy.Items.Phone.BFSKBatteryFailCode);
+        Assert.Equal(2, copy.Items.AuxParameters.Point233Thru240_Group30);
+        Assert.Equal(7, copy.Items.AuxParameters.Point241Thru248_Group31);
+    }
 }
