@@ -107,5 +107,36 @@ namespace PanelItems.Tests
                 p.Items.PointIndexCode[3].PointType = US1BPanel.Items.PointIndexCodeItem.PointTypeEnum.InteriorArmedAndDisarmedResponse;
             }, p => p.Items.Area[0]);
         }
+    
+
+        [Fact]
+        public void US1BKeypadTamperAndFunctionKeyLockAreSeparateBits()
+        {
+            var written = Load<US1BPanel.PanelUS1B>(RPSEnums.DBPanelTypes.US1B_5512, null, out _);
+            written.Items.Keypad[0].ReservedKeypadModuleTamper = true;
+            written.Items.Keypad[0].FunctionKeyLock = false;
+            written.Items.Keypad[1].ReservedKeypadModuleTamper = false;
+            written.Items.Keypad[1].FunctionKeyLock = true;
+
+            var read = Load<US1BPanel.PanelUS1B>(RPSEnums.DBPanelTypes.US1B_5512, (byte[])written.Items.ToPIF().Clone(), out _);
+
+            Assert.True(read.Items.Keypad[0].ReservedKeypadModuleTamper);
+            Assert.False(read.Items.Keypad[0].FunctionKeyLock);
+            Assert.False(read.Items.Keypad[1].ReservedKeypadModuleTamper);
+            Assert.True(read.Items.Keypad[1].FunctionKeyLock);
+        }
+
+        // A panel just made by the factory, before any image is loaded, takes a parameter by its path.
+        [Fact]
+        public void NewPanelTakesParameterByPathBeforeAnImageIsLoaded()
+        {
+            foreach (var type in new[] { RPSEnums.DBPanelTypes.GV3_STEP2_9412, RPSEnums.DBPanelTypes.GV3_STEP1_9412,
+                RPSEnums.DBPanelTypes.GV4_STEP3_9412, RPSEnums.DBPanelTypes.GV4_STEP4_9412, RPSEnums.DBPanelTypes.US1B_5512 })
+            {
+                var items = (BasePIFItems)STPanelFactory.CreatePanel(type).Items;
+                items.SetPIFProperty("Area[0]/ForceBypassArmMax", "42");
+                Assert.Equal("42", items.GetPIFProperty("Area[0]/ForceBypassArmMax"));
+            }
+        }
     }
 }
