@@ -146,6 +146,32 @@ namespace Database.Tests
         }
 
         [Fact]
+        public async Task AddsAndChangesReportSuccess()
+        {
+            try
+            {
+                Assert.True(UMMUsers.Add(new UMMUserDTO { UserID = "r1", FirstName = "Ann" }));
+                Assert.True(UMMUsers.Change(new UMMUserDTO { UserID = "r1", FirstName = "Anne" }));
+                Assert.True(await UMMUsers.AddAsync(new UMMUserDTO { UserID = "r2", FirstName = "Bo" }));
+                Assert.True(await UMMUsers.ChangeAsync(new UMMUserDTO { UserID = "r2", FirstName = "Bob" }));
+                Assert.True(UMMUserAttributes.Add(new UMMUserAttributeDTO { UserID = "r1", Passcode = "1" }));
+                Assert.True(UMMUserAttributes.Change(new UMMUserAttributeDTO { UserID = "r1", Passcode = "2" }));
+                Assert.True(await UMMUserAttributes.AddAsync(new UMMUserAttributeDTO { UserID = "r2", Passcode = "1" }));
+                Assert.True(await UMMUserAttributes.ChangeAsync(new UMMUserAttributeDTO { UserID = "r2", Passcode = "2" }));
+                Assert.True(UMMUserArealevelMappings.Add("r1", 1, "3"));
+                Assert.True(UMMUserArealevelMappings.Change(new UMMUserArealevelmappingDTO { UserID = "r1", UserArealevelMappingID = 1, AreaLevels = "4" }));
+                Assert.True(await UMMUserArealevelMappings.AddAsync("r2", 1, "3"));
+                Assert.True(await UMMUserArealevelMappings.ChangeAsync(new UMMUserArealevelmappingDTO { UserID = "r2", UserArealevelMappingID = 1, AreaLevels = "4" }));
+                Assert.False(UMMUsers.Add(new UMMUserDTO { UserID = "r1", FirstName = "Ann" }));
+            }
+            finally
+            {
+                _db.Execute("DELETE FROM UMMUserArealevelmapping WHERE UserID IN ('r1', 'r2'); DELETE FROM UMMUserAttribute WHERE UserID IN ('r1', 'r2');" +
+                            "DELETE FROM UMMUser WHERE UserID IN ('r1', 'r2')");
+            }
+        }
+
+        [Fact]
         public void FailingSaveLeavesNoPartialRows()
         {
             // The deep add writes the panel's DAT copy first, then the panel; the panel row then breaks a unique name.
