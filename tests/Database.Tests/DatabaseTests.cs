@@ -172,6 +172,16 @@ namespace Database.Tests
         }
 
         [Fact]
+        public async Task PanelAddReportsTrueAndPifWithoutDatRowFalse()
+        {
+            var panel = NewPanel("Kiosk");
+            Assert.True(RPSPanel.Add(panel, false));
+            Assert.False(RPSPanel.Add(panel, false));
+            Assert.True(await RPSPanel.AddAsync(NewPanel("Depot"), false));
+            Assert.False(await RPSPanel.SetPIFByGUIDAsync(panel.GUID, new byte[] { 1 }));
+        }
+
+        [Fact]
         public void FailingSaveLeavesNoPartialRows()
         {
             // The deep add writes the panel's DAT copy first, then the panel; the panel row then breaks a unique name.
