@@ -182,6 +182,28 @@ namespace Database.Tests
         }
 
         [Fact]
+        public async Task ClearingTheChangeLogKeepsTheUsers()
+        {
+            UMMUsers.Add(new UMMUserDTO { UserID = "c1", FirstName = "Cy" });
+            try
+            {
+                UMMChangeLogger.Add(new UMMChangeLogDTO { TimeOfChange = DateTime.Now, ChangedBy = "admin", PropertyChanged = "Passcode" });
+                Assert.True(UMMChangeLogger.Clear());
+                Assert.Empty(UMMChangeLogger.GetAll());
+                Assert.NotNull(UMMUsers.Get("c1", false));
+
+                UMMChangeLogger.Add(new UMMChangeLogDTO { TimeOfChange = DateTime.Now, ChangedBy = "admin", PropertyChanged = "Passcode" });
+                Assert.True(await UMMChangeLogger.ClearAsync());
+                Assert.Empty(UMMChangeLogger.GetAll());
+                Assert.NotNull(UMMUsers.Get("c1", false));
+            }
+            finally
+            {
+                _db.Execute("DELETE FROM UMMUser WHERE UserID = 'c1'");
+            }
+        }
+
+        [Fact]
         public void FailingSaveLeavesNoPartialRows()
         {
             // The deep add writes the panel's DAT copy first, then the panel; the panel row then breaks a unique name.
