@@ -70,4 +70,17 @@ public class CellularServiceTests
             Assert.Contains("Callback Request", (string)sms.Attribute("text"));
         }
     }
+
+    [Fact]
+    public void ListsOnlyTheNoPlanPlaceholderWhenTheCarrierHasNoPlans()
+    {
+        string state = CarrierState.Write();
+        var carrier = XElement.Load(state);
+        carrier.Elements("plan").Remove();
+        carrier.Save(state);
+        using (var server = new StandInProcess("CarrierSoap.exe", port => port + " \"" + state + "\""))
+        {
+            Assert.Equal(new[] { "No Plan Selected" }, Connect(server, "secret").EnumeratePlans(101).Select(p => p.Name));
+        }
+    }
 }
