@@ -58,5 +58,29 @@ namespace PanelConfig.Tests
         {
             Assert.Throws<ArgumentException>(() => new RPSSystemConfiguration(Guid.NewGuid().ToString()));
         }
+        [Fact]
+        public void SettingsThatAreEqualHashAlike()
+        {
+            var pairs = new object[][] {
+                new object[] { new CbsPortalInfoDto { Email = "" }, new CbsPortalInfoDto() },
+                new object[] { new DealerInfoDto { DealerName = "", LogoBytes = null }, new DealerInfoDto() },
+                new object[] { new RpsCallbackInfoDto { CallbackHostAddress = "", CallbackPort = 7750 }, new RpsCallbackInfoDto { CallbackPort = 7750 } },
+                new object[] { new VpnInfoDto { VpnName = "" }, new VpnInfoDto() },
+                new object[] { new WebProxyInfoDto { ProxyUri = "" }, new WebProxyInfoDto() },
+                new object[] { new WylessPortalInfoDto { Username = "" }, new WylessPortalInfoDto() } };
+            foreach (var pair in pairs)
+            {
+                Assert.Equal(pair[0], pair[1]);
+                Assert.Equal(pair[0].GetHashCode(), pair[1].GetHashCode());
+            }
+        }
+
+        [Fact]
+        public void PortalSettingsTextLeavesOutThePassword()
+        {
+            var text = new CbsPortalInfoDto { ApiBaseUri = "http://127.0.0.1:1", Email = "dealer@north.example", Password = "portal-pass" }.ToString();
+            Assert.Contains("dealer@north.example", text);
+            Assert.DoesNotContain("portal-pass", text);
+        }
     }
 }
