@@ -10,6 +10,8 @@ using Ixdalin.AccountAssistant.MvvmAcctAssistant.Model;
 using Ixdalin.AccountAssistant.MvvmConfigAssistant.Sections.Callback;
 using Ixdalin.AccountAssistant.MvvmConfigAssistant.Sections.Cellular;
 using Ixdalin.AccountAssistant.MvvmConfigAssistant.Sections.Cloud;
+using Ixdalin.AccountAssistant.MvvmConfigAssistant.Sections.Vpn;
+using Ixdalin.AccountAssistant.MvvmConfigAssistant.Sections.WebProxy;
 using Ixdalin.AccountAssistant.Providers;
 using Ixdalin.RpsSystemData;
 using Ixdalin.RpsSystemData.Interfaces.Model;
@@ -121,6 +123,39 @@ namespace PanelConfig.Tests
             var again = new CallbackWizardViewModel(MakeApi());
             Assert.Equal("rps.north.example", again.CallbackHostAddress);
             Assert.Equal(7750, again.CallbackPort);
+        }
+        [Fact]
+        public void SectionsSeeEditsMadeAfterASave()
+        {
+            var callback = new CallbackWizardViewModel(MakeApi());
+            callback.CallbackHostAddress = "rps.north.example";
+            callback.Replace();
+            callback.CallbackPort = 7751;
+            Assert.True(callback.IsDirty());
+
+            var cellular = new CellularWizardViewModel(MakeApi(), new WylessPortalService());
+            cellular.Username = "dealer";
+            cellular.Replace();
+            cellular.Username = "office";
+            Assert.True(cellular.IsDirty());
+
+            var cloud = CloudSection(MakeApi());
+            cloud.Email = "dealer@north.example";
+            cloud.Replace();
+            cloud.Email = "office@north.example";
+            Assert.True(cloud.IsDirty());
+
+            var vpn = new VpnWizardViewModel(MakeApi());
+            vpn.VpnName = "vpn.north.example";
+            vpn.Replace();
+            vpn.Username = "vpnuser";
+            Assert.True(vpn.IsDirty());
+
+            var proxy = new WebProxyWizardViewModel(MakeApi(), new WebProxyService());
+            proxy.ProxyUri = "http://127.0.0.1";
+            proxy.Replace();
+            proxy.ProxyPort = 3128;
+            Assert.True(proxy.IsDirty());
         }
     }
 }
