@@ -1,0 +1,41 @@
+using Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Account;
+using Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Users;
+using Ixdalin.PanelConfig.Interfaces.Enumeration;
+using Ixdalin.PanelConfig.Validation;
+using Xunit;
+
+namespace PanelConfig.Tests
+{
+    /// <summary>
+    /// The account assistant's row and page view models that load without WPF, checked the way
+    /// the bound views check them: column by column through IDataErrorInfo.
+    /// </summary>
+    public class AccountAssistantTests
+    {
+        static PanelTextValidator Validator()
+        {
+            var validator = new PanelTextValidator(PanelTextEncoding.Latin1);
+            validator.SetPrimaryLanguage(KeypadLanguages.English);
+            validator.SetSecondaryLanguage(KeypadLanguages.French);
+            return validator;
+        }
+
+        [Fact]
+        public void AMissingAccountNameStaysAnErrorWhileOtherColumnsAreChecked()
+        {
+            var account = new DataPanelInfoViewModel(Validator()) { PanelName = "" };
+            Assert.Equal("Account Name is required.", account["PanelName"]);
+            Assert.Null(account["Description"]);
+            Assert.True(account.HasErrors);
+        }
+
+        [Fact]
+        public void ANewUserRowWithoutNameOrPasscodeIsValid()
+        {
+            var user = new UserInfoViewModelDetail(Validator());
+            Assert.Null(user["Passcode"]);
+            Assert.Null(user["Name"]);
+            Assert.False(user.HasErrors);
+        }
+    }
+}
