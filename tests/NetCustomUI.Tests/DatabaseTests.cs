@@ -62,8 +62,8 @@ INSERT INTO Receiver_Supervision_US1A (Supervision_Time, Poll_Rate, Ack_Wait_Tim
             AccountInfo info = new AccountInfo();
             AccountInfoData data = info.getaccountDetails("p1");
             Assert.Equal(new[] { "Shop", "69", "8.12" }, new[] { data.AccountName, data.PanelType, data.FirmwareVersion });
-            // An unknown panel keeps the values of the last one read.
-            Assert.Equal("Shop", info.getaccountDetails("nope").AccountName);
+            // An unknown panel gives empty details, not those of the last one read.
+            Assert.Equal("", info.getaccountDetails("nope").AccountName);
 
             clsSupervisionTime supervision = new clsSupervisionTime();
             string[] times = null, ids = null, details = null;
