@@ -32,6 +32,10 @@ public class HelperTests
             byte[] account = new byte[40], panel = new byte[40];
             panel[1] = panel[9] = panel[12] = 1;
             Assert.Equal(new[] { 10, 20 }, reader.GetItemNoForOffset(0, 0, account, panel));
+            // A change in item 10 does not hide one in the first byte of item 20.
+            panel = new byte[40];
+            panel[1] = panel[8] = 1;
+            Assert.Equal(new[] { 10, 20 }, reader.GetItemNoForOffset(0, 0, account, panel));
             Assert.False(new PifXMLReader().LoadPifFile(file + ".missing"));
         }
         finally
