@@ -85,6 +85,13 @@ public class DialogTests
         });
         Assert.True(accepted);
         Assert.Equal(1, group);
+
+        // Without a title the form and its label use the default "RPS".
+        Ui.Do(() =>
+        {
+            using (frmUserGroup form = new frmUserGroup(null, "<Index>: <Name>", 1))
+                Assert.Equal("Below list shows the rps configured" + Environment.NewLine + "<Index>: <Name>", Ui.Field<Label>(form, "lblValues").Text);
+        });
     }
 
     [Fact]
