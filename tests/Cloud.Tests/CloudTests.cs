@@ -137,6 +137,35 @@ namespace Cloud.Tests
         }
 
         [Fact]
+        public void ProxyTest_GoesThroughTheGivenProxy()
+        {
+            // A proxy that answers every request with 200 OK.
+            var proxy = new TcpListener(IPAddress.Loopback, 0);
+            proxy.Start();
+            Task.Run(() =>
+            {
+                using (var client = proxy.AcceptTcpClient())
+                {
+                    var stream = client.GetStream();
+                    stream.Read(new byte[4096], 0, 4096);
+                    var ok = System.Text.Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 0\r\nConnection: close\r\n\r\n");
+                    stream.Write(ok, 0, ok.Length);
+                }
+            });
+            IWebProxy saved = WebRequest.DefaultWebProxy;
+            try
+            {
+                string port = ((IPEndPoint)proxy.LocalEndpoint).Port.ToString();
+                Assert.Equal(WebProxyTest.ProxyConnectionStatus.OK, CloudService(DealerPassword).TestProxyConnection(true, "127.0.0.1", port, false, "user", "pass", ""));
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = saved;
+                proxy.Stop();
+            }
+        }
+
+        [Fact]
         public async Task CredentialClient_GetsAccessTokenAndReadsCustomerToken()
         {
             string customerToken = _server.IssueCustomerToken(new JObject { ["clientId"] = "customer-7" }, DateTime.UtcNow.AddDays(1));
