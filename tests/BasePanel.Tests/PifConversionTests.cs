@@ -28,4 +28,21 @@ public class PifConversionTests
         Assert.True(PIFStringConverter.FromString("Yes", false));
         Assert.Equal("false", PIFStringConverter.ToString(false));
     }
+
+    // An odd digit count keeps its last digit both ways, and a text longer than its field stays
+    // inside the field.
+    [Fact]
+    public void OddNibbleArrayRoundTripsAndLongTextStaysInItsField()
+    {
+        byte[] image = { 0, 0, 0xAA, 0xBB };
+        var assembler = new PIFAssembler(image);
+        assembler.ToPIF(0, 255, 12, PIFTypes.NibblesToIntArray, new[] { 1, 2, 3 });
+        Assert.Equal(new byte[] { 0x12, 0x30 }, new[] { image[0], image[1] });
+        Assert.Equal(new[] { 1, 2, 3 }, (int[])assembler.FromPIF(0, 255, 12, PIFTypes.NibblesToIntArray));
+        assembler.ToPIF(0, 255, 8, PIFTypes.NibblesToIntArray, new[] { 7, 4 });
+        Assert.Equal(new[] { 7 }, (int[])assembler.FromPIF(0, 255, 4, PIFTypes.NibblesToIntArray));
+
+        assembler.ToPIF(0, 255, 24, PIFTypes.NullPaddedString, "ABCD");
+        Assert.Equal(new byte[] { (byte)'A', (byte)'B', (byte)'C', 0xBB }, image);
+    }
 }
