@@ -94,4 +94,17 @@ public class GV3Step1Tests
         Assert.Equal(2, copy.Items.AuxParameters.Point233Thru240_Group30);
         Assert.Equal(7, copy.Items.AuxParameters.Point241Thru248_Group31);
     }
+
+    // A user given another user's card but no passcode is refused as a conflict.
+    [Fact]
+    public void CardOfAnotherUserConflictsWithoutPasscode()
+    {
+        var panel = Load(BlankImage());
+        Assert.True(panel.SetUser(5, new RPSUser { Passcode = "2468", UserGroup = 3, AreaLevels = new int[8], UserNameFirstLanguage = "ANN", SiteCode = 9, AccessCode = 300 }));
+
+        string message;
+        Assert.False(panel.Check_Conflict_UserAttribute(6, new RPSUser { Passcode = "", SiteCode = 9, AccessCode = 300, KeyFob = "0" }, out message));
+        Assert.Contains("CardData", message);
+        Assert.True(panel.Check_Conflict_UserAttribute(6, new RPSUser { Passcode = "", SiteCode = 9, AccessCode = 301, KeyFob = "0" }, out message));
+    }
 }
