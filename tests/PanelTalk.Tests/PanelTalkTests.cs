@@ -281,5 +281,34 @@ namespace PanelTalk.Tests
                 await panel.DisconnectAsync();
             }
         }
+
+        /// <summary>
+        /// A link whose sends fail, as a link does when the network drops under it.
+        /// </summary>
+        private sealed class FailingConnector : IPanelConnector
+        {
+            public event PanelStatusEvent StatusChanged;
+            public bool Connected { get; set; } = true;
+            public string Passcode { get; set; }
+            public bool PanelTypesMatch { get; set; }
+            public string PanelTypesName { get; set; }
+            public Task<bool> ConnectAsync() { return Task.FromResult(true); }
+            public bool Disconnect() { Connected = false; return true; }
+            public Task<byte[]> WriteAndGetResponseAsync(byte[] command, string commandName) { throw new Exception("send failed"); }
+            public Task<byte[]> WriteAndGetResponseAsync(byte[] command, string commandName, bool waitReply) { throw new Exception("send failed"); }
+            public Task<bool> PerformHandShakeAsync(string panelTypeStr) { return Task.FromResult(true); }
+            public void SetValidHandler(ValidConnection func) { }
+        }
+
+        [Fact]
+        public async Task DisconnectDropsTheLinkWhenTheEndCommandFails()
+        {
+            STBasePanel panel = NewPanel(RPSEnums.DBPanelTypes.US1B_5512);
+            var connector = new FailingConnector();
+            panel.AddConnector(STBasePanel.ConnectorType.UDP, connector);
+            panel.ChooseConnector(STBasePanel.ConnectorType.UDP);
+            await panel.DisconnectAsync();
+            Assert.False(connector.Connected);
+        }
     }
 }
