@@ -45,6 +45,54 @@ namespace DalleLix.Tests
         }
 
         /// <summary>
+        /// TCP: a send to another port while the first panel's connection is still open goes to
+        /// the new panel, not down the old connection.
+        /// </summary>
+        [Fact]
+        public async Task TcpSendToAnotherPortReachesThatPanel()
+        {
+            TcpListener first = new TcpListener(IPAddress.Loopback, 0);
+            TcpListener second = new TcpListener(IPAddress.Loopback, 0);
+            first.Start();
+            second.Start();
+            TcpClient[] accepted = new TcpClient[2];
+            try
+            {
+                using (Network network = new Network())
+                {
+                    network.Transport = Network.Protocol.TCP;
+                    await network.OpenAsync("", 3000);
+                    TcpListener[] panels = { first, second };
+                    for (int i = 0; i < panels.Length; i++)
+                    {
+                        string port = ((IPEndPoint)panels[i].LocalEndpoint).Port.ToString();
+                        Task<TcpClient> accept = panels[i].AcceptTcpClientAsync();
+                        Task<int> sent = network.SendAsync(new byte[] { 0x49 }, "127.0.0.1", port);
+                        Assert.Same(accept, await Task.WhenAny(accept, Task.Delay(3000)));
+                        accepted[i] = await accept;
+                        NetworkStream stream = accepted[i].GetStream();
+                        byte[] request = new byte[1];
+                        Assert.Equal(1, await stream.ReadAsync(request, 0, 1));
+                        stream.Write(new byte[] { 0x0A }, 0, 1);
+                        Assert.Equal(1, await sent);
+                    }
+                }
+            }
+            finally
+            {
+                foreach (TcpClient client in accepted)
+                {
+                    if (client != null)
+                    {
+                        client.Close();
+                    }
+                }
+                first.Stop();
+                second.Stop();
+            }
+        }
+
+        /// <summary>
         /// A transport that is not in the build fails the open with its name, as the connectors
         /// expect from a failed open.
         /// </summary>
