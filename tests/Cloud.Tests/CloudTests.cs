@@ -186,5 +186,15 @@ namespace Cloud.Tests
             Assert.False((await Credentials("rps-secret").ReadAsync(new JwtSecurityToken(expired))).Success);
             await Assert.ThrowsAsync<Exception>(() => Credentials("wrong").ReadAsync(new JwtSecurityToken(valid)));
         }
+
+        [Fact]
+        public async Task CredentialClient_FailedReadKeepsCustomerTokenOutOfTheError()
+        {
+            string token = _server.IssueCustomerToken(new JObject(), DateTime.UtcNow.AddDays(1));
+            _server.State.SimpleTokens.Remove(token);
+
+            Exception ex = await Assert.ThrowsAsync<Exception>(() => Credentials("rps-secret").ReadAsync(new JwtSecurityToken(token)));
+            Assert.DoesNotContain(token, ex.ToString());
+        }
     }
 }
