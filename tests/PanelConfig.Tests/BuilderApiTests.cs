@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using CommonPanel;
 using Ixdalin.PanelConfig;
+using Ixdalin.PanelConfig.Dtos;
 using Ixdalin.PanelConfig.Interfaces.Enumeration;
 using Ixdalin.PanelConfig.Interfaces.Enumeration.PanelTypes;
 using Ixdalin.PanelConfig.Interfaces.Interfaces;
@@ -61,6 +62,18 @@ namespace PanelConfig.Tests
             reporting.AutomationDeviceUsesSdi2Address1 = !reporting.AutomationDeviceUsesSdi2Address1;
             api.ReportingInfoBuilder.Set(reporting);
             Assert.True(api.IsDirty());
+        }
+
+        [Fact]
+        public void PanelInfosWithoutLanguagesCompareAndEqualOnesHashAlike()
+        {
+            Assert.Equal(new PanelInfo(), new PanelInfo());
+            Assert.Equal(new PanelInfoDto(), new PanelInfoDto());
+            var languages = new List<KeypadLanguages> { KeypadLanguages.English };
+            Assert.Equal(new PanelInfo { TimeZone = new TimeZoneData("UTC", System.TimeSpan.Zero, DaylightSavingsTimeCalendars.None), SystemLanguages = languages }.GetHashCode(),
+                new PanelInfo { TimeZone = new TimeZoneData("UTC", System.TimeSpan.Zero, DaylightSavingsTimeCalendars.None), SystemLanguages = new List<KeypadLanguages>(languages) }.GetHashCode());
+            Assert.Equal(new PanelInfoDto { Street = null, SystemLanguages = languages }.GetHashCode(),
+                new PanelInfoDto { Street = "", SystemLanguages = new List<KeypadLanguages>(languages) }.GetHashCode());
         }
     }
 }
