@@ -183,8 +183,7 @@ namespace DalleLix
             WriteLogData("ValidateSSLAsSender Method - Start");
 
             bool result = false;            
-            if (sslPolicyErrors == SslPolicyErrors.None ||
-                (sslPolicyErrors == SslPolicyErrors.RemoteCertificateNameMismatch && IsIssuedByPanelCA(chain)))
+            if (sslPolicyErrors == SslPolicyErrors.None)
             {
                 result = true;                
                 WriteLogData("ValidateSSLAsSender Method - Certificate Validation successful ");
@@ -352,6 +351,7 @@ namespace DalleLix
                     //Authentication failed will occur if TLS security cannot be established
                     WriteLogData("Open Method -Authentication failed - closing the connection ");
                     m_tcpClient.Close();
+                    m_sslStream = null;
                     return;
                 }
 
@@ -418,8 +418,16 @@ namespace DalleLix
             if ((portFormatOK == true) && (ipAddress != null) && (ipAddress.Length > 0))
             {
                 byte[] encryptedData = (byte[])data;
+                bool peerChanged = m_tcpClient != null && m_tcpClient.Connected
+                    && (ipAddress != m_ipAddress || ((IPEndPoint)m_tcpClient.Client.RemoteEndPoint).Port != m_localPort);
                 m_ipAddress = ipAddress;
                 m_ipVersion = ipVersion;
+                if (peerChanged)
+                {
+                    m_tcpClient.Close();
+                    m_tcpClient = null;
+                    m_sslStream = null;
+                }
 
                 if (m_tcpClient == null || m_tcpClient.Connected == false)
                 {
@@ -467,6 +475,11 @@ namespace DalleLix
                 }
             }
             catch (SocketException)
+            {
+                //This is OK, will receive exception if no data are being exchanged.
+                rc = false;
+            }
+            catch (IOException)
             {
                 //This is OK, will receive exception if no data are being exchanged.
                 rc = false;
