@@ -225,6 +225,8 @@ internal sealed class SecureChannel : RecordingSession, IConnectionSink {
     // must not push more than the remaining space.
     receiveBuffer = new byte[65536];
 
+    bufferedLength = 0;
+
     remoteClosed = false;
 
     decrypting = encrypting = false;
