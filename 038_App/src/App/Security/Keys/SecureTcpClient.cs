@@ -1278,8 +1278,8 @@ namespace App.Security.Keys {
             useDefaultCredentials = o;
         }
         /// <summary>
-        /// b is true when the managed TlsStream path is used instead of SecureChannel. See
-        /// StartSsl.
+        /// b is true when the platform crypto provider is available, and then SecureChannel is
+        /// used; true here means the managed TlsStream path is used instead. See StartSsl.
         /// </summary>
         public bool IsSslSupported() {
             return !App.Security.Keys.CertificateComponentBase.b;
@@ -2335,6 +2335,8 @@ namespace App.Security.Keys {
                             if (!ci) {
                                 throw new CertificateException(118, "Firewall error. " + BufferConverter.EO(proxyStatusLine, httpErrorEncoding) + ".");
                             }
+
+                            throw new CertificateException(118, "Firewall error. " + BufferConverter.EO(proxyStatusLine, httpErrorEncoding) + ".");
                         }
                     } catch (System.Exception) {
                         throw new CertificateException(118, "Firewall error. " + BufferConverter.EO(proxyStatusLine, httpErrorEncoding) + ".");
@@ -3375,7 +3377,7 @@ namespace App.Security.Keys {
         /// </summary>
         internal void TryCompleteSsl() {
             bool o = connectionState == 2;
-            bool @as = !(sslMode == 1);
+            bool @as = !(ResolvedSslMode == 1);
 
             if (!@as) {
                 o = SslState == 3;
