@@ -560,7 +560,7 @@ namespace App.Security.Keys {
 				limit = Math.Min(GetMode(), limit);
 			}
 			// buffer is full enough to prompt the event
-			if (WrapIndex(writePosition, -readStart) >= limit)
+			if ((limit > 0) && (WrapIndex(writePosition, -readStart) >= limit))
 			{
 				result = new byte[limit];
 				CopyFromBuffer(result, limit);
