@@ -100,10 +100,11 @@ namespace App.Security.Keys
                     // Session.Reset2 runs before the work item is queued, so the wait below starts
                     // from a known session state.
                     Session.Reset2();
+                    Session.ResolveError = null;
                     ThreadPool.QueueUserWorkItem(resolveRemoteCallback, remoteResolveToken);
-                    // This loop exits only once an address is set. Unlike SetHostName, it does not
-                    // also check Session.ResolveError.
-                    while (remoteAddress == null)
+                    // The wait ends on either an address or a resolve error, so a failed lookup
+                    // never blocks forever.
+                    while (remoteAddress == null && Session.ResolveError == null)
                         Session.WaitForRemaining();
                 }
                 finally
@@ -182,6 +183,7 @@ namespace App.Security.Keys
                 try
                 {
                     Session.Reset2();
+                    Session.ResolveError = null;
                     ThreadPool.QueueUserWorkItem(resolveLocalCallback, localResolveToken);
                     // The wait ends on either an address or a resolve error, so a failed lookup
                     // never blocks forever.
@@ -245,8 +247,7 @@ namespace App.Security.Keys
         }
 
         /// <summary>
-        /// When true, DNS results prefer IPv6 addresses and the default local bind address is
-        /// IPv6Any.
+        /// When true, DNS results prefer IPv6 addresses.
         /// </summary>
         public void SetStrict(bool value)
         {
@@ -751,7 +752,7 @@ namespace App.Security.Keys
                 throw new CertificateException(102, "The RemoteHost address is invalid.");
             if (this.localAddress == null)
             {
-                this.localAddress = useIPv6 ? IPAddress.IPv6Any : IPAddress.Any;
+                this.localAddress = remoteAddress.AddressFamily == AddressFamily.InterNetworkV6 ? IPAddress.IPv6Any : IPAddress.Any;
             }
             if (ActiveSocket != null)
             {
