@@ -423,7 +423,7 @@ namespace App.Security.Keys
 
 		private void WaitForInput()
 		{
-			if (this.events != null)
+			if (this.input != null)
 			{
 				this.input.Restart();
 			}
@@ -2092,6 +2092,8 @@ namespace App.Security.Keys
 			catch (Exception ex)
 			{
 				ReportError(280, "Error verifying certificate chain: " + ex);
+				status = TlsConstants.ym;
+				message = "Error verifying certificate chain: " + ex.Message;
 			}
 			if (this.isClient)
 			{
