@@ -286,21 +286,24 @@ namespace App.Security.Keys {
                             throw new CertificateException(1009, "Frame payload length is out of range.");
                         }
 
+                        if (!IsBitSet(b, 7))
+                            break;
+
                         // A partial length returns the position just after the frame-type byte, so
                         // the length is re-read from its start on the next call.
                         if (index >= data.Length)
-                            return pos; // TCP frame must have only gotten a partial.
+                            return pos - 1; // TCP frame must have only gotten a partial.
 
                         b = data[index++];
                     }
-                    while (IsBitSet(b, 7));
+                    while (true);
 
                     // pos is advanced only after the whole length is read, which lets an
                     // incomplete read be retried.
                     pos = index;
                 }
 
-                state = 4;
+                state = (payloadLength > 0) ? 4 : 6;
             }
 
             if (state == 4) {
