@@ -99,8 +99,8 @@ internal sealed class WebSocketSession : BaseSocket {
 					// lines.
 					u(false, GetMaxLineLength());
 					ReportStatus("Websocket connection complete.", 0, "OK", "");
-					NotifyConnected(0, "OK");
 					state = 1;
+					NotifyConnected(0, "OK");
 					SetReceiveEnabled(true);
 					NotifyReadyToSend();
 				}
@@ -569,7 +569,7 @@ internal sealed class WebSocketSession : BaseSocket {
 			value = header.GetValue().ToLower();
 			// A server subprotocol is rejected when none was requested; on success the stored
 			// protocol becomes the server's exact value.
-			if (IsEmpty(protocol) || (protocol.IndexOf(value) < 0)) {
+			if (IsEmpty(protocol) || (protocol.ToLower().IndexOf(value) < 0)) {
 				return false;
 			}
 			
@@ -588,12 +588,14 @@ internal sealed class WebSocketSession : BaseSocket {
 			return;
 		}
 		
-		while (sending) {
+		while (true) {
+			lock (this.n) {
+				if (!sending) {
+					sending = true;
+					break;
+				}
+			}
 			WaitForRemaining();
-		}
-		
-		lock (this.n) {
-			sending = true;
 		}
 		
 		try {
