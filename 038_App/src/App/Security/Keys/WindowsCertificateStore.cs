@@ -295,7 +295,7 @@ namespace App.Security.Keys
 			if (certificate != null)
 			{
 				// this function pulls container name from a viable certificate
-				ICspAsymmetricAlgorithm key = (ICspAsymmetricAlgorithm)certificate.PublicKey.Key;
+				ICspAsymmetricAlgorithm key = (ICspAsymmetricAlgorithm)(certificate.HasPrivateKey ? certificate.PrivateKey : certificate.PublicKey.Key);
 				return key.CspKeyContainerInfo.KeyContainerName;
 			}
 			return "";
@@ -633,7 +633,6 @@ namespace App.Security.Keys
 			// Reopens the store read-write; WriteFrame has already opened it.
 			store.Open(OpenFlags.ReadWrite);
 			store.Add(certificate);
-			store.Close();
 		}
 		/// <summary>
 		/// Exports each certificate whose subject matches the subject saved by the last lookup, or
@@ -663,7 +662,6 @@ namespace App.Security.Keys
 			store.Open(OpenFlags.ReadWrite);
 			X509Certificate2 certificate = new X509Certificate2(File.ReadAllBytes(fileName), pfxPassword.Length == 0 ? null : pfxPassword, X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.Exportable | X509KeyStorageFlags.PersistKeySet);
 			store.Add(certificate);
-			store.Close();
 		}
 		public void ConnectDirect(String subjectName, int keyType, int keySize, CertificateHandle issuerCertificate, CertificateInfo issuerInfo, NameValueList extensions, String unusedValue, int serialNumber, String signatureAlgorithm)
 		{
@@ -679,7 +677,6 @@ namespace App.Security.Keys
 			}
 			store.Open(OpenFlags.ReadWrite);
 			store.Add(certificate);
-			store.Close();
 		}
 		/// <summary>
 		/// Issues a certificate from a PEM signing request. The certificate is signed with SHA-1
@@ -789,9 +786,9 @@ namespace App.Security.Keys
 			signer.ImportParameters(parameters);
 			byte[] signature = signer.b(certificate.u.d(), new HashProvider());
 
-			// A zero byte is added at the front when the first byte is not zero, for example 256
-			// bytes become 257 bytes starting with 00.
-			if (signature != null && signature.Length > 0 && signature[0] != 0)
+			// A zero byte is always added at the front, for example 256 bytes become 257 bytes
+			// starting with 00.
+			if (signature != null && signature.Length > 0)
 			{
 				byte[] padded = new byte[signature.Length+1];
 				RandomSource.T(signature,0,padded,1,signature.Length);
@@ -824,7 +821,6 @@ namespace App.Security.Keys
 			certificate.PrivateKey = provider;
 			store.Open(OpenFlags.ReadWrite);
 			store.Add(certificate);
-			store.Close();
 		}
 		/// <summary>
 		/// Passes null through so that missing key parts stay unset.
