@@ -1181,11 +1181,12 @@ internal class AsnDecoder
    offset = DecodeHeader(data, offset);
    if(!lengthRead) 
     return offset;
-   // An empty element finishes here without a tag check. content keeps its previous value, which
-   // is initially empty.
+   // An empty element finishes here without a tag check. content is set to empty.
    if(!isIndefinite && contentLength == 0) 
    {
+    content = new byte[0];
     isComplete = true;
+    OnEndOfContent();
     return offset;
    }
    if(checkTag) 
