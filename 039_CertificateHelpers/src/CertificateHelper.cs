@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Runtime.InteropServices;
 using nsoftware.Sys.Internal.Public;
 
 namespace CertificateHelpers
@@ -408,7 +409,8 @@ namespace CertificateHelpers
         /// </summary>
         internal static unsafe void DeleteKeyContainers(IntPtr store)
         {
-            KeyProviderInfo providerInfo;
+            long* providerBuffer = stackalloc long[0x200 / 8];
+            KeyProviderInfo* providerInfo = (KeyProviderInfo*)providerBuffer;
             CERT_CONTEXT* cert = null;
             int encoding = 0x10001;
             while ((cert = CryptoApi.CertFindCertificateInStore(store, encoding, 0, 0, IntPtr.Zero, null)) != null)
@@ -417,9 +419,9 @@ namespace CertificateHelpers
                 IntPtr provider = IntPtr.Zero;
                 // If the certificate has no key provider property, it is still deleted from the
                 // store; only the key deletion is skipped.
-                if (CryptoApi.GetKeyProviderProperty(cert, 2, &providerInfo, ref size))
-                    WinSSL.CryptAcquireContext(ref provider, new string(providerInfo.ContainerName), new string(providerInfo.ProviderName), providerInfo.ProviderType,
-                                                 providerInfo.Flags | 16u);
+                if (CryptoApi.GetKeyProviderProperty(cert, 2, providerInfo, ref size))
+                    WinSSL.CryptAcquireContext(ref provider, new string((*providerInfo).ContainerName), new string((*providerInfo).ProviderName), (*providerInfo).ProviderType,
+                                                 (*providerInfo).Flags | 16u);
                 CryptoApi.DeleteCertificateFromStore(cert);
             }
         }
@@ -537,6 +539,7 @@ namespace CertificateHelpers
 
             }
 
+            GCHandle algorithmHandle = new GCHandle();
             string algorithmList = algorithms;
             // An empty list or "*" leaves SupportedAlgorithms null, so the package's default set
             // applies. A list is either all hex ids ("0x6610;6603") or all CALG_ names; finding
@@ -610,9 +613,9 @@ namespace CertificateHelpers
 
                 uint[] algorithmIdArray = (uint[])algorithmIds.ToArray(typeof(uint));
                 cred.SupportedAlgorithmCount = (uint)algorithmIdArray.Length;
-                // Once this fixed block exits, the array is no longer pinned while cred still
-                // points to it during AcquireCredentialsHandle. Any change to that ordering must
-                // keep this in mind.
+                // The array stays pinned by algorithmHandle after this fixed block exits, while
+                // cred still points to it during AcquireCredentialsHandle.
+                algorithmHandle = GCHandle.Alloc(algorithmIdArray, GCHandleType.Pinned);
                 fixed (uint* algorithmIdPtr = algorithmIdArray)
                 {
                     cred.SupportedAlgorithms = algorithmIdPtr;
@@ -625,6 +628,7 @@ namespace CertificateHelpers
             ulong expiry;
             int status = SecurityBase.AcquireCredentialsHandle(null, package,
                         direction, null, &cred, 0, 0, credentials, &expiry);
+            if (algorithmHandle.IsAllocated) algorithmHandle.Free();
             if (status != 0x0)
             {
                 if (credentials != null)
