@@ -2031,7 +2031,7 @@ namespace UMM.Audit
                     {
                         PanelAttributes attribs = currentPanel.GetAttributes();
                         // Every stored user on the mapped panel is scanned except the user number
-                        // in column 8. The first conflict found stops the scan for that panel.
+                        // in column 8. The first error found stops the scan for that panel.
                         for (int otherUserIndex = 0; otherUserIndex < attribs.MaxUsers; otherUserIndex++)
                         {
                             if (otherUserIndex != mainPanelUserNumberInt)
@@ -2045,10 +2045,9 @@ namespace UMM.Audit
                                     if (thisUsersVals.UserNameFirstLanguage.Trim().Equals(passcode.Trim()))
                                     {
                                         UMMEvents.ThrowAuditEvent(mainRowIndex, string.Format("The requested User Name: {0} has a duplicate on panel {1} user {2}.", passcode, mainPanelName, otherUserIndex), AuditEventEnum.Warning);
-
-                                        break; // no need to continue if we've already found a match
                                     }
-                                    else if (!String.IsNullOrEmpty(thisUsersVals.Passcode) && thisUsersVals.Passcode.Equals(mainPanelUserNumber))
+
+                                    if (!String.IsNullOrEmpty(thisUsersVals.Passcode) && thisUsersVals.Passcode.Equals(mainPanelUserNumber))
                                     {
                                         // bFound is never set, so each `&= bFound` turns the
                                         // result false.
@@ -2520,7 +2519,7 @@ namespace UMM.Audit
                         if (bResult)
                         {
                             bResult &= ValidatePanelUserKeyFob(keyFob, attribs.WirelessType, siteCode);
-                            bResult &= ValidatePanelUserAreaAuthoritiesAreValid(areaLevels, siteCode);
+                            bResult &= ValidatePanelUserAreaAuthoritiesAreValid(areaLevels, tempUserNumber + 1);
                         }
 
                         if (bResult)
