@@ -461,7 +461,7 @@ namespace UMM.CustomControls
                     // Widths are recorded only for user changes, not while saved widths are being
                     // applied. A width of zero negates the saved value so the last width survives
                     // hiding.
-                    if (col <= this.ColumnWidths.Count())
+                    if (col < this.ColumnWidths.Count())
                     {
                         if (_usersGrid.ColWidths[col] == 0)
                         {
