@@ -179,6 +179,7 @@ namespace UMM.CustomControls
 
             if (UMMEvents != null && UMMEvents != null)
             {
+                UMMEvents.OnReceive -= AuditChangedEvent;
                 UMMEvents.OnReceive += AuditChangedEvent;
             }
 

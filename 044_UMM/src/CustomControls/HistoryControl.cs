@@ -238,8 +238,9 @@ namespace UMM.CustomControls
             // subscribe to UMM Events for history events
             if (UMMEvents != null)
             {
-                // Every call adds one more subscription, and each subscription inserts its own row
-                // for every event.
+                // Removing first keeps a single subscription however often this is called, so each
+                // event inserts one row.
+                UMMEvents.OnReceive -= HistoryChangedEvent;
                 UMMEvents.OnReceive += HistoryChangedEvent;
             }
         }
@@ -492,7 +493,7 @@ namespace UMM.CustomControls
                 InitializeColWidthSettings();
 
                 if (!_settingInitialColumnWidths &&
-                     col <= ColumnWidths.Count())
+                     col < ColumnWidths.Count())
                 {
                     if (_usersGrid.ColWidths[col] == 0)
                     {

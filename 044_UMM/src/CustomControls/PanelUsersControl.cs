@@ -271,8 +271,9 @@ namespace UMM.CustomControls
         {
             if (UMMEvents != null)
             {
-                // Each call adds another OnReceive handler and, when connected, another set of
-                // column items to the menu.
+                // Removing first keeps a single OnReceive handler however often this is called;
+                // when connected, each call still adds another set of column items to the menu.
+                UMMEvents.OnReceive -= PanelChangedEvent;
                 UMMEvents.OnReceive += PanelChangedEvent;
             }
 

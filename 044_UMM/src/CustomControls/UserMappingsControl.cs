@@ -350,6 +350,7 @@ namespace UMM.CustomControls
 
             if (UMMEvents != null)
             {
+                UMMEvents.OnReceive -= HandleOnShowMappingEvent;
                 UMMEvents.OnReceive += HandleOnShowMappingEvent;
             }
 
