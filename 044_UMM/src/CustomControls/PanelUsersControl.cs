@@ -387,6 +387,7 @@ namespace UMM.CustomControls
             if (selectPanel.ShowDialog() == DialogResult.OK && !PanelIsLocked(selectPanel.PanelName))
             {
                 UnlockPanel();
+                LockPanel(selectPanel.PanelName);
                 // As with a reload request, the old panel is unlocked before _panelName changes,
                 // and _panelName is set before LoadPanelUsers builds the label from it.
                 _panelName = selectPanel.PanelName;
@@ -820,7 +821,7 @@ namespace UMM.CustomControls
             if (dataObj != null && dataObj.GetDataPresent(DataFormats.Text))
             {
                 string pastedData = (string)dataObj.GetData(DataFormats.Text);
-                tokenizedlines = pastedData.Split(' ', '\n');
+                tokenizedlines = pastedData.Replace("\r\n", "\n").Split(' ', '\n');
                 rows = tokenizedlines.GetLength(0);
                 if (rows > 0 && tokenizedlines[rows - 1].Length == 0)
                 {
@@ -1148,7 +1149,7 @@ namespace UMM.CustomControls
             {
                 InitializeColWidthSettings();
                 // Changes made by SetColumnWidths are not recorded.
-                if (!_settingInitialColumnWidths && col <= ColumnWidths.Count()) 
+                if (!_settingInitialColumnWidths && col < ColumnWidths.Count()) 
                 {
                     if ( _usersGrid.ColWidths[col] == 0 )
                     {

@@ -1139,7 +1139,7 @@ namespace UMM.CustomControls
             {
                 string text = (string) o.GetData(DataFormats.Text);
                 original = (string) o.GetData(DataFormats.Text);
-                pastelines = text.Split(new char[] {' ', '\n'});
+                pastelines = text.Replace("\r\n", "\n").Split(new char[] {' ', '\n'});
                 lines = pastelines.GetLength(0);
                 // A trailing newline leaves an empty last piece, which is not counted. For
                 // example, "1234\n" splits into "1234" and "", giving one line.
@@ -3360,7 +3360,7 @@ namespace UMM.CustomControls
             if (ColumnWidths != null)
             {
                 InitializeColWidthSettings();
-                if (!_settingInitialColumnWidths && (index <= ColumnWidths.Count<int>()))
+                if (!_settingInitialColumnWidths && (index < ColumnWidths.Count<int>()))
                 {
                     if (_AcctAndUsersGrid.ColWidths[index] == 0)
                     {

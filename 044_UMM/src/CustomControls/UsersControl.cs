@@ -1225,7 +1225,7 @@ namespace UMM.CustomControls
                 InitializeColWidthSettings();
                 if (!_settingInitialColumnWidths )
                 {
-                    if (index <= ColumnWidths.Count())
+                    if (index < ColumnWidths.Count())
                     {
                         if (_usersGrid.ColWidths[index] == 0)
                         {
