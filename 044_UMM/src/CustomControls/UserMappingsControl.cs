@@ -2250,7 +2250,10 @@ namespace UMM.CustomControls
                 long.TryParse(accessCodeStr, out accessCode);
             }
 
-            int.TryParse(userNumberStr, out userNumber);
+            if (!int.TryParse(userNumberStr, out userNumber))
+            {
+                userNumber = -1;
+            }
             byte.TryParse(userGroupStr, out userGroup);
             // Text other than "Yes" or "No", such as "N/A", is saved as NotSupported.
             RPSEnums.RemoteAccessTypes remoteAccess = RPSEnums.RemoteAccessTypes.NotSupported;
@@ -2690,6 +2693,7 @@ namespace UMM.CustomControls
 
             _UMMLog.Debug("_AcctAndUsersGrid_CurrentCellCloseDropDown [" + currentCell.RowIndex.ToString() + "," +
                           currentCell.ColIndex.ToString() + "]");
+            _panelDropDownIsDropped = false;
             // The Remote Access combo needs no validation or population.
             if (currCol != (int)UserMappingsColIndex.RemoteAccess)
             {
@@ -3599,7 +3603,10 @@ namespace UMM.CustomControls
                     _AcctAndUsersGrid[currentRow, (int) UserMappingsColIndex.UserName].Text;
 
                 int userNum = -1;
-                int.TryParse(userNumberStr, out userNum);
+                if (!int.TryParse(userNumberStr, out userNum))
+                {
+                    userNum = -1;
+                }
                 if (userNum != -1)// user mapping only has panel name not number - will do nothing
                 {
                     AreaAuthoritiesDlg dlg = new AreaAuthoritiesDlg();
