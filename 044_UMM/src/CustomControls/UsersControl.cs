@@ -416,8 +416,8 @@ namespace UMM.CustomControls
             // 10100, and they paint from rows 101, 5101 and 10101.
             _users = UMMUsers.GetRange(offsetFetchCount, 5000, true, sortBy, sortOrder);
             _UMMLog.Debug(string.Format("Got {0} records at offset{1}", _users.Count, offset));
-            // The kill flag is checked only between batches. A batch already being fetched or
-            // painted always finishes first.
+            // The kill flag is checked between batches and before each batch is painted. A fetch
+            // already under way always finishes first.
             while (_users.Count > 0 && !m_killThread)
             {
 
@@ -488,11 +488,30 @@ namespace UMM.CustomControls
 
                 _UMMLog.Debug(string.Format("Got {0} records beginning at offset{1} going to paint starting row {2}. User = {3}:{4}", _users.Count, offsetFetchCount, row_num, _usersDataArray[0, 0], _usersDataArray[0, 1]));
                 offsetFetchCount += _users.Count; // for the next time through the loop
+                if (m_killThread || IsDisposed)
+                {
+                    break;
+                }
                 // Both UpdateUserGridRows and UpdateUserGridCellTip use Invoke, which blocks. Each
                 // batch is therefore painted from _users and _usersDataArray before the next fetch
                 // replaces those fields.
-                UpdateUserGridRows(row_num);
-                UpdateToolTipsWithMappedTables(row_num);
+                try
+                {
+                    UpdateUserGridRows(row_num);
+                    UpdateToolTipsWithMappedTables(row_num);
+                }
+                catch (ObjectDisposedException)
+                {
+                    break;
+                }
+                catch (InvalidOperationException)
+                {
+                    if (!m_killThread)
+                    {
+                        throw;
+                    }
+                    break;
+                }
                 row_num += _users.Count; // nice way to calculate wher we start populating the grid
                 _users = UMMUsers.GetRange(offsetFetchCount, 5000, true, sortBy, sortOrder);
 
@@ -648,12 +667,26 @@ namespace UMM.CustomControls
                     case RPSEventType.ReloadList:
                         // A reload always returns to UserID ascending order, whatever sort was
                         // active.
+                        StopBackgroundLoader();
                         LoadControls(UMMUsers.UsersColumnsEnum.UserID, true);
                         break;
                 }
             }
         }
 
+
+        private void StopBackgroundLoader()
+        {
+            if (m_ListenThread != null && m_ListenThread.IsAlive)
+            {
+                m_killThread = true;
+                while (!m_ListenThread.Join(50))
+                {
+                    Application.DoEvents();
+                }
+                m_killThread = false;
+            }
+        }
 
         private void UMMUserMappingsOnOnChangeStateData(DBEventItems oneCSDE)
         {
@@ -917,7 +950,7 @@ namespace UMM.CustomControls
                             SaveUserAreaLevels(userName, dlg.AreaAuthorityLevels);
                         }
                     }
-                    else
+                    else if (result == DialogResult.OK)
                     {
                         // save the user data.
                         UMMUsers.Change(dlg.User);
