@@ -260,7 +260,7 @@ namespace UMM.Forms
                             // Encoding.ASCII turns each character outside ASCII into '?', so the
                             // round trip no longer equals the field and the row is set aside as
                             // invalid CSV. For example, "Zoë" comes back as "Zo?".
-                            var ascii = Encoding.ASCII.GetString(Encoding.ASCII.GetBytes(singleRow[i].Trim()));
+                            var ascii = Encoding.ASCII.GetString(Encoding.ASCII.GetBytes(singleRow[i]));
 
                             if (ascii != null && !ascii.Equals(singleRow[i]))
                             {
@@ -341,7 +341,7 @@ namespace UMM.Forms
                             for (int i = 0; i < singleRow.Length; i++)
                             {
                                 // Same ASCII round-trip test as in ScanForRowsToImport.
-                                var ascii = Encoding.ASCII.GetString(Encoding.ASCII.GetBytes(singleRow[i].Trim()));
+                                var ascii = Encoding.ASCII.GetString(Encoding.ASCII.GetBytes(singleRow[i]));
 
                                 if (ascii != null && !ascii.Equals(singleRow[i]))
                                 {
@@ -419,7 +419,7 @@ namespace UMM.Forms
                             for (int i = 0; i < singleRow.Length; i++)
                             {
                                 // Same ASCII round-trip test as in ScanForRowsToImport.
-                                var ascii = Encoding.ASCII.GetString(Encoding.ASCII.GetBytes(singleRow[i].Trim()));
+                                var ascii = Encoding.ASCII.GetString(Encoding.ASCII.GetBytes(singleRow[i]));
 
                                 if (ascii != null && !ascii.Equals(singleRow[i]))
                                 {
@@ -743,6 +743,11 @@ namespace UMM.Forms
         private void _bwImportThread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Runs on the UI thread once DoWork has ended.
+            if (e.Error != null)
+            {
+                _importSuccess = false;
+                _importErrorMessage = e.Error.Message;
+            }
             if (_importSuccess)
             {
                 MessageBox.Show(_importErrorMessage, "Import Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -803,23 +808,24 @@ namespace UMM.Forms
             //Import User Attribute
             var importedUserAttribute = new UMMUserAttributeDTO();
             // Columns 4 to 9 follow the layout in the note above: passcode, card type, site code,
-            // card data, key type, key data.
+            // card data, key type, key data. A column that a shorter row lacks takes the default
+            // used below for rows with no attribute columns.
             if (data.Length > 4)
             {
                 importedUserAttribute.UserID = userId;
                 importedUserAttribute.Passcode = data[4].Trim();
-                importedUserAttribute.CardType = data[5].Trim();
+                importedUserAttribute.CardType = data.Length > 5 ? data[5].Trim() : AuditRPS.WIEGAND_26_BIT;
                 int sitecode;
-                // A site code that does not parse falls back to 255, the same value used for rows
-                // with no attribute columns.
-                if (!int.TryParse(data[6].Trim(), out sitecode))
+                // A site code that is missing or does not parse falls back to 255, the same value
+                // used for rows with no attribute columns.
+                if (data.Length < 7 || !int.TryParse(data[6].Trim(), out sitecode))
                 {
                     sitecode = 255;
                 }
                 importedUserAttribute.Sitecode = sitecode;
-                importedUserAttribute.Carddata = data[7].Trim();
-                importedUserAttribute.KeyType = data[8].Trim();
-                importedUserAttribute.Keydata = data[9].Trim();
+                importedUserAttribute.Carddata = data.Length > 7 ? data[7].Trim() : 65535.ToString();
+                importedUserAttribute.KeyType = data.Length > 8 ? data[8].Trim() : "RADION";
+                importedUserAttribute.Keydata = data.Length > 9 ? data[9].Trim() : string.Empty;
             }
             else
             {
@@ -843,13 +849,13 @@ namespace UMM.Forms
             if (data.Length > 10)
             {
                 List<string> importedAreaLevels = new List<string>();
-                for (int i = 0; i < 32; i++)
+                for (int i = 0; i < 32 && i + 10 < data.Length; i++)
                 {
                     importedAreaLevels.Add(data[i + 10]);
                 }
 
                 // Each field came from a split on ',', so joining and splitting again gives back
-                // the same 32 strings. Int32.Parse throws on a blank or non-numeric level, so ""
+                // the same strings. Int32.Parse throws on a blank or non-numeric level, so ""
                 // or "A" in any area column raises an exception on the worker thread.
                 int[] levels = string.Join(",", importedAreaLevels.ToArray()).Split(',').Select(Int32.Parse).ToArray();
 
