@@ -361,7 +361,7 @@ namespace UMM.Forms
             if (!String.IsNullOrWhiteSpace(carddata))
             {
                 int nCardData;
-                if (int.TryParse(carddata, out nCardData))
+                if (int.TryParse(carddata, out nCardData) || cardDataType == BasePanel.PanelAbstractions.PanelAttributes.CardDataTypes.TEN_AND_A_HALF_CHAR_RANGE)
                 {
                     if (cardDataType == BasePanel.PanelAbstractions.PanelAttributes.CardDataTypes.TEN_AND_A_HALF_CHAR_RANGE)
                     {
