@@ -241,7 +241,7 @@ namespace UMM.Forms
         private bool StartImportRPSUsers()
         {
             bool ret = false;
-            this.UseWaitCursor = true;
+            this.Invoke((MethodInvoker)delegate { this.UseWaitCursor = true; });
             if (NewUserList != null)
             {
                 NewUserList.Clear();
@@ -269,7 +269,7 @@ namespace UMM.Forms
             {
                 ImportErrorMessage = "Audit Failed! Please make changes before importing";
             }
-            this.UseWaitCursor = false;
+            this.Invoke((MethodInvoker)delegate { this.UseWaitCursor = false; });
             return ret;
         }
 
@@ -470,13 +470,13 @@ namespace UMM.Forms
                                     bool dataNotExisted = true;
                                     // Modify UserID which is automatically created
                                     if ((String.Compare(userName, "User ", System.StringComparison.OrdinalIgnoreCase) >= 0)  && 
-                                        (NewUserList.FindAll(p => p.UserID.IndexOf(userName, StringComparison.OrdinalIgnoreCase) >= 0).Count > 0) &&
+                                        (NewUserList.FindAll(p => string.Equals(p.UserID, userName, StringComparison.OrdinalIgnoreCase)).Count > 0) &&
                                         (new Regex(@"^[A-Z0-9 ]+$").IsMatch(userName)))
                                     {
                                         dataNotExisted = false;
-                                        NewUserList.Where(p => p.UserID.IndexOf(userName, StringComparison.OrdinalIgnoreCase) >= 0).ToList()
+                                        NewUserList.Where(p => string.Equals(p.UserID, userName, StringComparison.OrdinalIgnoreCase)).ToList()
                                             .ForEach(s => s.UserID = userName);
-                                        UserMappingList.Where(p => p.UserID.IndexOf(userName, StringComparison.OrdinalIgnoreCase) >= 0).ToList()
+                                        UserMappingList.Where(p => string.Equals(p.UserID, userName, StringComparison.OrdinalIgnoreCase)).ToList()
                                             .ForEach(s => s.UserID = userName);
                                     }
                                     if (dataNotExisted)
@@ -498,23 +498,23 @@ namespace UMM.Forms
                                 else
                                 {
                                     // update userID
-                                    if ((NewUserList.FindAll(p => p.UserID.IndexOf(userName) >= 0).Count <= 0) &&
+                                    if ((NewUserList.FindAll(p => p.UserID.Equals(userName)).Count <= 0) &&
                                         (String.Compare(NewUserList[recalled_idx].UserID, userName, true) == 0))
                                     {
                                         // An exact match ignoring case was found; when no pending
-                                        // ID contains the name with case, the name takes the
+                                        // ID equals the name with case, the name takes the
                                         // pending user's spelling so the mapping queued below uses
                                         // the same ID.
                                         userName = NewUserList[recalled_idx].UserID;
                                     }
                                 }
                             }
-                            else if (isExistUser && (UMMUserList.FindAll(p => p.UserID.IndexOf(userName) >= 0).Count <= 0))
+                            else if (isExistUser && (UMMUserList.FindAll(p => p.UserID.Equals(userName)).Count <= 0))
                             {
                                 // update userID
                                 int recalled_idx = FindUserID(isExistUser, userName);
                                 // Existing users: the mapping takes the ID spelling stored in the
-                                // database when no loaded ID contains the name with case.
+                                // database when no loaded ID equals the name with case.
                                 if ((recalled_idx >= 0) && (String.Compare(UMMUserList[recalled_idx].UserID, userName, true) == 0))
                                 {
                                     userName = UMMUserList[recalled_idx].UserID;
@@ -655,6 +655,12 @@ namespace UMM.Forms
         /// </summary>
         private void _bwImportThread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                importSuccess = false;
+                ImportErrorMessage = e.Error.Message;
+                this.UseWaitCursor = false;
+            }
             if (importSuccess)
             {
                 if (IsImportRequest)
