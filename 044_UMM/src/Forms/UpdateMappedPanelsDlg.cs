@@ -234,12 +234,12 @@ namespace UMM.Forms
                                     }
                                     else
                                     { 
-                                        displayMessage = false;
                                         // User group and remote access come from the panel's own
                                         // record, not the edited user, so the push leaves those
                                         // two fields as the panel already has them.
                                         UpdateUserBasedOnMapping(panel, this.UserID, userNumberStr,
-                                            passcode, siteCode, cardDatastr, keyFobStr, user.UserGroup.ToString(), user.RemoteAccess.ToString(), oneUserAreaLevels);
+                                            passcode, siteCode, cardDatastr, keyFobStr, user.UserGroup.ToString(),
+                                            user.RemoteAccess == RPSEnums.RemoteAccessTypes.Enabled ? "Yes" : (user.RemoteAccess == RPSEnums.RemoteAccessTypes.Disabled ? "No" : user.RemoteAccess.ToString()), oneUserAreaLevels);
                                         this.UMMEvents.ThrowAuditEvent(-1, string.Format("Update {0} to panel {1}", this.UserID, panelName), AuditEventEnum.Information);
                                         PanelEvent ev = new PanelEvent();
                                         ev.ItemType = PanelEventEnum.Update;
@@ -254,8 +254,8 @@ namespace UMM.Forms
 
                 }
                 // Each panel name in the audit's changed set is counted once, so this reports
-                // success only when every mapped panel passed the audit and the last panel reached
-                // was not left locked.
+                // success only when every mapped panel passed the audit and no panel reached was
+                // left locked.
                 if (UserMappings.Count() == changedPanels.Count && !displayMessage)
                 {
                     showMessage = string.Format("All user changes are valid and were updated to mapped panel.");
