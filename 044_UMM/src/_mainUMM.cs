@@ -547,7 +547,7 @@ namespace UMM
 			if (System.IO.File.Exists(dockingManagerStateFile) == true)
 			{
 				System.IO.FileStream dockingLayoutStateStream; ;
-				dockingLayoutStateStream = new FileStream(dockingManagerStateFile, FileMode.Open, FileAccess.ReadWrite);
+				dockingLayoutStateStream = new FileStream(dockingManagerStateFile, FileMode.Open, FileAccess.Read);
 				AppStateSerializer dockingStateSerializer = new AppStateSerializer(SerializeMode.BinaryFmtStream, dockingLayoutStateStream);
 				this._mainDockingManager.LoadDockState(dockingStateSerializer);
 				dockingLayoutStateStream.Close();

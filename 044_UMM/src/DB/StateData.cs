@@ -123,7 +123,7 @@ namespace UMM.DB
                 // of object that is being deserialized. 
                 var serializer = new XmlSerializer(typeof(StateData));
                 // To read the file, create a FileStream. 
-                var myFileStream = new FileStream(fileName, FileMode.Open);
+                var myFileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
                 // Call the Deserialize method and cast to the object type.
                 result = (StateData)serializer.Deserialize(myFileStream);
 
