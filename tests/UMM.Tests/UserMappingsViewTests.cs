@@ -1,9 +1,14 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using BasePanel.Database.Accounts;
+using BasePanel.Enums;
 using RPSDatabase.BLL;
 using RPSDatabase.BLL.DTO;
 using Syncfusion.Windows.Forms.Grid;
+using UMM.Audit;
 using UMM.CustomControls;
+using UMM.EventObjects;
 using Xunit;
 using Col = UMM.CustomControls.UserMappingsControl.UserMappingsColIndex;
 
@@ -69,6 +74,26 @@ namespace UMM.Tests
                 .Select(r => (grid[r, (int)Col.PanelName].Text, grid[r, (int)Col.UserNum].Text, grid[r, (int)Col.Passcode].Text, grid[r, (int)Col.UserName].Text))
                 .OrderBy(r => r.Item1).ToArray();
             Assert.Equal(new[] { ("North", "5", "900005", "USER 5"), ("South", "7", "900007", "USER 7") }, rows);
+        }
+
+        [Fact]
+        public void MappingAuditFindsADuplicatePasscodeAfterADuplicateUserName()
+        {
+            // Shop's user 1 is named ALICE; the row maps ALICE to user 5 with user 7's passcode.
+            var grid = new GridControl { RowCount = 1, ColCount = 17 };
+            grid[1, (int)Col.PanelName].Text = "Shop";
+            grid[1, (int)Col.PanelType].Text = RPSEnums.GetDescription(RPSEnums.DBPanelTypes.US1B_5512);
+            grid[1, (int)Col.UserNum].Text = "5";
+            grid[1, (int)Col.UserName].Text = "ALICE";
+            grid[1, (int)Col.Passcode].Text = "900007";
+            grid[1, (int)Col.UserGroup].Text = "0";
+            var messages = new List<string>();
+            var events = new EventManager();
+            events.OnReceive += e => messages.Add((e as AuditEvent)?.Message);
+            var audit = new AuditRPS { DB = _db.DB, UMMEvents = events };
+            var accounts = new List<OneAccount> { new OneAccount { Name = "Shop", PanelType = RPSEnums.DBPanelTypes.US1B_5512 } };
+            Assert.False((bool)Ui.Invoke(audit, "PerformUserMappingAudit", grid, "ALICE", accounts, new List<int>()), string.Join("|", messages));
+            Assert.Contains("The requested passcode: 900007 has a duplicate on panel Shop user 7.", messages);
         }
     }
 }
