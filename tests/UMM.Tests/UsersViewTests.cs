@@ -1,7 +1,14 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using BasePanel.Database.Accounts;
+using BasePanel.Enums;
+using BasePanel.PanelAbstractions;
 using RPSDatabase.BLL;
+using RPSDatabase.BLL.DTO;
 using Syncfusion.Windows.Forms.Grid;
+using UMM.Audit;
+using UMM.EventObjects;
 using Xunit;
 
 namespace UMM.Tests
@@ -54,6 +61,22 @@ namespace UMM.Tests
                 Assert.True(Views.Pump(() => RowOf(grid, "JSMITH") == 0));
                 Assert.Equal(new[] { "Add User", "Change User JSMITH", "Delete User JSMITH" }, ui.Seen);
             }
+        }
+
+        [Fact]
+        public void ChangedUserAuditAcceptsAreaAuthority15ForUser0()
+        {
+            RPSUser user0 = PanelUsersViewTests.StoredUser(_db, "Depot", 0);
+            user0.Passcode = "765432";
+            user0.AreaLevels = Enumerable.Repeat(15, user0.AreaLevels.Length).ToArray();
+            var messages = new List<string>();
+            var events = new EventManager();
+            events.OnReceive += e => messages.Add((e as AuditEvent)?.Message);
+            var audit = new AuditRPS { DB = _db.DB, UMMEvents = events };
+            var mappings = new List<UMMUserMappingDTO> { new UMMUserMappingDTO { UserID = "DEPOT0", PanelName = "Depot", UserNumber = 0 } };
+            var accounts = new List<OneAccount> { new OneAccount { Name = "Depot", PanelType = RPSEnums.DBPanelTypes.US1B_5512 } };
+            object result = Ui.Invoke(audit, "PerformUserChangesAudit", new GridControl(), 1, mappings, accounts, null, user0);
+            Assert.True(AuditRPS.AuditResult.Success.Equals(result), string.Join("|", messages));
         }
     }
 }
