@@ -64,6 +64,26 @@ namespace UMM.Tests
         }
 
         [Fact]
+        public void PickingTheOpenPanelAgainKeepsItsLock()
+        {
+            using (var ui = new Ui())
+            {
+                Views views = _db.Views;
+                for (int pick = 0; pick < 2; pick++)
+                {
+                    ui.Then(f =>
+                    {
+                        Ui.Find<ListView>(f, "_panelsList").Items.Cast<ListViewItem>().Single(i => i.Text == "Depot").Selected = true;
+                        Ui.Click(f, "_OKBtn");
+                    });
+                    Ui.Click(views.PanelUsers, "_selectBtn");
+                }
+                Assert.Equal(new[] { "Select Panel", "Select Panel" }, ui.Seen);
+                Assert.Equal(UMM.Locks.LockedPanels.State.LockedByUs, UMM.Locks.LockedPanels.LockedState("Depot", _db.OperatorGUID));
+            }
+        }
+
+        [Fact]
         public void PanelUsersViewEditsAUserFromTheStoredImageWithUndoRedoAndSavesIt()
         {
             using (var ui = new Ui())
