@@ -34,6 +34,25 @@ namespace UMM.Tests
         }
 
         [Fact]
+        public void SavingARowWithoutAUserNumberLeavesTheInstallerUserAlone()
+        {
+            UMMUsers.Add(new UMMUserDTO { UserID = "NONUM", FirstName = "Noa", LastName = "Num" });
+            Views views = _db.Views;
+            GridControl grid = Ui.Field<GridControl>(views.Mappings, "_AcctAndUsersGrid");
+            using (var ui = new Ui())
+            {
+                SelectUser(ui, views, "NONUM", DialogResult.OK);
+            }
+            string installerName = PanelUsersViewTests.StoredUser(_db, "North", 0).UserNameFirstLanguage;
+            grid[1, (int)Col.PanelName].Text = "North";
+            grid[1, (int)Col.UserName].Text = "NONUM";
+            grid[1, (int)Col.Passcode].Text = "5555";
+            grid[1, (int)Col.Authorities].CellTipText = "Area 1 Authority Level:0\n";
+            Ui.Invoke(views.Mappings, "SaveToRPS");
+            Assert.Equal(installerName, PanelUsersViewTests.StoredUser(_db, "North", 0).UserNameFirstLanguage);
+        }
+
+        [Fact]
         public void UserMappingsShowAUserOnTwoPanelsWhileTheRefusedLicenceSavesNothing()
         {
             UMMUsers.Add(new UMMUserDTO { UserID = "MAPU", FirstName = "Mia", LastName = "Park" });
