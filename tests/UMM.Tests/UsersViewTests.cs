@@ -24,6 +24,23 @@ namespace UMM.Tests
             Enumerable.Range(1, grid.RowCount).FirstOrDefault(r => grid[r, 1].Text == userID);
 
         [Fact]
+        public void CancellingChangeUserSavesNothing()
+        {
+            UMMUsers.Add(new RPSDatabase.BLL.DTO.UMMUserDTO { UserID = "CANCEL", FirstName = "Cal", LastName = "Noe" });
+            Views views = _db.Views;
+            GridControl grid = Ui.Field<GridControl>(views.Users, "_usersGrid");
+            Assert.True(Views.Pump(() => RowOf(grid, "CANCEL") > 0));
+            grid.CurrentCell.MoveTo(RowOf(grid, "CANCEL"), 1);
+            using (var ui = new Ui())
+            {
+                ui.Answer(DialogResult.Cancel);
+                Ui.Click(views.Users, "_changeUserBtn");
+                Assert.Equal(new[] { "Change User CANCEL" }, ui.Seen);
+            }
+            Assert.Null(UMMUserAttributes.Get("CANCEL"));
+        }
+
+        [Fact]
         public void UsersViewAddsChangesAndDeletesAUser()
         {
             using (var ui = new Ui())
