@@ -155,5 +155,33 @@ namespace UMM.Tests
             Assert.Equal("5", UMMUserArealevelMappings.Get("CSV1", 2).AreaLevels);
             Assert.Equal("Dan", UMMUsers.Get("CSV2", false).FirstName);
         }
+
+        /// <summary>Imports the rows through the Import Users dialog, merging, and closes it whatever the result.</summary>
+        private string ImportUsers(params string[] rows)
+        {
+            string file = Path.Combine(_db.DataHome, Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllLines(file, rows);
+            using (var ui = new Ui())
+            {
+                Form dialog = null;
+                ui.Then(f =>
+                {
+                    dialog = f;
+                    Ui.Find<TextBox>(f, "_fileToImportTxt").Text = file;
+                    Ui.Click(f, "_importBtn");
+                });
+                if (UMMUsers.GetCount() > 0) ui.Answer(DialogResult.OK);
+                ui.Then(f => { dialog.DialogResult = DialogResult.Cancel; f.DialogResult = DialogResult.OK; });
+                new ImportDlg { AppGlobals = new StateData(), ImportFile = ImportDlg.ImportType.USERS }.ShowDialog();
+                return ui.Seen.Last();
+            }
+        }
+
+        [Fact]
+        public void ImportAcceptsASpaceAfterAComma()
+        {
+            Assert.Equal("Import Success", ImportUsers("SP1, Sam, Poe, Q"));
+            Assert.Equal(("Sam", "Poe"), (UMMUsers.Get("SP1", false).FirstName, UMMUsers.Get("SP1", false).LastName));
+        }
     }
 }
