@@ -183,5 +183,13 @@ namespace UMM.Tests
             Assert.Equal("Import Success", ImportUsers("SP1, Sam, Poe, Q"));
             Assert.Equal(("Sam", "Poe"), (UMMUsers.Get("SP1", false).FirstName, UMMUsers.Get("SP1", false).LastName));
         }
+
+        [Fact]
+        public void ImportReadsRowsShorterThanTheFullLayout()
+        {
+            Assert.Equal("Import Success", ImportUsers("SR1,Sid,Roe,,1234", "SR2,Ivy,Orr,,5678,26 bit Wiegand,12,777,RADION,,3"));
+            Assert.Equal("1234", UMMUserAttributes.Get("SR1").Passcode);
+            Assert.Equal("3", UMMUserArealevelMappings.Get("SR2", 1).AreaLevels);
+        }
     }
 }
