@@ -2,10 +2,16 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using BasePanel;
+using BasePanel.Enums;
+using BasePanel.PanelAbstractions;
+using PanelFactory;
 using RPSDatabase.BLL;
 using RPSDatabase.BLL.DTO;
+using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Tools;
 using UMM.DB;
+using UMM.EventObjects;
 using UMM.Forms;
 using UMM.Locks;
 using Xunit;
@@ -190,6 +196,47 @@ namespace UMM.Tests
             Assert.Equal("Import Success", ImportUsers("SR1,Sid,Roe,,1234", "SR2,Ivy,Orr,,5678,26 bit Wiegand,12,777,RADION,,3"));
             Assert.Equal("1234", UMMUserAttributes.Get("SR1").Passcode);
             Assert.Equal("3", UMMUserArealevelMappings.Get("SR2", 1).AreaLevels);
+        }
+
+        [Fact]
+        public void ImportFromPanelsKeepsUser1ApartFromUser10()
+        {
+            STBasePanel panel = STPanelFactory.CreatePanel(RPSEnums.DBPanelTypes.US1B_5512);
+            panel.Items.RawPIF = new byte[(int)panel.Items.GetType().GetProperty("RawPIFSize").GetValue(panel.Items)];
+            panel.Items.FromPIF(true);
+            foreach (var (number, name, passcode) in new[] { (1, "USER 10", "101010"), (2, "USER 1", "111111") })
+            {
+                RPSUser user = panel.GetUser(number);
+                (user.UserNameFirstLanguage, user.Passcode) = (name, passcode);
+                panel.SetUser(number, user);
+            }
+            string guid = Guid.NewGuid().ToString();
+            RPSPanel.Add(new PanelDTO { GUID = guid, Name = "Annex", PanelType = (int)RPSEnums.DBPanelTypes.US1B_5512, CreateDate = DateTime.Now }, false);
+            RPSDat.Add(new DATDTO { GUID = guid, data = panel.Items.ToPIF() });
+            // The panel's other users have no passcode; this option leaves them out.
+            UMMOptions.ImportNoBlankPasscodes = true;
+            try
+            {
+                using (var ui = new Ui())
+                {
+                    Form dialog = null;
+                    ui.Then(f =>
+                    {
+                        dialog = f;
+                        Ui.Find<CheckBox>(f, "_selectAllCheck").Checked = false;
+                        GridControl grid = Ui.Find<GridControl>(f, "_panelsGrid");
+                        grid[Enumerable.Range(1, grid.RowCount).Single(r => grid[r, 2].Text == "Annex"), 1].CellValue = "1";
+                        Ui.Click(f, "_importBtn");
+                    }).Then(f => { dialog.DialogResult = DialogResult.Cancel; f.DialogResult = DialogResult.OK; });
+                    new ImportFromRPSDlg { DB = _db.DB, UMMOperator = UmmFixture.Operator, UMMEvents = new EventManager() }.ShowDialog();
+                }
+            }
+            finally
+            {
+                UMMOptions.ImportNoBlankPasscodes = false;
+            }
+            Assert.Equal("101010", UMMUserAttributes.Get("USER 10")?.Passcode);
+            Assert.Equal("111111", UMMUserAttributes.Get("USER 1")?.Passcode);
         }
     }
 }
