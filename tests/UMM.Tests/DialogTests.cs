@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BasePanel;
+using BasePanel.Database.Accounts;
 using BasePanel.Enums;
 using BasePanel.PanelAbstractions;
 using PanelFactory;
@@ -237,6 +239,37 @@ namespace UMM.Tests
             }
             Assert.Equal("101010", UMMUserAttributes.Get("USER 10")?.Passcode);
             Assert.Equal("111111", UMMUserAttributes.Get("USER 1")?.Passcode);
+        }
+
+        [Fact]
+        public void UpdateMappedPanelsDoesNotReportAllUpdatedWhenALockedPanelWasSkipped()
+        {
+            PanelUsersViewTests.AddPanel(_db, "LockA", "5151");
+            PanelUsersViewTests.AddPanel(_db, "LockB", "5252");
+            _db.AddOperator(Guid.NewGuid().ToString(), "carl", "carlpw", 15);
+            LockedPanels.CheckAndLock("LockA", "carl", true);
+            UMMUsers.Add(new UMMUserDTO { UserID = "LOCKU", FirstName = "Lou", LastName = "Kent" });
+            UMMUserMappings.Add("LOCKU", "LockA", 3);
+            UMMUserMappings.Add("LOCKU", "LockB", 3);
+            RPSUser changed = PanelUsersViewTests.StoredUser(_db, "LockB", 3);
+            changed.Passcode = "513579";
+            var accounts = new List<OneAccount>
+            {
+                new OneAccount { Name = "LockA", PanelType = RPSEnums.DBPanelTypes.US1B_5512 },
+                new OneAccount { Name = "LockB", PanelType = RPSEnums.DBPanelTypes.US1B_5512 },
+            };
+            string message = null;
+            using (var ui = new Ui())
+            {
+                ui.Then(f => Ui.Click(f, "_OKBtn"))
+                  // Mono's message box keeps its text in msgbox_text.
+                  .Then(f => { message = Ui.Field<string>(f, "msgbox_text"); f.DialogResult = DialogResult.OK; });
+                new UpdateMappedPanelsDlg { UserID = "LOCKU", UMMEvents = new UMM.EventObjects.EventManager(), DB = _db.DB, PanelAccounts = accounts, UMMOperator = UmmFixture.Operator, ChangedUser = changed, RowIndex = 1 }.ShowDialog();
+                Assert.Equal(new[] { "Mapped Panels", "Success" }, ui.Seen);
+            }
+            Assert.Equal("513579", PanelUsersViewTests.StoredUser(_db, "LockB", 3).Passcode);
+            Assert.NotEqual("513579", PanelUsersViewTests.StoredUser(_db, "LockA", 3).Passcode);
+            Assert.StartsWith("Some user changes are not valid", message);
         }
     }
 }
