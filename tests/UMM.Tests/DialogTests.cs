@@ -1,11 +1,19 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using BasePanel;
+using BasePanel.Database.Accounts;
+using BasePanel.Enums;
+using BasePanel.PanelAbstractions;
+using PanelFactory;
 using RPSDatabase.BLL;
 using RPSDatabase.BLL.DTO;
+using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Tools;
 using UMM.DB;
+using UMM.EventObjects;
 using UMM.Forms;
 using UMM.Locks;
 using Xunit;
@@ -154,6 +162,114 @@ namespace UMM.Tests
             Assert.Equal(("4321", "26 bit Wiegand", 12, "777"), (attributes.Passcode, attributes.CardType, attributes.Sitecode, attributes.Carddata));
             Assert.Equal("5", UMMUserArealevelMappings.Get("CSV1", 2).AreaLevels);
             Assert.Equal("Dan", UMMUsers.Get("CSV2", false).FirstName);
+        }
+
+        /// <summary>Imports the rows through the Import Users dialog, merging, and closes it whatever the result.</summary>
+        private string ImportUsers(params string[] rows)
+        {
+            string file = Path.Combine(_db.DataHome, Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllLines(file, rows);
+            using (var ui = new Ui())
+            {
+                Form dialog = null;
+                ui.Then(f =>
+                {
+                    dialog = f;
+                    Ui.Find<TextBox>(f, "_fileToImportTxt").Text = file;
+                    Ui.Click(f, "_importBtn");
+                });
+                if (UMMUsers.GetCount() > 0) ui.Answer(DialogResult.OK);
+                ui.Then(f => { dialog.DialogResult = DialogResult.Cancel; f.DialogResult = DialogResult.OK; });
+                new ImportDlg { AppGlobals = new StateData(), ImportFile = ImportDlg.ImportType.USERS }.ShowDialog();
+                return ui.Seen.Last();
+            }
+        }
+
+        [Fact]
+        public void ImportAcceptsASpaceAfterAComma()
+        {
+            Assert.Equal("Import Success", ImportUsers("SP1, Sam, Poe, Q"));
+            Assert.Equal(("Sam", "Poe"), (UMMUsers.Get("SP1", false).FirstName, UMMUsers.Get("SP1", false).LastName));
+        }
+
+        [Fact]
+        public void ImportReadsRowsShorterThanTheFullLayout()
+        {
+            Assert.Equal("Import Success", ImportUsers("SR1,Sid,Roe,,1234", "SR2,Ivy,Orr,,5678,26 bit Wiegand,12,777,RADION,,3"));
+            Assert.Equal("1234", UMMUserAttributes.Get("SR1").Passcode);
+            Assert.Equal("3", UMMUserArealevelMappings.Get("SR2", 1).AreaLevels);
+        }
+
+        [Fact]
+        public void ImportFromPanelsKeepsUser1ApartFromUser10()
+        {
+            STBasePanel panel = STPanelFactory.CreatePanel(RPSEnums.DBPanelTypes.US1B_5512);
+            panel.Items.RawPIF = new byte[(int)panel.Items.GetType().GetProperty("RawPIFSize").GetValue(panel.Items)];
+            panel.Items.FromPIF(true);
+            foreach (var (number, name, passcode) in new[] { (1, "USER 10", "101010"), (2, "USER 1", "111111") })
+            {
+                RPSUser user = panel.GetUser(number);
+                (user.UserNameFirstLanguage, user.Passcode) = (name, passcode);
+                panel.SetUser(number, user);
+            }
+            string guid = Guid.NewGuid().ToString();
+            RPSPanel.Add(new PanelDTO { GUID = guid, Name = "Annex", PanelType = (int)RPSEnums.DBPanelTypes.US1B_5512, CreateDate = DateTime.Now }, false);
+            RPSDat.Add(new DATDTO { GUID = guid, data = panel.Items.ToPIF() });
+            // The panel's other users have no passcode; this option leaves them out.
+            UMMOptions.ImportNoBlankPasscodes = true;
+            try
+            {
+                using (var ui = new Ui())
+                {
+                    Form dialog = null;
+                    ui.Then(f =>
+                    {
+                        dialog = f;
+                        Ui.Find<CheckBox>(f, "_selectAllCheck").Checked = false;
+                        GridControl grid = Ui.Find<GridControl>(f, "_panelsGrid");
+                        grid[Enumerable.Range(1, grid.RowCount).Single(r => grid[r, 2].Text == "Annex"), 1].CellValue = "1";
+                        Ui.Click(f, "_importBtn");
+                    }).Then(f => { dialog.DialogResult = DialogResult.Cancel; f.DialogResult = DialogResult.OK; });
+                    new ImportFromRPSDlg { DB = _db.DB, UMMOperator = UmmFixture.Operator, UMMEvents = new EventManager() }.ShowDialog();
+                }
+            }
+            finally
+            {
+                UMMOptions.ImportNoBlankPasscodes = false;
+            }
+            Assert.Equal("101010", UMMUserAttributes.Get("USER 10")?.Passcode);
+            Assert.Equal("111111", UMMUserAttributes.Get("USER 1")?.Passcode);
+        }
+
+        [Fact]
+        public void UpdateMappedPanelsDoesNotReportAllUpdatedWhenALockedPanelWasSkipped()
+        {
+            PanelUsersViewTests.AddPanel(_db, "LockA", "5151");
+            PanelUsersViewTests.AddPanel(_db, "LockB", "5252");
+            _db.AddOperator(Guid.NewGuid().ToString(), "carl", "carlpw", 15);
+            LockedPanels.CheckAndLock("LockA", "carl", true);
+            UMMUsers.Add(new UMMUserDTO { UserID = "LOCKU", FirstName = "Lou", LastName = "Kent" });
+            UMMUserMappings.Add("LOCKU", "LockA", 3);
+            UMMUserMappings.Add("LOCKU", "LockB", 3);
+            RPSUser changed = PanelUsersViewTests.StoredUser(_db, "LockB", 3);
+            changed.Passcode = "513579";
+            var accounts = new List<OneAccount>
+            {
+                new OneAccount { Name = "LockA", PanelType = RPSEnums.DBPanelTypes.US1B_5512 },
+                new OneAccount { Name = "LockB", PanelType = RPSEnums.DBPanelTypes.US1B_5512 },
+            };
+            string message = null;
+            using (var ui = new Ui())
+            {
+                ui.Then(f => Ui.Click(f, "_OKBtn"))
+                  // Mono's message box keeps its text in msgbox_text.
+                  .Then(f => { message = Ui.Field<string>(f, "msgbox_text"); f.DialogResult = DialogResult.OK; });
+                new UpdateMappedPanelsDlg { UserID = "LOCKU", UMMEvents = new UMM.EventObjects.EventManager(), DB = _db.DB, PanelAccounts = accounts, UMMOperator = UmmFixture.Operator, ChangedUser = changed, RowIndex = 1 }.ShowDialog();
+                Assert.Equal(new[] { "Mapped Panels", "Success" }, ui.Seen);
+            }
+            Assert.Equal("513579", PanelUsersViewTests.StoredUser(_db, "LockB", 3).Passcode);
+            Assert.NotEqual("513579", PanelUsersViewTests.StoredUser(_db, "LockA", 3).Passcode);
+            Assert.StartsWith("Some user changes are not valid", message);
         }
     }
 }

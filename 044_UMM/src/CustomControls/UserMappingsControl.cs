@@ -350,6 +350,7 @@ namespace UMM.CustomControls
 
             if (UMMEvents != null)
             {
+                UMMEvents.OnReceive -= HandleOnShowMappingEvent;
                 UMMEvents.OnReceive += HandleOnShowMappingEvent;
             }
 
@@ -1138,7 +1139,7 @@ namespace UMM.CustomControls
             {
                 string text = (string) o.GetData(DataFormats.Text);
                 original = (string) o.GetData(DataFormats.Text);
-                pastelines = text.Split(new char[] {' ', '\n'});
+                pastelines = text.Replace("\r\n", "\n").Split(new char[] {' ', '\n'});
                 lines = pastelines.GetLength(0);
                 // A trailing newline leaves an empty last piece, which is not counted. For
                 // example, "1234\n" splits into "1234" and "", giving one line.
@@ -2249,7 +2250,10 @@ namespace UMM.CustomControls
                 long.TryParse(accessCodeStr, out accessCode);
             }
 
-            int.TryParse(userNumberStr, out userNumber);
+            if (!int.TryParse(userNumberStr, out userNumber))
+            {
+                userNumber = -1;
+            }
             byte.TryParse(userGroupStr, out userGroup);
             // Text other than "Yes" or "No", such as "N/A", is saved as NotSupported.
             RPSEnums.RemoteAccessTypes remoteAccess = RPSEnums.RemoteAccessTypes.NotSupported;
@@ -2689,6 +2693,7 @@ namespace UMM.CustomControls
 
             _UMMLog.Debug("_AcctAndUsersGrid_CurrentCellCloseDropDown [" + currentCell.RowIndex.ToString() + "," +
                           currentCell.ColIndex.ToString() + "]");
+            _panelDropDownIsDropped = false;
             // The Remote Access combo needs no validation or population.
             if (currCol != (int)UserMappingsColIndex.RemoteAccess)
             {
@@ -3359,7 +3364,7 @@ namespace UMM.CustomControls
             if (ColumnWidths != null)
             {
                 InitializeColWidthSettings();
-                if (!_settingInitialColumnWidths && (index <= ColumnWidths.Count<int>()))
+                if (!_settingInitialColumnWidths && (index < ColumnWidths.Count<int>()))
                 {
                     if (_AcctAndUsersGrid.ColWidths[index] == 0)
                     {
@@ -3598,7 +3603,10 @@ namespace UMM.CustomControls
                     _AcctAndUsersGrid[currentRow, (int) UserMappingsColIndex.UserName].Text;
 
                 int userNum = -1;
-                int.TryParse(userNumberStr, out userNum);
+                if (!int.TryParse(userNumberStr, out userNum))
+                {
+                    userNum = -1;
+                }
                 if (userNum != -1)// user mapping only has panel name not number - will do nothing
                 {
                     AreaAuthoritiesDlg dlg = new AreaAuthoritiesDlg();
