@@ -18,7 +18,6 @@ using RPSDatabase.BLL;
 using RPSDatabase.BLL.DTO;
 using Syncfusion.Windows.Forms.Grid;
 using System.Collections.Generic;
-using System.Text.RegularExpressions;
 
 namespace UMM.Forms
 {
@@ -467,33 +466,18 @@ namespace UMM.Forms
                                 int recalled_idx = FindUserID(isExistUser, userName);
                                 if (recalled_idx < 0)
                                 {
-                                    bool dataNotExisted = true;
-                                    // Modify UserID which is automatically created
-                                    if ((String.Compare(userName, "User ", System.StringComparison.OrdinalIgnoreCase) >= 0)  && 
-                                        (NewUserList.FindAll(p => string.Equals(p.UserID, userName, StringComparison.OrdinalIgnoreCase)).Count > 0) &&
-                                        (new Regex(@"^[A-Z0-9 ]+$").IsMatch(userName)))
-                                    {
-                                        dataNotExisted = false;
-                                        NewUserList.Where(p => string.Equals(p.UserID, userName, StringComparison.OrdinalIgnoreCase)).ToList()
-                                            .ForEach(s => s.UserID = userName);
-                                        UserMappingList.Where(p => string.Equals(p.UserID, userName, StringComparison.OrdinalIgnoreCase)).ToList()
-                                            .ForEach(s => s.UserID = userName);
-                                    }
-                                    if (dataNotExisted)
-                                    {
-                                        NewUserItem oneNewUser = new NewUserItem();
-                                        oneNewUser.UserID = userName;
-                                        oneNewUser.Passcode = panelUser.Passcode;
-                                        oneNewUser.SiteCode = panelUser.SiteCode;
-                                        oneNewUser.CardData = panelUser.AccessCode.ToString();
-                                        oneNewUser.CardType = GetCardDataType(pif.CardDataType);
-                                        oneNewUser.RFID = panelUser.KeyFob;
-                                        oneNewUser.WirelessType = AuditRPS.GetWirelessType(pif.WirelessType);
-                                        oneNewUser.AreaLevels = panelUser.AreaLevels;
-                                        oneNewUser.PanelName = onePanel.Account;
+                                    NewUserItem oneNewUser = new NewUserItem();
+                                    oneNewUser.UserID = userName;
+                                    oneNewUser.Passcode = panelUser.Passcode;
+                                    oneNewUser.SiteCode = panelUser.SiteCode;
+                                    oneNewUser.CardData = panelUser.AccessCode.ToString();
+                                    oneNewUser.CardType = GetCardDataType(pif.CardDataType);
+                                    oneNewUser.RFID = panelUser.KeyFob;
+                                    oneNewUser.WirelessType = AuditRPS.GetWirelessType(pif.WirelessType);
+                                    oneNewUser.AreaLevels = panelUser.AreaLevels;
+                                    oneNewUser.PanelName = onePanel.Account;
 
-                                        NewUserList.Add(oneNewUser);
-                                    }
+                                    NewUserList.Add(oneNewUser);
                                 }
                                 else
                                 {

@@ -2324,18 +2324,12 @@ namespace App.Security.Keys {
                 if (!ci) {
                     try {
                         // Offset 9 is the first status digit after "HTTP/1.x ". 50 is '2'
-                        // (success, the tunnel is open) and 52 is '4' (the proxy refused).
+                        // (success, the tunnel is open); any other status is refused.
                         ci = !(proxyStatusLine[9] == 50);
 
                         if (!ci) {
                             this.OnTunnelEstablished();
                         } else {
-                            ci = !(proxyStatusLine[9] == 52);
-
-                            if (!ci) {
-                                throw new CertificateException(118, "Firewall error. " + BufferConverter.EO(proxyStatusLine, httpErrorEncoding) + ".");
-                            }
-
                             throw new CertificateException(118, "Firewall error. " + BufferConverter.EO(proxyStatusLine, httpErrorEncoding) + ".");
                         }
                     } catch (System.Exception) {
