@@ -1,5 +1,5 @@
 // The assistants' host program, reduced to its part: for an operator of the RPS database named by
-// the Setup registry key, it hands 033's repositories to one of the assistants' entry classes and
+// the Setup registry key, it hands CommonPanel's repositories to one of the assistants' entry classes and
 // prints what the assistant returns. WPF: runs on Windows only.
 //   Assistants.exe config <operatorGuid>              the configuration (system settings) assistant
 //   Assistants.exe new <operatorGuid> <B501|B508|B510|B512>   a new account from the panel type's defaults

@@ -1,5 +1,5 @@
 // Stand-in for the COM type library "FirmwareManagerTypeLib" of the program that hosts the firmware
-// update wizard: the interfaces as the wizard (034) uses them. The host creates the wizard with its
+// update wizard: the interfaces as the wizard (FirmwareUpdate) uses them. The host creates the wizard with its
 // ICommUtility and the wizard registers itself back (setWizardObject) as IFirmwareUpdate.
 using System.Collections;
 

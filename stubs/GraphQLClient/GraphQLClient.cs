@@ -1,5 +1,5 @@
 // Stand-in for the GraphQL.Client, GraphQL.Client.Serializer.Newtonsoft and GraphQL.Primitives
-// packages, which are not served here. Only what 037 calls: a query is sent as an HTTP POST of
+// packages, which are not served here. Only what CommonPlatformClient calls: a query is sent as an HTTP POST of
 // {query, variables, operationName} in JSON and the JSON answer {data, errors} is read back.
 using System;
 using System.Net.Http;

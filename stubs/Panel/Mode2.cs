@@ -1,6 +1,6 @@
 // Stands in for the alarm panel's Mode 2 port: a TLS connection (certificate for panel.example, TestCertificates/)
 // carrying Mode 2 frames (byte 4, a two-byte big-endian count of the bytes after it, the command), and the panel's
-// answers to the commands that the firmware update (034: unattended, and the wizard's Mode 2 send) sends, from the panel's state: its passcode, its areas,
+// answers to the commands that the firmware update (FirmwareUpdate: unattended, and the wizard's Mode 2 send) sends, from the panel's state: its passcode, its areas,
 // the firmware image it receives and that image's CRC; the start of the firmware update reboots it.
 using System;
 using System.IO;

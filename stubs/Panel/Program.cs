@@ -1,5 +1,5 @@
 // Stands in for an alarm panel (a device): one panel of a given type on UDP 127.0.0.1, answering the panel
-// protocol that 023's command layer speaks, from its own state.
+// protocol that BasePanel's command layer speaks, from its own state.
 //   mono PanelStandIn.exe --port 7700 --type GV3_STEP2_9412 --passcode 123456 --datalock 1234 [--product D9412GV3]
 // --type is an RPSEnums.DBPanelTypes name or number; --product is the type string the panel reports (WhatAreYou,
 // RequestPanelStatus), by default the type's description; it must equal the panel type's name in the database.

@@ -1,5 +1,5 @@
 // Stands in for an alarm panel (a device): its state (areas, points and their bypass, the parameter image
-// with the users in it, passcode, data lock) and its answers to each command of 023's command layer.
+// with the users in it, passcode, data lock) and its answers to each command of BasePanel's command layer.
 // The item layout and the CRC routines are the panel type's own (its item library, through STPanelFactory),
 // so the CRCs agree with those the client computes over the same bytes.
 using System;

@@ -1,6 +1,6 @@
 // Stand-in for the Sentinel RMS licensing .NET API (com.sntl.licensing), which is not served here.
 // It stands for a licence server that always refuses: no feature is ever licensed and no licence
-// is ever installed. Only the members that 007_RPSLicensing calls are present.
+// is ever installed. Only the members that RPSLicensing calls are present.
 using System;
 using System.Collections.Generic;
 using System.Security;

@@ -45,7 +45,7 @@ namespace Syncfusion.Styles
 
 namespace Syncfusion.ComponentModel
 {
-    // The namespace is named by a using in 044; nothing public is taken from it.
+    // The namespace is named by a using in UMM; nothing public is taken from it.
     internal static class NamespaceMarker { }
 }
 

@@ -113,6 +113,6 @@ namespace Syncfusion.GridHelperClasses
 
 namespace Syncfusion.GridHelperClasses.Windows
 {
-    // The namespace is named by a using in 044; nothing public is taken from it.
+    // The namespace is named by a using in UMM; nothing public is taken from it.
     internal static class NamespaceMarker { }
 }

@@ -26,7 +26,7 @@ using Xunit;
 namespace ApiService.Tests
 {
     /// <summary>
-    /// The service as 043 starts it (scheduler, then web host) on a free loopback port over a database on the SQL
+    /// The service as IxdalinRPSServices starts it (scheduler, then web host) on a free loopback port over a database on the SQL
     /// Server stand-in: operators "installer" (level 5) and "guest" (level 1, below the level tSecurity asks for the
     /// operator list), and one panel (the stand-in panel) with its parameter image, cellular and cloud rows.
     /// </summary>
@@ -44,7 +44,7 @@ namespace ApiService.Tests
         {
             // %APPDATA% of the service (Mono reads it from XDG_CONFIG_HOME).
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", DataFolder);
-            Sql = new SqlServerStandIn("041_RPSDatabaseEF/Schema/RPS_DB.sql");
+            Sql = new SqlServerStandIn("RPSDatabaseEF/Schema/RPS_DB.sql");
             int port = FreePort();
             ServiceConfig.ReadArgsSettings(new[] { "-p", port.ToString(), "-https", "0", "-s", "1", "-dbs", Sql.ServerName, "-db", Sql.Database,
                 "-wa", "0", "-wu", Sql.User, "-wp", new CCrypt().EncryptString(Sql.Password), "-ac", "0" });

@@ -167,11 +167,11 @@ namespace ApiService.Tests
             Assert.Equal(HttpStatusCode.OK, status);
             Assert.Equal("Cellular", (string)(await _f.GetOkAsync("rpsapi/v1/connectionTypes/priorities"))["firstConnection"]);
 
-            // The VPN list is read from RPSSettings.xml in the RPS install folder the registry names: the file 033
+            // The VPN list is read from RPSSettings.xml in the RPS install folder the registry names: the file CommonPanel
             // ships, with one connection added under its VPNSettings.
             string folder = Path.Combine(_f.DataFolder, "rps");
             Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "RPSSettings.xml"), File.ReadAllText(SqlServerStandIn.RepoPath("033_CommonPanel/RPSSettings.xml"))
+            File.WriteAllText(Path.Combine(folder, "RPSSettings.xml"), File.ReadAllText(SqlServerStandIn.RepoPath("CommonPanel/RPSSettings.xml"))
                 .Replace("<VPNSettings />", "<VPNSettings><VPNConnection><VPNID>7</VPNID><ConnectionName>Office</ConnectionName>" +
                 "<VPNName>office-vpn</VPNName><UserName>tech</UserName><Password>x</Password></VPNConnection></VPNSettings>"));
             var key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Ixdalin\RPS\Setup");
@@ -281,7 +281,7 @@ namespace ApiService.Tests
         public async Task ServiceProgramRunsInConsoleModeUntilQ()
         {
             int port = ApiFixture.FreePort();
-            string exe = SqlServerStandIn.RepoPath("043_IxdalinRPSServices/bin/Debug/IxdalinRPSServices.exe");
+            string exe = SqlServerStandIn.RepoPath("IxdalinRPSServices/bin/Debug/IxdalinRPSServices.exe");
             var start = new ProcessStartInfo("mono", "\"" + exe + "\" -p " + port + " -https 0 -s 1 -dbs " + _f.Sql.ServerName + " -db " + _f.Sql.Database +
                 " -wa 0 -wu " + _f.Sql.User + " -wp " + new CCrypt().EncryptString(_f.Sql.Password) + " CONSOLE_MODE")
             {

@@ -12,10 +12,10 @@ using Xunit;
 
 namespace Database.Tests
 {
-    /// <summary>One database from 041's schema on the SQL Server stand-in, reached through EFManager as the programs do.</summary>
+    /// <summary>One database from RPSDatabaseEF's schema on the SQL Server stand-in, reached through EFManager as the programs do.</summary>
     public sealed class RpsDatabase : IDisposable
     {
-        public readonly SqlServerStandIn Server = new SqlServerStandIn("041_RPSDatabaseEF/Schema/RPS_DB.sql");
+        public readonly SqlServerStandIn Server = new SqlServerStandIn("RPSDatabaseEF/Schema/RPS_DB.sql");
 
         public RpsDatabase()
         {

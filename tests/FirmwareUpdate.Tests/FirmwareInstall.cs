@@ -21,7 +21,7 @@ public sealed class FirmwareInstall : IDisposable
     private readonly Dictionary<string, object> saved = new Dictionary<string, object>();
     private readonly string workingFolder = Environment.CurrentDirectory;
     public readonly string Folder = Path.Combine(Path.GetTempPath(), "rpsfw" + Guid.NewGuid().ToString("N"));
-    public readonly SqlServerStandIn Database = new SqlServerStandIn("041_RPSDatabaseEF/Schema/RPS_DB.sql");
+    public readonly SqlServerStandIn Database = new SqlServerStandIn("RPSDatabaseEF/Schema/RPS_DB.sql");
 
     public FirmwareInstall()
     {

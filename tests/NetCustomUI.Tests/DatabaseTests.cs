@@ -17,7 +17,7 @@ public class DatabaseTests
 
     static void WithDatabase(string rows, System.Action test)
     {
-        using (SqlServerStandIn server = new SqlServerStandIn("041_RPSDatabaseEF/Schema/RPS_DB.sql"))
+        using (SqlServerStandIn server = new SqlServerStandIn("RPSDatabaseEF/Schema/RPS_DB.sql"))
         {
             Dictionary<string, string> settings = new Dictionary<string, string> {
                 { "ConnectionString", server.ServerName }, { "DatabaseName", server.Database }, { "UserName", server.User },

@@ -12,7 +12,7 @@ using Xunit;
 namespace PanelConfig.Tests
 {
     /// <summary>
-    /// 026's builder API over a configuration held in memory, with 033's system settings.
+    /// IxdalinPanelConfig's builder API over a configuration held in memory, with CommonPanel's system settings.
     /// </summary>
     [Collection("Registry")]
     public class BuilderApiTests : IClassFixture<RpsInstallation>

@@ -24,7 +24,7 @@ namespace PanelConfig.Tests
 {
     /// <summary>
     /// The configuration assistant's section view models (those that load without WPF) against the
-    /// local cloud portal and carrier servers, saving through 032's API over 033's repository. The
+    /// local cloud portal and carrier servers, saving through IxdalinRpsSystemData's API over CommonPanel's repository. The
     /// dealer section's view model holds a WPF BitmapSource (PresentationCore), which Mono lacks.
     /// </summary>
     [Collection("Registry")]

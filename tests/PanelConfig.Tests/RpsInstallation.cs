@@ -12,7 +12,7 @@ namespace PanelConfig.Tests
 {
     /// <summary>
     /// An RPS installation as the repositories find it: the Setup key pointing at a database from
-    /// 041's schema on the SQL Server stand-in and at an install folder, and one operator. The key's
+    /// RPSDatabaseEF's schema on the SQL Server stand-in and at an install folder, and one operator. The key's
     /// earlier values come back on Dispose.
     /// </summary>
     public sealed class RpsInstallation : IDisposable
@@ -20,7 +20,7 @@ namespace PanelConfig.Tests
         const string SetupKey = "SOFTWARE\\Ixdalin\\RPS\\Setup";
         readonly Dictionary<string, object> _saved = new Dictionary<string, object>();
 
-        public readonly SqlServerStandIn Server = new SqlServerStandIn("041_RPSDatabaseEF/Schema/RPS_DB.sql");
+        public readonly SqlServerStandIn Server = new SqlServerStandIn("RPSDatabaseEF/Schema/RPS_DB.sql");
         public readonly string InstallPath = Path.Combine(Path.GetTempPath(), "rps-" + Guid.NewGuid().ToString("N"));
         public readonly string OperatorGuid = Guid.NewGuid().ToString();
 
@@ -28,7 +28,7 @@ namespace PanelConfig.Tests
         {
             Directory.CreateDirectory(InstallPath);
             // The settings file the product installs into its folder.
-            File.Copy(SqlServerStandIn.RepoPath("033_CommonPanel/RPSSettings.xml"), Path.Combine(InstallPath, "RPSSettings.xml"));
+            File.Copy(SqlServerStandIn.RepoPath("CommonPanel/RPSSettings.xml"), Path.Combine(InstallPath, "RPSSettings.xml"));
             var settings = new Dictionary<string, string> {
                 { "SQLMode", "1" }, { "ConnectionString", Server.ServerName }, { "DatabaseName", Server.Database },
                 { "UserName", Server.User }, { "Password", new CCrypt().EncryptString(Server.Password) }, { "RPSPath", InstallPath } };

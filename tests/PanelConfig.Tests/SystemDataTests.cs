@@ -8,7 +8,7 @@ using Xunit;
 namespace PanelConfig.Tests
 {
     /// <summary>
-    /// 032's API over 033's database repository, as the configuration assistant uses them.
+    /// IxdalinRpsSystemData's API over CommonPanel's database repository, as the configuration assistant uses them.
     /// </summary>
     [Collection("Registry")]
     public class SystemDataTests : IClassFixture<RpsInstallation>

@@ -19,7 +19,7 @@ using Xunit;
 namespace PanelTalk.Tests
 {
     /// <summary>
-    /// The database of 041's schema on the SQL Server stand-in, with the panel types and their names as the
+    /// The database of RPSDatabaseEF's schema on the SQL Server stand-in, with the panel types and their names as the
     /// panels report them.
     /// </summary>
     public sealed class PanelDatabase : IDisposable
@@ -30,7 +30,7 @@ namespace PanelTalk.Tests
             RPSEnums.DBPanelTypes.GV4_STEP4_9412, RPSEnums.DBPanelTypes.US1B_5512
         };
 
-        public readonly SqlServerStandIn Server = new SqlServerStandIn("041_RPSDatabaseEF/Schema/RPS_DB.sql");
+        public readonly SqlServerStandIn Server = new SqlServerStandIn("RPSDatabaseEF/Schema/RPS_DB.sql");
         private int m_nextDatalockId = 10;
 
         public PanelDatabase()

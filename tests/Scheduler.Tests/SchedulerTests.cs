@@ -44,7 +44,7 @@ namespace Scheduler.Tests
         {
             // %APPDATA% of the service (Mono reads it from XDG_CONFIG_HOME).
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", DataFolder);
-            Server = new SqlServerStandIn("041_RPSDatabaseEF/Schema/RPS_DB.sql");
+            Server = new SqlServerStandIn("RPSDatabaseEF/Schema/RPS_DB.sql");
             ServiceConfig.ReadArgsSettings(new[] { "-dbs", Server.ServerName, "-db", Server.Database, "-wa", "0", "-wu", Server.User,
                 "-wp", new CCrypt().EncryptString(Server.Password), "-ac", "0" });
             ServiceConfig.RetryMax = 0;

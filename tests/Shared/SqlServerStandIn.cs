@@ -26,7 +26,7 @@ namespace Tests.Shared
         /// <summary>SqlClient connection string with SQL authentication.</summary>
         public string ConnectionString => "Data Source=" + ServerName + ";Initial Catalog=" + Database + ";User ID=" + User + ";Password=" + Password + ";";
 
-        /// <param name="schemaFile">T-SQL schema, absolute or relative to the repository root (e.g. 041_RPSDatabaseEF/Schema/RPS_DB.sql); null for an empty database.</param>
+        /// <param name="schemaFile">T-SQL schema, absolute or relative to the repository root (e.g. RPSDatabaseEF/Schema/RPS_DB.sql); null for an empty database.</param>
         public SqlServerStandIn(string schemaFile = null, string database = "RPS")
         {
             Database = database;

@@ -20,7 +20,7 @@ namespace UMM.Tests
     /// </summary>
     public sealed class UmmFixture : IDisposable
     {
-        public readonly SqlServerStandIn Server = new SqlServerStandIn("041_RPSDatabaseEF/Schema/RPS_DB.sql");
+        public readonly SqlServerStandIn Server = new SqlServerStandIn("RPSDatabaseEF/Schema/RPS_DB.sql");
         public readonly string DataHome = Path.Combine(Path.GetTempPath(), "umm-tests-" + Guid.NewGuid().ToString("N"));
         public readonly DBSettings DB;
         public const string Operator = "admin";
