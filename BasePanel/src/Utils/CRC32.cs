@@ -60,7 +60,7 @@ namespace BasePanel.Utils
 
         public UInt32 CalculateCRC32(byte[] message, int nBytes)
         {
-            UInt32 crc = 0xFFFFFFFF; // INITIAL_REMAINDER;
+            UInt32 crc = INITIAL_REMAINDER;
 
             if (_initTable == true)
                 {

@@ -11,7 +11,7 @@ namespace BasePanel.Commands.Reply
         {
             // Only an eight-byte reply with code 10 sets the challenge bytes and Success;
             // otherwise they stay zero.
-            if (RawPayload.Length == 8 && ReplyCode == 10)
+            if (RawPayload.Length == 8 && ReplyCode == DATAREPLY)
             {
                 C1 = RawPayload[3];
                 C2 = RawPayload[4];

@@ -10,7 +10,7 @@ namespace BasePanel.Commands.Reply
 
         protected override void ConvertPayload()
         {
-            if (RawPayload != null && ReplyCode == 10)
+            if (RawPayload != null && ReplyCode == DATAREPLY)
             {
                 PanelAreaStatuses = ExtractAreaStatus(Payload.ToArray());
             }

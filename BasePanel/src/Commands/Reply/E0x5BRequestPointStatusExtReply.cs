@@ -12,7 +12,7 @@ namespace BasePanel.Commands.Reply
 
         protected override void ConvertPayload()
         {
-            if (RawPayload != null && ReplyCode == 10)
+            if (RawPayload != null && ReplyCode == DATAREPLY)
             {
                 PanelPointStatuses = ExtractPointStatus(Payload.ToArray());
             }
