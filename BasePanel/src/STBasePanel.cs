@@ -409,8 +409,7 @@ namespace BasePanel
             // subtraction from each value. For example, [1..10] with group 4 and subtraction 1
             // gives [0,1,2,3], [4,5,6,7], [8,9], so the last chunk may be shorter. Convert.ToByte
             // throws OverflowException when a result falls outside 0-255.
-            var Result = list.Select((value, index) => new { value, index }).GroupBy(x => x.index / groupInNumber).Select(group => group.Select(x => Convert.ToByte(x.value - subtraction)).ToArray()).ToList();
-            return Result;
+            return list.Select((value, index) => new { value, index }).GroupBy(x => x.index / groupInNumber).Select(group => group.Select(x => Convert.ToByte(x.value - subtraction)).ToArray()).ToList();
         }
 
         #region Abstract items

@@ -66,8 +66,7 @@ namespace BasePanel.Utils
         {
             // Every unpacked byte is at most 0x5F, so ASCII decoding gives one character per byte.
             ASCIIEncoding asciiEncoding = new ASCIIEncoding();
-            String uncompressedString = asciiEncoding.GetString(_uncompressedStringByteArray);
-            return uncompressedString;
+            return asciiEncoding.GetString(_uncompressedStringByteArray);
         }
 
         /// <summary>
