@@ -345,15 +345,15 @@ namespace BasePanel
 
         public async Task<bool> GetPIFBytesAsync(bool ToItem = false)
         {
-            bool t = false;
+            bool loaded = false;
             if (Items != null)
             {
                 // Cleared so that the next GetAttributes call builds a fresh instance after the
                 // parameter file reloads.
                 attributes = null;
                 // Result is read in the continuation. If the database task faulted, it throws an
-                // AggregateException. t stays false when Items is null or no record is returned.
-                t = await DBSource.GetPifAsync(PanelGUID).ContinueWith<bool>(new Func<Task<DATDTO>, bool >(
+                // AggregateException. loaded stays false when Items is null or no record is returned.
+                loaded = await DBSource.GetPifAsync(PanelGUID).ContinueWith<bool>(new Func<Task<DATDTO>, bool >(
                     ((Task<DATDTO> DATdto) => {
                         if (DATdto.Result != null)
                         {//Data comes back from DB as an object not a byte array....
@@ -371,7 +371,7 @@ namespace BasePanel
                             return false;
                     })));
             }
-            return t;
+            return loaded;
         }
 
         /// <summary>
@@ -690,10 +690,10 @@ namespace BasePanel
             message = string.Empty;
             attributes = this.GetAttributes();
             //Check Passcode
-            int m = 0;
+            int passcodeNumber = 0;
             // An empty passcode is allowed as blank. Any other value must parse as an int, which
             // also rejects letters and a leading or trailing space.
-            if (!int.TryParse(oneUser.Passcode, out m) && !string.IsNullOrEmpty(oneUser.Passcode))
+            if (!int.TryParse(oneUser.Passcode, out passcodeNumber) && !string.IsNullOrEmpty(oneUser.Passcode))
             {
                 ok = false;
                 message = string.Format("Invalid exception. Setting {0}.Passcode to [{1}]. Valid range from {2}-{3} digits or Blank", this.GetType().Name, oneUser.Passcode, MIN_PASSCODE, MAX_PASSCODE);
