@@ -332,13 +332,13 @@ namespace RPSM
             int outCrc = 0;
 
             // this class has all the public CRC methods
-            CRC16 owl = new CRC16();
+            CRC16 crc16 = new CRC16();
 
             // generate the crc
             for (int i = 0; i < input.Length; i++)
             {
                 byte b = input[i];
-                owl.CalcCRC16GV4(inCRC, b, out outCrc);
+                crc16.CalcCRC16GV4(inCRC, b, out outCrc);
                 inCRC = outCrc;
             }
 
