@@ -221,8 +221,7 @@ namespace RPSM
         /// Encrypt/Decrypt - assume client provides 16-bit aligned data
         public byte[] Encrypt(byte[] plainData)
         {
-            byte[] ret = _Encrypt(plainData, ref m_XMITSequenceNumber, ref m_XMITIV);
-            return (ret);
+            return _Encrypt(plainData, ref m_XMITSequenceNumber, ref m_XMITIV);
         }
         public void Encrypt([In]ref byte[] plainData, [In, Out]ref object encryptedData)
         {
@@ -232,8 +231,7 @@ namespace RPSM
         // assumes AES-128, ECB using subsequent IV in CBC mode
         public byte[] Decrypt(byte[] plainData)
         {
-            byte[] ret = _Encrypt(plainData, ref m_RECVSequenceNumber, ref m_RECVIV);
-            return (ret);
+            return _Encrypt(plainData, ref m_RECVSequenceNumber, ref m_RECVIV);
         }
         public void Decrypt([In]ref byte[] encryptedData, [In, Out] ref object plainData)
         {
