@@ -229,9 +229,9 @@ namespace RPSM
         }
 
         // assumes AES-128, ECB using subsequent IV in CBC mode
-        public byte[] Decrypt(byte[] plainData)
+        public byte[] Decrypt(byte[] encryptedData)
         {
-            return _Encrypt(plainData, ref m_RECVSequenceNumber, ref m_RECVIV);
+            return _Encrypt(encryptedData, ref m_RECVSequenceNumber, ref m_RECVIV);
         }
         public void Decrypt([In]ref byte[] encryptedData, [In, Out] ref object plainData)
         {
