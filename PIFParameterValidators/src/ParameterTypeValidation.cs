@@ -13,15 +13,15 @@ namespace PIFParameter.Validators
         public bool Validate(string strData, object value)
         {
             ValidatorConstants.DataType strDataType = ParseDataType(strData);
-            ParameterTypeValidation obj = new ParameterTypeValidation();
+            ParameterTypeValidation validator = new ParameterTypeValidation();
             switch (strDataType)
             {
                 case ValidatorConstants.DataType.Range:
-                    return obj.ValidateRangeExpression(strData, value);
+                    return validator.ValidateRangeExpression(strData, value);
                 case ValidatorConstants.DataType.Regular_Expression:
-                    return obj.ValidateRegularExpression(strData, value);
+                    return validator.ValidateRegularExpression(strData, value);
                 case ValidatorConstants.DataType.Network:
-                    return obj.ValidateNetworkExpression(strData, value);
+                    return validator.ValidateNetworkExpression(strData, value);
                 default:
                     return true;
             }
