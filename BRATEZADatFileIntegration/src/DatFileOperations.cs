@@ -34,13 +34,13 @@ namespace BRATEZA.DatFileIntegration
         public bool DeleteRecordFromPIFFailedTable(string panelGUID)
         {
             string connectionString = GetServerDBConnectString();
-            string strInsert = "DELETE FROM PIFUpgrade_Failed_Panel_Records WHERE GUID = @guid";
+            string strDelete = "DELETE FROM PIFUpgrade_Failed_Panel_Records WHERE GUID = @guid";
             using (SqlConnection cnn = new SqlConnection(connectionString))
             {
                 try
                 {
                     cnn.Open();
-                    SqlCommand cmd = new SqlCommand(strInsert, cnn);
+                    SqlCommand cmd = new SqlCommand(strDelete, cnn);
                     // A null GUID becomes an empty string so the parameter is always supplied.
                     // That matches no row, so the result is false.
                     cmd.Parameters.AddWithValue("@guid", panelGUID ?? "");
