@@ -14,13 +14,13 @@ namespace RPSDatabase.BLL
         /// <summary>
         /// These are tSecurity row keys, not levels.
         /// </summary>
-        private const int ViewUserPasscodeLevel = 46;
-        private const int EditCellularLevel = 41;
-        private const int EditVPNLevel = 42;
-        private const int EditCloudInfoLevel = 48;
-        private const int EditCallBackInfoLevel = 49;
-        private const int EditProxyInfoLevel = 50;
-        private const int EditDealerInfoLevel = 51;
+        private const int ViewUserPasscodeLevel = (int)OperationType.MASK_USER_PASSCODES;
+        private const int EditCellularLevel = (int)OperationType.CONFIG_CELLULAR;
+        private const int EditVPNLevel = (int)OperationType.CONFIG_VPN;
+        private const int EditCloudInfoLevel = (int)OperationType.CLOUD;
+        private const int EditCallBackInfoLevel = (int)OperationType.CONFIG_CALL_BACK_SETTINGS;
+        private const int EditProxyInfoLevel = (int)OperationType.CONFIG_WEB_PROXY;
+        private const int EditDealerInfoLevel = (int)OperationType.CONFIG_DEALER_INFO;
 
         #endregion
 
