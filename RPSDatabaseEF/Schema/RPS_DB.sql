@@ -815,6 +815,6 @@ INSERT INTO [tSecurity] ([ID], [SettingName], [MinLevel]) VALUES
     (64, N'Access Control', 0),
     (65, N'Operators', 0);
 
--- Firmware files and the unattended firmware-update records that the BRATEZA database manager (029) reads and writes.
+-- Firmware files and the unattended firmware-update records that the BRATEZA database manager (BRATEZAGlobalSettings) reads and writes.
 CREATE TABLE [dbo].[Firmware] ([GUID] nvarchar(50) NOT NULL PRIMARY KEY, [FileName] nvarchar(255) NULL, [Version] nvarchar(50) NULL, [Description] nvarchar(255) NULL, [GroupId] int NOT NULL, [data] nvarchar(max) NULL);
 CREATE TABLE [dbo].[PanelFirmwareUpdateOverUnattended] ([PanelGUID] nvarchar(50) NOT NULL PRIMARY KEY, [UnattendedPanelFirmwareUpdateEnabled] bit NOT NULL DEFAULT 0, [TargetPanelFirmware] nvarchar(50) NULL, [FwUpdateOverUnattendedStatus] smallint NULL);
