@@ -37,15 +37,15 @@ namespace RPSDatabase.BLL
 		/// <summary>
 		/// The key comes from the DTO; panelGUID is not used here.
 		/// </summary>
-		public static async Task ChangeAsync(PanelCloudDataDTO panelCellular, string panelGUID)
+		public static async Task ChangeAsync(PanelCloudDataDTO panelCloud, string panelGUID)
 		{
-			var entity = PanelCloudDataAssembler.ToEntity(panelCellular);
+			var entity = PanelCloudDataAssembler.ToEntity(panelCloud);
 			using (RPSContext ctx = new RPSContext(EFManager.ConnectionString()))
 			{
 				ctx.PanelCloudData.Attach(entity);
 				ctx.Entry(entity).State = EntityState.Modified;
 				await ctx.SaveChangesAsync();
-				EventThrower.ThrowOneEvent(RPSEventType.Change, panelCellular);
+				EventThrower.ThrowOneEvent(RPSEventType.Change, panelCloud);
 			}
 		}
 	}

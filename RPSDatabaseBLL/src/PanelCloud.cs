@@ -34,17 +34,17 @@ namespace RPSDatabase.BLL
             return retval;
         }
 
-        public static void Change(PanelCloudDataDTO panelCellular, string panelGUID)
+        public static void Change(PanelCloudDataDTO panelCloud, string panelGUID)
         {
             // The row to update is chosen by the key already in the DTO. Modified overwrites every
             // mapped column.
-            var oneRecord = PanelCloudDataAssembler.ToEntity(panelCellular);
+            var oneRecord = PanelCloudDataAssembler.ToEntity(panelCloud);
             using (var ctx = new RPSContext(EFManager.ConnectionString()))
             {
                 ctx.PanelCloudData.Attach(oneRecord);
                 ctx.Entry(oneRecord).State = System.Data.Entity.EntityState.Modified;
                 ctx.SaveChanges();
-                EventThrower.ThrowOneEvent(RPSEventType.Change, panelCellular);
+                EventThrower.ThrowOneEvent(RPSEventType.Change, panelCloud);
             }
         }
 

@@ -18,7 +18,7 @@ namespace RPSDatabase.BLL
 		/// </summary>
 		public static async Task<AccountPanelMappingDTO> GetAsync(string panelGUID)
 		{
-			AccountPanelMappingDTO cellData = null;
+			AccountPanelMappingDTO mapping = null;
 			if (!string.IsNullOrWhiteSpace(panelGUID))
 			{
 				using (RPSContext ctx = new RPSContext(EFManager.ConnectionString()))
@@ -29,28 +29,28 @@ namespace RPSDatabase.BLL
 						// Reload overwrites the tracked copy with current database values before
 						// mapping.
 						await ctx.Entry(panelToGet).ReloadAsync();
-						cellData = AccountPanelMappingAssembler.ToDTO(panelToGet);
+						mapping = AccountPanelMappingAssembler.ToDTO(panelToGet);
 					}
 				}
 
 			}
-			return cellData;
+			return mapping;
 		}
 
 		/// <summary>
 		/// Overwrites every mapped column of the row keyed by panelGUID. The caller's DTO is
 		/// changed in place, and the event carries that DTO.
 		/// </summary>
-		public static async Task ChangeAsync(AccountPanelMappingDTO panelCellular, string panelGUID)
+		public static async Task ChangeAsync(AccountPanelMappingDTO accountPanelMapping, string panelGUID)
 		{
-			panelCellular.AccountGUID = panelGUID;
-			var entity = AccountPanelMappingAssembler.ToEntity(panelCellular);
+			accountPanelMapping.AccountGUID = panelGUID;
+			var entity = AccountPanelMappingAssembler.ToEntity(accountPanelMapping);
 			using (RPSContext ctx = new RPSContext(EFManager.ConnectionString()))
 			{
 				ctx.AccountPanelMapping.Attach(entity);
 				ctx.Entry(entity).State = EntityState.Modified;
 				await ctx.SaveChangesAsync();
-				EventThrower.ThrowOneEvent(RPSEventType.Change, panelCellular);
+				EventThrower.ThrowOneEvent(RPSEventType.Change, accountPanelMapping);
 			}
 		}
 
@@ -59,18 +59,18 @@ namespace RPSDatabase.BLL
 		/// without an error and no event is raised. panelGuid is not used; the key comes from the
 		/// DTO.
 		/// </summary>
-		public static async Task AddAsync(AccountPanelMappingDTO panelCloudDataDto, string panelGuid)
+		public static async Task AddAsync(AccountPanelMappingDTO accountPanelMappingDto, string panelGuid)
 		{
 			using (RPSContext ctx = new RPSContext(EFManager.ConnectionString()))
 			{
-				var panelCloudData = AccountPanelMappingAssembler.ToEntity(panelCloudDataDto);
-				var panelData = ctx.AccountPanelMapping.Find(panelCloudData.AccountGUID);
+				var mapping = AccountPanelMappingAssembler.ToEntity(accountPanelMappingDto);
+				var panelData = ctx.AccountPanelMapping.Find(mapping.AccountGUID);
 				if (panelData == null)
 				{
-					ctx.AccountPanelMapping.Add(panelCloudData);
-					ctx.Entry(panelCloudData).State = EntityState.Added;
+					ctx.AccountPanelMapping.Add(mapping);
+					ctx.Entry(mapping).State = EntityState.Added;
 					await ctx.SaveChangesAsync();
-					EventThrower.ThrowOneEvent(RPSEventType.Add, panelCloudDataDto);
+					EventThrower.ThrowOneEvent(RPSEventType.Add, accountPanelMappingDto);
 				}
 			}
 		}

@@ -33,12 +33,12 @@ namespace RPSDatabase.BLL
             return retval;
         }
 
-        public static void Change(AccountPanelMappingDTO panelCellular, string panelGUID)
+        public static void Change(AccountPanelMappingDTO accountPanelMapping, string panelGUID)
         {
             // AccountGUID is the key used by Find in Add, so the argument replaces any GUID the
             // DTO carried and picks the row to update.
-            panelCellular.AccountGUID = panelGUID;
-            var oneRecord = AccountPanelMappingAssembler.ToEntity(panelCellular);
+            accountPanelMapping.AccountGUID = panelGUID;
+            var oneRecord = AccountPanelMappingAssembler.ToEntity(accountPanelMapping);
             using (var ctx = new RPSContext(EFManager.ConnectionString()))
             {
                 // Attaching and marking Modified writes every mapped column without reading the
@@ -46,7 +46,7 @@ namespace RPSDatabase.BLL
                 ctx.AccountPanelMapping.Attach(oneRecord);
                 ctx.Entry(oneRecord).State = System.Data.Entity.EntityState.Modified;
                 ctx.SaveChanges();
-                EventThrower.ThrowOneEvent(RPSEventType.Change, panelCellular);
+                EventThrower.ThrowOneEvent(RPSEventType.Change, accountPanelMapping);
             }
         }
 
@@ -54,11 +54,11 @@ namespace RPSDatabase.BLL
         /// Inserts only when no row has the DTO's AccountGUID. Otherwise nothing is written and no
         /// event is raised.
         /// </summary>
-        public static void Add(AccountPanelMappingDTO panelCloudDataDto, string panelGuid)
+        public static void Add(AccountPanelMappingDTO accountPanelMappingDto, string panelGuid)
         {
             using (var ctx = new RPSContext(EFManager.ConnectionString()))
             {
-                var one = AccountPanelMappingAssembler.ToEntity(panelCloudDataDto);
+                var one = AccountPanelMappingAssembler.ToEntity(accountPanelMappingDto);
 
                 var check = ctx.AccountPanelMapping.Find(one.AccountGUID);
 
@@ -66,7 +66,7 @@ namespace RPSDatabase.BLL
                 {
                     ctx.AccountPanelMapping.Add(one);
                     ctx.SaveChanges();
-                    EventThrower.ThrowOneEvent(RPSEventType.Add, panelCloudDataDto);
+                    EventThrower.ThrowOneEvent(RPSEventType.Add, accountPanelMappingDto);
                 }
             }
         }

@@ -17,15 +17,15 @@ namespace RPSDatabase.BLL
 		/// <summary>
 		/// panelGuid is not used; the row is stored exactly as the DTO maps it.
 		/// </summary>
-		public static async Task AddAsync(ActivityDTO panelCloudDataDto, string panelGuid)
+		public static async Task AddAsync(ActivityDTO activityDto, string panelGuid)
 		{
 			using (RPSContext ctx = new RPSContext(EFManager.ConnectionString()))
 			{
-				var cloudData = ActivityAssembler.ToEntity(panelCloudDataDto);
-				ctx.Activity.Add(cloudData);
-				ctx.Entry(cloudData).State = EntityState.Added;
+				var activity = ActivityAssembler.ToEntity(activityDto);
+				ctx.Activity.Add(activity);
+				ctx.Entry(activity).State = EntityState.Added;
 				await ctx.SaveChangesAsync();
-				EventThrower.ThrowOneEvent(RPSEventType.Add, panelCloudDataDto);
+				EventThrower.ThrowOneEvent(RPSEventType.Add, activityDto);
 			}
 		}
 

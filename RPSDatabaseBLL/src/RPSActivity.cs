@@ -13,14 +13,14 @@ namespace RPSDatabase.BLL
         /// <summary>
         /// Inserts one activity row and raises the Add event only after the save succeeds.
         /// </summary>
-        public static void Add(ActivityDTO panelCloudDataDto, string panelGuid)
+        public static void Add(ActivityDTO activityDto, string panelGuid)
         {
             using (var ctx = new RPSContext(EFManager.ConnectionString()))
             {
-                var one = DTOAssembler.ActivityAssembler.ToEntity(panelCloudDataDto);
+                var one = DTOAssembler.ActivityAssembler.ToEntity(activityDto);
                 ctx.Activity.Add(one);
                 ctx.SaveChanges();
-                EventThrower.ThrowOneEvent(RPSEventType.Add, panelCloudDataDto);
+                EventThrower.ThrowOneEvent(RPSEventType.Add, activityDto);
             }
         }
 

@@ -11,7 +11,7 @@ namespace RPSDatabase.BLL
     {
         public static async Task<WorkListDTO> GetAsync(string panelGUID)
         {
-            var cellData = new WorkListDTO();
+            var workListDto = new WorkListDTO();
 
             if (!string.IsNullOrWhiteSpace(panelGUID))
             {
@@ -21,39 +21,39 @@ namespace RPSDatabase.BLL
                     if (panelToGet != null)
                     {
                         await ctx.Entry(panelToGet).ReloadAsync();
-                        cellData = WorkListAssembler.ToDTO(panelToGet);
+                        workListDto = WorkListAssembler.ToDTO(panelToGet);
                     }
                 }
             }
-            return cellData;
+            return workListDto;
         }
 
-        public static async Task ChangeAsync(WorkListDTO panelCellular, string panelGUID)
+        public static async Task ChangeAsync(WorkListDTO workList, string panelGUID)
         {
-            panelCellular.PanelGUID = panelGUID;
-            var updItem = WorkListAssembler.ToEntity(panelCellular);
+            workList.PanelGUID = panelGUID;
+            var updItem = WorkListAssembler.ToEntity(workList);
             using (var ctx = new RPSContext(EFManager.ConnectionString()))
             {
 
                 ctx.WorkLists.Attach(updItem);
                 ctx.Entry(updItem).State = EntityState.Modified;
                 await ctx.SaveChangesAsync();
-                EventThrower.ThrowOneEvent(RPSEventType.Change, panelCellular);
+                EventThrower.ThrowOneEvent(RPSEventType.Change, workList);
             }
         }
 
-        public static async Task AddAsync(WorkListDTO panelCloudDataDto, string panelGuid)
+        public static async Task AddAsync(WorkListDTO workListDto, string panelGuid)
         {
             using (var ctx = new RPSContext(EFManager.ConnectionString()))
             {
-                var onePanel = WorkListAssembler.ToEntity(panelCloudDataDto);
+                var onePanel = WorkListAssembler.ToEntity(workListDto);
                 var panelToGet = ctx.WorkLists.Find(onePanel.PanelGUID);
                 if (panelToGet == null)
                 {
                     ctx.WorkLists.Add(onePanel);
                     ctx.Entry(onePanel).State = EntityState.Added;
                     await ctx.SaveChangesAsync();
-                    EventThrower.ThrowOneEvent(RPSEventType.Add, panelCloudDataDto);
+                    EventThrower.ThrowOneEvent(RPSEventType.Add, workListDto);
                 }
             }
         }

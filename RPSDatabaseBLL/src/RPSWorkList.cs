@@ -37,33 +37,33 @@ namespace RPSDatabase.BLL
         /// the one for that panel. Attach plus Modified writes every column without reading the row
         /// first; if no row exists, SaveChanges throws.
         /// </summary>
-        public static void Change(WorkListDTO panelCellular, string panelGUID)
+        public static void Change(WorkListDTO workList, string panelGUID)
         {
-            panelCellular.PanelGUID = panelGUID;
-            WorkList oneCellularDB = WorkListAssembler.ToEntity(panelCellular);
+            workList.PanelGUID = panelGUID;
+            WorkList workListDB = WorkListAssembler.ToEntity(workList);
             using (RPSContext db = new RPSContext(EFManager.ConnectionString()))
             {
-                db.WorkLists.Attach(oneCellularDB);
-                db.Entry(oneCellularDB).State = EntityState.Modified;
+                db.WorkLists.Attach(workListDB);
+                db.Entry(workListDB).State = EntityState.Modified;
                 db.SaveChanges();
-                RPSDatabase.BLL.Events.EventThrower.ThrowOneEvent(RPSDatabase.BLL.Events.RPSEventType.Change, panelCellular);
+                RPSDatabase.BLL.Events.EventThrower.ThrowOneEvent(RPSDatabase.BLL.Events.RPSEventType.Change, workList);
             }
 
         }
 
-        public static void Add(WorkListDTO panelCloudDataDto, string panelGuid)
+        public static void Add(WorkListDTO workListDto, string panelGuid)
         {
             using (RPSContext db = new RPSContext(EFManager.ConnectionString()))
             {
-                var panelCloudDataDB = panelCloudDataDto.ToEntity();
+                var workListDB = workListDto.ToEntity();
                 // Find uses the PanelGUID of the mapped entity. If a row exists, nothing is
                 // written and no event is raised.
-                var getPanelCloudDB = db.WorkLists.Find(panelCloudDataDB.PanelGUID);
-                if (getPanelCloudDB == null)// nếu chưa có thì insert
+                var existingDB = db.WorkLists.Find(workListDB.PanelGUID);
+                if (existingDB == null)// nếu chưa có thì insert
                 {
-                    db.WorkLists.Add(panelCloudDataDB);
+                    db.WorkLists.Add(workListDB);
                     db.SaveChanges();
-                    RPSDatabase.BLL.Events.EventThrower.ThrowOneEvent(RPSDatabase.BLL.Events.RPSEventType.Add, panelCloudDataDto);
+                    RPSDatabase.BLL.Events.EventThrower.ThrowOneEvent(RPSDatabase.BLL.Events.RPSEventType.Add, workListDto);
 
                 }
 

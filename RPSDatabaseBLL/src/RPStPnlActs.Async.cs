@@ -13,47 +13,47 @@ namespace RPSDatabase.BLL
     {
         public static async Task<tPnlActsDTO> GetAsync(string panelGUID)
         {
-            var cellData = new tPnlActsDTO();
+            var pnlActsDto = new tPnlActsDTO();
 
             if (!string.IsNullOrWhiteSpace(panelGUID))
             {
                 using (var ctx = new RPSContext(EFManager.ConnectionString()))
                 {
-                    var panelCellular = await ctx.tPnlActs.FirstOrDefaultAsync(p => p.PanelGUID.Equals(panelGUID));
-                    if (panelCellular != null)
+                    var pnlActs = await ctx.tPnlActs.FirstOrDefaultAsync(p => p.PanelGUID.Equals(panelGUID));
+                    if (pnlActs != null)
                     {
-                        cellData = tPnlActsAssembler.ToDTO(panelCellular);
+                        pnlActsDto = tPnlActsAssembler.ToDTO(pnlActs);
                     }
                 }
             }
-            return cellData;
+            return pnlActsDto;
         }
 
-        public static async Task ChangeAsync(tPnlActsDTO panelCellular, string panelGUID)
+        public static async Task ChangeAsync(tPnlActsDTO pnlActs, string panelGUID)
         {
-            panelCellular.PanelGUID = panelGUID;
-            var updItem = tPnlActsAssembler.ToEntity(panelCellular);
+            pnlActs.PanelGUID = panelGUID;
+            var updItem = tPnlActsAssembler.ToEntity(pnlActs);
             using (var ctx = new RPSContext(EFManager.ConnectionString()))
             {
                 ctx.tPnlActs.Attach(updItem);
                 ctx.Entry(updItem).State = EntityState.Modified;
                 await ctx.SaveChangesAsync();
-                EventThrower.ThrowOneEvent(RPSEventType.Change, panelCellular);
+                EventThrower.ThrowOneEvent(RPSEventType.Change, pnlActs);
             }
         }
 
-        public static async Task AddAsync(tPnlActsDTO panelCloudDataDto, string panelGuid)
+        public static async Task AddAsync(tPnlActsDTO pnlActsDto, string panelGuid)
         {
             using (var ctx = new RPSContext(EFManager.ConnectionString()))
             {
-                var onePanel = tPnlActsAssembler.ToEntity(panelCloudDataDto);
+                var onePanel = tPnlActsAssembler.ToEntity(pnlActsDto);
                 var existingEvent = await ctx.tPnlActs.Where(p => p.PanelGUID.Equals(panelGuid)).FirstOrDefaultAsync();
                 if (existingEvent == null)
                 {
                     ctx.tPnlActs.Add(onePanel);
                     ctx.Entry(onePanel).State = EntityState.Added;
                     await ctx.SaveChangesAsync();
-                    EventThrower.ThrowOneEvent(RPSEventType.Add, panelCloudDataDto);
+                    EventThrower.ThrowOneEvent(RPSEventType.Add, pnlActsDto);
                 }
             }
         }

@@ -33,34 +33,34 @@ namespace RPSDatabase.BLL
         /// panelGUID overrides the DTO's own PanelGUID before the update. The row must already
         /// exist, or SaveChanges throws.
         /// </summary>
-        public static void Change(tPnlActsDTO panelCellular, string panelGUID)
+        public static void Change(tPnlActsDTO pnlActs, string panelGUID)
         {
-            panelCellular.PanelGUID = panelGUID;
-            tPnlActs oneCellularDB = panelCellular.ToEntity();
+            pnlActs.PanelGUID = panelGUID;
+            tPnlActs pnlActsDB = pnlActs.ToEntity();
             using (RPSContext db = new RPSContext(EFManager.ConnectionString()))
             {
-                db.tPnlActs.Attach(oneCellularDB);
-                db.Entry(oneCellularDB).State = EntityState.Modified;
+                db.tPnlActs.Attach(pnlActsDB);
+                db.Entry(pnlActsDB).State = EntityState.Modified;
                 db.SaveChanges();
-                RPSDatabase.BLL.Events.EventThrower.ThrowOneEvent(RPSDatabase.BLL.Events.RPSEventType.Change, panelCellular);
+                RPSDatabase.BLL.Events.EventThrower.ThrowOneEvent(RPSDatabase.BLL.Events.RPSEventType.Change, pnlActs);
             }
 
         }
 
-        public static void Add(tPnlActsDTO panelCloudDataDto, string panelGuid)
+        public static void Add(tPnlActsDTO pnlActsDto, string panelGuid)
         {
             using (RPSContext db = new RPSContext(EFManager.ConnectionString()))
             {
-                var panelCloudDataDB = panelCloudDataDto.ToEntity();
+                var pnlActsDB = pnlActsDto.ToEntity();
                 // Existence is checked with panelGuid, but the inserted row carries the DTO's own
                 // PanelGUID, so both must name the same panel. If a row exists, nothing is
                 // written.
-                var getPanelCloudDB = db.tPnlActs.Where(p => p.PanelGUID.Equals(panelGuid)).FirstOrDefault();
-                if (getPanelCloudDB == null)// nếu chưa có thì insert
+                var existingDB = db.tPnlActs.Where(p => p.PanelGUID.Equals(panelGuid)).FirstOrDefault();
+                if (existingDB == null)// nếu chưa có thì insert
                 {
-                    db.tPnlActs.Add(panelCloudDataDB);
+                    db.tPnlActs.Add(pnlActsDB);
                     db.SaveChanges();
-                    RPSDatabase.BLL.Events.EventThrower.ThrowOneEvent(RPSDatabase.BLL.Events.RPSEventType.Add, panelCloudDataDto);
+                    RPSDatabase.BLL.Events.EventThrower.ThrowOneEvent(RPSDatabase.BLL.Events.RPSEventType.Add, pnlActsDto);
 
                 }
 

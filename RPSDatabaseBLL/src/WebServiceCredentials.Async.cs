@@ -21,7 +21,7 @@ namespace RPSDatabase.BLL
         /// </summary>
         public static async Task<OperatorWSCredentialsDTO> GetAsync(ServiceType serviceType, string operatorGuid)
         {
-            OperatorWSCredentialsDTO oneProxy = null;
+            OperatorWSCredentialsDTO oneCredentials = null;
             using (RPSContext ctx = new RPSContext(EFManager.ConnectionString()))
             {
                 OperatorWSCredentials userToGet = await ctx.OperatorWSCredentials
@@ -33,20 +33,20 @@ namespace RPSDatabase.BLL
                     await ctx.Entry(userToGet).ReloadAsync();
                     // The DTO is built after the reload and inside the using block, while the
                     // context is still alive.
-                    oneProxy = OperatorWSCredentialsAssembler.ToDTO(userToGet);
+                    oneCredentials = OperatorWSCredentialsAssembler.ToDTO(userToGet);
                 }
             }
-            return oneProxy;
+            return oneCredentials;
         }
 
         /// <summary>
         /// Attaching and marking Modified writes every mapped column from the DTO, so fields left
         /// null in the DTO overwrite stored values.
         /// </summary>
-        public static async Task ChangeAsync(OperatorWSCredentialsDTO oneProxy)
+        public static async Task ChangeAsync(OperatorWSCredentialsDTO oneCredentials)
         {
 
-            OperatorWSCredentials e = OperatorWSCredentialsAssembler.ToEntity(oneProxy);
+            OperatorWSCredentials e = OperatorWSCredentialsAssembler.ToEntity(oneCredentials);
 
             using (RPSContext ctx = new RPSContext(EFManager.ConnectionString()))
             {
@@ -56,7 +56,7 @@ namespace RPSDatabase.BLL
                 await ctx.SaveChangesAsync();
                 // Listeners are told only after the save succeeds; if SaveChangesAsync throws, no
                 // event fires.
-                EventThrower.ThrowOneEvent(RPSEventType.Change, oneProxy);
+                EventThrower.ThrowOneEvent(RPSEventType.Change, oneCredentials);
             }
         }
 
@@ -64,16 +64,16 @@ namespace RPSDatabase.BLL
         /// Unlike the proxy version, no existing row is checked for, so a duplicate is left to the
         /// database to reject.
         /// </summary>
-        public static async Task AddAsync(OperatorWSCredentialsDTO oneProxyDto)
+        public static async Task AddAsync(OperatorWSCredentialsDTO oneCredentialsDto)
         {
             using (RPSContext ctx = new RPSContext(EFManager.ConnectionString()))
             {
-                OperatorWSCredentials e = OperatorWSCredentialsAssembler.ToEntity(oneProxyDto);
+                OperatorWSCredentials e = OperatorWSCredentialsAssembler.ToEntity(oneCredentialsDto);
 
                 ctx.OperatorWSCredentials.Add(e);
                 ctx.Entry(e).State = System.Data.Entity.EntityState.Added;
                 await ctx.SaveChangesAsync();
-                EventThrower.ThrowOneEvent(RPSEventType.Add, oneProxyDto);
+                EventThrower.ThrowOneEvent(RPSEventType.Add, oneCredentialsDto);
 
             }
         }

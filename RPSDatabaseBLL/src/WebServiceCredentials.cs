@@ -39,30 +39,30 @@ namespace RPSDatabase.BLL
             return operatorWSCredentialsDto;
         }
 
-        public static void Change(OperatorWSCredentialsDTO oneProxy)
+        public static void Change(OperatorWSCredentialsDTO oneCredentials)
         {
-            OperatorWSCredentials proxy = OperatorWSCredentialsAssembler.ToEntity(oneProxy);
+            OperatorWSCredentials credentials = OperatorWSCredentialsAssembler.ToEntity(oneCredentials);
             using (RPSContext ctxRPS = new RPSContext(EFManager.ConnectionString()))
             {
                 // Every column is written from the DTO, and SaveChanges throws if the key has no
                 // row.
-                ctxRPS.OperatorWSCredentials.Attach(proxy);
-                ctxRPS.Entry(proxy).State = (System.Data.Entity.EntityState.Modified);
+                ctxRPS.OperatorWSCredentials.Attach(credentials);
+                ctxRPS.Entry(credentials).State = (System.Data.Entity.EntityState.Modified);
                 ctxRPS.SaveChanges();
-                RPSDatabase.BLL.Events.EventThrower.ThrowOneEvent(RPSDatabase.BLL.Events.RPSEventType.Change, oneProxy);
+                RPSDatabase.BLL.Events.EventThrower.ThrowOneEvent(RPSDatabase.BLL.Events.RPSEventType.Change, oneCredentials);
             }
         }
 
-        public static void Add(OperatorWSCredentialsDTO oneProxyDto)
+        public static void Add(OperatorWSCredentialsDTO oneCredentialsDto)
         {
             using (RPSContext ctx = new RPSContext(EFManager.ConnectionString()))
             {
-                OperatorWSCredentials proxy = OperatorWSCredentialsAssembler.ToEntity(oneProxyDto);              
+                OperatorWSCredentials credentials = OperatorWSCredentialsAssembler.ToEntity(oneCredentialsDto);              
                 // There is no existence check here: adding the same type and GUID again inserts
                 // another row unless a database key rejects it.
-                ctx.OperatorWSCredentials.Add(proxy);
+                ctx.OperatorWSCredentials.Add(credentials);
                 ctx.SaveChanges();
-                RPSDatabase.BLL.Events.EventThrower.ThrowOneEvent(RPSDatabase.BLL.Events.RPSEventType.Add, oneProxyDto);
+                RPSDatabase.BLL.Events.EventThrower.ThrowOneEvent(RPSDatabase.BLL.Events.RPSEventType.Add, oneCredentialsDto);
             }
         }
     }
