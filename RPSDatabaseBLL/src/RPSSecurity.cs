@@ -122,7 +122,7 @@ namespace RPSDatabase.BLL
             int returnVal = 0;
             using (RPSContext db = new RPSContext(EFManager.ConnectionString()))
             {
-                var securityDB = db.tSecurity.Find((int)securityID);
+                var securityDB = db.tSecurity.Find(securityID);
                 if (securityDB != null)
                 {
                     var tsecurityDTO = securityDB.ToDTO();
