@@ -33,8 +33,8 @@ namespace RPSDatabase.BLL
                 // The candidate is encrypted and compared as ciphertext in the query, so a match
                 // depends on EncryptString giving the same output for the same input. Only rows of
                 // Type 2 are searched.
-                string _temp = c.EncryptString(datalock);
-                found = ctx.tblDataLocks.Where(p => p.Type == 2 && _temp == p.Value).FirstOrDefault() != null;
+                string encryptedDatalock = c.EncryptString(datalock);
+                found = ctx.tblDataLocks.Where(p => p.Type == 2 && encryptedDatalock == p.Value).FirstOrDefault() != null;
             }
 
             return found;
