@@ -32,10 +32,9 @@ namespace US1APanel.Items
             }
             set
             {
-                string value2 = value;
                 // Null, empty or whitespace-only input skips the length check, so only text longer
                 // than 32 characters is rejected.
-                if (!string.IsNullOrWhiteSpace(value2) && value2.Length > 32)
+                if (!string.IsNullOrWhiteSpace(value) && value.Length > 32)
                 {
                     // The setter's own method name gives the property name for the message, e.g.
                     // "set_KeypadNameTextFirstLanguage" becomes "KeypadNameTextFirstLanguage".
@@ -72,9 +71,8 @@ namespace US1APanel.Items
             }
             set
             {
-                string value2 = value;
                 // Same rules as the first-language setter.
-                if (!string.IsNullOrWhiteSpace(value2) && value2.Length > 32)
+                if (!string.IsNullOrWhiteSpace(value) && value.Length > 32)
                 {
                     string text = MethodBase.GetCurrentMethod().Name;
                     if (!string.IsNullOrWhiteSpace(text) && text.StartsWith("set_"))

@@ -55,9 +55,8 @@ namespace US1AV4Panel.Items
                 // The length rule only applies to non-blank text. Null, empty or whitespace-only
                 // values skip the check, even a whitespace-only string longer than 32 characters.
                 // A 33-character name fails; a 32-character name passes.
-                string value1 = value;
-                if (!String.IsNullOrWhiteSpace(value1))
-                    if (value1.Length > 32)
+                if (!String.IsNullOrWhiteSpace(value))
+                    if (value.Length > 32)
                     {
                         // Log
                         string methodName = System.Reflection.MethodBase.GetCurrentMethod().Name;
@@ -97,11 +96,10 @@ namespace US1AV4Panel.Items
             }
             set
             {
-                string value1 = value;
                 // Same 32-character rule as the first-language text. Blank values are not checked,
                 // and with IgnoreLoadException set an over-long value is logged and still stored.
-                if (!String.IsNullOrWhiteSpace(value1))
-                    if (value1.Length > 32)
+                if (!String.IsNullOrWhiteSpace(value))
+                    if (value.Length > 32)
                     {
                         // Log
                         string methodName = System.Reflection.MethodBase.GetCurrentMethod().Name;
@@ -205,12 +203,11 @@ namespace US1AV4Panel.Items
             }
             set
             {
-                string value1 = value;
                 // Blank text skips the 32-character check; anything longer than 32 non-blank
                 // characters is rejected unless IgnoreLoadException is set, in which case it is
                 // logged and stored.
-                if (!String.IsNullOrWhiteSpace(value1))
-                    if (value1.Length > 32)
+                if (!String.IsNullOrWhiteSpace(value))
+                    if (value.Length > 32)
                     {
                         // Log
                         string methodName = System.Reflection.MethodBase.GetCurrentMethod().Name;
