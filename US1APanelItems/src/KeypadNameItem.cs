@@ -38,17 +38,17 @@ namespace US1APanel.Items
                 {
                     // The setter's own method name gives the property name for the message, e.g.
                     // "set_KeypadNameTextFirstLanguage" becomes "KeypadNameTextFirstLanguage".
-                    string text = MethodBase.GetCurrentMethod().Name;
-                    if (!string.IsNullOrWhiteSpace(text) && text.StartsWith("set_"))
+                    string propertyName = MethodBase.GetCurrentMethod().Name;
+                    if (!string.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
                     {
-                        text = text.Substring(4);
+                        propertyName = propertyName.Substring(4);
                     }
-                    this.m_RPSLog.Info(string.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", base.GetType().Name, text));
+                    this.m_RPSLog.Info(string.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", base.GetType().Name, propertyName));
                     // The log entry is always written. With IgnoreLoadException set, the over-long
                     // text is still stored below.
                     if (!this.IgnoreLoadException)
                     {
-                        throw new System.ComponentModel.DataAnnotations.ValidationException(string.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", base.GetType().Name, text));
+                        throw new System.ComponentModel.DataAnnotations.ValidationException(string.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", base.GetType().Name, propertyName));
                     }
                 }
                 // Values assigned while loading from the PIF do not count as user changes. This
@@ -74,15 +74,15 @@ namespace US1APanel.Items
                 // Same rules as the first-language setter.
                 if (!string.IsNullOrWhiteSpace(value) && value.Length > 32)
                 {
-                    string text = MethodBase.GetCurrentMethod().Name;
-                    if (!string.IsNullOrWhiteSpace(text) && text.StartsWith("set_"))
+                    string propertyName = MethodBase.GetCurrentMethod().Name;
+                    if (!string.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
                     {
-                        text = text.Substring(4);
+                        propertyName = propertyName.Substring(4);
                     }
-                    this.m_RPSLog.Info(string.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", base.GetType().Name, text));
+                    this.m_RPSLog.Info(string.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", base.GetType().Name, propertyName));
                     if (!this.IgnoreLoadException)
                     {
-                        throw new System.ComponentModel.DataAnnotations.ValidationException(string.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", base.GetType().Name, text));
+                        throw new System.ComponentModel.DataAnnotations.ValidationException(string.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", base.GetType().Name, propertyName));
                     }
                 }
                 if (!this.LoadingFromPIF)

@@ -1140,21 +1140,21 @@ namespace US1AV4Panel.Items
 					  // The property name for the message is read from the running accessor via
 					  // reflection, so "set_CCFText1" becomes "CCFText1"; the prefix is stripped
 					  // only when present, leaving any other name unchanged.
-					  string s=System.Reflection.MethodInfo.GetCurrentMethod().Name;
-					 if (!string.IsNullOrWhiteSpace(s) && s.StartsWith("set_"))
+					  string propertyName=System.Reflection.MethodInfo.GetCurrentMethod().Name;
+					 if (!string.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
 					 {
-					  	s=s.Substring(4);
+					  	propertyName=propertyName.Substring(4);
 					 }
 					 // The log entry is written before the throw decision, so every over-long
 					 // value is recorded whether or not an exception follows.
-					 m_RPSLog.Info(string.Format(@"Input length exception. {0}.{1} length must not exceed 32 characters : ",this.GetType().Name,s));
+					 m_RPSLog.Info(string.Format(@"Input length exception. {0}.{1} length must not exceed 32 characters : ",this.GetType().Name,propertyName));
 					 
 					 // When IgnoreLoadException is set, an over-long value is logged and then
 					 // stored unshortened, so a 40-character label survives in m_CCFText1. Only
 					 // when the flag is clear does the setter throw before anything is assigned,
 					 // leaving both the old value and ChangedCCFText1 untouched.
 					 if (!this.IgnoreLoadException)
-					 	throw new ValidationException(string.Format(@"Input length exception. {0}.{1} length must not exceed 32 characters : ",this.GetType().Name,s));
+					 	throw new ValidationException(string.Format(@"Input length exception. {0}.{1} length must not exceed 32 characters : ",this.GetType().Name,propertyName));
 				}
 
 				// The change flag is raised only after the length check has passed or been
@@ -1221,18 +1221,18 @@ namespace US1AV4Panel.Items
 				{
 					  // The reflected accessor name "set_CCFText2" is cut to "CCFText2" so the
 					  // message names the property rather than the accessor.
-					  string s=System.Reflection.MethodInfo.GetCurrentMethod().Name;
-					 if (!string.IsNullOrWhiteSpace(s) && s.StartsWith("set_"))
+					  string propertyName=System.Reflection.MethodInfo.GetCurrentMethod().Name;
+					 if (!string.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
 					 {
-					  	s=s.Substring(4);
+					  	propertyName=propertyName.Substring(4);
 					 }
-					 m_RPSLog.Info(string.Format(@"Input length exception. {0}.{1} length must not exceed 32 characters : ",this.GetType().Name,s));
+					 m_RPSLog.Info(string.Format(@"Input length exception. {0}.{1} length must not exceed 32 characters : ",this.GetType().Name,propertyName));
 					 
 					 // With IgnoreLoadException set, the over-long value is kept as given.
 					 // Otherwise ValidationException leaves m_CCFText2 and ChangedCCFText2 as they
 					 // were.
 					 if (!this.IgnoreLoadException)
-					 	throw new ValidationException(string.Format(@"Input length exception. {0}.{1} length must not exceed 32 characters : ",this.GetType().Name,s));
+					 	throw new ValidationException(string.Format(@"Input length exception. {0}.{1} length must not exceed 32 characters : ",this.GetType().Name,propertyName));
 				}
 
 				// The flag is set before the assignment and whether or not the new value differs,

@@ -41,18 +41,18 @@ namespace US1AV4Panel.Items
         {
           // Reflection yields "set_DoorNameTextFirstLanguage"; dropping the four-character prefix
           // leaves the property name for the message.
-          string m = System.Reflection.MethodBase.GetCurrentMethod().Name;
-          if (!String.IsNullOrWhiteSpace(m) && m.StartsWith("set_"))
+          string propertyName = System.Reflection.MethodBase.GetCurrentMethod().Name;
+          if (!String.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
           {
-            m = m.Substring(4);
+            propertyName = propertyName.Substring(4);
           }
 
             m_RPSLog.Info(
-              "Input length exception. " + this.GetType().Name + "." + m + " length must not exceed 32 characters : ");
+              "Input length exception. " + this.GetType().Name + "." + propertyName + " length must not exceed 32 characters : ");
           // When load exceptions are ignored, the over-long value is only logged and is still
           // stored below.
           if (!IgnoreLoadException)
-              throw new ValidationException("Input length exception. " + this.GetType().Name + "." + m +
+              throw new ValidationException("Input length exception. " + this.GetType().Name + "." + propertyName +
                                             " length must not exceed 32 characters : ");
         }
         // Values applied while loading from a PIF do not raise the change flag, so only user edits
@@ -71,16 +71,16 @@ namespace US1AV4Panel.Items
       {
         if (!String.IsNullOrWhiteSpace(value) && value.Length > 32)
         {
-          string m = System.Reflection.MethodBase.GetCurrentMethod().Name;
-          if (!String.IsNullOrWhiteSpace(m) && m.StartsWith("set_"))
+          string propertyName = System.Reflection.MethodBase.GetCurrentMethod().Name;
+          if (!String.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
           {
-            m = m.Substring(4);
+            propertyName = propertyName.Substring(4);
           }
 
           m_RPSLog.Info(
-            "Input length exception. " + this.GetType().Name + "." + m + " length must not exceed 32 characters : ");
+            "Input length exception. " + this.GetType().Name + "." + propertyName + " length must not exceed 32 characters : ");
           if (!IgnoreLoadException)
-            throw new ValidationException("Input length exception. " + this.GetType().Name + "." + m +
+            throw new ValidationException("Input length exception. " + this.GetType().Name + "." + propertyName +
                                           " length must not exceed 32 characters : ");
         }
         if (!LoadingFromPIF)

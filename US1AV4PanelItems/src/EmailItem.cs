@@ -47,16 +47,16 @@ namespace US1AV4Panel.Items
         // Null or whitespace-only values bypass the 256-character limit and are always accepted.
         if (!String.IsNullOrWhiteSpace(value) && value.Length > 256)
         {
-          string m = System.Reflection.MethodBase.GetCurrentMethod().Name;
-          if (!String.IsNullOrWhiteSpace(m) && m.StartsWith("set_"))
+          string propertyName = System.Reflection.MethodBase.GetCurrentMethod().Name;
+          if (!String.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
           {
-            m = m.Substring(4);
+            propertyName = propertyName.Substring(4);
           }
 
             m_RPSLog.Info(
-              "Input length exception. " + this.GetType().Name + "." + m + " length must not exceed 256 characters : ");
+              "Input length exception. " + this.GetType().Name + "." + propertyName + " length must not exceed 256 characters : ");
           if (!IgnoreLoadException)
-              throw new ValidationException("Input length exception. " + this.GetType().Name + "." + m +
+              throw new ValidationException("Input length exception. " + this.GetType().Name + "." + propertyName +
                                             " length must not exceed 256 characters : ");
         }
         if (!LoadingFromPIF)
@@ -75,20 +75,20 @@ namespace US1AV4Panel.Items
         // field.
         if (!new PIFValidator().Validate("Rg{[1-65535]}", value))
         {
-          string m = System.Reflection.MethodBase.GetCurrentMethod().Name;
-          if (!String.IsNullOrWhiteSpace(m))
+          string propertyName = System.Reflection.MethodBase.GetCurrentMethod().Name;
+          if (!String.IsNullOrWhiteSpace(propertyName))
           {
-            if (m.StartsWith("set_"))
+            if (propertyName.StartsWith("set_"))
             {
-              m = m.Substring(4);
+              propertyName = propertyName.Substring(4);
             }
           }
-            m_RPSLog.Info("Range exception. Setting " + this.GetType().Name + "." + m + " to " + value.ToString() +
+            m_RPSLog.Info("Range exception. Setting " + this.GetType().Name + "." + propertyName + " to " + value.ToString() +
                           ": Valid range from 1-65535.");
           // With load exceptions ignored, an out-of-range port is logged and still stored, so the
           // field can hold values outside 1 to 65535.
           if (!IgnoreLoadException)
-              throw new ValidationException("Range exception. Setting " + this.GetType().Name + "." + m + " to " +
+              throw new ValidationException("Range exception. Setting " + this.GetType().Name + "." + propertyName + " to " +
                                             value.ToString() + ": Valid range from 1-65535.");
         }
         // Loading from a PIF leaves the flag unchanged; any other assignment sets it, even when
@@ -107,16 +107,16 @@ namespace US1AV4Panel.Items
       {
         if (!String.IsNullOrWhiteSpace(value) && value.Length > 256)
         {
-          string m = System.Reflection.MethodBase.GetCurrentMethod().Name;
-          if (!String.IsNullOrWhiteSpace(m) && m.StartsWith("set_"))
+          string propertyName = System.Reflection.MethodBase.GetCurrentMethod().Name;
+          if (!String.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
           {
-            m = m.Substring(4);
+            propertyName = propertyName.Substring(4);
           }
 
             m_RPSLog.Info(
-              "Input length exception. " + this.GetType().Name + "." + m + " length must not exceed 256 characters : ");
+              "Input length exception. " + this.GetType().Name + "." + propertyName + " length must not exceed 256 characters : ");
           if (!IgnoreLoadException)
-              throw new ValidationException("Input length exception. " + this.GetType().Name + "." + m +
+              throw new ValidationException("Input length exception. " + this.GetType().Name + "." + propertyName +
                                             " length must not exceed 256 characters : ");
         }
         if (!LoadingFromPIF)
@@ -135,16 +135,16 @@ namespace US1AV4Panel.Items
         // username.
         if (!String.IsNullOrWhiteSpace(value) && value.Length > 50)
         {
-          string m = System.Reflection.MethodBase.GetCurrentMethod().Name;
-          if (!String.IsNullOrWhiteSpace(m) && m.StartsWith("set_"))
+          string propertyName = System.Reflection.MethodBase.GetCurrentMethod().Name;
+          if (!String.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
           {
-            m = m.Substring(4);
+            propertyName = propertyName.Substring(4);
           }
 
           m_RPSLog.Info(
-            "Input length exception. " + this.GetType().Name + "." + m + " length must not exceed 50 characters : ");
+            "Input length exception. " + this.GetType().Name + "." + propertyName + " length must not exceed 50 characters : ");
             if (!IgnoreLoadException)
-                throw new ValidationException("Input length exception. " + this.GetType().Name + "." + m +
+                throw new ValidationException("Input length exception. " + this.GetType().Name + "." + propertyName +
                                               " length must not exceed 50 characters : ");
         }
         if (!LoadingFromPIF)
@@ -162,18 +162,18 @@ namespace US1AV4Panel.Items
         // Only 0, 1 and 2 pass; as a byte, any value from 3 to 255 fails here.
         if (!new PIFValidator().Validate("Rg{[0-2]}", value))
         {
-          string m = System.Reflection.MethodBase.GetCurrentMethod().Name;
-          if (!String.IsNullOrWhiteSpace(m))
+          string propertyName = System.Reflection.MethodBase.GetCurrentMethod().Name;
+          if (!String.IsNullOrWhiteSpace(propertyName))
           {
-            if (m.StartsWith("set_"))
+            if (propertyName.StartsWith("set_"))
             {
-              m = m.Substring(4);
+              propertyName = propertyName.Substring(4);
             }
           }
-            m_RPSLog.Info("Range exception. Setting " + this.GetType().Name + "." + m + " to " + value.ToString() +
+            m_RPSLog.Info("Range exception. Setting " + this.GetType().Name + "." + propertyName + " to " + value.ToString() +
                           ": Valid range from 0-2.");
           if (!IgnoreLoadException)
-              throw new ValidationException("Range exception. Setting " + this.GetType().Name + "." + m + " to " +
+              throw new ValidationException("Range exception. Setting " + this.GetType().Name + "." + propertyName + " to " +
                                             value.ToString() + ": Valid range from 0-2.");
         }
         if (!LoadingFromPIF)

@@ -402,24 +402,24 @@ namespace US1BPanel.Items
                 // Pattern for every range-checked setter: validate first, then log, then throw
                 // unless IgnoreLoadException is set. Because the throw comes before the flag and
                 // the store, a rejected value leaves both the flag and the field unchanged.
-                PIFValidator v = new PIFValidator();
-                if (!v.Validate(
+                PIFValidator validator = new PIFValidator();
+                if (!validator.Validate(
                     "\x52\x67\x7b\x5b\x30\x2d\x32\x35\x35\x5d" + "\x7d", value))
                 {
                     // The reflected name of a setter is "set_" plus the property name. For
                     // example, "set_DefaultStatusPollRateForHomeAutomation" becomes
                     // "DefaultStatusPollRateForHomeAutomation", which then appears in the message.
-                    string n = MethodBase.GetCurrentMethod().Name;
-                    if (!String.IsNullOrWhiteSpace(n) && n.StartsWith("set_"))
+                    string propertyName = MethodBase.GetCurrentMethod().Name;
+                    if (!String.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
                     {
-                        n = n.Substring(4);
+                        propertyName = propertyName.Substring(4);
                     }
                     // The failure is always logged, including when the exception is suppressed, so
                     // ignored values still leave a trace.
                     m_RPSLog.Info(
                         String.Format(
                         "\x52\x61\x6e\x67\x65\x20\x65\x78\x63\x65\x70\x74\x69\x6f\x6e\x2e\x20\x53\x65\x74\x74\x69\x6e\x67\x20\x7b\x30\x7d\x2e\x7b\x31\x7d\x20\x74\x6f\x20\x7b\x32\x7d\x3a\x20\x56\x61\x6c\x69\x64\x20\x72\x61\x6e\x67\x65\x20\x66\x72\x6f\x6d\x20\x30\x2d\x32\x35\x35\x2e", 
-                        GetType().Name, n, value.ToString()));
+                        GetType().Name, propertyName, value.ToString()));
                     // When IgnoreLoadException is true, execution falls through and the
                     // out-of-range value is stored and, outside a load, flagged as changed.
                     if (!IgnoreLoadException)
@@ -427,7 +427,7 @@ namespace US1BPanel.Items
                         throw new ValidationException(
                             String.Format(
                             "\x52\x61\x6e\x67\x65\x20\x65\x78\x63\x65\x70\x74\x69\x6f\x6e\x2e\x20\x53\x65\x74\x74\x69\x6e\x67\x20\x7b\x30\x7d\x2e\x7b\x31\x7d\x20\x74\x6f\x20\x7b\x32\x7d\x3a\x20\x56\x61\x6c\x69\x64\x20\x72\x61\x6e\x67\x65\x20\x66\x72\x6f\x6d\x20\x30\x2d\x32\x35\x35\x2e", 
-                            GetType().Name, n, value.ToString()));
+                            GetType().Name, propertyName, value.ToString()));
                     }
                 }
                 // This runs only after validation has passed or been ignored.
@@ -472,19 +472,19 @@ namespace US1BPanel.Items
             {
                 // The same validate, log, then throw order applies here. The message names this
                 // property through the reflected setter name.
-                PIFValidator v = new PIFValidator();
-                if (!v.Validate(
+                PIFValidator validator = new PIFValidator();
+                if (!validator.Validate(
                     "\x52\x67\x7b\x5b\x35\x2d\x33\x30\x5d" + "\x7d", value))
                 {
-                    string n = MethodBase.GetCurrentMethod().Name;
-                    if (!String.IsNullOrWhiteSpace(n) && n.StartsWith("set_"))
+                    string propertyName = MethodBase.GetCurrentMethod().Name;
+                    if (!String.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
                     {
-                        n = n.Substring(4);
+                        propertyName = propertyName.Substring(4);
                     }
                     m_RPSLog.Info(
                         String.Format(
                         "\x52\x61\x6e\x67\x65\x20\x65\x78\x63\x65\x70\x74\x69\x6f\x6e\x2e\x20\x53\x65\x74\x74\x69\x6e\x67\x20\x7b\x30\x7d\x2e\x7b\x31\x7d\x20\x74\x6f\x20\x7b\x32\x7d\x3a\x20\x56\x61\x6c\x69\x64\x20\x72\x61\x6e\x67\x65\x20\x66\x72\x6f\x6d\x20\x35\x2d\x33\x30\x2e", 
-                        GetType().Name, n, value.ToString()));
+                        GetType().Name, propertyName, value.ToString()));
                     // With the exception suppressed, the value is kept as given and is not
                     // clamped.
                     if (!IgnoreLoadException)
@@ -492,7 +492,7 @@ namespace US1BPanel.Items
                         throw new ValidationException(
                             String.Format(
                             "\x52\x61\x6e\x67\x65\x20\x65\x78\x63\x65\x70\x74\x69\x6f\x6e\x2e\x20\x53\x65\x74\x74\x69\x6e\x67\x20\x7b\x30\x7d\x2e\x7b\x31\x7d\x20\x74\x6f\x20\x7b\x32\x7d\x3a\x20\x56\x61\x6c\x69\x64\x20\x72\x61\x6e\x67\x65\x20\x66\x72\x6f\x6d\x20\x35\x2d\x33\x30\x2e", 
-                            GetType().Name, n, value.ToString()));
+                            GetType().Name, propertyName, value.ToString()));
                     }
                 }
                 if (!LoadingFromPIF)
@@ -675,25 +675,25 @@ namespace US1BPanel.Items
             {
                 // Each retry count setter repeats the same check on its own, so a change to the
                 // allowed range must be made in all four.
-                PIFValidator v = new PIFValidator();
-                if (!v.Validate(
+                PIFValidator validator = new PIFValidator();
+                if (!validator.Validate(
                     "\x52\x67\x7b\x5b\x30\x2d\x32\x35\x35\x5d" + "\x7d", value))
                 {
-                    string n = MethodBase.GetCurrentMethod().Name;
-                    if (!String.IsNullOrWhiteSpace(n) && n.StartsWith("set_"))
+                    string propertyName = MethodBase.GetCurrentMethod().Name;
+                    if (!String.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
                     {
-                        n = n.Substring(4);
+                        propertyName = propertyName.Substring(4);
                     }
                     m_RPSLog.Info(
                         String.Format(
                         "\x52\x61\x6e\x67\x65\x20\x65\x78\x63\x65\x70\x74\x69\x6f\x6e\x2e\x20\x53\x65\x74\x74\x69\x6e\x67\x20\x7b\x30\x7d\x2e\x7b\x31\x7d\x20\x74\x6f\x20\x7b\x32\x7d\x3a\x20\x56\x61\x6c\x69\x64\x20\x72\x61\x6e\x67\x65\x20\x66\x72\x6f\x6d\x20\x30\x2d\x32\x35\x35\x2e", 
-                        GetType().Name, n, value.ToString()));
+                        GetType().Name, propertyName, value.ToString()));
                     if (!IgnoreLoadException)
                     {
                         throw new ValidationException(
                             String.Format(
                             "\x52\x61\x6e\x67\x65\x20\x65\x78\x63\x65\x70\x74\x69\x6f\x6e\x2e\x20\x53\x65\x74\x74\x69\x6e\x67\x20\x7b\x30\x7d\x2e\x7b\x31\x7d\x20\x74\x6f\x20\x7b\x32\x7d\x3a\x20\x56\x61\x6c\x69\x64\x20\x72\x61\x6e\x67\x65\x20\x66\x72\x6f\x6d\x20\x30\x2d\x32\x35\x35\x2e", 
-                            GetType().Name, n, value.ToString()));
+                            GetType().Name, propertyName, value.ToString()));
                     }
                 }
                 if (!LoadingFromPIF)
@@ -709,25 +709,25 @@ namespace US1BPanel.Items
             get { return m_RetryCountHeartbeatForPath2; } 
             set 
             {
-                PIFValidator v = new PIFValidator();
-                if (!v.Validate(
+                PIFValidator validator = new PIFValidator();
+                if (!validator.Validate(
                     "\x52\x67\x7b\x5b\x30\x2d\x32\x35\x35\x5d" + "\x7d", value))
                 {
-                    string n = MethodBase.GetCurrentMethod().Name;
-                    if (!String.IsNullOrWhiteSpace(n) && n.StartsWith("set_"))
+                    string propertyName = MethodBase.GetCurrentMethod().Name;
+                    if (!String.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
                     {
-                        n = n.Substring(4);
+                        propertyName = propertyName.Substring(4);
                     }
                     m_RPSLog.Info(
                         String.Format(
                         "\x52\x61\x6e\x67\x65\x20\x65\x78\x63\x65\x70\x74\x69\x6f\x6e\x2e\x20\x53\x65\x74\x74\x69\x6e\x67\x20\x7b\x30\x7d\x2e\x7b\x31\x7d\x20\x74\x6f\x20\x7b\x32\x7d\x3a\x20\x56\x61\x6c\x69\x64\x20\x72\x61\x6e\x67\x65\x20\x66\x72\x6f\x6d\x20\x30\x2d\x32\x35\x35\x2e", 
-                        GetType().Name, n, value.ToString()));
+                        GetType().Name, propertyName, value.ToString()));
                     if (!IgnoreLoadException)
                     {
                         throw new ValidationException(
                             String.Format(
                             "\x52\x61\x6e\x67\x65\x20\x65\x78\x63\x65\x70\x74\x69\x6f\x6e\x2e\x20\x53\x65\x74\x74\x69\x6e\x67\x20\x7b\x30\x7d\x2e\x7b\x31\x7d\x20\x74\x6f\x20\x7b\x32\x7d\x3a\x20\x56\x61\x6c\x69\x64\x20\x72\x61\x6e\x67\x65\x20\x66\x72\x6f\x6d\x20\x30\x2d\x32\x35\x35\x2e", 
-                            GetType().Name, n, value.ToString()));
+                            GetType().Name, propertyName, value.ToString()));
                     }
                 }
                 if (!LoadingFromPIF)
@@ -743,25 +743,25 @@ namespace US1BPanel.Items
             get { return m_RetryCountHeartbeatForPath3; } 
             set 
             {
-                PIFValidator v = new PIFValidator();
-                if (!v.Validate(
+                PIFValidator validator = new PIFValidator();
+                if (!validator.Validate(
                     "\x52\x67\x7b\x5b\x30\x2d\x32\x35\x35\x5d" + "\x7d", value))
                 {
-                    string n = MethodBase.GetCurrentMethod().Name;
-                    if (!String.IsNullOrWhiteSpace(n) && n.StartsWith("set_"))
+                    string propertyName = MethodBase.GetCurrentMethod().Name;
+                    if (!String.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
                     {
-                        n = n.Substring(4);
+                        propertyName = propertyName.Substring(4);
                     }
                     m_RPSLog.Info(
                         String.Format(
                         "\x52\x61\x6e\x67\x65\x20\x65\x78\x63\x65\x70\x74\x69\x6f\x6e\x2e\x20\x53\x65\x74\x74\x69\x6e\x67\x20\x7b\x30\x7d\x2e\x7b\x31\x7d\x20\x74\x6f\x20\x7b\x32\x7d\x3a\x20\x56\x61\x6c\x69\x64\x20\x72\x61\x6e\x67\x65\x20\x66\x72\x6f\x6d\x20\x30\x2d\x32\x35\x35\x2e", 
-                        GetType().Name, n, value.ToString()));
+                        GetType().Name, propertyName, value.ToString()));
                     if (!IgnoreLoadException)
                     {
                         throw new ValidationException(
                             String.Format(
                             "\x52\x61\x6e\x67\x65\x20\x65\x78\x63\x65\x70\x74\x69\x6f\x6e\x2e\x20\x53\x65\x74\x74\x69\x6e\x67\x20\x7b\x30\x7d\x2e\x7b\x31\x7d\x20\x74\x6f\x20\x7b\x32\x7d\x3a\x20\x56\x61\x6c\x69\x64\x20\x72\x61\x6e\x67\x65\x20\x66\x72\x6f\x6d\x20\x30\x2d\x32\x35\x35\x2e", 
-                            GetType().Name, n, value.ToString()));
+                            GetType().Name, propertyName, value.ToString()));
                     }
                 }
                 if (!LoadingFromPIF)
@@ -777,25 +777,25 @@ namespace US1BPanel.Items
             get { return m_RetryCountHeartbeatForPath4; } 
             set 
             {
-                PIFValidator v = new PIFValidator();
-                if (!v.Validate(
+                PIFValidator validator = new PIFValidator();
+                if (!validator.Validate(
                     "\x52\x67\x7b\x5b\x30\x2d\x32\x35\x35\x5d" + "\x7d", value))
                 {
-                    string n = MethodBase.GetCurrentMethod().Name;
-                    if (!String.IsNullOrWhiteSpace(n) && n.StartsWith("set_"))
+                    string propertyName = MethodBase.GetCurrentMethod().Name;
+                    if (!String.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
                     {
-                        n = n.Substring(4);
+                        propertyName = propertyName.Substring(4);
                     }
                     m_RPSLog.Info(
                         String.Format(
                         "\x52\x61\x6e\x67\x65\x20\x65\x78\x63\x65\x70\x74\x69\x6f\x6e\x2e\x20\x53\x65\x74\x74\x69\x6e\x67\x20\x7b\x30\x7d\x2e\x7b\x31\x7d\x20\x74\x6f\x20\x7b\x32\x7d\x3a\x20\x56\x61\x6c\x69\x64\x20\x72\x61\x6e\x67\x65\x20\x66\x72\x6f\x6d\x20\x30\x2d\x32\x35\x35\x2e", 
-                        GetType().Name, n, value.ToString()));
+                        GetType().Name, propertyName, value.ToString()));
                     if (!IgnoreLoadException)
                     {
                         throw new ValidationException(
                             String.Format(
                             "\x52\x61\x6e\x67\x65\x20\x65\x78\x63\x65\x70\x74\x69\x6f\x6e\x2e\x20\x53\x65\x74\x74\x69\x6e\x67\x20\x7b\x30\x7d\x2e\x7b\x31\x7d\x20\x74\x6f\x20\x7b\x32\x7d\x3a\x20\x56\x61\x6c\x69\x64\x20\x72\x61\x6e\x67\x65\x20\x66\x72\x6f\x6d\x20\x30\x2d\x32\x35\x35\x2e", 
-                            GetType().Name, n, value.ToString()));
+                            GetType().Name, propertyName, value.ToString()));
                     }
                 }
                 if (!LoadingFromPIF)
@@ -829,25 +829,25 @@ namespace US1BPanel.Items
             {
                 // A failed check throws before the flag is set, so the cross zone timer keeps its
                 // previous value.
-                PIFValidator v = new PIFValidator();
-                if (!v.Validate(
+                PIFValidator validator = new PIFValidator();
+                if (!validator.Validate(
                     "\x52\x67\x7b\x5b\x30\x2d\x32\x35\x35\x5d" + "\x7d", value))
                 {
-                    string n = MethodBase.GetCurrentMethod().Name;
-                    if (!String.IsNullOrWhiteSpace(n) && n.StartsWith("set_"))
+                    string propertyName = MethodBase.GetCurrentMethod().Name;
+                    if (!String.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
                     {
-                        n = n.Substring(4);
+                        propertyName = propertyName.Substring(4);
                     }
                     m_RPSLog.Info(
                         String.Format(
                         "\x52\x61\x6e\x67\x65\x20\x65\x78\x63\x65\x70\x74\x69\x6f\x6e\x2e\x20\x53\x65\x74\x74\x69\x6e\x67\x20\x7b\x30\x7d\x2e\x7b\x31\x7d\x20\x74\x6f\x20\x7b\x32\x7d\x3a\x20\x56\x61\x6c\x69\x64\x20\x72\x61\x6e\x67\x65\x20\x66\x72\x6f\x6d\x20\x30\x2d\x32\x35\x35\x2e", 
-                        GetType().Name, n, value.ToString()));
+                        GetType().Name, propertyName, value.ToString()));
                     if (!IgnoreLoadException)
                     {
                         throw new ValidationException(
                             String.Format(
                             "\x52\x61\x6e\x67\x65\x20\x65\x78\x63\x65\x70\x74\x69\x6f\x6e\x2e\x20\x53\x65\x74\x74\x69\x6e\x67\x20\x7b\x30\x7d\x2e\x7b\x31\x7d\x20\x74\x6f\x20\x7b\x32\x7d\x3a\x20\x56\x61\x6c\x69\x64\x20\x72\x61\x6e\x67\x65\x20\x66\x72\x6f\x6d\x20\x30\x2d\x32\x35\x35\x2e", 
-                            GetType().Name, n, value.ToString()));
+                            GetType().Name, propertyName, value.ToString()));
                     }
                 }
                 if (!LoadingFromPIF)
@@ -1047,25 +1047,25 @@ namespace US1BPanel.Items
             {
                 // Range-checked like the other byte settings. A suppressed failure still stores
                 // the value.
-                PIFValidator v = new PIFValidator();
-                if (!v.Validate(
+                PIFValidator validator = new PIFValidator();
+                if (!validator.Validate(
                     "\x52\x67\x7b\x5b\x30\x2d\x33\x5d" + "\x7d", value))
                 {
-                    string n = MethodBase.GetCurrentMethod().Name;
-                    if (!String.IsNullOrWhiteSpace(n) && n.StartsWith("set_"))
+                    string propertyName = MethodBase.GetCurrentMethod().Name;
+                    if (!String.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
                     {
-                        n = n.Substring(4);
+                        propertyName = propertyName.Substring(4);
                     }
                     m_RPSLog.Info(
                         String.Format(
                         "\x52\x61\x6e\x67\x65\x20\x65\x78\x63\x65\x70\x74\x69\x6f\x6e\x2e\x20\x53\x65\x74\x74\x69\x6e\x67\x20\x7b\x30\x7d\x2e\x7b\x31\x7d\x20\x74\x6f\x20\x7b\x32\x7d\x3a\x20\x56\x61\x6c\x69\x64\x20\x72\x61\x6e\x67\x65\x20\x66\x72\x6f\x6d\x20\x30\x2d\x33\x2e", 
-                        GetType().Name, n, value.ToString()));
+                        GetType().Name, propertyName, value.ToString()));
                     if (!IgnoreLoadException)
                     {
                         throw new ValidationException(
                             String.Format(
                             "\x52\x61\x6e\x67\x65\x20\x65\x78\x63\x65\x70\x74\x69\x6f\x6e\x2e\x20\x53\x65\x74\x74\x69\x6e\x67\x20\x7b\x30\x7d\x2e\x7b\x31\x7d\x20\x74\x6f\x20\x7b\x32\x7d\x3a\x20\x56\x61\x6c\x69\x64\x20\x72\x61\x6e\x67\x65\x20\x66\x72\x6f\x6d\x20\x30\x2d\x33\x2e", 
-                            GetType().Name, n, value.ToString()));
+                            GetType().Name, propertyName, value.ToString()));
                     }
                 }
                 if (!LoadingFromPIF)
@@ -1135,27 +1135,27 @@ namespace US1BPanel.Items
             {
                 // This pattern joins two ranges, so zero and a separate band are both accepted.
                 // Keep the pattern and the message text in step when either range changes.
-                PIFValidator v = new PIFValidator();
-                if (!v.Validate(
+                PIFValidator validator = new PIFValidator();
+                if (!validator.Validate(
                     "\x52\x67\x7b\x5b\x30\x2d\x30\x5d" +
                     "\x7c" +
                     "\x5b\x33\x2d\x36\x5d" + "\x7d", value))
                 {
-                    string n = MethodBase.GetCurrentMethod().Name;
-                    if (!String.IsNullOrWhiteSpace(n) && n.StartsWith("set_"))
+                    string propertyName = MethodBase.GetCurrentMethod().Name;
+                    if (!String.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
                     {
-                        n = n.Substring(4);
+                        propertyName = propertyName.Substring(4);
                     }
                     m_RPSLog.Info(
                         String.Format(
                         "\x52\x61\x6e\x67\x65\x20\x65\x78\x63\x65\x70\x74\x69\x6f\x6e\x2e\x20\x53\x65\x74\x74\x69\x6e\x67\x20\x7b\x30\x7d\x2e\x7b\x31\x7d\x20\x74\x6f\x20\x7b\x32\x7d\x3a\x20\x56\x61\x6c\x69\x64\x20\x72\x61\x6e\x67\x65\x20\x66\x72\x6f\x6d\x20\x30\x2c\x20\x33\x2d\x36", 
-                        GetType().Name, n, value.ToString()));
+                        GetType().Name, propertyName, value.ToString()));
                     if (!IgnoreLoadException)
                     {
                         throw new ValidationException(
                             String.Format(
                             "\x52\x61\x6e\x67\x65\x20\x65\x78\x63\x65\x70\x74\x69\x6f\x6e\x2e\x20\x53\x65\x74\x74\x69\x6e\x67\x20\x7b\x30\x7d\x2e\x7b\x31\x7d\x20\x74\x6f\x20\x7b\x32\x7d\x3a\x20\x56\x61\x6c\x69\x64\x20\x72\x61\x6e\x67\x65\x20\x66\x72\x6f\x6d\x20\x30\x2c\x20\x33\x2d\x36", 
-                            GetType().Name, n, value.ToString()));
+                            GetType().Name, propertyName, value.ToString()));
                     }
                 }
                 if (!LoadingFromPIF)
@@ -1173,25 +1173,25 @@ namespace US1BPanel.Items
             {
                 // The message text is written separately from the pattern, so the two must be
                 // edited together.
-                PIFValidator v = new PIFValidator();
-                if (!v.Validate(
+                PIFValidator validator = new PIFValidator();
+                if (!validator.Validate(
                     "\x52\x67\x7b\x5b\x31\x2d\x34\x5d" + "\x7d", value))
                 {
-                    string n = MethodBase.GetCurrentMethod().Name;
-                    if (!String.IsNullOrWhiteSpace(n) && n.StartsWith("set_"))
+                    string propertyName = MethodBase.GetCurrentMethod().Name;
+                    if (!String.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
                     {
-                        n = n.Substring(4);
+                        propertyName = propertyName.Substring(4);
                     }
                     m_RPSLog.Info(
                         String.Format(
                         "\x52\x61\x6e\x67\x65\x20\x65\x78\x63\x65\x70\x74\x69\x6f\x6e\x2e\x20\x53\x65\x74\x74\x69\x6e\x67\x20\x7b\x30\x7d\x2e\x7b\x31\x7d\x20\x74\x6f\x20\x7b\x32\x7d\x3a\x20\x56\x61\x6c\x69\x64\x20\x72\x61\x6e\x67\x65\x20\x66\x72\x6f\x6d\x20\x31\x2d\x34\x2e", 
-                        GetType().Name, n, value.ToString()));
+                        GetType().Name, propertyName, value.ToString()));
                     if (!IgnoreLoadException)
                     {
                         throw new ValidationException(
                             String.Format(
                             "\x52\x61\x6e\x67\x65\x20\x65\x78\x63\x65\x70\x74\x69\x6f\x6e\x2e\x20\x53\x65\x74\x74\x69\x6e\x67\x20\x7b\x30\x7d\x2e\x7b\x31\x7d\x20\x74\x6f\x20\x7b\x32\x7d\x3a\x20\x56\x61\x6c\x69\x64\x20\x72\x61\x6e\x67\x65\x20\x66\x72\x6f\x6d\x20\x31\x2d\x34\x2e", 
-                            GetType().Name, n, value.ToString()));
+                            GetType().Name, propertyName, value.ToString()));
                     }
                 }
                 if (!LoadingFromPIF)
@@ -1209,25 +1209,25 @@ namespace US1BPanel.Items
             {
                 // A rejected value throws before the flag is set, which keeps the field and its
                 // Changed flag consistent.
-                PIFValidator v = new PIFValidator();
-                if (!v.Validate(
+                PIFValidator validator = new PIFValidator();
+                if (!validator.Validate(
                     "\x52\x67\x7b\x5b\x31\x35\x2d\x34\x35\x5d" + "\x7d", value))
                 {
-                    string n = MethodBase.GetCurrentMethod().Name;
-                    if (!String.IsNullOrWhiteSpace(n) && n.StartsWith("set_"))
+                    string propertyName = MethodBase.GetCurrentMethod().Name;
+                    if (!String.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
                     {
-                        n = n.Substring(4);
+                        propertyName = propertyName.Substring(4);
                     }
                     m_RPSLog.Info(
                         String.Format(
                         "\x52\x61\x6e\x67\x65\x20\x65\x78\x63\x65\x70\x74\x69\x6f\x6e\x2e\x20\x53\x65\x74\x74\x69\x6e\x67\x20\x7b\x30\x7d\x2e\x7b\x31\x7d\x20\x74\x6f\x20\x7b\x32\x7d\x3a\x20\x56\x61\x6c\x69\x64\x20\x72\x61\x6e\x67\x65\x20\x66\x72\x6f\x6d\x20\x31\x35\x2d\x34\x35\x2e", 
-                        GetType().Name, n, value.ToString()));
+                        GetType().Name, propertyName, value.ToString()));
                     if (!IgnoreLoadException)
                     {
                         throw new ValidationException(
                             String.Format(
                             "\x52\x61\x6e\x67\x65\x20\x65\x78\x63\x65\x70\x74\x69\x6f\x6e\x2e\x20\x53\x65\x74\x74\x69\x6e\x67\x20\x7b\x30\x7d\x2e\x7b\x31\x7d\x20\x74\x6f\x20\x7b\x32\x7d\x3a\x20\x56\x61\x6c\x69\x64\x20\x72\x61\x6e\x67\x65\x20\x66\x72\x6f\x6d\x20\x31\x35\x2d\x34\x35\x2e", 
-                            GetType().Name, n, value.ToString()));
+                            GetType().Name, propertyName, value.ToString()));
                     }
                 }
                 if (!LoadingFromPIF)

@@ -68,17 +68,17 @@ namespace US1BPanel.Items
                 if (!string.IsNullOrWhiteSpace(varValue) && varValue.Length > 128)
                 {
                     //Get the variable name of the property
-                    var errorIndex = MethodBase.GetCurrentMethod().Name;
-                    if (!string.IsNullOrWhiteSpace(errorIndex) && errorIndex.StartsWith("set_"))
+                    var propertyName = MethodBase.GetCurrentMethod().Name;
+                    if (!string.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
                     {
-                        errorIndex = errorIndex.Substring(4);
+                        propertyName = propertyName.Substring(4);
                     }
-                    m_RPSLog.Info(String.Format("Input length exception. {0}.{1} length must not exceed 128 characters : ", GetType().Name, errorIndex));
+                    m_RPSLog.Info(String.Format("Input length exception. {0}.{1} length must not exceed 128 characters : ", GetType().Name, propertyName));
                     // With load exceptions ignored the oversized value is still logged, flagged
                     // and stored below, so the item can hold data beyond the limit.
                     if (!IgnoreLoadException)
                     {
-                        throw new ValidationException(String.Format("Input length exception. {0}.{1} length must not exceed 128 characters : ", GetType().Name, errorIndex));
+                        throw new ValidationException(String.Format("Input length exception. {0}.{1} length must not exceed 128 characters : ", GetType().Name, propertyName));
                     }
                 }
                 //Set the flag to true each time any value is Set
@@ -103,17 +103,17 @@ namespace US1BPanel.Items
                 if (!pifValidator.Validate("Rg{[0-65535]}", value))
                 {
                     //Get the variable name of the property
-                    var errorIndex = MethodBase.GetCurrentMethod().Name;
-                    if (!string.IsNullOrWhiteSpace(errorIndex) && errorIndex.StartsWith("set_"))
+                    var propertyName = MethodBase.GetCurrentMethod().Name;
+                    if (!string.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
                     {
-                        errorIndex = errorIndex.Substring(4);
+                        propertyName = propertyName.Substring(4);
                     }
-                    m_RPSLog.Info(String.Format("Range exception. Setting {0}.{1} to {2}: ", GetType().Name, errorIndex, value.ToString()));
+                    m_RPSLog.Info(String.Format("Range exception. Setting {0}.{1} to {2}: ", GetType().Name, propertyName, value.ToString()));
                     // When exceptions are ignored, an out-of-range port still reaches the field
                     // after logging.
                     if (!IgnoreLoadException)
                     {
-                        throw new ValidationException(String.Format("Range exception. Setting {0}.{1} to {2}: ", GetType().Name, errorIndex, value.ToString()));
+                        throw new ValidationException(String.Format("Range exception. Setting {0}.{1} to {2}: ", GetType().Name, propertyName, value.ToString()));
                     }
                 }
                 //Set the flag to true each time any value is Set
@@ -139,15 +139,15 @@ namespace US1BPanel.Items
                 if (!string.IsNullOrWhiteSpace(varValue) && varValue.Length > 32)
                 {
                     //Get the variable name of the property
-                    var errorIndex = MethodBase.GetCurrentMethod().Name;
-                    if (!string.IsNullOrWhiteSpace(errorIndex) && errorIndex.StartsWith("set_"))
+                    var propertyName = MethodBase.GetCurrentMethod().Name;
+                    if (!string.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
                     {
-                        errorIndex = errorIndex.Substring(4);
+                        propertyName = propertyName.Substring(4);
                     }
-                    m_RPSLog.Info(String.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", GetType().Name, errorIndex));
+                    m_RPSLog.Info(String.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", GetType().Name, propertyName));
                     if (!IgnoreLoadException)
                     {
-                        throw new ValidationException(String.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", GetType().Name, errorIndex));
+                        throw new ValidationException(String.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", GetType().Name, propertyName));
                     }
                 }
                 //Set the flag to true each time any value is Set
@@ -172,15 +172,15 @@ namespace US1BPanel.Items
                 if (!string.IsNullOrWhiteSpace(varValue) && varValue.Length > 32)
                 {
                     //Get the variable name of the property
-                    var errorIndex = MethodBase.GetCurrentMethod().Name;
-                    if (!string.IsNullOrWhiteSpace(errorIndex) && errorIndex.StartsWith("set_"))
+                    var propertyName = MethodBase.GetCurrentMethod().Name;
+                    if (!string.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
                     {
-                        errorIndex = errorIndex.Substring(4);
+                        propertyName = propertyName.Substring(4);
                     }
-                    m_RPSLog.Info(String.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", GetType().Name, errorIndex));
+                    m_RPSLog.Info(String.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", GetType().Name, propertyName));
                     if (!IgnoreLoadException)
                     {
-                        throw new ValidationException(String.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", GetType().Name, errorIndex));
+                        throw new ValidationException(String.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", GetType().Name, propertyName));
                     }
                 }
                 //Set the flag to true each time any value is Set
@@ -214,17 +214,17 @@ namespace US1BPanel.Items
                     if (!pifValidator.Validate("Rg{[0-255]}", varValueChar))
                     {
                         //Get the variable name of the property
-                        var errorIndex = MethodBase.GetCurrentMethod().Name;
-                        if (!string.IsNullOrWhiteSpace(errorIndex) && errorIndex.StartsWith("set_"))
+                        var propertyName = MethodBase.GetCurrentMethod().Name;
+                        if (!string.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
                         {
-                            errorIndex = errorIndex.Substring(4);
+                            propertyName = propertyName.Substring(4);
                         }
-                        m_RPSLog.Info(String.Format("Range exception. Setting {0}.{1}[{2}] to {3}: ", GetType().Name, errorIndex, count, varValueChar.ToString()));
+                        m_RPSLog.Info(String.Format("Range exception. Setting {0}.{1}[{2}] to {3}: ", GetType().Name, propertyName, count, varValueChar.ToString()));
                         // In ignore mode every bad character is logged separately and the whole
                         // string is still stored.
                         if (!IgnoreLoadException)
                         {
-                            throw new ValidationException(String.Format("Range exception. Setting {0}.{1}[{2}] to {3}: ", GetType().Name, errorIndex, count, varValueChar.ToString()));
+                            throw new ValidationException(String.Format("Range exception. Setting {0}.{1}[{2}] to {3}: ", GetType().Name, propertyName, count, varValueChar.ToString()));
                         }
                     }
                     // Incremented after the check so the first character is reported as index 0.
@@ -251,16 +251,16 @@ namespace US1BPanel.Items
                 if (!pifValidator.Validate("Rg{[0-255]}", value))
                 {
                     //Get the variable name of the property
-                    var errorIndex = MethodBase.GetCurrentMethod().Name;
-                    if (!string.IsNullOrWhiteSpace(errorIndex) && errorIndex.StartsWith("set_"))
+                    var propertyName = MethodBase.GetCurrentMethod().Name;
+                    if (!string.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
                     {
-                        errorIndex = errorIndex.Substring(4);
+                        propertyName = propertyName.Substring(4);
                     }
-                    m_RPSLog.Info(String.Format("Range exception. Setting {0}.{1} to {2}: ", GetType().Name, errorIndex, value.ToString()));
+                    m_RPSLog.Info(String.Format("Range exception. Setting {0}.{1} to {2}: ", GetType().Name, propertyName, value.ToString()));
                     // When exceptions are ignored the out-of-range period is kept as given.
                     if (!IgnoreLoadException)
                     {
-                        throw new ValidationException(String.Format("Range exception. Setting {0}.{1} to {2}: ", GetType().Name, errorIndex, value.ToString()));
+                        throw new ValidationException(String.Format("Range exception. Setting {0}.{1} to {2}: ", GetType().Name, propertyName, value.ToString()));
                     }
                 }
                 //Set the flag to true each time any value is Set
@@ -303,15 +303,15 @@ namespace US1BPanel.Items
                 if (!string.IsNullOrWhiteSpace(varValue) && varValue.Length > 128)
                 {
                     //Get the variable name of the property
-                    var errorIndex = MethodBase.GetCurrentMethod().Name;
-                    if (!string.IsNullOrWhiteSpace(errorIndex) && errorIndex.StartsWith("set_"))
+                    var propertyName = MethodBase.GetCurrentMethod().Name;
+                    if (!string.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
                     {
-                        errorIndex = errorIndex.Substring(4);
+                        propertyName = propertyName.Substring(4);
                     }
-                    m_RPSLog.Info(String.Format("Input length exception. {0}.{1} length must not exceed 128 characters : ", GetType().Name, errorIndex));
+                    m_RPSLog.Info(String.Format("Input length exception. {0}.{1} length must not exceed 128 characters : ", GetType().Name, propertyName));
                     if (!IgnoreLoadException)
                     {
-                        throw new ValidationException(String.Format("Input length exception. {0}.{1} length must not exceed 128 characters : ", GetType().Name, errorIndex));
+                        throw new ValidationException(String.Format("Input length exception. {0}.{1} length must not exceed 128 characters : ", GetType().Name, propertyName));
                     }
                 }
                 //Set the flag to true each time any value is Set
@@ -335,15 +335,15 @@ namespace US1BPanel.Items
                 if (!pifValidator.Validate("Rg{[0-65535]}", value))
                 {
                     //Get the variable name of the property
-                    var errorIndex = MethodBase.GetCurrentMethod().Name;
-                    if (!string.IsNullOrWhiteSpace(errorIndex) && errorIndex.StartsWith("set_"))
+                    var propertyName = MethodBase.GetCurrentMethod().Name;
+                    if (!string.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
                     {
-                        errorIndex = errorIndex.Substring(4);
+                        propertyName = propertyName.Substring(4);
                     }
-                    m_RPSLog.Info(String.Format("Range exception. Setting {0}.{1} to {2}: ", GetType().Name, errorIndex, value.ToString()));
+                    m_RPSLog.Info(String.Format("Range exception. Setting {0}.{1} to {2}: ", GetType().Name, propertyName, value.ToString()));
                     if (!IgnoreLoadException)
                     {
-                        throw new ValidationException(String.Format("Range exception. Setting {0}.{1} to {2}: ", GetType().Name, errorIndex, value.ToString()));
+                        throw new ValidationException(String.Format("Range exception. Setting {0}.{1} to {2}: ", GetType().Name, propertyName, value.ToString()));
                     }
                 }
                 //Set the flag to true each time any value is Set
@@ -368,15 +368,15 @@ namespace US1BPanel.Items
                 if (!string.IsNullOrWhiteSpace(varValue) && varValue.Length > 32)
                 {
                     //Get the variable name of the property
-                    var errorIndex = MethodBase.GetCurrentMethod().Name;
-                    if (!string.IsNullOrWhiteSpace(errorIndex) && errorIndex.StartsWith("set_"))
+                    var propertyName = MethodBase.GetCurrentMethod().Name;
+                    if (!string.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
                     {
-                        errorIndex = errorIndex.Substring(4);
+                        propertyName = propertyName.Substring(4);
                     }
-                    m_RPSLog.Info(String.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", GetType().Name, errorIndex));
+                    m_RPSLog.Info(String.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", GetType().Name, propertyName));
                     if (!IgnoreLoadException)
                     {
-                        throw new ValidationException(String.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", GetType().Name, errorIndex));
+                        throw new ValidationException(String.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", GetType().Name, propertyName));
                     }
                 }
                 //Set the flag to true each time any value is Set

@@ -269,10 +269,10 @@ namespace US1BPanel.Items
                     // This gives the setter's own name, such as "set_AreaNum", and cutting the
                     // "set_" prefix leaves "AreaNum" for the message. The code stays the same when
                     // copied to another property.
-                    var m = System.Reflection.MethodBase.GetCurrentMethod().Name;
-                    if (!String.IsNullOrWhiteSpace(m) && m.StartsWith("set_"))
-                        m = m.Substring(4);
-                    var msg = string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 0-31.", GetType().Name, m, value);
+                    var propertyName = System.Reflection.MethodBase.GetCurrentMethod().Name;
+                    if (!String.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
+                        propertyName = propertyName.Substring(4);
+                    var msg = string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 0-31.", GetType().Name, propertyName, value);
                     m_RPSLog.Info(msg);
                     if (!IgnoreLoadException)
                         throw new ValidationException(msg);
@@ -311,10 +311,10 @@ namespace US1BPanel.Items
                 // Disallow invalid data - Throw just this exception so callers (especially in the unit tests) are able to detect a failed test.
                 if (!new PIFValidator().Validate("Rg{[0-31]}", value))
                 {
-                    var m = System.Reflection.MethodBase.GetCurrentMethod().Name;
-                    if (!String.IsNullOrWhiteSpace(m) && m.StartsWith("set_"))
-                        m = m.Substring(4);
-                    var msg = string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 0-31.", GetType().Name, m, value);
+                    var propertyName = System.Reflection.MethodBase.GetCurrentMethod().Name;
+                    if (!String.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
+                        propertyName = propertyName.Substring(4);
+                    var msg = string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 0-31.", GetType().Name, propertyName, value);
                     m_RPSLog.Info(msg);
                     if (!IgnoreLoadException)
                         throw new ValidationException(msg);
@@ -442,11 +442,11 @@ namespace US1BPanel.Items
                 // Disallow invalid data - Throw just this exception so callers (especially in the unit tests) are able to detect a failed test.
                 if (!String.IsNullOrWhiteSpace(value) && value.Length > 32)
                 {
-                    var m = System.Reflection.MethodBase.GetCurrentMethod().Name;
-                    if (!String.IsNullOrWhiteSpace(m) && m.StartsWith("set_"))
-                        m = m.Substring(4);
+                    var propertyName = System.Reflection.MethodBase.GetCurrentMethod().Name;
+                    if (!String.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
+                        propertyName = propertyName.Substring(4);
                     // Unlike the range messages, this text does not contain the rejected value.
-                    var msg = string.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", GetType().Name, m);
+                    var msg = string.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", GetType().Name, propertyName);
                     m_RPSLog.Info(msg);
                     if (!IgnoreLoadException)
                         throw new ValidationException(msg);
@@ -468,10 +468,10 @@ namespace US1BPanel.Items
                 // Disallow invalid data - Throw just this exception so callers (especially in the unit tests) are able to detect a failed test.
                 if (!String.IsNullOrWhiteSpace(value) && value.Length > 32)
                 {
-                    var m = System.Reflection.MethodBase.GetCurrentMethod().Name;
-                    if (!String.IsNullOrWhiteSpace(m) && m.StartsWith("set_"))
-                        m = m.Substring(4);
-                    var msg = string.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", GetType().Name, m);
+                    var propertyName = System.Reflection.MethodBase.GetCurrentMethod().Name;
+                    if (!String.IsNullOrWhiteSpace(propertyName) && propertyName.StartsWith("set_"))
+                        propertyName = propertyName.Substring(4);
+                    var msg = string.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", GetType().Name, propertyName);
                     m_RPSLog.Info(msg);
                     if (!IgnoreLoadException)
                         throw new ValidationException(msg);
