@@ -12,7 +12,7 @@ namespace US1APanel.Items
     /// </summary>
     public class SkedNameItem : BaseSubItem
     {
-        #region 7453 indicar si cada registro fue actualizado
+        #region indicar si cada registro fue actualizado
 
         public bool ChangedSkedNameTextFirstLanguage { get; set; }
         public bool ChangedSkedNameTextSecondLanguage { get; set; }
