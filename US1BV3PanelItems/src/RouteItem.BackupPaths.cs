@@ -3,7 +3,7 @@ using System.ComponentModel;
 namespace US1BV3Panel.Items
 {
     /// <summary>
-    /// The US1A route item (035) with the second and third backup path devices this family's
+    /// The US1A route item (US1APanelItems) with the second and third backup path devices this family's
     /// routes add, as RouteItem.cs and RouteItem.NotificationRoutesAndBackupPaths.cs declare them.
     /// </summary>
     public class RouteItem : US1APanel.Items.RouteItem

@@ -1,7 +1,7 @@
 using System.Linq;
 using BasePanel;
 using US1BV3Panel.Items.Overrides;
-// Item classes this family shares with US1A (035), US1A V4 (036) and GV4 Step3 (005), used where they stand.
+// Item classes this family shares with US1A (US1APanelItems), US1A V4 (US1AV4PanelItems) and GV4 Step3 (GV4Step3PanelItems), used where they stand.
 using AuthorityLevelNameItem = US1APanel.Items.AuthorityLevelNameItem;
 using BusDeviceCellularItem = US1APanel.Items.BusDeviceCellularItem;
 using DoorNameItem = US1APanel.Items.DoorNameItem;
