@@ -540,7 +540,7 @@ namespace US1AV4Panel.Items
             get { return m_ApplicationAkaRSCAppPasscode; }
             set
             {
-                string propValue = (string)value;
+                string propValue = value;
                 // Null, empty, and whitespace-only strings skip the check, so they are always
                 // accepted. For example, a 25-character passcode fails, and a 24-character one
                 // passes.
@@ -556,7 +556,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Input length exception. {0}.{1} length must not exceed 24 characters : ", GetType().Name, propertyName));
                 }
                 if (!LoadingFromPIF) ChangedApplicationAkaRSCAppPasscode = true;
-                m_ApplicationAkaRSCAppPasscode = (string)value;
+                m_ApplicationAkaRSCAppPasscode = value;
             }
         }
         /// <summary>
@@ -573,7 +573,7 @@ namespace US1AV4Panel.Items
             get { return m_CallForServiceTextFirstLanguage; }
             set
             {
-                string propValue = (string)value;
+                string propValue = value;
                 // The limit here is 32 characters. Null, empty, and whitespace-only text skip the
                 // check.
                 if (!string.IsNullOrWhiteSpace(propValue) && propValue.Length > 32)
@@ -586,7 +586,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", GetType().Name, propertyName));
                 }
                 if (!LoadingFromPIF) ChangedCallForServiceTextFirstLanguage = true;
-                m_CallForServiceTextFirstLanguage = (string)value;
+                m_CallForServiceTextFirstLanguage = value;
             }
         }
         /// <summary>
@@ -603,7 +603,7 @@ namespace US1AV4Panel.Items
             get { return m_CallForServiceTextSecondLanguage; }
             set
             {
-                string propValue = (string)value;
+                string propValue = value;
                 if (!string.IsNullOrWhiteSpace(propValue) && propValue.Length > 32)
                 {
                     string propertyName = System.Reflection.MethodInfo.GetCurrentMethod().Name;
@@ -614,7 +614,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Input length exception. {0}.{1} length must not exceed 32 characters : ", GetType().Name, propertyName));
                 }
                 if (!LoadingFromPIF) ChangedCallForServiceTextSecondLanguage = true;
-                m_CallForServiceTextSecondLanguage = (string)value;
+                m_CallForServiceTextSecondLanguage = value;
             }
         }
         /// <summary>

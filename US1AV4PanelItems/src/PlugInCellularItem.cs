@@ -302,7 +302,7 @@ namespace US1AV4Panel.Items
 			get { return m_ReservedForModuleUniqueIdentifier; }
 			set
 			{
-				string val = (string)value;
+				string val = value;
 				// Null, empty and whitespace-only strings skip the length check entirely. For
 				// example, 30 spaces would be accepted even though the limit is 20.
 				if (!string.IsNullOrWhiteSpace(val))
@@ -344,7 +344,7 @@ namespace US1AV4Panel.Items
 			get { return m_IPv4TestAddress; }
 			set
 			{
-				string val = (string)value;
+				string val = value;
 				if (!string.IsNullOrWhiteSpace(val))
 				{
 					// The limit is inclusive, so 256 characters pass and 257 fail.
@@ -379,7 +379,7 @@ namespace US1AV4Panel.Items
 			get { return m_ReservedForIPv6TestAddress; }
 			set
 			{
-				string val = (string)value;
+				string val = value;
 				if (!string.IsNullOrWhiteSpace(val))
 				{
 					if (val.Length > 256)
@@ -427,7 +427,7 @@ namespace US1AV4Panel.Items
 			get { return m_DataPlanIdentifier; }
 			set
 			{
-				string val = (string)value;
+				string val = value;
 				if (!string.IsNullOrWhiteSpace(val))
 				{
 					if (val.Length > 20)
@@ -553,7 +553,7 @@ namespace US1AV4Panel.Items
 			get { return m_GV4SIMPin; }
 			set
 			{
-				string val = (string)value;
+				string val = value;
 				if (!string.IsNullOrWhiteSpace(val))
 				{
 					// The SIM PIN may be at most 10 characters. Blank or null values skip the
@@ -589,7 +589,7 @@ namespace US1AV4Panel.Items
 			get { return m_GV4PrimaryNetworkAccessPointName; }
 			set
 			{
-				string val = (string)value;
+				string val = value;
 				if (!string.IsNullOrWhiteSpace(val))
 				{
 					// The access point name is capped at 100 characters, inclusive.
@@ -624,7 +624,7 @@ namespace US1AV4Panel.Items
 			get { return m_GV4PrimaryNetworkUsername; }
 			set
 			{
-				string val = (string)value;
+				string val = value;
 				if (!string.IsNullOrWhiteSpace(val))
 				{
 					// The username is capped at 31 characters, inclusive. The password below uses
@@ -660,7 +660,7 @@ namespace US1AV4Panel.Items
 			get { return m_GV4PrimaryNetworkPassword; }
 			set
 			{
-				string val = (string)value;
+				string val = value;
 				if (!string.IsNullOrWhiteSpace(val))
 				{
 					// The limit is 31 characters inclusive. A whitespace-only password bypasses
@@ -824,7 +824,7 @@ namespace US1AV4Panel.Items
 			get { return m_GV4USBMenuLoginPassword; }
 			set
 			{
-				string val = (string)value;
+				string val = value;
 				if (!string.IsNullOrWhiteSpace(val))
 				{
 					// The limit is 10 characters inclusive. Blank or null values are stored
@@ -860,7 +860,7 @@ namespace US1AV4Panel.Items
 			get { return m_GV4ReservedForWebPasswordExpansionPadding; }
 			set
 			{
-				string val = (string)value;
+				string val = value;
 				if (!string.IsNullOrWhiteSpace(val))
 				{
 					// The limit is 16 characters inclusive.

@@ -91,7 +91,7 @@ namespace US1BPanel.Items
 				
 				// The change flag is set before the value is stored; when the setter throws,
 				// neither the flag nor the value changes.
-				m_PersonalNotificationText = (string)value;
+				m_PersonalNotificationText = value;
 			}
 		}	
 	#endregion
