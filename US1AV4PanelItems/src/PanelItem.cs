@@ -28,7 +28,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedACFailDisplay = true;
-                m_ACFailDisplay = (byte)value;
+                m_ACFailDisplay = value;
             }
         }
         /// <summary>
@@ -46,7 +46,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedDaylightSavingTimeDST = true;
-                m_DaylightSavingTimeDST = (bool)value;
+                m_DaylightSavingTimeDST = value;
             }
         }
         /// <summary>
@@ -86,7 +86,7 @@ namespace US1AV4Panel.Items
                 // The changed flag is skipped while LoadingFromPIF is true, so values read from a
                 // file do not count as user edits.
                 if (!LoadingFromPIF) ChangedSDIConnector1Protocol = true;
-                m_SDIConnector1Protocol = (byte)value;
+                m_SDIConnector1Protocol = value;
             }
         }
         /// <summary>
@@ -114,7 +114,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 0-2.", GetType().Name, propertyName, value.ToString()));
                 }
                 if (!LoadingFromPIF) ChangedReservedForSDIConnector2Protocol = true;
-                m_ReservedForSDIConnector2Protocol = (byte)value;
+                m_ReservedForSDIConnector2Protocol = value;
             }
         }
         /// <summary>
@@ -142,7 +142,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 0-2.", GetType().Name, propertyName, value.ToString()));
                 }
                 if (!LoadingFromPIF) ChangedReservedForSDIConnector3Protocol = true;
-                m_ReservedForSDIConnector3Protocol = (byte)value;
+                m_ReservedForSDIConnector3Protocol = value;
             }
         }
         /// <summary>
@@ -178,7 +178,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedCancelReports = true;
-                m_CancelReports = (bool)value;
+                m_CancelReports = value;
             }
         }
         /// <summary>
@@ -208,7 +208,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 0-32.", GetType().Name, propertyName, value.ToString()));
                 }
                 if (!LoadingFromPIF) ChangedWirelessKeyfobFunctionACustomFunctionNumber = true;
-                m_WirelessKeyfobFunctionACustomFunctionNumber = (byte)value;
+                m_WirelessKeyfobFunctionACustomFunctionNumber = value;
             }
         }
         /// <summary>
@@ -236,7 +236,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 0-32.", GetType().Name, propertyName, value.ToString()));
                 }
                 if (!LoadingFromPIF) ChangedWirelessKeyfobFunctionBCustomFunctionNumber = true;
-                m_WirelessKeyfobFunctionBCustomFunctionNumber = (byte)value;
+                m_WirelessKeyfobFunctionBCustomFunctionNumber = value;
             }
         }
         /// <summary>
@@ -264,7 +264,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 0-32.", GetType().Name, propertyName, value.ToString()));
                 }
                 if (!LoadingFromPIF) ChangedWirelessKeyfobFunctionArmCustomFunctionNumberReserved = true;
-                m_WirelessKeyfobFunctionArmCustomFunctionNumberReserved = (byte)value;
+                m_WirelessKeyfobFunctionArmCustomFunctionNumberReserved = value;
             }
         }
         /// <summary>
@@ -292,7 +292,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 0-32.", GetType().Name, propertyName, value.ToString()));
                 }
                 if (!LoadingFromPIF) ChangedWirelessKeyfobFunctionDisarmCustomFunctionNumberReserved = true;
-                m_WirelessKeyfobFunctionDisarmCustomFunctionNumberReserved = (byte)value;
+                m_WirelessKeyfobFunctionDisarmCustomFunctionNumberReserved = value;
             }
         }
         /// <summary>
@@ -356,7 +356,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 0-32.", GetType().Name, propertyName, value.ToString()));
                 }
                 if (!LoadingFromPIF) ChangedAKeyCustomFunction = true;
-                m_AKeyCustomFunction = (byte)value;
+                m_AKeyCustomFunction = value;
             }
         }
         /// <summary>
@@ -402,7 +402,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 0-32.", GetType().Name, propertyName, value.ToString()));
                 }
                 if (!LoadingFromPIF) ChangedBKeyCustomFunction = true;
-                m_BKeyCustomFunction = (byte)value;
+                m_BKeyCustomFunction = value;
             }
         }
         /// <summary>
@@ -438,7 +438,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedEnclosureTamperEnable = true;
-                m_EnclosureTamperEnable = (bool)value;
+                m_EnclosureTamperEnable = value;
             }
         }
         /// <summary>
@@ -466,7 +466,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 0-32.", GetType().Name, propertyName, value.ToString()));
                 }
                 if (!LoadingFromPIF) ChangedCKeyCustomFunction = true;
-                m_CKeyCustomFunction = (byte)value;
+                m_CKeyCustomFunction = value;
             }
         }
         /// <summary>
@@ -484,7 +484,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedReservedForSecondLanguage = true;
-                m_ReservedForSecondLanguage = (byte)value;
+                m_ReservedForSecondLanguage = value;
             }
         }
         /// <summary>
@@ -670,7 +670,7 @@ namespace US1AV4Panel.Items
                 // No range check is made. Any int is stored, including negative offsets such as
                 // -300, which would mean 5 hours behind UTC.
                 if (!LoadingFromPIF) ChangedTimeZoneOffsetFromUTCInMinutes = true;
-                m_TimeZoneOffsetFromUTCInMinutes = (int)value;
+                m_TimeZoneOffsetFromUTCInMinutes = value;
             }
         }
         /// <summary>
@@ -700,7 +700,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 1-5.", GetType().Name, propertyName, value.ToString()));
                 }
                 if (!LoadingFromPIF) ChangedDaylightSavingTimeBeginWeek = true;
-                m_DaylightSavingTimeBeginWeek = (byte)value;
+                m_DaylightSavingTimeBeginWeek = value;
             }
         }
         /// <summary>
@@ -728,7 +728,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 1-12.", GetType().Name, propertyName, value.ToString()));
                 }
                 if (!LoadingFromPIF) ChangedDaylightSavingTimeBeginMonth = true;
-                m_DaylightSavingTimeBeginMonth = (byte)value;
+                m_DaylightSavingTimeBeginMonth = value;
             }
         }
         /// <summary>
@@ -757,7 +757,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 0-6.", GetType().Name, propertyName, value.ToString()));
                 }
                 if (!LoadingFromPIF) ChangedDaylightSavingTimeBeginDayOfWeek = true;
-                m_DaylightSavingTimeBeginDayOfWeek = (byte)value;
+                m_DaylightSavingTimeBeginDayOfWeek = value;
             }
         }
         /// <summary>
@@ -787,7 +787,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 0-23.", GetType().Name, propertyName, value.ToString()));
                 }
                 if (!LoadingFromPIF) ChangedDaylightSavingTimeBeginHour = true;
-                m_DaylightSavingTimeBeginHour = (byte)value;
+                m_DaylightSavingTimeBeginHour = value;
             }
         }
         /// <summary>
@@ -833,7 +833,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 0-59.", GetType().Name, propertyName, value.ToString()));
                 }
                 if (!LoadingFromPIF) ChangedDaylightSavingTimeBeginMinute = true;
-                m_DaylightSavingTimeBeginMinute = (byte)value;
+                m_DaylightSavingTimeBeginMinute = value;
             }
         }
         /// <summary>
@@ -861,7 +861,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 1-5.", GetType().Name, propertyName, value.ToString()));
                 }
                 if (!LoadingFromPIF) ChangedDaylightSavingTimeEndWeek = true;
-                m_DaylightSavingTimeEndWeek = (byte)value;
+                m_DaylightSavingTimeEndWeek = value;
             }
         }
         /// <summary>
@@ -889,7 +889,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 1-12.", GetType().Name, propertyName, value.ToString()));
                 }
                 if (!LoadingFromPIF) ChangedDaylightSavingTimeEndMonth = true;
-                m_DaylightSavingTimeEndMonth = (byte)value;
+                m_DaylightSavingTimeEndMonth = value;
             }
         }
         /// <summary>
@@ -917,7 +917,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 0-6.", GetType().Name, propertyName, value.ToString()));
                 }
                 if (!LoadingFromPIF) ChangedDaylightSavingTimeEndDayOfWeek = true;
-                m_DaylightSavingTimeEndDayOfWeek = (byte)value;
+                m_DaylightSavingTimeEndDayOfWeek = value;
             }
         }
         /// <summary>
@@ -945,7 +945,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 0-23.", GetType().Name, propertyName, value.ToString()));
                 }
                 if (!LoadingFromPIF) ChangedDaylightSavingTimeEndHour = true;
-                m_DaylightSavingTimeEndHour = (byte)value;
+                m_DaylightSavingTimeEndHour = value;
             }
         }
         /// <summary>
@@ -973,7 +973,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 0-59.", GetType().Name, propertyName, value.ToString()));
                 }
                 if (!LoadingFromPIF) ChangedDaylightSavingTimeEndMinute = true;
-                m_DaylightSavingTimeEndMinute = (byte)value;
+                m_DaylightSavingTimeEndMinute = value;
             }
         }
         /// <summary>
@@ -993,7 +993,7 @@ namespace US1AV4Panel.Items
                 // These int output settings have no range check. Every value is stored and marks
                 // the setting as changed.
                 if (!LoadingFromPIF) ChangedACFailureOutput = true;
-                m_ACFailureOutput = (int)value;
+                m_ACFailureOutput = value;
             }
         }
         /// <summary>
@@ -1011,7 +1011,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedBatteryTroubleOutput = true;
-                m_BatteryTroubleOutput = (int)value;
+                m_BatteryTroubleOutput = value;
             }
         }
         /// <summary>
@@ -1029,7 +1029,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedLogThresholdOutput = true;
-                m_LogThresholdOutput = (int)value;
+                m_LogThresholdOutput = value;
             }
         }
         /// <summary>
@@ -1047,7 +1047,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedSummaryFireOutput = true;
-                m_SummaryFireOutput = (int)value;
+                m_SummaryFireOutput = value;
             }
         }
         /// <summary>
@@ -1065,7 +1065,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedSummaryAlarmOutput = true;
-                m_SummaryAlarmOutput = (int)value;
+                m_SummaryAlarmOutput = value;
             }
         }
         /// <summary>
@@ -1083,7 +1083,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedSummaryFireTroubleOutput = true;
-                m_SummaryFireTroubleOutput = (int)value;
+                m_SummaryFireTroubleOutput = value;
             }
         }
         /// <summary>
@@ -1101,7 +1101,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedSummaryFireSupervisoryOutput = true;
-                m_SummaryFireSupervisoryOutput = (int)value;
+                m_SummaryFireSupervisoryOutput = value;
             }
         }
         /// <summary>
@@ -1119,7 +1119,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedSummaryTroubleOutput = true;
-                m_SummaryTroubleOutput = (int)value;
+                m_SummaryTroubleOutput = value;
             }
         }
         /// <summary>
@@ -1137,7 +1137,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedSummaryBurgSupervisoryOutput = true;
-                m_SummaryBurgSupervisoryOutput = (int)value;
+                m_SummaryBurgSupervisoryOutput = value;
             }
         }
         /// <summary>
@@ -1155,7 +1155,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedSummaryGasOutput = true;
-                m_SummaryGasOutput = (int)value;
+                m_SummaryGasOutput = value;
             }
         }
         /// <summary>
@@ -1173,7 +1173,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedSummaryGasSupervisoryOutput = true;
-                m_SummaryGasSupervisoryOutput = (int)value;
+                m_SummaryGasSupervisoryOutput = value;
             }
         }
         /// <summary>
@@ -1191,7 +1191,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedSummaryGasTroubleOutput = true;
-                m_SummaryGasTroubleOutput = (int)value;
+                m_SummaryGasTroubleOutput = value;
             }
         }
         /// <summary>
@@ -1240,7 +1240,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Range exception. Setting {0}.{1} to {2}: Valid range for fire drill duration is 5 - 30", GetType().Name, propertyName, value.ToString()));
                 }
                 if (!LoadingFromPIF) ChangedFireDrillDuration = true;
-                m_FireDrillDuration = (int)value;
+                m_FireDrillDuration = value;
             }
         }
         /// <summary>
@@ -1288,7 +1288,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 1-6.", GetType().Name, propertyName, value.ToString()));
                 }
                 if (!LoadingFromPIF) ChangedPersonalNotificationAttempts = true;
-                m_PersonalNotificationAttempts = (byte)value;
+                m_PersonalNotificationAttempts = value;
             }
         }
         /// <summary>
@@ -1306,7 +1306,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedReservedSecondLanguageCustomText = true;
-                m_ReservedSecondLanguageCustomText = (bool)value;
+                m_ReservedSecondLanguageCustomText = value;
             }
         }
         /// <summary>
@@ -1324,7 +1324,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedSIACP01Compliant = true;
-                m_SIACP01Compliant = (bool)value;
+                m_SIACP01Compliant = value;
             }
         }
         /// <summary>
@@ -1342,7 +1342,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedGroundFaultDetection = true;
-                m_GroundFaultDetection = (bool)value;
+                m_GroundFaultDetection = value;
             }
         }
         /// <summary>
@@ -1360,7 +1360,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedCommTroubleSoundOptions = true;
-                m_CommTroubleSoundOptions = (bool)value;
+                m_CommTroubleSoundOptions = value;
             }
         }
         /// <summary>
@@ -1378,7 +1378,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedUL864FireCompliant = true;
-                m_UL864FireCompliant = (bool)value;
+                m_UL864FireCompliant = value;
             }
         }
         /// <summary>
@@ -1396,7 +1396,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedAreaTextField = true;
-                m_AreaTextField = (bool)value;
+                m_AreaTextField = value;
             }
         }
         /// <summary>
@@ -1414,7 +1414,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedManualSilentAlarmAudibleOnCommTrouble = true;
-                m_ManualSilentAlarmAudibleOnCommTrouble = (bool)value;
+                m_ManualSilentAlarmAudibleOnCommTrouble = value;
             }
         }
         /// <summary>
@@ -1432,7 +1432,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedEnableULCanadaCompliance = true;
-                m_EnableULCanadaCompliance = (bool)value;
+                m_EnableULCanadaCompliance = value;
             }
         }
         /// <summary>
@@ -1450,7 +1450,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedExpandedTestReport = true;
-                m_ExpandedTestReport = (bool)value;
+                m_ExpandedTestReport = value;
             }
         }
         /// <summary>
@@ -1468,7 +1468,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedOnSiteAuthorizationForRemoteFirmwareUpdate = true;
-                m_OnSiteAuthorizationForRemoteFirmwareUpdate = (bool)value;
+                m_OnSiteAuthorizationForRemoteFirmwareUpdate = value;
             }
         }
         /// <summary>
@@ -1486,7 +1486,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedACFailRestoralOnOccurrence = true;
-                m_ACFailRestoralOnOccurrence = (bool)value;
+                m_ACFailRestoralOnOccurrence = value;
             }
         }
         /// <summary>
@@ -1504,7 +1504,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedACTagAlong = true;
-                m_ACTagAlong = (bool)value;
+                m_ACTagAlong = value;
             }
         }
         /// <summary>
@@ -1522,7 +1522,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedBuzzOnACBatFail = true;
-                m_BuzzOnACBatFail = (bool)value;
+                m_BuzzOnACBatFail = value;
             }
         }
         /// <summary>
@@ -1540,7 +1540,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedBatteryFailRestoralReport = true;
-                m_BatteryFailRestoralReport = (bool)value;
+                m_BatteryFailRestoralReport = value;
             }
         }
         /// <summary>
@@ -1569,7 +1569,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 0-5400.", GetType().Name, propertyName, value.ToString()));
                 }
                 if (!LoadingFromPIF) ChangedACFailTime = true;
-                m_ACFailTime = (int)value;
+                m_ACFailTime = value;
             }
         }
         /// <summary>
@@ -1587,7 +1587,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedAutoCallIfLogThreshold = true;
-                m_AutoCallIfLogThreshold = (bool)value;
+                m_AutoCallIfLogThreshold = value;
             }
         }
         /// <summary>
@@ -1616,7 +1616,7 @@ namespace US1AV4Panel.Items
                         throw new ValidationException(string.Format("Range exception. Setting {0}.{1} to {2}: Valid range from 0-2047.", GetType().Name, propertyName, value.ToString()));
                 }
                 if (!LoadingFromPIF) ChangedLogThresholdCount = true;
-                m_LogThresholdCount = (int)value;
+                m_LogThresholdCount = value;
             }
         }
         /// <summary>
@@ -1652,7 +1652,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedDateDelimiter = true;
-                m_DateDelimiter = (byte)value;
+                m_DateDelimiter = value;
             }
         }
         /// <summary>

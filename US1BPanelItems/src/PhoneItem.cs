@@ -195,7 +195,7 @@ namespace US1BPanel.Items
 					ChangedDTMFDialing = true;
 
 				
-				m_DTMFDialing = (bool)value;
+				m_DTMFDialing = value;
 			}
 		}	
 		// generated code.
@@ -214,7 +214,7 @@ namespace US1BPanel.Items
 					ChangedTwoPhoneLines = true;
 
 				
-				m_TwoPhoneLines = (bool)value;
+				m_TwoPhoneLines = value;
 			}
 		}	
 		// generated code.
@@ -233,7 +233,7 @@ namespace US1BPanel.Items
 					ChangedPhoneSupervisionMessages = true;
 
 				
-				m_PhoneSupervisionMessages = (bool)value;
+				m_PhoneSupervisionMessages = value;
 			}
 		}	
 		// generated code.
@@ -252,7 +252,7 @@ namespace US1BPanel.Items
 					ChangedRPSLineMonitor = true;
 
 				
-				m_RPSLineMonitor = (bool)value;
+				m_RPSLineMonitor = value;
 			}
 		}	
 		// generated code.
@@ -271,7 +271,7 @@ namespace US1BPanel.Items
 					ChangedRPSCallBack = true;
 
 				
-				m_RPSCallBack = (bool)value;
+				m_RPSCallBack = value;
 			}
 		}	
 		// generated code.
@@ -309,7 +309,7 @@ namespace US1BPanel.Items
 					ChangedBuzzOnPhoneFailure = true;
 
 				
-				m_BuzzOnPhoneFailure = (bool)value;
+				m_BuzzOnPhoneFailure = value;
 			}
 		}	
 		// generated code.
@@ -328,7 +328,7 @@ namespace US1BPanel.Items
 					ChangedAlarmOnPhoneFailure = true;
 
 				
-				m_AlarmOnPhoneFailure = (bool)value;
+				m_AlarmOnPhoneFailure = value;
 			}
 		}	
 

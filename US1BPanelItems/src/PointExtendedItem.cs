@@ -41,7 +41,7 @@ namespace US1BPanel.Items
             {
                 // The validator is given the inclusive range 1 to 999; zero, negative values and
                 // anything above 999 fail.
-                if (new PIFValidator().Validate("Rg{[1-999]}", (int)value) == false)
+                if (new PIFValidator().Validate("Rg{[1-999]}", value) == false)
                 {
                     string methodName = System.Reflection.MethodBase.GetCurrentMethod().Name;
                     if (!String.IsNullOrWhiteSpace(methodName) && methodName.StartsWith("set_"))
