@@ -102,11 +102,11 @@ namespace US1APanel.Items
             switch (propertyName)
             {
                 case "usergroupnametextfirstlanguage":
-					value = converter.ToString((string)this.UserGroupNameTextFirstLanguage);
+					value = converter.ToString(this.UserGroupNameTextFirstLanguage);
 
                     break;
                 case "usergroupnametextsecondlanguage":
-					value = converter.ToString((string)this.UserGroupNameTextSecondLanguage);
+					value = converter.ToString(this.UserGroupNameTextSecondLanguage);
 
                     break;
             }

@@ -67,7 +67,7 @@ namespace US1APanel.Items
             switch (propertyName)
             {
                 case "usertextfirstlanguage":
-					value = converter.ToString((string)this.UserTextFirstLanguage);
+					value = converter.ToString(this.UserTextFirstLanguage);
 
                     break;
             }

@@ -112,23 +112,23 @@ namespace US1APanel.Items
             switch (propertyName)
             {
                 case "rfiduser":
-					value = converter.ToString((int)this.RfidUser);
+					value = converter.ToString(this.RfidUser);
 
                     break;
                 case "supervisekeyfob":
-					value = converter.ToString((bool)this.SuperviseKeyfob);
+					value = converter.ToString(this.SuperviseKeyfob);
 
                     break;
                 case "receiver1":
-					value = converter.ToString((bool)this.Receiver1);
+					value = converter.ToString(this.Receiver1);
 
                     break;
                 case "receiver2":
-					value = converter.ToString((bool)this.Receiver2);
+					value = converter.ToString(this.Receiver2);
 
                     break;
                 case "rfidautolearnedtruefalse":
-					value = converter.ToString((bool)this.RFIDAutoLearnedTrueFalse);
+					value = converter.ToString(this.RFIDAutoLearnedTrueFalse);
 
                     break;
             }

@@ -47,7 +47,7 @@ namespace US1APanel.Items
             switch (propertyName)
             {
                 case "openclosewindow":
-					value = converter.ToString((int)this.OpenCloseWindow);
+					value = converter.ToString(this.OpenCloseWindow);
 
                     break;
             }

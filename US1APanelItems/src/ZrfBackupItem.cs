@@ -48,7 +48,7 @@ namespace US1APanel.Items
             {
                 case "networkmapbackup":
 					// An index outside 0..22227 throws IndexOutOfRangeException.
-					value = converter.ToString((byte)this.NetworkMapBackup[propertyIndex]);
+					value = converter.ToString(this.NetworkMapBackup[propertyIndex]);
 
                     break;
             }

@@ -94,21 +94,21 @@ namespace US1APanel.Items
             switch (propertyName)
             {
                 case "enclosuretamperenable":
-					value = converter.ToString((bool)this.EnclosureTamperEnable);
+					value = converter.ToString(this.EnclosureTamperEnable);
 
                     break;
                 case "networkid":
 					// propertyIndex matters only for the two array fields and must be within the
 					// buffer's length. The scalar fields ignore it.
-					value = converter.ToString((byte)this.NetworkId[propertyIndex]);
+					value = converter.ToString(this.NetworkId[propertyIndex]);
 
                     break;
                 case "deviceinfo":
-					value = converter.ToString((byte)this.DeviceInfo[propertyIndex]);
+					value = converter.ToString(this.DeviceInfo[propertyIndex]);
 
                     break;
                 case "zrfmoduletype":
-					value = converter.ToString((byte)this.ZrfModuleType);
+					value = converter.ToString(this.ZrfModuleType);
 
                     break;
             }

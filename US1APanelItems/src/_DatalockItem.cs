@@ -82,11 +82,11 @@ namespace US1APanel.Items
 				case "datalockcode":
 					// propertyIndex must be 0 or 1 for the 2-byte code. Any other index throws
 					// IndexOutOfRangeException.
-					value = converter.ToString((byte)this.DataLockCode[propertyIndex]);
+					value = converter.ToString(this.DataLockCode[propertyIndex]);
 
 					break;
 				case "pifversionnumber":
-					value = converter.ToString((PIFVersionEnum)this.PifVersionNumber);
+					value = converter.ToString(this.PifVersionNumber);
 
 					break;
 			}

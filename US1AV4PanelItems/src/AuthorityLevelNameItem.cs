@@ -113,10 +113,10 @@ namespace US1AV4Panel.Items
 			switch (propertyName)
 			{
 				case "authoritylevelnametextfirstlanguage":
-				 returnValue = converter.ToString((System.String) AuthorityLevelNameTextFirstLanguage);
+				 returnValue = converter.ToString(AuthorityLevelNameTextFirstLanguage);
 				 break;
 				case "authoritylevelnametextsecondlanguage":
-				 returnValue = converter.ToString((System.String) AuthorityLevelNameTextSecondLanguage);
+				 returnValue = converter.ToString(AuthorityLevelNameTextSecondLanguage);
 				 break;
 
 			}

@@ -160,7 +160,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedWirelessModuleType = true;
-                m_WirelessModuleType = (WirelessModuleTypeEnum)value;
+                m_WirelessModuleType = value;
             }
         }
         /// <summary>
@@ -310,7 +310,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedWirelessKeyfobPanicOptions = true;
-                m_WirelessKeyfobPanicOptions = (KeyfobPanicEnum)value;
+                m_WirelessKeyfobPanicOptions = value;
             }
         }
         /// <summary>
@@ -328,7 +328,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedAKeyResponse = true;
-                m_AKeyResponse = (KeyResponseEnum)value;
+                m_AKeyResponse = value;
             }
         }
         /// <summary>
@@ -374,7 +374,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedBKeyResponse = true;
-                m_BKeyResponse = (KeyResponseEnum)value;
+                m_BKeyResponse = value;
             }
         }
         /// <summary>
@@ -420,7 +420,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedCKeyResponse = true;
-                m_CKeyResponse = (KeyResponseEnum)value;
+                m_CKeyResponse = value;
             }
         }
         /// <summary>
@@ -505,7 +505,7 @@ namespace US1AV4Panel.Items
                 // Later edits to the caller's array change this item's passcode but do not raise
                 // ChangedRpsPasscode.
                 if (!LoadingFromPIF) ChangedRpsPasscode = true;
-                m_RpsPasscode = (byte[])value;
+                m_RpsPasscode = value;
             }
         }
         /// <summary>
@@ -523,7 +523,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedAutomationPasscode = true;
-                m_AutomationPasscode = (byte[])value;
+                m_AutomationPasscode = value;
             }
         }
         /// <summary>
@@ -632,7 +632,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedDuressOption = true;
-                m_DuressOption = (DuressOptionEnum)value;
+                m_DuressOption = value;
             }
         }
         /// <summary>
@@ -650,7 +650,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedTimeSynchronizationRouteGroup = true;
-                m_TimeSynchronizationRouteGroup = (TimeSyncRouteGroupEnum)value;
+                m_TimeSynchronizationRouteGroup = value;
             }
         }
         /// <summary>
@@ -805,7 +805,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedReservedOldRPSPasscode = true;
-                m_ReservedOldRPSPasscode = (byte[])value;
+                m_ReservedOldRPSPasscode = value;
             }
         }
         /// <summary>
@@ -1209,7 +1209,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedSystemWideCredentialType = true;
-                m_SystemWideCredentialType = (CredentialTypeFormatEnum)value;
+                m_SystemWideCredentialType = value;
             }
         }
         /// <summary>
@@ -1258,7 +1258,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedDateFormat = true;
-                m_DateFormat = (DateFormatEnum)value;
+                m_DateFormat = value;
             }
         }
         /// <summary>
@@ -1634,7 +1634,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedSixHr12HrACFailReport = true;
-                m_SixHr12HrACFailReport = (SixTwelveACFailReportEnum)value;
+                m_SixHr12HrACFailReport = value;
             }
         }
         /// <summary>
@@ -1670,7 +1670,7 @@ namespace US1AV4Panel.Items
             set
             {
                 if (!LoadingFromPIF) ChangedTimeFormat = true;
-                m_TimeFormat = (TimeFormatEnum)value;
+                m_TimeFormat = value;
             }
         }
         #endregion

@@ -132,7 +132,7 @@ namespace US1BPanel.Items
 				
 				// No range check is done here, so any byte value cast to the enum is kept as it
 				// is, even one that names no member.
-				m_PersonalNotificationMethod = (PersonalNotificationMethodsEnum)value;
+				m_PersonalNotificationMethod = value;
 			}
 		}	
 		// generated code.
@@ -151,7 +151,7 @@ namespace US1BPanel.Items
 					ChangedUserLanguage = true;
 
 				
-				m_UserLanguage = (LanguageEnum)value;
+				m_UserLanguage = value;
 			}
 		}	
 
@@ -170,7 +170,7 @@ namespace US1BPanel.Items
 					ChangedReservedForReportRoute = true;
 
 				
-				m_ReservedForReportRoute = (ReportRouteEnum)value;
+				m_ReservedForReportRoute = value;
 			}
 		}	
 		// generated code.

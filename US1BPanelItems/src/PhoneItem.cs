@@ -290,7 +290,7 @@ namespace US1BPanel.Items
 					ChangedModemBaudRate = true;
 
 				
-				m_ModemBaudRate = (ModemRateEnum)value;
+				m_ModemBaudRate = value;
 			}
 		}	
 		// generated code.
@@ -451,7 +451,7 @@ namespace US1BPanel.Items
 					ChangedPhone1Format = true;
 
 				
-				m_Phone1Format = (PhoneFormatsEnum)value;
+				m_Phone1Format = value;
 			}
 		}	
 		// generated code.
@@ -470,7 +470,7 @@ namespace US1BPanel.Items
 					ChangedPhone2Format = true;
 
 				
-				m_Phone2Format = (PhoneFormatsEnum)value;
+				m_Phone2Format = value;
 			}
 		}	
 		// generated code.
@@ -489,7 +489,7 @@ namespace US1BPanel.Items
 					ChangedPhone3Format = true;
 
 				
-				m_Phone3Format = (PhoneFormatsEnum)value;
+				m_Phone3Format = value;
 			}
 		}	
 		// generated code.
@@ -508,7 +508,7 @@ namespace US1BPanel.Items
 					ChangedPhone4Format = true;
 
 				
-				m_Phone4Format = (PhoneFormatsEnum)value;
+				m_Phone4Format = value;
 			}
 		}	
 
