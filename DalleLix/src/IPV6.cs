@@ -13,7 +13,7 @@ namespace DalleLix
 		public bool IsIPV6StackLoaded()
 		{
 			
-			bool aRPSIPV6sused=false;
+			bool ipv6Found=false;
 			foreach (NetworkInterface network in NetworkInterface.GetAllNetworkInterfaces()) 
 			{
 				if (network.OperationalStatus == OperationalStatus.Up)
@@ -22,18 +22,18 @@ namespace DalleLix
 					{
 						if (address.Address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetworkV6) 
 						{
-							aRPSIPV6sused=true;
+							ipv6Found=true;
 							break;
 						}
 						
 					}
-					if(aRPSIPV6sused)
+					if(ipv6Found)
 					{
 						break;
 					}
 				}
 			}
-			return aRPSIPV6sused;
+			return ipv6Found;
 		}
 	}
 }

@@ -149,16 +149,16 @@ namespace DalleLix
 
         /// <summary>
         /// This function appends the passed in Text to filePath
-        /// <param name="filePathName"></param>
+        /// <param name="text"></param>
         /// </summary>
-        public void WriteLogData(string filePathName)
+        public void WriteLogData(string text)
         {
 
             try
             {
                 using (StreamWriter sw = new StreamWriter(filePathInfo, true))
                 {
-                    sw.WriteLine(filePathName + System.DateTime.Now.ToString());
+                    sw.WriteLine(text + System.DateTime.Now.ToString());
                 }
             }
             catch (Exception)
