@@ -88,7 +88,7 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
             }
             catch (Exception ex)
             {
-                ErrorCode errorCode = (ex is RPSApiException) ? ((RPSApiException)(object)ex).Error : ErrorCode.InternalServerError;
+                ErrorCode errorCode = (ex is RPSApiException) ? ((RPSApiException)ex).Error : ErrorCode.InternalServerError;
 
                 var errorEventArgs = new ErrorEventArgs(ex, GetActivityModel(errorCode, panell));
                 Logger.Error(ex, errorEventArgs.Message);
@@ -127,7 +127,7 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
             }
             catch (Exception ex)
             {
-                ErrorCode errorCode = (ex is RPSApiException) ? ((RPSApiException)(object)ex).Error : ErrorCode.InternalServerError;
+                ErrorCode errorCode = (ex is RPSApiException) ? ((RPSApiException)ex).Error : ErrorCode.InternalServerError;
                 string exception = (ex is RPSApiException) ? ex.Message : "";
 
                 if (!(ex is RPSApiException))
@@ -172,7 +172,7 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
             }
             catch (Exception ex)
             {
-                ErrorCode errorCode = (ex is RPSApiException) ? ((RPSApiException)(object)ex).Error : ErrorCode.InternalServerError;
+                ErrorCode errorCode = (ex is RPSApiException) ? ((RPSApiException)ex).Error : ErrorCode.InternalServerError;
                 string exception = (ex is RPSApiException) ? ex.Message : "";
 
                 string jsonTaskUpdate = Newtonsoft.Json.JsonConvert.SerializeObject(taskUpdate);

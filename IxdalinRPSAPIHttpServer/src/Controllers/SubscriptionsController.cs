@@ -36,7 +36,7 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
             }
             catch (Exception ex)
             {
-                ErrorCode errorCode = (ex is RPSApiException) ? ((RPSApiException)(object)ex).Error : ErrorCode.InternalServerError;
+                ErrorCode errorCode = (ex is RPSApiException) ? ((RPSApiException)ex).Error : ErrorCode.InternalServerError;
 
                 var errorEventArgs = new ErrorEventArgs(ex, GetActivityModel(errorCode));
                 Logger.Error(ex, errorEventArgs.Message);
@@ -62,7 +62,7 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
             }
             catch (Exception ex)
             {
-                ErrorCode errorCode = (ex is RPSApiException) ? ((RPSApiException)(object)ex).Error : ErrorCode.InternalServerError;
+                ErrorCode errorCode = (ex is RPSApiException) ? ((RPSApiException)ex).Error : ErrorCode.InternalServerError;
                 string exception = (ex is RPSApiException) ? ex.Message : "";
                 var errorEventArgs = new ErrorEventArgs(ex, GetActivityModel(errorCode));
                 Logger.Error(ex, errorEventArgs.Message);
@@ -86,7 +86,7 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
             }
             catch (Exception ex)
             {
-                ErrorCode errorCode = (ex is RPSApiException) ? ((RPSApiException)(object)ex).Error : ErrorCode.InternalServerError;
+                ErrorCode errorCode = (ex is RPSApiException) ? ((RPSApiException)ex).Error : ErrorCode.InternalServerError;
 
                 var errorEventArgs = new ErrorEventArgs(ex, GetActivityModel(errorCode),
                                                         subscriberInfo);
@@ -137,7 +137,7 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
             }
             catch (Exception ex)
             {
-                ErrorCode errorCode = (ex is RPSApiException) ? ((RPSApiException)(object)ex).Error : ErrorCode.InternalServerError;
+                ErrorCode errorCode = (ex is RPSApiException) ? ((RPSApiException)ex).Error : ErrorCode.InternalServerError;
 
                 var errorEventArgs = new ErrorEventArgs(ex, GetActivityModel(errorCode), jsonParams);
                 Logger.Error(ex, errorEventArgs.Message);
@@ -161,7 +161,7 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
             }
             catch (Exception ex)
             {
-                ErrorCode errorCode = (ex is RPSApiException) ? ((RPSApiException)(object)ex).Error : ErrorCode.InternalServerError;
+                ErrorCode errorCode = (ex is RPSApiException) ? ((RPSApiException)ex).Error : ErrorCode.InternalServerError;
 
                 var errorEventArgs = new ErrorEventArgs(ex, GetActivityModel(errorCode),
                                                         callbackUri);
@@ -215,7 +215,7 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
             }
             catch (Exception ex)
             {
-                ErrorCode errorCode = (ex is RPSApiException) ? ((RPSApiException)(object)ex).Error : ErrorCode.InternalServerError;
+                ErrorCode errorCode = (ex is RPSApiException) ? ((RPSApiException)ex).Error : ErrorCode.InternalServerError;
 
                 var errorEventArgs = new ErrorEventArgs(ex, GetActivityModel(errorCode), jsonParams);
                 Logger.Error(ex, errorEventArgs.Message);

@@ -41,7 +41,7 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
             }
             catch (Exception ex)
             {
-                ErrorCode errorCode = (ex is RPSApiException) ? ((RPSApiException)(object)ex).Error : ErrorCode.InternalServerError;
+                ErrorCode errorCode = (ex is RPSApiException) ? ((RPSApiException)ex).Error : ErrorCode.InternalServerError;
 
                 var errorEventArgs = new ErrorEventArgs(ex, GetActivityModel(errorCode, panel), guid);
                 Logger.Error(ex, errorEventArgs.Message);

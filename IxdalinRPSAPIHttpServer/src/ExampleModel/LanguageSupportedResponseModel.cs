@@ -21,7 +21,7 @@ namespace Ixdalin.RPS.APIHttpServer.ExampleModel
             }
             set
             {
-                ReturnObject = ((object)value);
+                ReturnObject = value;
             }
         }
     }

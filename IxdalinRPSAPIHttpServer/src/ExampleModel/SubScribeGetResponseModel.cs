@@ -22,7 +22,7 @@ namespace Ixdalin.RPS.APIHttpServer.ExampleModel
             }
             set
             {
-                ReturnObject = ((object)value);
+                ReturnObject = value;
             }
         }
     }

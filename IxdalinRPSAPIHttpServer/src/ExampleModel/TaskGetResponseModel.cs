@@ -20,7 +20,7 @@ namespace Ixdalin.RPS.APIHttpServer.ExampleModel
             }
             set
             {
-                ReturnObject = ((object)value);
+                ReturnObject = value;
             }
         }
     }

@@ -373,7 +373,7 @@ namespace Ixdalin.RPS.Scheduler.Utilities
             // the other limits.
             return new PanelCapability
             {
-                MaxUser = (int)panelAttrs.MaxUsers,
+                MaxUser = panelAttrs.MaxUsers,
                 MaxArea = panelAttrs.MaxArea,
                 MaxPoint = panelAttrs.MaxPoint,
                 MaxPointProfile = panelAttrs.MaxPointProfile,
