@@ -216,8 +216,7 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
             {
                 // If the claim is missing, the identity is not a ClaimsIdentity, or the value is
                 // not numeric, the catch returns 0.
-                int level = Convert.ToInt32(((System.Security.Claims.ClaimsIdentity)User.Identity).Claims.Where(x => x.Type == "authorityLevel").First().Value);
-                return level;
+                return Convert.ToInt32(((System.Security.Claims.ClaimsIdentity)User.Identity).Claims.Where(x => x.Type == "authorityLevel").First().Value);
             }
             catch
             {
@@ -236,8 +235,7 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
             {
                 // A missing name claim yields an empty string, which callers pass on as the
                 // operator name.
-                string name = ((System.Security.Claims.ClaimsIdentity)User.Identity).Claims.Where(x => x.Type == "name").First().Value;
-                return name;
+                return ((System.Security.Claims.ClaimsIdentity)User.Identity).Claims.Where(x => x.Type == "name").First().Value;
             }
             catch
             {
@@ -253,8 +251,7 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
         {
             try
             {
-                string guid = ((System.Security.Claims.ClaimsIdentity)User.Identity).Claims.Where(x => x.Type == "guid").First().Value;
-                return guid;
+                return ((System.Security.Claims.ClaimsIdentity)User.Identity).Claims.Where(x => x.Type == "guid").First().Value;
             }
             catch
             {
@@ -306,8 +303,7 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
             // The format indexes put the name and guid first in the text even though they come
             // last in the argument list.
             Logger.Trace("Http controller : Operator name: {2}:{3}  level:{0}  RPS-API IP address:{1}", GetAuthorityLevel(), GetClientIp(Request), GetUserName(), GetUserGuid());
-            var right = CheckUserLevel(operationType);
-            return right;
+            return CheckUserLevel(operationType);
         }
         #endregion
 

@@ -15,8 +15,7 @@ namespace Ixdalin.RPS.Scheduler.Utilities
 
         public async Task<DATDTO> GetPifAsync(string guid)
         {
-            var pifResult = await RPSPanel.GetPIFByGUIDAsync(guid);
-            return pifResult;
+            return await RPSPanel.GetPIFByGUIDAsync(guid);
         }
 
         public byte[] GetPif(string guid)
@@ -42,8 +41,7 @@ namespace Ixdalin.RPS.Scheduler.Utilities
 
         public async Task<bool> SetPifAsync(string guid, byte[] pif)
         {
-            var pifResult = await RPSPanel.SetPIFByGUIDAsync(guid,pif);
-            return pifResult;
+            return await RPSPanel.SetPIFByGUIDAsync(guid,pif);
         }
 
         /// <summary>

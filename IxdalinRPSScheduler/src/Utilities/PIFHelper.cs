@@ -395,8 +395,6 @@ namespace Ixdalin.RPS.Scheduler.Utilities
             try
             {
 
-                var ex = new ResourceModelHelper();
-
                 // Items are serialised into RawPIF before saving; skipping this would store the
                 // raw configuration as it was last read rather than the edited values.
                 stPanel.Items.ToPIF();
