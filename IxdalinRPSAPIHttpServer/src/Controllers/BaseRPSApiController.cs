@@ -66,12 +66,12 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
         {
             // Looks up the enum member so its ErrorCodeAttribute message can be used; a code value
             // with no named member falls through to the default reason text.
-            var Type = typeof(ErrorCode).GetMember(code.ToString()).FirstOrDefault();
-            if (Type != null)
+            var member = typeof(ErrorCode).GetMember(code.ToString()).FirstOrDefault();
+            if (member != null)
             {
                 // Assumes every named ErrorCode member carries ErrorCodeAttribute; a member
                 // without it would make errorAttr null.
-                var errorAttr = (ErrorCodeAttribute)Type.GetCustomAttributes(typeof(ErrorCodeAttribute), false).FirstOrDefault();
+                var errorAttr = (ErrorCodeAttribute)member.GetCustomAttributes(typeof(ErrorCodeAttribute), false).FirstOrDefault();
                 return HandleResult(resultType, code, errorAttr.Message, returnObject);
             }
             else
