@@ -143,8 +143,8 @@ namespace FirmwareUpdate
 								SetMsgBoardControl();
 								m_oMsgBoardComponent.lblMessage.Text = m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_32", "RPS cannot update the control panel firmware due to the following control panel condition..");
 								m_oMsgBoardComponent.lblDetails.Text = m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_33", "* One or more areas are currently armed. All areas must be disarmed for Firmware Update.") + Environment.NewLine + Environment.NewLine + m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_34", "Please resolve the identified condition then retry the firmware update process.");
-								string Filename2 = CGlobalSettings.GetResourcesFolder() + "\\Cancel.png";
-								m_oMsgBoardComponent.pbresultIcon.Image = Image.FromFile(Filename2);
+								string filename = CGlobalSettings.GetResourcesFolder() + "\\Cancel.png";
+								m_oMsgBoardComponent.pbresultIcon.Image = Image.FromFile(filename);
 								btnRetest.Visible = true;
 								btnRetest.Enabled = true;
 								btnRetest.Focus();
@@ -349,8 +349,8 @@ namespace FirmwareUpdate
 								m_oMsgBoardComponent.lblMessage.Text = m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_65", "Could not update firmware");
 								m_oMsgBoardComponent.lblDetails.Text = m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_66", "One or more of the modules failed the firmware update process. Please select the Retry button to have the panel retry the firmware update on the failed module(s). To review the results of the firmware updated please press the 'View Module Firmware Versions' button.");
 								m_oCommUtil.WriteToActivity("MODULE_FIRMWARE_UPDATE_FAILURE");
-								string filename2 = CGlobalSettings.GetResourcesFolder() + "\\Cancel.png";
-								m_oMsgBoardComponent.pbresultIcon.Image = Image.FromFile(filename2);
+								string filename = CGlobalSettings.GetResourcesFolder() + "\\Cancel.png";
+								m_oMsgBoardComponent.pbresultIcon.Image = Image.FromFile(filename);
 								btnRetest.Visible = false;
 								btnNext.Visible = true;
 								btnNext.Enabled = true;
@@ -366,12 +366,12 @@ namespace FirmwareUpdate
 								SetMsgBoardControl();
 								m_oMsgBoardComponent.lblMessage.Text = m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_63", "Successful Module Firmware Update");
 								m_oMsgBoardComponent.lblDetails.Text = m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_64", "The panel has updated all of the modules of this type that were attached to the panel during the Module Firmware Update. If in the future a module with an older firmware version is added to the panel this process will need to be repeated. To review the results of the firmware update please press the 'View Module Firmware Versions' button.");
-								string text = m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_77", "Module Firmware Update Success: Firmware version of  %MOD% updated to %TOVERSION%");
-								text = text.Replace("%MOD%", m_sModuleName);
-								text = text.Replace("%TOVERSION%", FormatFirmwareVersion(m_vSelFirmwareVersion.ToString()));
-								m_oCommUtil.WriteToActivity(eActivityTypesID.FIRMWARE_UPDATE_SUCCESS.ToString() + text);
-								string filename3 = CGlobalSettings.GetResourcesFolder() + "\\ok.png";
-								m_oMsgBoardComponent.pbresultIcon.Image = Image.FromFile(filename3);
+								string sDetails = m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_77", "Module Firmware Update Success: Firmware version of  %MOD% updated to %TOVERSION%");
+								sDetails = sDetails.Replace("%MOD%", m_sModuleName);
+								sDetails = sDetails.Replace("%TOVERSION%", FormatFirmwareVersion(m_vSelFirmwareVersion.ToString()));
+								m_oCommUtil.WriteToActivity(eActivityTypesID.FIRMWARE_UPDATE_SUCCESS.ToString() + sDetails);
+								string filename = CGlobalSettings.GetResourcesFolder() + "\\ok.png";
+								m_oMsgBoardComponent.pbresultIcon.Image = Image.FromFile(filename);
 								btnRetest.Visible = false;
 								btnNext.Visible = true;
 								btnNext.Enabled = true;
@@ -390,8 +390,8 @@ namespace FirmwareUpdate
 								// Message carries the number of minutes to wait before
 								// reconnecting.
 								m_oMsgBoardComponent.lblDetails.Text = m_oMsgBoardComponent.lblDetails.Text.Replace("%MINUTES%", Message);
-								string filename4 = CGlobalSettings.GetResourcesFolder() + "\\info.png";
-								m_oMsgBoardComponent.pbresultIcon.Image = Image.FromFile(filename4);
+								string filename = CGlobalSettings.GetResourcesFolder() + "\\info.png";
+								m_oMsgBoardComponent.pbresultIcon.Image = Image.FromFile(filename);
 								btnRetest.Visible = false;
 								btnNext.Visible = true;
 								btnNext.Enabled = true;
@@ -456,9 +456,9 @@ namespace FirmwareUpdate
 						await Mode2RequestPanelStatus();
 
 					}
-					catch (Exception e2)
+					catch (Exception ex)
 					{
-						logInfo.WriteExceptionLog(e2, "FirmwareWizard", "btnRetest_Click");
+						logInfo.WriteExceptionLog(ex, "FirmwareWizard", "btnRetest_Click");
 
 					}
 				}
@@ -470,9 +470,9 @@ namespace FirmwareUpdate
 						{
 							await Mode2RequestAreaStatus();
 						}
-						catch (Exception e2)
+						catch (Exception ex)
 						{
-							logInfo.WriteExceptionLog(e2, "FirmwareWizard", "btnRetest_Click");
+							logInfo.WriteExceptionLog(ex, "FirmwareWizard", "btnRetest_Click");
 						}
 					}
 				}
@@ -703,10 +703,10 @@ namespace FirmwareUpdate
 							}
 							// The activity entry records the panel's starting revision and the
 							// selected version, both formatted by FormatFirmwareVersion.
-							string text2 = m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_52", "Firmware Update Success: Firmware version updated from %FROMVERSION% to %TOVERSION%");
-							text2 = text2.Replace("%FROMVERSION%", FormatFirmwareVersion(m_vPanelFirmwareRevision.ToString()));
-							text2 = text2.Replace("%TOVERSION%", FormatFirmwareVersion(m_vSelFirmwareVersion.ToString()));
-							m_oCommUtil.WriteToActivity(eActivityTypesID.FIRMWARE_UPDATE_SUCCESS.ToString() + text2);
+							string sDetails = m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_52", "Firmware Update Success: Firmware version updated from %FROMVERSION% to %TOVERSION%");
+							sDetails = sDetails.Replace("%FROMVERSION%", FormatFirmwareVersion(m_vPanelFirmwareRevision.ToString()));
+							sDetails = sDetails.Replace("%TOVERSION%", FormatFirmwareVersion(m_vSelFirmwareVersion.ToString()));
+							m_oCommUtil.WriteToActivity(eActivityTypesID.FIRMWARE_UPDATE_SUCCESS.ToString() + sDetails);
 							// The reconnect timer gets the same comm utility, so it can reconnect
 							// after the wizard closes.
 							frmAutoReconnectTimer frmAutoReconnectTimer = new frmAutoReconnectTimer();
@@ -741,10 +741,10 @@ namespace FirmwareUpdate
 								}
 								CloseMode2BackgroundWorkers();
 							}
-							string text3 = m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_52", "Firmware Update Success: Firmware version updated from %FROMVERSION% to %TOVERSION%");
-							text3 = text3.Replace("%FROMVERSION%", FormatFirmwareVersion(m_vPanelFirmwareRevision.ToString()));
-							text3 = text3.Replace("%TOVERSION%", FormatFirmwareVersion(m_vSelFirmwareVersion.ToString()));
-							m_oCommUtil.WriteToActivity(eActivityTypesID.FIRMWARE_UPDATE_SUCCESS.ToString() + text3);
+							string sDetails = m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_52", "Firmware Update Success: Firmware version updated from %FROMVERSION% to %TOVERSION%");
+							sDetails = sDetails.Replace("%FROMVERSION%", FormatFirmwareVersion(m_vPanelFirmwareRevision.ToString()));
+							sDetails = sDetails.Replace("%TOVERSION%", FormatFirmwareVersion(m_vSelFirmwareVersion.ToString()));
+							m_oCommUtil.WriteToActivity(eActivityTypesID.FIRMWARE_UPDATE_SUCCESS.ToString() + sDetails);
 						}
 						if (m_oWorker != null)
 						{
@@ -791,10 +791,10 @@ namespace FirmwareUpdate
 					}
 				}
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				logInfo.WriteExceptionLog(ex2, "FirmwareWizard", "FirmwareWizard_FormClosing");
-				DisplayError("", ex2.Message);
+				logInfo.WriteExceptionLog(ex, "FirmwareWizard", "FirmwareWizard_FormClosing");
+				DisplayError("", ex.Message);
 			}
 		}
 	}
