@@ -76,14 +76,14 @@ namespace UMM.DB
             var fileName = StateFileName();
 
             // Serializes the runtime type, so a subclass would write its own root element.
-            var reader1 = new XmlSerializer(this.GetType());
+            var serializer = new XmlSerializer(this.GetType());
             var settings = new XmlWriterSettings();
             settings.Indent = true;
             var writer = XmlWriter.Create(fileName, settings);
 
             // The stylesheet instruction must come before the root element that Serialize writes.
             writer.WriteProcessingInstruction("xml-stylesheet", "type=\"text/xsl\" href=\"PIFDoc.xsl\"");
-            reader1.Serialize(writer, this);
+            serializer.Serialize(writer, this);
 
             // A throw in Serialize skips Close and leaves the file open.
             writer.Close();
