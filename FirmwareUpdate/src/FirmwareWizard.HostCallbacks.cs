@@ -10,6 +10,7 @@ using RPSApplicationLogManager;
 using  DalleLix;
 using BRATEZA;
 using System.Threading.Tasks;
+using static BRATEZA.FirmwareUpdate.FirmwareUpdate;
 namespace FirmwareUpdate
 {
 	public partial class FirmwareWizard : Form, IFirmwareUpdate
@@ -74,7 +75,7 @@ namespace FirmwareUpdate
 								{
 									logInfo.WriteLog("FirmwareWizard", "UpdateStatus", "CheckAreaStatus stage");
 									btnRetest.Visible = false;
-									m_iCurrStage = 1;
+									m_iCurrStage = (int)WIZARD_STAGE.GET_AREA_STATUS;
 									RequestAreaStatus();
 									
 									break;
@@ -116,12 +117,12 @@ namespace FirmwareUpdate
 										// Stage 6 makes FormClosing reboot with Bootup true and
 										// start the reconnect timer. Stage 7 reboots with Bootup
 										// false and starts no timer.
-										m_iCurrStage = 6;
+										m_iCurrStage = (int)WIZARD_STAGE.AUTO_RECONNECT_REQUIRED;
 										Close();
 									}
 									else
 									{
-										m_iCurrStage = 7;
+										m_iCurrStage = (int)WIZARD_STAGE.FIRMWARE_UPDATE_COMPLETE;
 										Close();
 									}
 								}
@@ -178,12 +179,12 @@ namespace FirmwareUpdate
 									}
 									else if (m_bAutoReconnectRequired)
 									{
-										m_iCurrStage = 6;
+										m_iCurrStage = (int)WIZARD_STAGE.AUTO_RECONNECT_REQUIRED;
 										Close();
 									}
 									else
 									{
-										m_iCurrStage = 7;
+										m_iCurrStage = (int)WIZARD_STAGE.FIRMWARE_UPDATE_COMPLETE;
 										Close();
 									}
 								}
@@ -197,7 +198,7 @@ namespace FirmwareUpdate
 								break;
 							}
 
-							m_iCurrStage = 2;
+							m_iCurrStage = (int)WIZARD_STAGE.CHECK_PANEL_SYNC;
 							ShowDisclaimer();
 							btnCancel.Enabled = true;
 							break;
@@ -216,7 +217,7 @@ namespace FirmwareUpdate
 							else if (Result[1])
 							{
 								logInfo.WriteLog("FirmwareWizard", "UpdateStatus-CompareCRC", "CheckPanelStatus stage");
-								m_iCurrStage = 0;
+								m_iCurrStage = (int)WIZARD_STAGE.CHECK_AREA_STATUS;
 								// A good CRC restarts the panel checks with m_iCheckCnt 2, so the
 								// checks that pass next take the post-transfer branch instead of
 								// asking for on-site authorization again.
@@ -288,7 +289,7 @@ namespace FirmwareUpdate
 							else
 							{
 								ShowSelectionBox();
-								m_iCurrStage = 11;
+								m_iCurrStage = (int)WIZARD_STAGE.FIRMWARE_FILES_SELECTION;
 							}
 							break;
 						}
@@ -300,7 +301,7 @@ namespace FirmwareUpdate
 							}
 							if (Result[0])
 							{
-								m_iCurrStage = 8;
+								m_iCurrStage = (int)WIZARD_STAGE.MODULE_CONFIGURED_CHECK;
 								ShowDisclaimer();
 								btnCancel.Enabled = true;
 							}
@@ -320,7 +321,7 @@ namespace FirmwareUpdate
 								btnCancel.Enabled = true;
 								// Stage 23 counts as a second-pass stage when the form closes
 								// under Mode2.
-								m_iCurrStage = 23;
+								m_iCurrStage = (int)WIZARD_STAGE.DISREGARD_CONFIGURED_CHECK;
 							}
 							break;
 						}
@@ -359,7 +360,7 @@ namespace FirmwareUpdate
 								btnCancel.Enabled = true;
 								// Stage 22 makes closing under Mode2 send the start command again
 								// and disconnect.
-								m_iCurrStage = 22;
+								m_iCurrStage = (int)WIZARD_STAGE.RETRY_MODULE_UPDATE;
 							}
 							else if (Result[2])
 							{
@@ -379,7 +380,7 @@ namespace FirmwareUpdate
 								btnCancel.Text = m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_82", "C&ontinue");
 								btnCancel.Enabled = true;
 								// Stage 21 is handled at the end of FormClosing.
-								m_iCurrStage = 21;
+								m_iCurrStage = (int)WIZARD_STAGE.UPDATE_ADDITIONAL_MODULES;
 							}
 							else if (Result[3])
 							{
@@ -400,7 +401,7 @@ namespace FirmwareUpdate
 								btnCancel.Enabled = true;
 								// Stage 20 closes under Mode2 through the confirmed disconnect
 								// path. Without Mode2 it closes without asking.
-								m_iCurrStage = 20;
+								m_iCurrStage = (int)WIZARD_STAGE.DISCONNECT_FOR_MODULE_UPDATE;
 							}
 							break;
 						}
@@ -449,7 +450,7 @@ namespace FirmwareUpdate
 				btnRetest.Enabled = false;
 				logInfo.WriteLog("FirmwareWizard", "btnRetest_Click", "Retest button executed in Mode2 Protocol way");
 
-				if (m_iCurrStage == 0)
+				if (m_iCurrStage == (int)WIZARD_STAGE.CHECK_AREA_STATUS)
 				{
 					try
 					{
@@ -464,7 +465,7 @@ namespace FirmwareUpdate
 				}
 				else
 				{
-					if (m_iCurrStage == 1)
+					if (m_iCurrStage == (int)WIZARD_STAGE.GET_AREA_STATUS)
 					{
 						try
 						{
@@ -482,7 +483,7 @@ namespace FirmwareUpdate
 			{
 				logInfo.WriteLog("FirmwareWizard", "btnRetest_Click", "Retest button executed in RPS Protocol way");
 
-				if (m_iCurrStage == 0)
+				if (m_iCurrStage == (int)WIZARD_STAGE.CHECK_AREA_STATUS)
 				{
 					// The awaited value is set before the request so the reply is not dropped by
 					// the gate in UpdateStatus.
@@ -491,7 +492,7 @@ namespace FirmwareUpdate
 				}
 				else
 				{
-					if (m_iCurrStage == 1)
+					if (m_iCurrStage == (int)WIZARD_STAGE.GET_AREA_STATUS)
 					{
 						m_iAwaitingNotification = 1;
 						m_oCommUtil.getAreaStatus();
@@ -527,7 +528,7 @@ namespace FirmwareUpdate
 				}
 				else
 				{
-					if (m_bUseMode2FirmwareSend && (m_iCurrStage == 20 || m_iCurrStage == 22))
+					if (m_bUseMode2FirmwareSend && (m_iCurrStage == (int)WIZARD_STAGE.DISCONNECT_FOR_MODULE_UPDATE || m_iCurrStage == (int)WIZARD_STAGE.RETRY_MODULE_UPDATE))
 					{
 						ConfirmThread();
 						BringToFront();
@@ -574,7 +575,7 @@ namespace FirmwareUpdate
 						}
 
 					}
-					else if (m_iCurrStage != 6 && m_iCurrStage != 7 && m_iCurrStage != 1000 && m_iCurrStage != 20)
+					else if (m_iCurrStage != (int)WIZARD_STAGE.AUTO_RECONNECT_REQUIRED && m_iCurrStage != (int)WIZARD_STAGE.FIRMWARE_UPDATE_COMPLETE && m_iCurrStage != 1000 && m_iCurrStage != (int)WIZARD_STAGE.DISCONNECT_FOR_MODULE_UPDATE)
 					{
 						ConfirmThread();
 						BringToFront();
@@ -585,7 +586,7 @@ namespace FirmwareUpdate
 								// These are the Mode2 stages where the panel session must be
 								// ended: transfer stages 3 and 4, or stages 0, 1, 11, 8 and 23 on
 								// the second pass.
-								if (m_iCurrStage == 3 || m_iCurrStage == 4 || (m_iCurrStage == 0 && m_iCheckCnt == 2) || (m_iCurrStage == 1 && m_iCheckCnt == 2) || (m_iCurrStage == 11 && m_iCheckCnt == 2) || (m_iCurrStage == 8 && m_iCheckCnt == 2) || (m_iCurrStage == 23 && m_iCheckCnt == 2))
+								if (m_iCurrStage == (int)WIZARD_STAGE.SEND_FIRMWARE || m_iCurrStage == 4 || (m_iCurrStage == (int)WIZARD_STAGE.CHECK_AREA_STATUS && m_iCheckCnt == 2) || (m_iCurrStage == (int)WIZARD_STAGE.GET_AREA_STATUS && m_iCheckCnt == 2) || (m_iCurrStage == (int)WIZARD_STAGE.FIRMWARE_FILES_SELECTION && m_iCheckCnt == 2) || (m_iCurrStage == (int)WIZARD_STAGE.MODULE_CONFIGURED_CHECK && m_iCheckCnt == 2) || (m_iCurrStage == (int)WIZARD_STAGE.DISREGARD_CONFIGURED_CHECK && m_iCheckCnt == 2))
 								{
 									try
 									{
@@ -621,7 +622,7 @@ namespace FirmwareUpdate
 								// Stage 21 is left out so the Mode2 connection stays open for the
 								// stage-21 block below, which sends the start command over it and
 								// closes it afterwards.
-								if (oNetworkMode2 != null && m_iCurrStage != 21)
+								if (oNetworkMode2 != null && m_iCurrStage != (int)WIZARD_STAGE.UPDATE_ADDITIONAL_MODULES)
 								{
 									oNetworkMode2.Close();
 									oNetworkMode2.Dispose();
@@ -636,7 +637,7 @@ namespace FirmwareUpdate
 							}
 							// Only stages from the transfer onward log FIRMWARE_UPDATE_ABORTED.
 							// Earlier stages leave no activity entry.
-							if (m_iCurrStage == 3 || m_iCurrStage == 4 || m_iCurrStage == 5 || (m_iCurrStage == 0 && m_iCheckCnt == 2) || (m_iCurrStage == 1 && m_iCheckCnt == 2))
+							if (m_iCurrStage == (int)WIZARD_STAGE.SEND_FIRMWARE || m_iCurrStage == 4 || m_iCurrStage == 5 || (m_iCurrStage == (int)WIZARD_STAGE.CHECK_AREA_STATUS && m_iCheckCnt == 2) || (m_iCurrStage == (int)WIZARD_STAGE.GET_AREA_STATUS && m_iCheckCnt == 2))
 							{
 								m_oCommUtil.WriteToActivity("FIRMWARE_UPDATE_ABORTED");
 							}
@@ -677,7 +678,7 @@ namespace FirmwareUpdate
 							}
 
 						}
-						else if (m_iCurrStage == 6)
+						else if (m_iCurrStage == (int)WIZARD_STAGE.AUTO_RECONNECT_REQUIRED)
 						{
 							logInfo.WriteLog("FirmwareWizard", "FirmwareWizard_FormClosing", "Closing the form at the stage of Reconnect");
 							// Pending UI messages are handled, then there is a one-second wait
@@ -715,7 +716,7 @@ namespace FirmwareUpdate
 							frmAutoReconnectTimer.m_objCommUtil = m_oCommUtil;
 							frmAutoReconnectTimer.Show();
 						}
-						else if (m_iCurrStage == 7)
+						else if (m_iCurrStage == (int)WIZARD_STAGE.FIRMWARE_UPDATE_COMPLETE)
 						{
 							
 							logInfo.WriteLog("FirmwareWizard", "FirmwareWizard_FormClosing", "Closing the form at the stage of FinishWizard");
@@ -757,7 +758,7 @@ namespace FirmwareUpdate
 				// the stage is 21. In Mode2 the start command for the added modules goes out in
 				// the background before disconnecting. Otherwise the panel is rebooted with Bootup
 				// true and then disconnected.
-				if (m_iCurrStage == 21)
+				if (m_iCurrStage == (int)WIZARD_STAGE.UPDATE_ADDITIONAL_MODULES)
 				{
 					logInfo.WriteLog("FirmwareWizard", "FirmwareWizard_FormClosing", "Closing the form at the stage of UpdateAdditionalModules");
 					Application.DoEvents();

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using BRATEZA.GlobalSettings;
 using FirmwareManagerTypeLib.FirmwareManagerTypeLib;
+using static BRATEZA.FirmwareUpdate.FirmwareUpdate;
 
 namespace FirmwareUpdate
 {
@@ -40,7 +41,7 @@ namespace FirmwareUpdate
                 this.btnNext.Enabled = false;
                 this.m_oProcessorComponent.lblStatusMessage.Text = this.m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_15", "Checking Area Status");
                 Application.DoEvents();
-                this.m_iCurrStage = 1;
+                this.m_iCurrStage = (int)WIZARD_STAGE.GET_AREA_STATUS;
                 try
                 {
                     await Task.Run(() => this.SendMode2ReqAreaStatusCommand());

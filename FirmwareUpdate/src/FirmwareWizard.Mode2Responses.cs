@@ -16,6 +16,7 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using static BRATEZA.FirmwareUpdate.FirmwareUpdate;
 namespace FirmwareUpdate
 {
     public partial class FirmwareWizard : Form, IFirmwareUpdate
@@ -63,16 +64,16 @@ namespace FirmwareUpdate
                     // else goes to stage 7 with false.
                     if (this.m_bAutoReconnectRequired && !this.m_bIsModuleUpdate)
                     {
-                        this.m_iCurrStage = 6;
+                        this.m_iCurrStage = (int)WIZARD_STAGE.AUTO_RECONNECT_REQUIRED;
                         this.m_oCommUtilForMode2ForUS1Panels.RebootProcessingForMode2Command(true);
                     }
-                    else if (this.m_iCurrStage == 21)
+                    else if (this.m_iCurrStage == (int)WIZARD_STAGE.UPDATE_ADDITIONAL_MODULES)
                     {
                         this.m_oCommUtilForMode2ForUS1Panels.RebootProcessingForMode2Command(true);
                     }
                     else
                     {
-                        this.m_iCurrStage = 7;
+                        this.m_iCurrStage = (int)WIZARD_STAGE.FIRMWARE_UPDATE_COMPLETE;
                         this.m_oCommUtilForMode2ForUS1Panels.RebootProcessingForMode2Command(false);
                     }
                     this.Close();
@@ -179,7 +180,7 @@ namespace FirmwareUpdate
                 this.btnCancel.Text = this.m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_24", "&Close");
                 this.btnCancel.Enabled = true;
                 // Stage 20 is the state in which Next means Disconnect.
-                this.m_iCurrStage = 20;
+                this.m_iCurrStage = (int)WIZARD_STAGE.DISCONNECT_FOR_MODULE_UPDATE;
             }
             catch (Exception ex)
             {
@@ -592,7 +593,7 @@ namespace FirmwareUpdate
                     if (await Mode2PanelOrModuleCRC())
                     {
                         this.logInfo.WriteLog("FirmwareWizard", "m_oMode2Worker_RunWorkerCompleted", "CheckPanelStatus stage");
-                        this.m_iCurrStage = 0;
+                        this.m_iCurrStage = (int)WIZARD_STAGE.CHECK_AREA_STATUS;
                         this.m_iCheckCnt = 2;
                         await this.Mode2RequestPanelStatus();
                     }
@@ -605,7 +606,7 @@ namespace FirmwareUpdate
             this.m_oDownloadComponent.lblPercentage.Text = e.ProgressPercentage.ToString() + this.m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_38", "% Complete");
             // The "item N of M" text is updated only in stage 3. In other stages, only the bar and
             // the percentage change.
-            if (this.m_iCurrStage == 3)
+            if (this.m_iCurrStage == (int)WIZARD_STAGE.SEND_FIRMWARE)
             {
                 string msg = this.m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_01", "Sending Item %CURRENT% of %TOTAL%");
                 msg = msg.Replace("%CURRENT%", this.m_iPktNum.ToString());
@@ -757,7 +758,7 @@ namespace FirmwareUpdate
                 // second.
                 Application.DoEvents();
                 Thread.Sleep(1000);
-                this.m_iCurrStage = 0;
+                this.m_iCurrStage = (int)WIZARD_STAGE.CHECK_AREA_STATUS;
                 this.m_iCheckCnt = 2;
                 try
                 {
@@ -817,7 +818,7 @@ namespace FirmwareUpdate
                     }
                     this.logInfo.WriteLog("FirmwareWizard", "Mode2RequestPanelStatus", "CheckAreaStatus stage");
                     this.btnRetest.Visible = false;
-                    this.m_iCurrStage = 1;
+                    this.m_iCurrStage = (int)WIZARD_STAGE.GET_AREA_STATUS;
                     await this.Mode2RequestAreaStatus();
                 }
                 else
@@ -825,7 +826,7 @@ namespace FirmwareUpdate
                     this.logInfo.WriteLog("FirmwareWizard", "Mode2RequestPanelStatus", "Null or NAK Response from the panel for the RequestPanelStatus Command");
                     this.logInfo.WriteLog("FirmwareWizard", "Mode2RequestPanelStatus", "CheckAreaStatus stage");
                     this.btnRetest.Visible = false;
-                    this.m_iCurrStage = 1;
+                    this.m_iCurrStage = (int)WIZARD_STAGE.GET_AREA_STATUS;
                     await this.Mode2RequestAreaStatus();
                 }
             }

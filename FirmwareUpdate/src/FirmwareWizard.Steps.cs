@@ -16,6 +16,7 @@ using BRATEZA.GlobalSettings;
 using BRATEZA.BRATEZAControls;
 using FirmwareManagerTypeLib;
 using RPSApplicationLogManager;
+using static BRATEZA.FirmwareUpdate.FirmwareUpdate;
 
 namespace FirmwareUpdate
 {
@@ -139,7 +140,7 @@ namespace FirmwareUpdate
             }
 
             // Stage 25 is set whenever this screen is shown.
-            m_iCurrStage = 25;
+            m_iCurrStage = (int)WIZARD_STAGE.AUTO_RECONNECT_REQUIRED_SELECTION;
             this.pnlContent.BackColor = System.Drawing.Color.Transparent;
             this.pnlContent.Controls.Clear();
             this.pnlContent.Controls.Add(m_oAutoMaticReconnectComponent);
@@ -285,7 +286,7 @@ namespace FirmwareUpdate
                 logInfo.WriteLog("FirmwareWizard", "ScanFiles", "CheckPanelStatus stage");
                 // Stage 0 with count 1 marks the first panel status check. DisplayError uses this
                 // pair to decide whether to disconnect.
-                m_iCurrStage = 0;
+                m_iCurrStage = (int)WIZARD_STAGE.CHECK_AREA_STATUS;
                 m_iCheckCnt = 1;
                 RequestPanelStatus();
             }
@@ -656,7 +657,7 @@ namespace FirmwareUpdate
                 newRow["ModuleID"] = filesRow["GroupId"];
                 // In stage 21, only rows whose panel group has Firmware_Type "MOD" after trimming
                 // are listed. In every other stage, all rows are listed.
-                if (m_iCurrStage == 21)
+                if (m_iCurrStage == (int)WIZARD_STAGE.UPDATE_ADDITIONAL_MODULES)
                 {
                     //Show only module firmware not 
                     if (((string)(oPanelRow["Firmware_Type"])).Trim() == "MOD")
@@ -698,13 +699,13 @@ namespace FirmwareUpdate
                     // 1, 8, 11 and 23 end it only on the second check (m_iCheckCnt == 2). For
                     // example, a failure in ScanFiles' first status request (stage 0, count 1)
                     // shows the error without disconnecting.
-                    if ((m_iCurrStage == 3) || (m_iCurrStage == 4) ||
-                        ((m_iCurrStage == 0) && (m_iCheckCnt == 2)) ||
-                        ((m_iCurrStage == 1) && (m_iCheckCnt == 2)) ||
-                        ((m_iCurrStage == 11) && (m_iCheckCnt == 2)) ||
-                        ((m_iCurrStage == 8) && (m_iCheckCnt == 2)) ||
-                        ((m_iCurrStage == 23) && (m_iCheckCnt == 2))||
-                        (m_iCurrStage == 21 || m_iCurrStage == 22 || m_iCurrStage == 20))
+                    if ((m_iCurrStage == (int)WIZARD_STAGE.SEND_FIRMWARE) || (m_iCurrStage == 4) ||
+                        ((m_iCurrStage == (int)WIZARD_STAGE.CHECK_AREA_STATUS) && (m_iCheckCnt == 2)) ||
+                        ((m_iCurrStage == (int)WIZARD_STAGE.GET_AREA_STATUS) && (m_iCheckCnt == 2)) ||
+                        ((m_iCurrStage == (int)WIZARD_STAGE.FIRMWARE_FILES_SELECTION) && (m_iCheckCnt == 2)) ||
+                        ((m_iCurrStage == (int)WIZARD_STAGE.MODULE_CONFIGURED_CHECK) && (m_iCheckCnt == 2)) ||
+                        ((m_iCurrStage == (int)WIZARD_STAGE.DISREGARD_CONFIGURED_CHECK) && (m_iCheckCnt == 2))||
+                        (m_iCurrStage == (int)WIZARD_STAGE.UPDATE_ADDITIONAL_MODULES || m_iCurrStage == (int)WIZARD_STAGE.RETRY_MODULE_UPDATE || m_iCurrStage == (int)WIZARD_STAGE.DISCONNECT_FOR_MODULE_UPDATE))
                     {
                         try
                         {

@@ -8,6 +8,7 @@ using BRATEZA.GlobalSettings;
 using System.Drawing;
 using System.Data;
 using RPSApplicationLogManager;
+using static BRATEZA.FirmwareUpdate.FirmwareUpdate;
 
 namespace FirmwareUpdate
 {
@@ -112,7 +113,7 @@ namespace FirmwareUpdate
 
             // Starting stage: -2 matches none of the stage numbers tested in ConfirmThread or
             // ProgressChanged.
-            m_iCurrStage = -2;
+            m_iCurrStage = (int)WIZARD_STAGE.PC_POWER_STATUS;
 
             #region lang support
             CIni oteser = new CIni("RPS.sys");
@@ -156,7 +157,7 @@ namespace FirmwareUpdate
             m_oDownloadComponent.lblPercentage.Text = e.ProgressPercentage.ToString() + m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_38", "% Complete");
             // The item counter is shown only in stage 3 and uses the packet fields as they are at
             // that moment, not values carried in the event.
-            if (m_iCurrStage == 3)
+            if (m_iCurrStage == (int)WIZARD_STAGE.SEND_FIRMWARE)
             {
                 string sMsg = m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_01", "Sending Item %CURRENT% of %TOTAL%");
                 sMsg = sMsg.Replace("%CURRENT%", m_iPktNum.ToString());
@@ -210,12 +211,12 @@ namespace FirmwareUpdate
                 // The longer prompt with the disconnect note is shown only when sending in Mode 2,
                 // at stages 3, 4, 20 and 22, or at stages 0, 1, 8, 11 and 23 when m_iCheckCnt is
                 // 2.
-                if (m_iCurrStage == 3 || m_iCurrStage == 4 || m_iCurrStage == 22 || m_iCurrStage == 20 ||
-                            (m_iCurrStage == 0 && m_iCheckCnt == 2) ||
-                            (m_iCurrStage == 1 && m_iCheckCnt == 2) ||
-                            (m_iCurrStage == 11 && m_iCheckCnt == 2) ||
-                            (m_iCurrStage == 8 && m_iCheckCnt == 2) ||
-                            (m_iCurrStage == 23 && m_iCheckCnt == 2))
+                if (m_iCurrStage == (int)WIZARD_STAGE.SEND_FIRMWARE || m_iCurrStage == 4 || m_iCurrStage == (int)WIZARD_STAGE.RETRY_MODULE_UPDATE || m_iCurrStage == (int)WIZARD_STAGE.DISCONNECT_FOR_MODULE_UPDATE ||
+                            (m_iCurrStage == (int)WIZARD_STAGE.CHECK_AREA_STATUS && m_iCheckCnt == 2) ||
+                            (m_iCurrStage == (int)WIZARD_STAGE.GET_AREA_STATUS && m_iCheckCnt == 2) ||
+                            (m_iCurrStage == (int)WIZARD_STAGE.FIRMWARE_FILES_SELECTION && m_iCheckCnt == 2) ||
+                            (m_iCurrStage == (int)WIZARD_STAGE.MODULE_CONFIGURED_CHECK && m_iCheckCnt == 2) ||
+                            (m_iCurrStage == (int)WIZARD_STAGE.DISREGARD_CONFIGURED_CHECK && m_iCheckCnt == 2))
                 {
                     dialog = MessageBox.Show(m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_03", "Are you sure you want to quit the wizard?") + Environment.NewLine + Environment.NewLine + m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_88", "Note: RPS will automatically disconnect from the Panel"),
                     m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_39", "Firmware Update Wizard"), MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2);
