@@ -90,7 +90,7 @@ namespace FirmwareUpdate
 								{
 									// Set before the request so the eRequestAccess reply passes
 									// the gate in that case.
-									m_iAwaitingNotification = 5;
+									m_iAwaitingNotification = (int)WIZARD_NOTIFICATION.ONSITE_REQUESTED;
 									m_oCommUtil.ReqOnsiteAuth();
 									m_oCommUtil.IsOnsiteAuthGranted();
 								}
@@ -99,7 +99,7 @@ namespace FirmwareUpdate
 									if (m_bIsModuleUpdate)
 									{
 										ApplyModuleFirmware();
-										m_iAwaitingNotification = 8;
+										m_iAwaitingNotification = (int)WIZARD_NOTIFICATION.FIRMWARE_WRITE_UPDATE_COMPLETED;
 										m_oDownloadComponent = new Download();
 										m_oDownloadComponent.lblStatus.Text = m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_71", "Module firmware update is in progress");
 										m_oDownloadComponent.tbFileName.Text = m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_74", "The panel is now transferring the new firmware to the module(s).");
@@ -155,7 +155,7 @@ namespace FirmwareUpdate
 								btnRetest.Visible = false;
 								if (m_iCheckCnt == 1)
 								{
-									m_iAwaitingNotification = 5;
+									m_iAwaitingNotification = (int)WIZARD_NOTIFICATION.ONSITE_REQUESTED;
 									m_oCommUtil.ReqOnsiteAuth();
 									m_oCommUtil.IsOnsiteAuthGranted();
 								}
@@ -164,7 +164,7 @@ namespace FirmwareUpdate
 									if (m_bIsModuleUpdate)
 									{
 										ApplyModuleFirmware();
-										m_iAwaitingNotification = 8;
+										m_iAwaitingNotification = (int)WIZARD_NOTIFICATION.FIRMWARE_WRITE_UPDATE_COMPLETED;
 										m_oDownloadComponent = new Download();
 										m_oDownloadComponent.lblStatus.Text = m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_71", "Module firmware update is in progress");
 										m_oDownloadComponent.tbFileName.Text = m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_74", "The panel is now transferring the new firmware to the module(s).");
@@ -272,7 +272,7 @@ namespace FirmwareUpdate
 						}
 						case IFirmwareUpdate.NotifyStatus.eRequestAccess:
 						{
-							if (m_iAwaitingNotification != 5)
+							if (m_iAwaitingNotification != (int)WIZARD_NOTIFICATION.ONSITE_REQUESTED)
 							{
 								break;
 							}
@@ -282,7 +282,7 @@ namespace FirmwareUpdate
 							// Result[0] is true.
 							if (!Result[0])
 							{
-								m_iAwaitingNotification = 5;
+								m_iAwaitingNotification = (int)WIZARD_NOTIFICATION.ONSITE_REQUESTED;
 								RequestOnsiteAuthorization();
 								m_oCommUtil.IsOnsiteAuthGranted();
 							}
@@ -328,7 +328,7 @@ namespace FirmwareUpdate
 						case IFirmwareUpdate.NotifyStatus.eProgressUpdate:
 						{
 							// Progress from the panel is passed on only during a module update.
-							if (m_iAwaitingNotification == 8)
+							if (m_iAwaitingNotification == (int)WIZARD_NOTIFICATION.FIRMWARE_WRITE_UPDATE_COMPLETED)
 							{
 								m_oWorker.ReportProgress(ResultValue);
 							}
@@ -339,7 +339,7 @@ namespace FirmwareUpdate
 							// A failure in Result[1] outranks success in Result[2], which outranks
 							// the disconnect request in Result[3]. If none is set, progress shows
 							// 100 but the screen is left as it was.
-							if (m_iAwaitingNotification != 9 && m_iAwaitingNotification != 8)
+							if (m_iAwaitingNotification != 9 && m_iAwaitingNotification != (int)WIZARD_NOTIFICATION.FIRMWARE_WRITE_UPDATE_COMPLETED)
 							{
 								break;
 							}
