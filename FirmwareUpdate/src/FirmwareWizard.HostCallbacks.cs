@@ -71,7 +71,7 @@ namespace FirmwareUpdate
 							{
 								// When m_iSelGroupId is 34 the area-disarmed check is skipped and
 								// the flow goes straight to the m_iCheckCnt branches.
-								if(m_iSelGroupId != 34)
+								if(m_iSelGroupId != (int)ENUM_PANEL_GROUP_PROPERTIES.AVAILABLE_SDI2_MODULES)
 								{
 									logInfo.WriteLog("FirmwareWizard", "UpdateStatus", "CheckAreaStatus stage");
 									btnRetest.Visible = false;

@@ -212,7 +212,7 @@ namespace FirmwareUpdate
             }
             else if (m_iPanelType == 83)
             {
-                m_iSelGroupId = 34;
+                m_iSelGroupId = (int)ENUM_PANEL_GROUP_PROPERTIES.AVAILABLE_SDI2_MODULES;
             }
            
 
