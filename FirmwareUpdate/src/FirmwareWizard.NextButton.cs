@@ -36,7 +36,7 @@ namespace FirmwareUpdate
                             // Online and Unknown scan straight away. On battery, the first Next
                             // press shows the warning and moves to SCAN_LIBRARY_SCAN_DATABASE, so
                             // the second press scans.
-                            if ((int)PCPowerLineStatus() == (int)System.Windows.Forms.PowerLineStatus.Offline)
+                            if (PCPowerLineStatus() == System.Windows.Forms.PowerLineStatus.Offline)
                             {
                                 SetMsgBoardControl();
                                 m_oMsgBoardComponent.lblMessage.Text = m_oResourceManger.GetResourceString("R5M_FIRMWARE_UPDATE_07", "Warning");
