@@ -42,8 +42,7 @@ namespace Net_CustomUI
 
             foreach (byte c in input_bytes)
             {
-                object str = c;
-                strTextByte += string.Format("{0:X2}", str);
+                strTextByte += string.Format("{0:X2}", c);
             }
             return strTextByte;
         }
