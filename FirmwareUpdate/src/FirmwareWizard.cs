@@ -116,8 +116,8 @@ namespace FirmwareUpdate
             m_iCurrStage = (int)WIZARD_STAGE.PC_POWER_STATUS;
 
             #region lang support
-            CIni oteser = new CIni("RPS.sys");
-            string sLang = oteser.IniReadValue("Installation", "LangId");
+            CIni oIni = new CIni("RPS.sys");
+            string sLang = oIni.IniReadValue("Installation", "LangId");
             // Enum.Parse throws if LangId is empty or names no BRATEZA.Languages member, so the
             // wizard cannot be built without a valid language setting.
             BRATEZA.CResourceManger.LanguageSupport((BRATEZA.Languages)System.Enum.Parse(typeof(BRATEZA.Languages), sLang));
