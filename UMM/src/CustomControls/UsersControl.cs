@@ -1739,7 +1739,7 @@ namespace UMM.CustomControls
                             // data 65535 is the default, and 37-bit and 10-byte card panels get
                             // their own site code and card data values.
                             string sitecode = AuditRPS.SITE_CODE_DISABLED.ToString();
-                            string cardData = 65535.ToString();
+                            string cardData = AuditRPS.BLANK_CARD_DATA.ToString();
                              
                             if (pAttrs.CardDataType == PanelAttributes.CardDataTypes.iStar_54_bit)
                             {

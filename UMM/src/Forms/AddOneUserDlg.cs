@@ -257,7 +257,7 @@ namespace UMM.Forms
                 {
                     if (_cardTypeCB.Text.Trim().Equals(AuditRPS.WIEGAND_26_BIT))
                     {
-                        cardDataString = Convert.ToString(65535);
+                        cardDataString = Convert.ToString(AuditRPS.BLANK_CARD_DATA);
                     }
                     if (_cardTypeCB.Text.Trim().Equals(AuditRPS.WIEGAND_37_BIT_WITH_SITECODE))
                     {
@@ -699,7 +699,7 @@ namespace UMM.Forms
             // for an empty 26-bit card.
             if (string.IsNullOrEmpty(cardData))
             {
-                cardDataLong = 65535;
+                cardDataLong = AuditRPS.BLANK_CARD_DATA;
             }
             else
             {

@@ -820,10 +820,10 @@ namespace UMM.Forms
                 // used for rows with no attribute columns.
                 if (data.Length < 7 || !int.TryParse(data[6].Trim(), out sitecode))
                 {
-                    sitecode = 255;
+                    sitecode = AuditRPS.SITE_CODE_DISABLED;
                 }
                 importedUserAttribute.Sitecode = sitecode;
-                importedUserAttribute.Carddata = data.Length > 7 ? data[7].Trim() : 65535.ToString();
+                importedUserAttribute.Carddata = data.Length > 7 ? data[7].Trim() : AuditRPS.BLANK_CARD_DATA.ToString();
                 importedUserAttribute.KeyType = data.Length > 8 ? data[8].Trim() : "RADION";
                 importedUserAttribute.Keydata = data.Length > 9 ? data[9].Trim() : string.Empty;
             }
@@ -833,9 +833,9 @@ namespace UMM.Forms
                 // fixed defaults and no passcode.
                 importedUserAttribute.UserID = userId;
                 importedUserAttribute.CardType = AuditRPS.WIEGAND_26_BIT;
-                importedUserAttribute.Sitecode = 255;
+                importedUserAttribute.Sitecode = AuditRPS.SITE_CODE_DISABLED;
                 importedUserAttribute.KeyType = "RADION";
-                importedUserAttribute.Carddata = 65535.ToString();
+                importedUserAttribute.Carddata = AuditRPS.BLANK_CARD_DATA.ToString();
                 importedUserAttribute.Keydata = string.Empty;
                 importedUserAttribute.Passcode = null;
             }
