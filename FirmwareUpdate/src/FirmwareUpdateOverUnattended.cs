@@ -1887,10 +1887,10 @@ namespace FirmwareUpdate
                 bytes[2] = (byte)((length >> 8) & 0xFF);
                 bytes[3] = (byte)(length & 0xFF);
                 int[] arr = new int[4];
-                arr[0] = (int)bytes[0];
-                arr[1] = (int)bytes[1];
-                arr[2] = (int)bytes[2];
-                arr[3] = (int)bytes[3];
+                arr[0] = bytes[0];
+                arr[1] = bytes[1];
+                arr[2] = bytes[2];
+                arr[3] = bytes[3];
                 return string.Format("{0},{1},{2},{3}", arr[0], arr[1], arr[2], arr[3]);
             }
             catch (Exception exp)

@@ -117,7 +117,7 @@ namespace FirmwareUpdate
                     RegistryKey regKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Ixdalin\RPS\Communications");
                     if (regKey != null)
                     {
-                        m_iMode2ResponseProcessTimeoutForUS1Panels = int.Parse(regKey.GetValue("MaxWaitTimeForMode2CommandForUS1Panels", (object)"60").ToString());
+                        m_iMode2ResponseProcessTimeoutForUS1Panels = int.Parse(regKey.GetValue("MaxWaitTimeForMode2CommandForUS1Panels", "60").ToString());
                     }
                     // The value is in seconds, since every wait passes it to TimeSpan.FromSeconds.
                     // Zero or a negative value becomes 1, and anything above 900 becomes 900.

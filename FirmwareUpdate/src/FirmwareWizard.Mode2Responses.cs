@@ -641,7 +641,7 @@ namespace FirmwareUpdate
                 {
                     // The timeout is m_iMode2ResponseProcessTimeoutForUS1Panels seconds. If no
                     // reply has come when it runs out, the state is still NoNakOrAckReceived.
-                    this.resetEventReceive.WaitOne(TimeSpan.FromSeconds((double)this.m_iMode2ResponseProcessTimeoutForUS1Panels));
+                    this.resetEventReceive.WaitOne(TimeSpan.FromSeconds(this.m_iMode2ResponseProcessTimeoutForUS1Panels));
                 }
                 catch
                 {
@@ -727,7 +727,7 @@ namespace FirmwareUpdate
                 }
                 try
                 {
-                    this.resetEventReceive.WaitOne(TimeSpan.FromSeconds((double)this.m_iMode2ResponseProcessTimeoutForUS1Panels));
+                    this.resetEventReceive.WaitOne(TimeSpan.FromSeconds(this.m_iMode2ResponseProcessTimeoutForUS1Panels));
                 }
                 catch
                 {
