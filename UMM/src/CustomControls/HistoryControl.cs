@@ -17,7 +17,7 @@ namespace UMM.CustomControls
         private const string GET500RECORDS = "Get latest 500 records";
         private const string GETALLRECORDS = "Get all records";
 
-        private BasePanel.Log.RPSLog _UMMLog = (BasePanel.Log.RPSLog)BasePanel.Log.RPSLog.LogSingleton;
+        private BasePanel.Log.RPSLog _UMMLog = BasePanel.Log.RPSLog.LogSingleton;
 
         // -------------------------------------------------------------------------- Properties        
         public enum HistoryColIndex
