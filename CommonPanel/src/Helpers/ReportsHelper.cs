@@ -148,7 +148,7 @@ namespace CommonPanel.Helpers
                     items.Destination[index].PollRateHeartbeat = ethernetDevice.PollRateSeconds;
                     items.Destination[index].ReceiverSupervisionTime = ethernetDevice.ReceiverSupervisionTimeId;
 
-                    // fix for Issue# 348525 : When the incoming panel config receiver number is, say, {1,3,2,4} the appliction should not 
+                    // When the incoming panel config receiver number is, say, {1,3,2,4} the appliction should not 
                     // set it to {0,2,3,5}; instead it should use it as is.
                     items.Destination[index].ReceiverNumber = (byte)ethernetDevice.ReceiverNumber;
                     // Unknown formats fall back to ContactID rather than failing.

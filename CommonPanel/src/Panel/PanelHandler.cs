@@ -142,9 +142,9 @@ namespace CommonPanel.Panel
             myPanelDTO.ZoneOffset = 0;
             myPanelDTO.GUID = panelGuid;
             myPanelDTO.EncryptionKeyID = 0;
-            myPanelDTO.DatalockID = 0;  // #260
-            myPanelDTO.EntId = 0;  // #260
-            myPanelDTO.ConnectionType = (int)PANEL_CONNECTION_TYPE.IpPrimary;  // #260
+            myPanelDTO.DatalockID = 0;
+            myPanelDTO.EntId = 0;
+            myPanelDTO.ConnectionType = (int)PANEL_CONNECTION_TYPE.IpPrimary;
             myPanelDTO.is_remote_user_supported = false;
 
             RPSPanel.Add(myPanelDTO, true);
