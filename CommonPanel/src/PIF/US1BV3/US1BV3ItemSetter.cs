@@ -104,7 +104,7 @@ namespace CommonPanel.PIF.US1BV3 {
       // table and the model list.
       for (int i = 0; i < items.Point.Length
         && i < pointInfoList.Count(); i++) {
-        PointInfo pointInfo = (PointInfo)pointInfoList.ElementAt(i);
+        PointInfo pointInfo = pointInfoList.ElementAt(i);
 
         //LOGIC: Areas are one based, the panel is zero based
         int translatedArea = pointInfo.AreaNumber - 1;
@@ -431,7 +431,7 @@ namespace CommonPanel.PIF.US1BV3 {
       }//end if
       for (int i = 0; i < outputTotal
         && i < outputInfoList.Count(); i++) {
-        OutputInfo outputInfo = (OutputInfo)outputInfoList.ElementAt(i);
+        OutputInfo outputInfo = outputInfoList.ElementAt(i);
         items.OutputNameText[i].OutputNameTextFirstLanguage = outputInfo.Name;
         int sourceOuput = 0;
         // A null or non-numeric output source parses as 0. The byte cast then keeps the low 8
@@ -451,7 +451,7 @@ namespace CommonPanel.PIF.US1BV3 {
       // Doors are matched by position, bounded by the panel's Door table and the model list.
       for (int i = 0; i < items.Door.Length
         && i < doorInfoList.Count(); i++) {
-        DoorInfo doorInfo = (DoorInfo)doorInfoList.ElementAt(i);
+        DoorInfo doorInfo = doorInfoList.ElementAt(i);
 
         // The byte cast keeps the low 8 bits of the keypad number.
         items.Door[i].WhichKeypadScopeToFollow = (byte)doorInfo.KeypadNumber;
@@ -486,7 +486,7 @@ namespace CommonPanel.PIF.US1BV3 {
       // Areas are matched by position, bounded by the panel's Area table and the model list.
       for (int i = 0; i < items.Area.Length
         && i < areaInfoCollection.Count(); i++) {
-        AreaInfo areaInfo = (AreaInfo)areaInfoCollection.ElementAt(i);
+        AreaInfo areaInfo = areaInfoCollection.ElementAt(i);
 
         ((US1BV3Items)panelPIF.Items).Area[i].AlarmBellOutput = areaInfo.AlarmBellOutputNumber;
 
@@ -513,7 +513,7 @@ namespace CommonPanel.PIF.US1BV3 {
         // not a multiple of 5 and stores 0. The byte cast keeps only the low 8 bits, so 1280
         // seconds (256 steps) would store 0.
         if (areaInfo.ExitDelaySeconds % 5 == 0) {
-          exitDelayByte = (int)(areaInfo.ExitDelaySeconds / 5);
+          exitDelayByte = areaInfo.ExitDelaySeconds / 5;
         }
         ((US1BV3Items)panelPIF.Items).Area[i].ExitDelay = (byte)exitDelayByte;
 
