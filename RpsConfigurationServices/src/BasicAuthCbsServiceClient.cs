@@ -25,8 +25,7 @@ namespace RpsConfigurationServices
 
         public async Task<Ixdalin.PanelConfig.Interfaces.Enumeration.PortalLoginResults> VerifyCredentials()
         {
-            var ret = await _restClient.VerifyCredentials(_portalInfo, _webProxyInfo);
-            return ret;
+            return await _restClient.VerifyCredentials(_portalInfo, _webProxyInfo);
         }
 
         public async Task ActivatePanel(string cloudId, string friendlyName, string accountNumber, string destination)
@@ -36,8 +35,7 @@ namespace RpsConfigurationServices
 
         public async Task<Ixdalin.PanelConfig.Interfaces.Model.PanelCloudStatus> GetStatus(string cloudId)
         {
-            var ret =  await _restClient.GetPanelCloudStatus(_portalInfo, cloudId, _webProxyInfo);
-            return ret;
+            return await _restClient.GetPanelCloudStatus(_portalInfo, cloudId, _webProxyInfo);
         }
 
 
@@ -54,8 +52,7 @@ namespace RpsConfigurationServices
             }
             catch (WebServiceException ex)
             {
-                var ret = ex.StatusCode == 404 ? Enumerations.DeviceState.NotFound : Enumerations.DeviceState.Error;
-                return ret;
+                return ex.StatusCode == 404 ? Enumerations.DeviceState.NotFound : Enumerations.DeviceState.Error;
             }
             catch (Exception ex)
             {

@@ -571,9 +571,7 @@ namespace RpsConfigurationServices
 
         public string Echo(int i)
         {
-            var result = _wylessSoapClient.echoInt(_credential, i);
-
-            return result;
+            return _wylessSoapClient.echoInt(_credential, i);
         }
 
         /// <summary>
@@ -581,9 +579,7 @@ namespace RpsConfigurationServices
         /// </summary>
         private string GetTransactionId()
         {
-            var ret = "IXDALIN" + DateTime.Now.Ticks;
-
-            return ret;
+            return "IXDALIN" + DateTime.Now.Ticks;
         }
     }
 }
