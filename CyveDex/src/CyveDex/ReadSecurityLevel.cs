@@ -59,7 +59,6 @@ namespace CyveDex
                 // were, but the minimum levels are still loaded.
                 if (!String.IsNullOrEmpty(PanelGUID))
                 {
-                    //BRS-16643 - changed DataTable casting to DataRow casting.
                     System.Data.DataRow tmpLoggedUserRecord = (System.Data.DataRow)BRATEZA.DataBaseManager.CDatabaseManager.GetInstance().GetRecord(BRATEZA.DataBaseManager.DataType.DATATYPE_GETLOOGEDOPERATORAUTHORITYLEVEL, PanelGUID);
 
                     if (tmpLoggedUserRecord != null)
@@ -133,7 +132,7 @@ namespace CyveDex
             }
         }
 
-        // BRS-7893 - Recall Panel Trace
+        // Recall Panel Trace
         public int GETLoggedUserAuthorityLevel(string OperatorGUID)
         {
             try
@@ -165,7 +164,6 @@ namespace CyveDex
 
                 if (!String.IsNullOrEmpty(PanelGUID))
                 {
-                    // To revert Fix for BRS-16643  - changed DataTable casting to DataRow casting.
                     System.Data.DataRow tmpLoggedUserRecord = (System.Data.DataRow)BRATEZA.DataBaseManager.CDatabaseManager.GetInstance().GetRecord(BRATEZA.DataBaseManager.DataType.DATATYPE_GETLOOGEDOPERATORAUTHORITYLEVEL, PanelGUID);
 
                     if (tmpLoggedUserRecord != null)
