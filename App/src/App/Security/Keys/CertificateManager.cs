@@ -365,18 +365,18 @@ namespace App.Security.Keys
                 if (this.certificate.GI() == 1)
                 {
                     buffer.ID("" + "ssh-rsa");
-                    ICompositeSource rsaKey = (ICompositeSource)this.certificate.GM();
-                    buffer.Ip(rsaKey.GetSecondaryChannel().H());
-                    buffer.Ip(rsaKey.GetPrimaryChannel().H());
+                    IRsaPublicKey rsaKey = (IRsaPublicKey)this.certificate.GM();
+                    buffer.Ip(rsaKey.GetPublicExponent().H());
+                    buffer.Ip(rsaKey.GetModulus().H());
                 }
                 else if (this.certificate.GI() == 2)
                 {
                     buffer.ID("" + "");
-                    IWriterHandle dsaKey = (IWriterHandle)this.certificate.GM();
-                    buffer.Ip(dsaKey.GetResultSet().p().H());
-                    buffer.Ip(dsaKey.GetResultSet().b().H());
-                    buffer.Ip(dsaKey.GetResultSet().y().H());
-                    buffer.Ip(dsaKey.GetWriteLink().H());
+                    IDsaPublicKey dsaKey = (IDsaPublicKey)this.certificate.GM();
+                    buffer.Ip(dsaKey.GetParams().GetP().H());
+                    buffer.Ip(dsaKey.GetParams().GetQ().H());
+                    buffer.Ip(dsaKey.GetParams().GetG().H());
+                    buffer.Ip(dsaKey.GetY().H());
                 }
                 if (format == "" + "SSH2PublicKey")
                 {

@@ -175,9 +175,9 @@ internal class CertificateStore : CertificateComponentBase, IConnectionHost {
     Certificate2 certificate = new Certificate2();
     object key = null;
     if (keyPair.G() == 2) {
-      key = CertificateHelper.k((IDualHandle)keyPair.R(), (IWriterHandle)keyPair.B());
+      key = CertificateHelper.k((IDsaPrivateKey)keyPair.R(), (IDsaPublicKey)keyPair.B());
     } else {
-      key = CertificateHelper.c((IHandleSource)keyPair.R(), (ICompositeSource)keyPair.B());
+      key = CertificateHelper.c((IRsaPrivateKey)keyPair.R(), (IRsaPublicKey)keyPair.B());
     }
     try {
       certificate.D = CertificateHelper.t(key, "CN=pem_key_" + BufferConverter.X(), 1, 365, null, null, "SHA1");

@@ -750,8 +750,8 @@ namespace App.Security.Keys
 				certificate.u.a.j = extensions.d();
 			}
 			
-			IHandleSource privateKey = (IHandleSource)this.OpenChannel(certificateInfo.G(), this.password);
-			ICompositeSource publicKey = (ICompositeSource)this.OpenWriter(this.subject, keyData);
+			IRsaPrivateKey privateKey = (IRsaPrivateKey)this.OpenChannel(certificateInfo.G(), this.password);
+			IRsaPublicKey publicKey = (IRsaPublicKey)this.OpenWriter(this.subject, keyData);
 			if (privateKey == null && publicKey == null)
 			{
 				return null;
@@ -762,23 +762,23 @@ namespace App.Security.Keys
 			RSAParameters parameters = new RSAParameters();
 			if (this.EncodeBody(this.subject, keyData).Length > 0)
 			{
-				parameters.Modulus = ToBytes(publicKey.GetPrimaryChannel());
-				parameters.Exponent = ToBytes(publicKey.GetSecondaryChannel());
+				parameters.Modulus = ToBytes(publicKey.GetModulus());
+				parameters.Exponent = ToBytes(publicKey.GetPublicExponent());
 			}
 
 			if (this.HasEntry(certificateInfo.G()))
 			{
-				parameters.Modulus = ToBytes(privateKey.GetPrimaryChannel());
-				parameters.D = ToBytes(privateKey.GetHandle());
-				if (privateKey is IMultiSource)
+				parameters.Modulus = ToBytes(privateKey.GetModulus());
+				parameters.D = ToBytes(privateKey.GetPrivateExponent());
+				if (privateKey is IRsaPrivateCrtKey)
 				{
-					IMultiSource fullKey = (IMultiSource)privateKey;
-					parameters.Exponent = ToBytes(fullKey.GetReadChannel());
-					parameters.P = ToBytes(fullKey.GetWriteChannel());
-					parameters.Q = ToBytes(fullKey.GetControlChannel());
-					parameters.DP = ToBytes(fullKey.GetErrorChannel());
-					parameters.DQ = ToBytes(fullKey.GetStatusChannel());
-					parameters.InverseQ = ToBytes(fullKey.GetBufferChannel());
+					IRsaPrivateCrtKey fullKey = (IRsaPrivateCrtKey)privateKey;
+					parameters.Exponent = ToBytes(fullKey.GetPublicExponent());
+					parameters.P = ToBytes(fullKey.GetPrimeP());
+					parameters.Q = ToBytes(fullKey.GetPrimeQ());
+					parameters.DP = ToBytes(fullKey.GetPrimeExponentP());
+					parameters.DQ = ToBytes(fullKey.GetPrimeExponentQ());
+					parameters.InverseQ = ToBytes(fullKey.GetCrtCoefficient());
 				}
 			}
 				

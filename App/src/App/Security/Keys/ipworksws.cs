@@ -27,7 +27,7 @@ public override IPrivateKey CreatePrivateKey(IPrivateKeySpec keySpec)
         return new RsaPrivateKey((RsaPrivateKeyParameters)(object)keySpec);
     return new RsaPartialKey((RsaKeySpec)(object)keySpec);
 }
-private sealed class RsaPublicKey : ICompositeSource, IAsymmetricKey, IPayloadProvider, IResultSource
+private sealed class RsaPublicKey : IRsaPublicKey, IAsymmetricKey, IPayloadProvider, IRsaKey
 {
 AsnInteger m_modulus = null;
 AsnInteger m_publicExponent = null;
@@ -36,11 +36,11 @@ internal RsaPublicKey(RsaPublicKeySpec keySpec)
     m_modulus = keySpec.GetModulus();
     m_publicExponent = keySpec.GetPublicExponent();
 }
-public AsnInteger GetSecondaryChannel()
+public AsnInteger GetPublicExponent()
 {
     return m_publicExponent;
 }
-public AsnInteger GetPrimaryChannel()
+public AsnInteger GetModulus()
 {
     return m_modulus;
 }
@@ -77,19 +77,19 @@ public override int GetHashCode()
 }
 public override bool Equals(Object obj) 
 {
-    // Equality goes by key values, not by class. Any ICompositeSource with the same modulus and
+    // Equality goes by key values, not by class. Any IRsaPublicKey with the same modulus and
     // exponent compares equal.
-    if(!(obj is ICompositeSource)) 
+    if(!(obj is IRsaPublicKey)) 
         return false;
     
-    ICompositeSource keySpec = (ICompositeSource)obj;
-    return keySpec.GetPrimaryChannel().Equals(m_modulus) && keySpec.GetSecondaryChannel().Equals(m_publicExponent);
+    IRsaPublicKey keySpec = (IRsaPublicKey)obj;
+    return keySpec.GetModulus().Equals(m_modulus) && keySpec.GetPublicExponent().Equals(m_publicExponent);
 }
 }
 /// <summary>
 /// Holds only the modulus and private exponent, so it has no encoding and GetPayload returns null.
 /// </summary>
-private sealed class RsaPartialKey : IHandleSource, IPrivateKey, IPayloadProvider, IResultSource
+private sealed class RsaPartialKey : IRsaPrivateKey, IPrivateKey, IPayloadProvider, IRsaKey
 {
 AsnInteger m_modulus = null;
 AsnInteger m_privateExponent = null;
@@ -98,11 +98,11 @@ internal RsaPartialKey(RsaKeySpec keySpec)
     m_modulus = keySpec.GetModulus();
     m_privateExponent = keySpec.GetPrivateExponent();
 }
-public AsnInteger GetHandle() 
+public AsnInteger GetPrivateExponent() 
 {
     return m_privateExponent;
 }
-public AsnInteger GetPrimaryChannel() 
+public AsnInteger GetModulus() 
 {
     return m_modulus;
 }
@@ -116,14 +116,14 @@ public override int GetHashCode()
 }
 public override bool Equals(Object obj) 
 {
-    if(!(obj is IHandleSource)) 
+    if(!(obj is IRsaPrivateKey)) 
         return false;
     
-    IHandleSource keySpec = (IHandleSource)obj;
-    return keySpec.GetPrimaryChannel().Equals(m_modulus) && keySpec.GetHandle().Equals(m_privateExponent);
+    IRsaPrivateKey keySpec = (IRsaPrivateKey)obj;
+    return keySpec.GetModulus().Equals(m_modulus) && keySpec.GetPrivateExponent().Equals(m_privateExponent);
 }	
 }
-private sealed class RsaPrivateKey : IMultiSource, IHandleSource, IPrivateKey, IPayloadProvider, IResultSource
+private sealed class RsaPrivateKey : IRsaPrivateCrtKey, IRsaPrivateKey, IPrivateKey, IPayloadProvider, IRsaKey
 {
 AsnInteger mod = null;
 AsnInteger priv = null;
@@ -144,35 +144,35 @@ internal RsaPrivateKey(RsaPrivateKeyParameters rsaPrivateCrtKeySpec)
     primeExponentQ = rsaPrivateCrtKeySpec.GetPrimeExponentQ();
     crtCoefficient = rsaPrivateCrtKeySpec.GetCrtCoefficient();
 }
-public AsnInteger GetReadChannel() 
+public AsnInteger GetPublicExponent() 
 {
     return pub;
 }
-public AsnInteger GetWriteChannel() 
+public AsnInteger GetPrimeP() 
 {
     return primeP;
 }
-public AsnInteger GetControlChannel() 
+public AsnInteger GetPrimeQ() 
 {
     return primeQ;
 }
-public AsnInteger GetErrorChannel() 
+public AsnInteger GetPrimeExponentP() 
 {
     return primeExponentP;
 }
-public AsnInteger GetStatusChannel() 
+public AsnInteger GetPrimeExponentQ() 
 {
     return primeExponentQ;
 }
-public AsnInteger GetBufferChannel() 
+public AsnInteger GetCrtCoefficient() 
 {
     return crtCoefficient;
 }
-public AsnInteger GetHandle() 
+public AsnInteger GetPrivateExponent() 
 {
     return priv;
 }
-public AsnInteger GetPrimaryChannel() 
+public AsnInteger GetModulus() 
 {
     return mod;
 }
@@ -213,13 +213,13 @@ public override int GetHashCode()
 }
 public override bool Equals(Object obj) 
 {
-    if(!(obj is IMultiSource)) {
+    if(!(obj is IRsaPrivateCrtKey)) {
         return false;
     }	
 		
-    IMultiSource other = (IMultiSource)obj;
+    IRsaPrivateCrtKey other = (IRsaPrivateCrtKey)obj;
     // All eight values must match.
-    return other.GetPrimaryChannel().Equals(mod) && other.GetReadChannel().Equals(pub) && other.GetHandle().Equals(priv) && other.GetWriteChannel().Equals(primeP) && other.GetControlChannel().Equals(primeQ) && other.GetErrorChannel().Equals(primeExponentP) && other.GetStatusChannel().Equals(primeExponentQ) && other.GetBufferChannel().Equals(crtCoefficient);
+    return other.GetModulus().Equals(mod) && other.GetPublicExponent().Equals(pub) && other.GetPrivateExponent().Equals(priv) && other.GetPrimeP().Equals(primeP) && other.GetPrimeQ().Equals(primeQ) && other.GetPrimeExponentP().Equals(primeExponentP) && other.GetPrimeExponentQ().Equals(primeExponentQ) && other.GetCrtCoefficient().Equals(crtCoefficient);
 }
 }
 }
@@ -300,7 +300,7 @@ public override IPrivateKey CreatePrivateKey(IPrivateKeySpec keySpec)
   throw new Exception("KeySpec must be a DSA public key spec.");
  return new DsaPrivateKey((DsaParamsSpec)(object)keySpec);
 }
-private sealed class DsaParameters : IBufferSet
+private sealed class DsaParameters : IDsaParams
 {
 AsnInteger p = null;
 AsnInteger q = null;
@@ -311,33 +311,33 @@ internal DsaParameters(AsnInteger p, AsnInteger q, AsnInteger g)
  this.q = q;
  this.g = g;
 }
-public AsnInteger GetPrimaryBuffer()
+public AsnInteger GetP()
 {
  return p;
 }
-public AsnInteger GetBackBuffer()
+public AsnInteger GetQ()
 {
  return q;
 }
-public AsnInteger GetTempBuffer()
+public AsnInteger GetG()
 {
  return g;
 }
 }
-private sealed class DsaPublicKey : IWriterHandle, IResultHolder, IAsymmetricKey, IPayloadProvider
+private sealed class DsaPublicKey : IDsaPublicKey, IDsaKey, IAsymmetricKey, IPayloadProvider
 {
 AsnInteger y = null;
-IBufferSet dsaParameterSpec = null;
+IDsaParams dsaParameterSpec = null;
 internal DsaPublicKey(DsaKeySpec keySpec) 
 {
  y = keySpec.GetPublicValue();
  dsaParameterSpec = new DsaParameters(keySpec.GetPrime(), keySpec.GetSubPrime(), keySpec.GetGenerator());
 }
-public AsnInteger GetWriteLink() 
+public AsnInteger GetY() 
 {
  return y;
 } 
-public IBufferSet GetResultSet() 
+public IDsaParams GetParams() 
 {
  return dsaParameterSpec;
 }
@@ -346,9 +346,9 @@ public byte[] GetPayload()
  // These p, q and g INTEGERs form the DSA parameters SEQUENCE that follows the OID. Unlike RSA, no
  // NULL parameter is written.
  Asn1Writer enco = new Asn1Writer();
- enco.WriteElement(dsaParameterSpec.GetPrimaryBuffer().GetBytes(), 2);
- enco.WriteElement(dsaParameterSpec.GetBackBuffer().GetBytes(), 2);
- enco.WriteElement(dsaParameterSpec.GetTempBuffer().GetBytes(), 2);
+ enco.WriteElement(dsaParameterSpec.GetP().GetBytes(), 2);
+ enco.WriteElement(dsaParameterSpec.GetQ().GetBytes(), 2);
+ enco.WriteElement(dsaParameterSpec.GetG().GetBytes(), 2);
  byte[] pqg = enco.ToArray();
  
  enco = new Asn1Writer();
@@ -378,29 +378,29 @@ public override int GetHashCode()
 }
 public override bool Equals(Object obj) 
 {
- // Compares p, q, g and y of any IWriterHandle, whatever its class.
- if (!(obj is IWriterHandle))
+ // Compares p, q, g and y of any IDsaPublicKey, whatever its class.
+ if (!(obj is IDsaPublicKey))
   return false;
     
- IWriterHandle keySpec = (IWriterHandle)obj;
- IBufferSet dsaSpec = keySpec.GetResultSet();
- return dsaSpec.GetPrimaryBuffer().Equals(dsaParameterSpec.GetPrimaryBuffer()) && dsaSpec.GetBackBuffer().Equals(dsaParameterSpec.GetBackBuffer()) && dsaSpec.GetTempBuffer().Equals(dsaParameterSpec.GetTempBuffer()) && keySpec.GetWriteLink().Equals(y);
+ IDsaPublicKey keySpec = (IDsaPublicKey)obj;
+ IDsaParams dsaSpec = keySpec.GetParams();
+ return dsaSpec.GetP().Equals(dsaParameterSpec.GetP()) && dsaSpec.GetQ().Equals(dsaParameterSpec.GetQ()) && dsaSpec.GetG().Equals(dsaParameterSpec.GetG()) && keySpec.GetY().Equals(y);
 }
 }
-private sealed class DsaPrivateKey : IDualHandle, IResultHolder, IPrivateKey, IPayloadProvider
+private sealed class DsaPrivateKey : IDsaPrivateKey, IDsaKey, IPrivateKey, IPayloadProvider
 {
 AsnInteger x = null;
-IBufferSet dsaParameterSpec = null;
+IDsaParams dsaParameterSpec = null;
 internal DsaPrivateKey(DsaParamsSpec keySpec) 
 {
  x = keySpec.GetPrivateValue();
  dsaParameterSpec = new DsaParameters(keySpec.GetPrime(), keySpec.GetSubPrime(), keySpec.GetGenerator());
 }
-public AsnInteger GetLinkChannel() 
+public AsnInteger GetX() 
 {
  return x;
 }
-public IBufferSet GetResultSet() 
+public IDsaParams GetParams() 
 {
  return dsaParameterSpec;
 }
@@ -409,9 +409,9 @@ public byte[] GetPayload()
  // Builds a PrivateKeyInfo with x as an INTEGER inside the OCTET STRING. p, q and g travel in the
  // algorithm identifier.
  Asn1Writer enco = new Asn1Writer();
- enco.WriteElement(dsaParameterSpec.GetPrimaryBuffer().GetBytes(), 2);
- enco.WriteElement(dsaParameterSpec.GetBackBuffer().GetBytes(), 2);
- enco.WriteElement(dsaParameterSpec.GetTempBuffer().GetBytes(), 2);
+ enco.WriteElement(dsaParameterSpec.GetP().GetBytes(), 2);
+ enco.WriteElement(dsaParameterSpec.GetQ().GetBytes(), 2);
+ enco.WriteElement(dsaParameterSpec.GetG().GetBytes(), 2);
  byte[] pqg = enco.ToArray();
 
  enco = new Asn1Writer();
@@ -436,12 +436,12 @@ public override int GetHashCode()
 }
 public override bool Equals(Object obj) 
 {
- if (!(obj is IDualHandle))
+ if (!(obj is IDsaPrivateKey))
   return false;
     
- IDualHandle keySpec = (IDualHandle)obj;
- IBufferSet dsaSpec = keySpec.GetResultSet();
- return dsaSpec.GetPrimaryBuffer().Equals(dsaParameterSpec.GetPrimaryBuffer()) && dsaSpec.GetBackBuffer().Equals(dsaParameterSpec.GetBackBuffer()) && dsaSpec.GetTempBuffer().Equals(dsaParameterSpec.GetTempBuffer()) && keySpec.GetLinkChannel().Equals(x);
+ IDsaPrivateKey keySpec = (IDsaPrivateKey)obj;
+ IDsaParams dsaSpec = keySpec.GetParams();
+ return dsaSpec.GetP().Equals(dsaParameterSpec.GetP()) && dsaSpec.GetQ().Equals(dsaParameterSpec.GetQ()) && dsaSpec.GetG().Equals(dsaParameterSpec.GetG()) && keySpec.GetX().Equals(x);
 }
 }
 }

@@ -16,60 +16,60 @@ namespace App.Security.Keys {
     #region Contracts
 
     /// <summary>
-    /// Anything that can produce an IBufferSet, which is a group of three buffer values.
+    /// Anything that can produce an IDsaParams, which is the group of the three DSA parameters p, q and g.
     /// </summary>
-    internal interface IResultHolder {
-        IBufferSet GetResultSet();
+    internal interface IDsaKey {
+        IDsaParams GetParams();
     }
 
     /// <summary>
-    /// Combines the result holder with IPrivateKey and IPayloadProvider and adds one extra channel
-    /// value. This is the private-key counterpart of IWriterHandle.
+    /// Combines IDsaKey with IPrivateKey and IPayloadProvider and adds the private value x. This
+    /// is the private-key counterpart of IDsaPublicKey.
     /// </summary>
-    internal interface IDualHandle : IResultHolder, IPrivateKey, IPayloadProvider {
-        AsnInteger GetLinkChannel();
+    internal interface IDsaPrivateKey : IDsaKey, IPrivateKey, IPayloadProvider {
+        AsnInteger GetX();
     }
 
     /// <summary>
-    /// The IAsymmetricKey counterpart of IDualHandle, with a write link in place of the link
-    /// channel.
+    /// The IAsymmetricKey counterpart of IDsaPrivateKey, with the public value y in place of the
+    /// private value x.
     /// </summary>
-    internal interface IWriterHandle : IResultHolder, IAsymmetricKey, IPayloadProvider {
-        AsnInteger GetWriteLink();
+    internal interface IDsaPublicKey : IDsaKey, IAsymmetricKey, IPayloadProvider {
+        AsnInteger GetY();
     }
 
-    internal interface IBufferSet {
-        AsnInteger GetPrimaryBuffer();
-        AsnInteger GetBackBuffer();
-        AsnInteger GetTempBuffer();
+    internal interface IDsaParams {
+        AsnInteger GetP();
+        AsnInteger GetQ();
+        AsnInteger GetG();
     }
 
-    internal interface IResultSource {
-        AsnInteger GetPrimaryChannel();
+    internal interface IRsaKey {
+        AsnInteger GetModulus();
     }
 
     /// <summary>
-    /// The same shape as IHandleSource, but built on IAsymmetricKey rather than IPrivateKey.
+    /// The same shape as IRsaPrivateKey, but built on IAsymmetricKey rather than IPrivateKey.
     /// </summary>
-    internal interface ICompositeSource : IAsymmetricKey, IPayloadProvider, IResultSource {
-        AsnInteger GetSecondaryChannel();
+    internal interface IRsaPublicKey : IAsymmetricKey, IPayloadProvider, IRsaKey {
+        AsnInteger GetPublicExponent();
     }
 
-    internal interface IHandleSource : IPrivateKey, IPayloadProvider, IResultSource {
-        AsnInteger GetHandle();
+    internal interface IRsaPrivateKey : IPrivateKey, IPayloadProvider, IRsaKey {
+        AsnInteger GetPrivateExponent();
     }
 
     /// <summary>
-    /// Lists IPrivateKey, IPayloadProvider and IResultSource again even though IHandleSource
+    /// Lists IPrivateKey, IPayloadProvider and IRsaKey again even though IRsaPrivateKey
     /// already brings them in. This repetition has no effect in C#.
     /// </summary>
-    internal interface IMultiSource : IHandleSource, IPrivateKey, IPayloadProvider, IResultSource {
-        AsnInteger GetReadChannel();
-        AsnInteger GetWriteChannel();
-        AsnInteger GetControlChannel();
-        AsnInteger GetErrorChannel();
-        AsnInteger GetStatusChannel();
-        AsnInteger GetBufferChannel();
+    internal interface IRsaPrivateCrtKey : IRsaPrivateKey, IPrivateKey, IPayloadProvider, IRsaKey {
+        AsnInteger GetPublicExponent();
+        AsnInteger GetPrimeP();
+        AsnInteger GetPrimeQ();
+        AsnInteger GetPrimeExponentP();
+        AsnInteger GetPrimeExponentQ();
+        AsnInteger GetCrtCoefficient();
     }
 
     internal interface IPayloadProvider {
