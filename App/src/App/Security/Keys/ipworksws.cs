@@ -223,13 +223,13 @@ public override bool Equals(Object obj)
 }
 }
 }
-internal sealed class DsaKeySpec : IPrivateKeySpec
+internal sealed class DsaPublicKeySpec : IPrivateKeySpec
 {
 AsnInteger y = null;
 AsnInteger p = null;
 AsnInteger q = null;
 AsnInteger g = null;
-public DsaKeySpec(AsnInteger y, AsnInteger p, AsnInteger q, AsnInteger g)
+public DsaPublicKeySpec(AsnInteger y, AsnInteger p, AsnInteger q, AsnInteger g)
 {
  this.y = y;
  this.p = p;
@@ -254,13 +254,13 @@ public AsnInteger GetGenerator()
  return this.g;
 }
 }
-internal sealed class DsaParamsSpec : IPrivateKeySpec
+internal sealed class DsaPrivateKeyParameters : IPrivateKeySpec
 {
 AsnInteger x = null;
 AsnInteger p = null;
 AsnInteger q = null;
 AsnInteger g = null;
-public DsaParamsSpec(AsnInteger x, AsnInteger p, AsnInteger q, AsnInteger g)
+public DsaPrivateKeyParameters(AsnInteger x, AsnInteger p, AsnInteger q, AsnInteger g)
 {
  this.x = x;
  this.p = p;
@@ -290,15 +290,15 @@ internal DsaKeyFactory() : base(null) { }
 internal DsaKeyFactory(string s) : base(s) { }
 public override IAsymmetricKey CreatePublicKey(IPrivateKeySpec keySpec)
 {
- if (!((object)keySpec is DsaKeySpec))
+ if (!((object)keySpec is DsaPublicKeySpec))
  throw new Exception("KeySpec must be a DSA public key spec.");
- return new DsaPublicKey((DsaKeySpec)(object)keySpec);
+ return new DsaPublicKey((DsaPublicKeySpec)(object)keySpec);
 }
 public override IPrivateKey CreatePrivateKey(IPrivateKeySpec keySpec)
 {
- if (!((object)keySpec is DsaParamsSpec))
+ if (!((object)keySpec is DsaPrivateKeyParameters))
   throw new Exception("KeySpec must be a DSA public key spec.");
- return new DsaPrivateKey((DsaParamsSpec)(object)keySpec);
+ return new DsaPrivateKey((DsaPrivateKeyParameters)(object)keySpec);
 }
 private sealed class DsaParameters : IDsaParams
 {
@@ -328,7 +328,7 @@ private sealed class DsaPublicKey : IDsaPublicKey, IDsaKey, IAsymmetricKey, IPay
 {
 AsnInteger y = null;
 IDsaParams dsaParameterSpec = null;
-internal DsaPublicKey(DsaKeySpec keySpec) 
+internal DsaPublicKey(DsaPublicKeySpec keySpec) 
 {
  y = keySpec.GetPublicValue();
  dsaParameterSpec = new DsaParameters(keySpec.GetPrime(), keySpec.GetSubPrime(), keySpec.GetGenerator());
@@ -391,7 +391,7 @@ private sealed class DsaPrivateKey : IDsaPrivateKey, IDsaKey, IPrivateKey, IPayl
 {
 AsnInteger x = null;
 IDsaParams dsaParameterSpec = null;
-internal DsaPrivateKey(DsaParamsSpec keySpec) 
+internal DsaPrivateKey(DsaPrivateKeyParameters keySpec) 
 {
  x = keySpec.GetPrivateValue();
  dsaParameterSpec = new DsaParameters(keySpec.GetPrime(), keySpec.GetSubPrime(), keySpec.GetGenerator());
