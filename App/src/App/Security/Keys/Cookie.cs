@@ -9,34 +9,34 @@ namespace App.Security.Keys
 
 	internal sealed class Cookie : FrameBase
 	{
-		private string s;
-		private string K;
-		private string t;
-		private string C;
-		private bool mv;
-		private string r;
-		private bool i;
+		private string domain;
+		private string expires;
+		private string name;
+		private string path;
+		private bool secure;
+		private string value;
+		private bool session;
 
 		/// <summary>
 		/// The first parameter supplies the cookie name and value; the attributes are found by case
 		/// rules in MimeParameter. A parsed cookie is never a session cookie, and empty input
 		/// returns null.
 		/// </summary>
-		public static Cookie ParseCookie(string b)
+		public static Cookie ParseCookie(string text)
 		{
-			NameValueList c = MimeParameter.ParseParameters(b);
-			if (c.S() > 0)
+			NameValueList parameters = MimeParameter.ParseParameters(text);
+			if (parameters.S() > 0)
 			{
-				MimeParameter d = (MimeParameter) c.X(0);
+				MimeParameter first = (MimeParameter) parameters.X(0);
 
-				string e = d.GetName();
-				string f = d.GetParamValue();
-				string g = MimeParameter.GetParameterValue(c, "expires");
-				string h = MimeParameter.GetParameterValue(c, "domain");
-				string k = MimeParameter.GetParameterValue(c, "path");
-				bool l = MimeParameter.HasParameter(c, "secure");
+				string name = first.GetName();
+				string value = first.GetParamValue();
+				string expires = MimeParameter.GetParameterValue(parameters, "expires");
+				string domain = MimeParameter.GetParameterValue(parameters, "domain");
+				string path = MimeParameter.GetParameterValue(parameters, "path");
+				bool secure = MimeParameter.HasParameter(parameters, "secure");
 
-				return new Cookie(e, f, g, h, k, l, false);
+				return new Cookie(name, value, expires, domain, path, secure, false);
 			}		
 
 			return null;
@@ -46,83 +46,83 @@ namespace App.Security.Keys
 		{
 		}
 	
-		public Cookie(string @as, string by) : this(@as, by, "", "", "", false, true)
+		public Cookie(string name, string value) : this(name, value, "", "", "", false, true)
 		{
 		}
 
-		public Cookie(string @as, string by, string ch, string ci, string cj, bool cm, bool cp)
+		public Cookie(string name, string value, string expires, string domain, string path, bool secure, bool session)
 		{
-			t = @as;
-			r = by;
-			K = ch;
-			s = ci;
-			C = cj;
-			mv = cm;
-			i = cp;
+			this.name = name;
+			this.value = value;
+			this.expires = expires;
+			this.domain = domain;
+			this.path = path;
+			this.secure = secure;
+			this.session = session;
 		}
 
 		public string GetName()
 		{
-			return t;
+			return name;
 		}
 		
 		public string GetValue()
 		{
-			return r;
+			return value;
 		}
 		
 		public string GetExpires()
 		{
-			return K;
+			return expires;
 		}
 		
 		public string GetDomain()
 		{
-			return s;
+			return domain;
 		}
 		
 		public string GetPath()
 		{
-			return C;
+			return path;
 		}
 		
 		public bool IsSecure()
 		{
-			return mv;
+			return secure;
 		}
 		
-		public void SetName(string @as)
+		public void SetName(string name)
 		{
-			t = @as;
+			this.name = name;
 		}
 		
-		public void SetValue(string @as)
+		public void SetValue(string value)
 		{
-			r = @as;
+			this.value = value;
 		}	
 		
 		public bool IsSession()
 		{
-			return i;
+			return session;
 		}
 
 		/// <summary>
 		/// Comparison with a string matches the name only; comparison with a Cookie matches name,
 		/// domain and path. GetHashCode is the base one, so equal cookies can hash differently.
 		/// </summary>
-		public override bool Equals(Object @as)
+		public override bool Equals(Object obj)
 		{
-			if (@as is String)
+			if (obj is String)
 			{
-				return t.Equals((String)@as);
+				return name.Equals((String)obj);
 			}
-			else if (@as is Cookie)
+			else if (obj is Cookie)
 			{
-				Cookie by = (Cookie)@as;
-				return t.Equals(by.t) && s.Equals(by.s) && C.Equals(by.C);
+				Cookie other = (Cookie)obj;
+				return name.Equals(other.name) && domain.Equals(other.domain) && path.Equals(other.path);
 			}
 
-			return base.Equals(@as);
+			return base.Equals(obj);
 		}
 
 		public override int GetHashCode()
@@ -132,7 +132,7 @@ namespace App.Security.Keys
 
 		public override String ToString()
 		{
-			return t + "=" + r;
+			return name + "=" + value;
 		}
 
 		public override Object Clone()
