@@ -2767,77 +2767,77 @@ namespace App.Security.Keys {
             }
         }
         private void SendSocks4Request() {
-            byte[] o = this.EncodeAddress(remoteHost);
+            byte[] address = this.EncodeAddress(remoteHost);
 
             // SOCKS4 carries only IPv4, so a host name is resolved locally first. remoteHost is
             // overwritten with the resolved address. A failure to resolve throws code 118, which
             // SOCKS4a catches.
-            if (!(o[0] == 1)) {
+            if (!(address[0] == 1)) {
                 try {
                     remoteHost = App.Security.Keys.ConnectionRegistry.I(remoteHost, this.ThreadUICulture());
-                    o = this.EncodeAddress(remoteHost);
+                    address = this.EncodeAddress(remoteHost);
                 } catch (System.Exception) {
                     throw new CertificateException(118, "Firewall error. Only resolved ip addresses are accepted.");
                 }
             }
 
-            byte[] by = BufferConverter.c(FirewallSettings.GetUser());
-            byte[] ch = new byte[by.Length + 9];
-            ch[0] = 4;
-            ch[1] = 1;
-            ch[2] = (byte) (remotePort >> 8);
-            ch[3] = (byte) (remotePort & 255);
-            RandomSource.T(o, 1, ch, 4, 4);
-            RandomSource.T(by, 0, ch, 8, by.Length);
-            ch[ch.Length - 1] = 0;
-            engine.ApplyBytes(ch);
+            byte[] userId = BufferConverter.c(FirewallSettings.GetUser());
+            byte[] request = new byte[userId.Length + 9];
+            request[0] = 4;
+            request[1] = 1;
+            request[2] = (byte) (remotePort >> 8);
+            request[3] = (byte) (remotePort & 255);
+            RandomSource.T(address, 1, request, 4, 4);
+            RandomSource.T(userId, 0, request, 8, userId.Length);
+            request[request.Length - 1] = 0;
+            engine.ApplyBytes(request);
         }
         /// <summary>
         /// Reply byte 1 is the status. 90 grants the request. 91 to 93 map to socks4Errors[code -
         /// 90]. Any other value goes out of the table's range and is reported as "&lt;not
         /// known&gt;".
         /// </summary>
-        private void HandleSocks4Response(byte[] o, bool @as) {
-            if (o[1] == 90) {
+        private void HandleSocks4Response(byte[] reply, bool @as) {
+            if (reply[1] == 90) {
                 this.OnTunnelEstablished();
             } else {
-                string by;
+                string reason;
 
                 try {
-                    by = string.Concat((object) o[1], (object) ": ", (object) socks4Errors[o[1] - 90]);
+                    reason = string.Concat((object) reply[1], (object) ": ", (object) socks4Errors[reply[1] - 90]);
                 } catch (System.Exception) {
-                    by = string.Concat((object) o[1], (object) ": <not known>");
+                    reason = string.Concat((object) reply[1], (object) ": <not known>");
                 }
 
-                throw new CertificateException(118, "Firewall error. " + by + ".");
+                throw new CertificateException(118, "Firewall error. " + reason + ".");
             }
         }
         private void SendSocks4aRequest() {
             try {
                 this.SendSocks4Request();
-            } catch (CertificateException o) {
-                if (o.T() == 118) {
-                    byte[] @as = BufferConverter.c(FirewallSettings.GetUser());
-                    byte[] by = this.EncodeAddress(remoteHost);
-                    int ch = by.Length;
+            } catch (CertificateException ex) {
+                if (ex.T() == 118) {
+                    byte[] userId = BufferConverter.c(FirewallSettings.GetUser());
+                    byte[] address = this.EncodeAddress(remoteHost);
+                    int addressLength = address.Length;
                     // Layout is 8 header bytes, user id, NUL, host name, NUL. EncodeAddress
-                    // returns the name after a 2-byte prefix, which is why ch - 2 is used.
-                    byte[] ci = new byte[8 + @as.Length + 1 + (ch - 2) + 1];
-                    ci[0] = 4;
-                    ci[1] = 1;
-                    ci[2] = (byte) (remotePort >> 8);
-                    ci[3] = (byte) (remotePort & 255);
-                    ci[4] = 0;
-                    ci[5] = 0;
-                    ci[6] = 0;
-                    ci[7] = 1;
-                    RandomSource.T(@as, 0, ci, 8, @as.Length);
-                    ci[8 + @as.Length] = 0;
-                    RandomSource.T(by, 2, ci, 9 + @as.Length, ch - 2);
-                    ci[ci.Length - 1] = 0;
-                    engine.ApplyBytes(ci);
+                    // returns the name after a 2-byte prefix, which is why addressLength - 2 is used.
+                    byte[] request = new byte[8 + userId.Length + 1 + (addressLength - 2) + 1];
+                    request[0] = 4;
+                    request[1] = 1;
+                    request[2] = (byte) (remotePort >> 8);
+                    request[3] = (byte) (remotePort & 255);
+                    request[4] = 0;
+                    request[5] = 0;
+                    request[6] = 0;
+                    request[7] = 1;
+                    RandomSource.T(userId, 0, request, 8, userId.Length);
+                    request[8 + userId.Length] = 0;
+                    RandomSource.T(address, 2, request, 9 + userId.Length, addressLength - 2);
+                    request[request.Length - 1] = 0;
+                    engine.ApplyBytes(request);
                 } else {
-                    throw o;
+                    throw ex;
                 }
             }
         }
@@ -2846,66 +2846,66 @@ namespace App.Security.Keys {
         /// and password). The proxy picks one in its 2-byte reply.
         /// </summary>
         private void SendSocks5Greeting() {
-            byte[] o = new byte[4];
-            o[0] = 5;
-            o[1] = 2;
-            o[2] = 0;
-            o[3] = 2;
-            engine.ApplyBytes(o);
+            byte[] greeting = new byte[4];
+            greeting[0] = 5;
+            greeting[1] = 2;
+            greeting[2] = 0;
+            greeting[3] = 2;
+            engine.ApplyBytes(greeting);
         }
         /// <summary>
         /// Username and password subnegotiation: version 1, then user length, user, password
         /// length, password. Each length is a single byte.
         /// </summary>
         private void SendSocks5Credentials() {
-            byte[] o = BufferConverter.c(FirewallSettings.GetUser());
-            byte[] @as = BufferConverter.c(FirewallSettings.GetPassword());
-            byte[] by = new byte[3 + o.Length + @as.Length];
-            by[0] = 1;
-            by[1] = (byte) o.Length;
-            RandomSource.T(o, 0, by, 2, o.Length);
-            by[2 + o.Length] = (byte) @as.Length;
-            RandomSource.T(@as, 0, by, 3 + o.Length, @as.Length);
-            engine.ApplyBytes(by);
+            byte[] user = BufferConverter.c(FirewallSettings.GetUser());
+            byte[] password = BufferConverter.c(FirewallSettings.GetPassword());
+            byte[] request = new byte[3 + user.Length + password.Length];
+            request[0] = 1;
+            request[1] = (byte) user.Length;
+            RandomSource.T(user, 0, request, 2, user.Length);
+            request[2 + user.Length] = (byte) password.Length;
+            RandomSource.T(password, 0, request, 3 + user.Length, password.Length);
+            engine.ApplyBytes(request);
         }
-        private byte[] EncodeAddress(string o) {
-            Tokenizer @as = new Tokenizer(o, ".");
-            byte[] by = new byte[5];
-            by[0] = 1;
-            int ch = 1;
-            byte cj;
-            bool cp;
+        private byte[] EncodeAddress(string host) {
+            Tokenizer parts = new Tokenizer(host, ".");
+            byte[] encoded = new byte[5];
+            encoded[0] = 1;
+            int position = 1;
+            byte nameLength;
+            bool isIPv4;
 
-            while (@as.j()) {
+            while (parts.j()) {
                 try {
                     // A fifth part means the host is not IPv4. For example, "1.2.3.4.5" is sent as
                     // a name.
-                    cp = ch <= 4;
+                    isIPv4 = position <= 4;
 
-                    if (!cp) {
-                        ch = 6;
+                    if (!isIPv4) {
+                        position = 6;
                         break;
                     }
 
-                    by[ch++] = (byte) int.Parse(@as.U());
+                    encoded[position++] = (byte) int.Parse(parts.U());
                 } catch (System.FormatException) {
-                    ch = 6;
+                    position = 6;
                 }
             }
 
-            // ch 1 means no numeric part was read. That case, and ch 6, both fall back to the name
+            // position 1 means no numeric part was read. That case, and position 6, both fall back to the name
             // form.
-            cp = ch != 1 && !(ch == 6);
+            isIPv4 = position != 1 && !(position == 6);
 
-            if (!cp) {
-                cj = (byte) o.Length;
-                by = new byte[cj + 2];
-                by[0] = 3;
-                by[1] = cj;
-                RandomSource.T(BufferConverter.c(o), 0, by, 2, cj);
+            if (!isIPv4) {
+                nameLength = (byte) host.Length;
+                encoded = new byte[nameLength + 2];
+                encoded[0] = 3;
+                encoded[1] = nameLength;
+                RandomSource.T(BufferConverter.c(host), 0, encoded, 2, nameLength);
             }
 
-            return by;
+            return encoded;
         }
         /// <summary>
         /// Clears the pending address before the command goes out, so only a BIND reply
@@ -2932,32 +2932,32 @@ namespace App.Security.Keys {
         /// a 4-byte IPv4 address it is 10 bytes in total.
         /// </summary>
         private void SendSocks5Connect() {
-            byte[] o = this.EncodeAddress(remoteHost);
-            int @as = o.Length;
-            byte[] by = new byte[@as + 5];
-            by[0] = 5;
-            by[1] = 1;
-            by[2] = 0;
-            RandomSource.T(o, 0, by, 3, @as);
-            by[3 + @as] = (byte) (remotePort >> 8);
-            by[4 + @as] = (byte) (remotePort & 255);
-            engine.ApplyBytes(by);
+            byte[] address = this.EncodeAddress(remoteHost);
+            int addressLength = address.Length;
+            byte[] request = new byte[addressLength + 5];
+            request[0] = 5;
+            request[1] = 1;
+            request[2] = 0;
+            RandomSource.T(address, 0, request, 3, addressLength);
+            request[3 + addressLength] = (byte) (remotePort >> 8);
+            request[4 + addressLength] = (byte) (remotePort & 255);
+            engine.ApplyBytes(request);
         }
         /// <summary>
         /// SOCKS5 BIND with an empty address and port 0, which leaves the proxy to choose the
         /// listening endpoint.
         /// </summary>
         private void SendSocks5Bind() {
-            byte[] o = this.EncodeAddress("");
-            int @as = o.Length;
-            byte[] by = new byte[@as + 5];
-            by[0] = 5;
-            by[1] = 2;
-            by[2] = 0;
-            RandomSource.T(o, 0, by, 3, @as);
-            by[3 + @as] = 0;
-            by[4 + @as] = 0;
-            engine.ApplyBytes(by);
+            byte[] address = this.EncodeAddress("");
+            int addressLength = address.Length;
+            byte[] request = new byte[addressLength + 5];
+            request[0] = 5;
+            request[1] = 2;
+            request[2] = 0;
+            RandomSource.T(address, 0, request, 3, addressLength);
+            request[3 + addressLength] = 0;
+            request[4 + addressLength] = 0;
+            engine.ApplyBytes(request);
         }
         private void HandleSocks5AddressType(byte o, byte @as) {
             int by;
