@@ -881,57 +881,57 @@ internal abstract class CloneableBase : OsVersion, ICloneable
 }
 internal sealed class TransformingEnumerator : System.Collections.IEnumerator 
 {
- private System.Collections.IEnumerator e = null;
- private ValueWrapper c;
- internal TransformingEnumerator(System.Collections.IEnumerator e, ValueWrapper c) 
+ private System.Collections.IEnumerator enumerator = null;
+ private ValueWrapper wrapper;
+ internal TransformingEnumerator(System.Collections.IEnumerator enumerator, ValueWrapper wrapper) 
  {
-  this.e = e;
-  this.c = c;
+  this.enumerator = enumerator;
+  this.wrapper = wrapper;
  }
  protected Object Transform(Object o) 
  {
-  // null elements pass through unconverted. c runs on every read of Current, not once per element.
-  return o == null ? null : c.Invoke(o);
+  // null elements pass through unconverted. wrapper runs on every read of Current, not once per element.
+  return o == null ? null : wrapper.Invoke(o);
  }
  public object Current 
  {
   get
   {
-   return Transform(e.Current);
+   return Transform(enumerator.Current);
   }
  }
  public bool MoveNext() 
  {
-  return e.MoveNext();
+  return enumerator.MoveNext();
  }
  public void Reset() 
  {
-  e.Reset();
+  enumerator.Reset();
  }
 }
 internal sealed class ReadOnlyWrapperCollection : System.Collections.Generic.ICollection<Object> 
 {	
-  private System.Collections.IList l = null;
-  private bool ro = false;
-  internal ReadOnlyWrapperCollection(System.Collections.ICollection c, bool ro) 
+  private System.Collections.IList items = null;
+  private bool readOnly = false;
+  internal ReadOnlyWrapperCollection(System.Collections.ICollection collection, bool readOnly) 
   {
-      // Copies the items at construction, so later changes to c are not seen.
-      l = new System.Collections.ArrayList(c);
-      this.ro = ro;
+      // Copies the items at construction, so later changes to collection are not seen.
+      items = new System.Collections.ArrayList(collection);
+      this.readOnly = readOnly;
   }
   public void Add(object value) 
   { 
-      if (ro) throw new System.NotSupportedException("Operation prohibited: list is read-only."); 
-      l.Add(value); 
+      if (readOnly) throw new System.NotSupportedException("Operation prohibited: list is read-only."); 
+      items.Add(value); 
   }
-  public bool Contains(object item) { return l.Contains(item); }
+  public bool Contains(object item) { return items.Contains(item); }
   public bool Remove(object item) 
   {
-      if (ro) throw new System.NotSupportedException("Operation prohibited: list is read-only."); 
+      if (readOnly) throw new System.NotSupportedException("Operation prohibited: list is read-only."); 
       // ArrayList.Remove drops only the first equal item. The result tells whether such an item
       // was present.
-      bool contains = l.Contains(item); 
-      l.Remove(item); 
+      bool contains = items.Contains(item); 
+      items.Remove(item); 
       return contains; 
   }
   public void CopyTo(object[] array, int arrayIndex) 
@@ -940,49 +940,49 @@ internal sealed class ReadOnlyWrapperCollection : System.Collections.Generic.ICo
       System.Collections.IEnumerator ie = GetEnumerator(); 
       while (ie.MoveNext() & arrayIndex < array.Length) array.SetValue(ie.Current, arrayIndex++); 
   }
-  public int Count { get { return l.Count; } }
-  public bool IsReadOnly { get { return ro; } }
+  public int Count { get { return items.Count; } }
+  public bool IsReadOnly { get { return readOnly; } }
   public void Clear() 
   { 
-      if (ro) throw new System.NotSupportedException("Operation prohibited: list is read-only."); 
-      l.Clear(); 
+      if (readOnly) throw new System.NotSupportedException("Operation prohibited: list is read-only."); 
+      items.Clear(); 
   }
 
   public System.Collections.Generic.IEnumerator<Object> GetEnumerator()
   {
-   return new ObjectEnumeratorAdapter(l.GetEnumerator());
+   return new ObjectEnumeratorAdapter(items.GetEnumerator());
   }
   System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() 
   {
-      return new ObjectEnumeratorAdapter(l.GetEnumerator());
+      return new ObjectEnumeratorAdapter(items.GetEnumerator());
   }
 }
 internal class ObjectEnumeratorAdapter : System.Collections.Generic.IEnumerator<object>
 {
- private System.Collections.IEnumerator e = null;
- internal ObjectEnumeratorAdapter(System.Collections.IEnumerator e)
+ private System.Collections.IEnumerator enumerator = null;
+ internal ObjectEnumeratorAdapter(System.Collections.IEnumerator enumerator)
  {
-  this.e = e;
+  this.enumerator = enumerator;
  }
  public object Current
  {
   get
   {
-   return e.Current;
+   return enumerator.Current;
   }
  }
  public bool MoveNext()
  {
-  return e.MoveNext();
+  return enumerator.MoveNext();
  }
  public void Reset()
  {
-  e.Reset();
+  enumerator.Reset();
  }
  public void Dispose()
  {
   // A disposed adapter can't be used again.
-  e = null;
+  enumerator = null;
  }
 }
 internal class ArrayListCursor 
