@@ -58,16 +58,16 @@ public byte[] GetPayload()
     enco.WriteElement(m_modulus.GetBytes(), 2);
     enco.WriteElement(m_publicExponent.GetBytes(), 2);
     enco.WrapSequence();
-    byte[] u = enco.ToArray();
+    byte[] encodedKey = enco.ToArray();
     // The first content byte of a BIT STRING counts its unused bits, here zero. The encoded key
     // therefore moves one byte to the right.
-    byte[] h = new byte[u.Length + 1];
-    Array.Copy(u, 0, h, 1, u.Length);
-    h[0] = 0;
+    byte[] encodedFinalKey = new byte[encodedKey.Length + 1];
+    Array.Copy(encodedKey, 0, encodedFinalKey, 1, encodedKey.Length);
+    encodedFinalKey[0] = 0;
 
     enco = new Asn1Writer();
     enco.WriteElement(encodedAlgoId, 0x30);
-    enco.WriteElement(h, 0x03);
+    enco.WriteElement(encodedFinalKey, 0x03);
     enco.WrapSequence();
     return enco.ToArray();    
 }
