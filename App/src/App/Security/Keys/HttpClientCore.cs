@@ -92,18 +92,18 @@ namespace App.Security.Keys
         urlEncoder.Dispose();
       base.OnGuiChanged(x);
     }
-    public void SetSynchronizeEvents(bool x)
+    public void SetKeepAlive(bool x)
 		{
 			// Turning keep-alive off while connected ends the current connection at once.
 			keepAlive = x;
 			if (!x && IsConnected()) // This means to abolish a Keep-Alive connection.
         ((RecordingSession)this).RaiseInterruptedError();
 		}
-    public bool ThreadUICulture()
+    public bool GetKeepAlive()
 		{
 			return keepAlive;
 		}
-    public virtual void SetThreadUICulture(string x) // Delete
+    public virtual void Delete(string x) // Delete
 		{
       SetRemoteHost(x);
       PerformAction(6);
@@ -128,7 +128,7 @@ namespace App.Security.Keys
       SetRemoteHost(x);
       PerformAction(5);
     }
-    public void AttachCurrentThread() // Reset
+    public void Reset() // Reset
 		{
       PerformAction(4);
     }
@@ -139,7 +139,7 @@ namespace App.Security.Keys
           return i;
 			return -1;
 		}
-    public void RecordFile()
+    public void ClearSessionCookies()
 		{
       NameValueList y;
       int x;
@@ -2224,7 +2224,7 @@ namespace App.Security.Keys
 					// Cookies are kept as long as the host and port stay the same.
           if (urlPort != previousPort || !BufferConverter.W(urlServer, previousHost))
 		      {
-				    this.RecordFile(); // Get rid of server set cookie.
+				    this.ClearSessionCookies(); // Get rid of server set cookie.
 				  }
 			  }
 
@@ -2774,8 +2774,8 @@ namespace App.Security.Keys
       else if (x.f("KeepAlive"))
       {
         if (x.A())
-          return "" + this.ThreadUICulture();
-        SetSynchronizeEvents(x.U());
+          return "" + this.GetKeepAlive();
+        SetKeepAlive(x.U());
       }
       else if (x.f("ProxyAuthScheme"))
       {
