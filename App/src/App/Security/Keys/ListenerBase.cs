@@ -188,7 +188,7 @@ namespace App.Security.Keys
 								
 				try
 				{
-					bz = (ThreadUICulture()) ? IPAddress.IPv6Any : IPAddress.Any;
+					bz = (GetUseIPv6()) ? IPAddress.IPv6Any : IPAddress.Any;
 					// For a named host, the first address matching the wanted family is used; with
 					// no match the last address listed is kept.
 					if (ch.Length > 0 && !BufferConverter.W(ch, "localhost"))
@@ -199,7 +199,7 @@ namespace App.Security.Keys
 							for (cy = 0; cy < cw.AddressList.Length; cy++)
 							{
 								bz = cw.AddressList[cy];
-								if (cw.AddressList[cy].AddressFamily == ((ThreadUICulture() ? System.Net.Sockets.AddressFamily.InterNetworkV6 : System.Net.Sockets.AddressFamily.InterNetwork)))
+								if (cw.AddressList[cy].AddressFamily == ((GetUseIPv6() ? System.Net.Sockets.AddressFamily.InterNetworkV6 : System.Net.Sockets.AddressFamily.InterNetwork)))
 									break;
 							}
 						}

@@ -489,8 +489,8 @@ namespace App.Security.Keys {
 
                                                                     if (!@as) {
                                                                         // The "UseIPv6" option is stored in the engine's
-                                                                        // Strict flag and read back through ThreadUICulture.
-                                                                        return string.Concat((object) "", (object) this.ThreadUICulture());
+                                                                        // Strict flag and read back through GetUseIPv6.
+                                                                        return string.Concat((object) "", (object) this.GetUseIPv6());
                                                                     }
 
                                                                     this.SetUseIPv6(o.U());
@@ -1116,7 +1116,7 @@ namespace App.Security.Keys {
         public void SetUseIPv6(bool o) {
             engine.SetStrict(o);
         }
-        public bool ThreadUICulture() {
+        public bool GetUseIPv6() {
             return engine.GetStrict();
         }
         public string GetHttpErrorEncoding() {
@@ -2774,7 +2774,7 @@ namespace App.Security.Keys {
             // SOCKS4a catches.
             if (!(address[0] == 1)) {
                 try {
-                    remoteHost = App.Security.Keys.ConnectionRegistry.I(remoteHost, this.ThreadUICulture());
+                    remoteHost = App.Security.Keys.ConnectionRegistry.I(remoteHost, this.GetUseIPv6());
                     address = this.EncodeAddress(remoteHost);
                 } catch (System.Exception) {
                     throw new CertificateException(118, "Firewall error. Only resolved ip addresses are accepted.");
