@@ -585,13 +585,13 @@ namespace Ixdalin.CertMakerComponent.Api
 
         public CloudRemoteConnections GetCloudRemoteConnections(object panelId)
         {
-            var cloudConnectionInfo = PanelInfoDriver.GetPanelSummary(panelId);
+            var panelSummary = PanelInfoDriver.GetPanelSummary(panelId);
 
             var result = new CloudRemoteConnections();
-            if (cloudConnectionInfo.CloudConnections != null)
+            if (panelSummary.CloudConnections != null)
             {
-                result.Ethernet = cloudConnectionInfo.CloudConnections.Ethernet;
-                result.Cellular = cloudConnectionInfo.CloudConnections.Cellular;
+                result.Ethernet = panelSummary.CloudConnections.Ethernet;
+                result.Cellular = panelSummary.CloudConnections.Cellular;
                 result.IsSupported = true;
             }
 
