@@ -49,7 +49,6 @@ namespace PanelIdentifier
             // camelCase property names.
             ServiceStack.Text.JsConfig.EmitCamelCaseNames = true;
 
-            var panelId = cbsPanelId;
             _certificateAuthorityBytes = certificateAuthorityBytes;
 
             var cbsServiceClient = new CbsJsonServiceClient(string.Format("{0}/rest/intrusion", serviceAddress))
@@ -94,7 +93,7 @@ namespace PanelIdentifier
             {
                 var connect = new PanelConnectionGet
                 {
-                    PanelId = panelId,
+                    PanelId = cbsPanelId,
                     RelayProtocol = "RSC"
                 };
                 response = cbsServiceClient.Post(connect);
