@@ -23,7 +23,7 @@ namespace US1AV4Panel.Items
         /// </summary>
         private RPSLog m_RPSLog = RPSLog.LogSingleton;
 
-        // 2019.12.20_#347-3 : CustomFunctionTextFirstLanguage
+        // CustomFunctionTextFirstLanguage
         [Description("Custom Function Text First Language: ")]
         public string CustomFunctionTextFirstLanguage
         {
@@ -87,7 +87,7 @@ namespace US1AV4Panel.Items
         /// </summary>
         public bool ChangedCustomFunctionTextFirstLanguage { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 1_7
+        // Parameter 1_7
         [Description("Parameter 7: ")]
         public byte Parameter1_7
         {
@@ -122,7 +122,7 @@ namespace US1AV4Panel.Items
         /// </summary>
         public bool ChangedParameter1_7 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 2_7
+        // Parameter 2_7
         [Description("Parameter 7: ")]
         public byte Parameter2_7
         {
@@ -142,7 +142,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter2_7 = 0;  
         public bool ChangedParameter2_7 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 3_7
+        // Parameter 3_7
         [Description("Parameter 7: ")]
         public byte Parameter3_7
         {
@@ -162,7 +162,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter3_7 = 0;  
         public bool ChangedParameter3_7 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 4_7
+        // Parameter 4_7
         [Description("Parameter 7: ")]
         public byte Parameter4_7
         {
@@ -182,7 +182,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter4_7 = 0;  
         public bool ChangedParameter4_7 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 5_7
+        // Parameter 5_7
         [Description("Parameter 7: ")]
         public byte Parameter5_7
         {
@@ -202,7 +202,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter5_7 = 0;  
         public bool ChangedParameter5_7 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 6_7
+        // Parameter 6_7
         [Description("Parameter 7: ")]
         public byte Parameter6_7
         {
@@ -222,7 +222,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter6_7 = 0;  
         public bool ChangedParameter6_7 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 1_8
+        // Parameter 1_8
         [Description("Parameter 8: ")]
         public byte Parameter1_8
         {
@@ -245,7 +245,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter1_8 = 0;  
         public bool ChangedParameter1_8 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 2_8
+        // Parameter 2_8
         [Description("Parameter 8: ")]
         public byte Parameter2_8
         {
@@ -265,7 +265,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter2_8 = 0;  
         public bool ChangedParameter2_8 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 3_8
+        // Parameter 3_8
         [Description("Parameter 8: ")]
         public byte Parameter3_8
         {
@@ -285,7 +285,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter3_8 = 0;  
         public bool ChangedParameter3_8 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 4_8
+        // Parameter 4_8
         [Description("Parameter 8: ")]
         public byte Parameter4_8
         {
@@ -305,7 +305,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter4_8 = 0;  
         public bool ChangedParameter4_8 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 5_8
+        // Parameter 5_8
         [Description("Parameter 8: ")]
         public byte Parameter5_8
         {
@@ -325,7 +325,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter5_8 = 0;  
         public bool ChangedParameter5_8 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 6_8
+        // Parameter 6_8
         [Description("Parameter 8: ")]
         public byte Parameter6_8
         {
@@ -345,7 +345,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter6_8 = 0;  
         public bool ChangedParameter6_8 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 1_9
+        // Parameter 1_9
         [Description("Parameter 9: ")]
         public byte Parameter1_9
         {
@@ -367,7 +367,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter1_9 = 0;  
         public bool ChangedParameter1_9 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 2_9
+        // Parameter 2_9
         [Description("Parameter 9: ")]
         public byte Parameter2_9
         {
@@ -387,7 +387,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter2_9 = 0;  
         public bool ChangedParameter2_9 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 3_9
+        // Parameter 3_9
         [Description("Parameter 9: ")]
         public byte Parameter3_9
         {
@@ -407,7 +407,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter3_9 = 0;  
         public bool ChangedParameter3_9 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 4_9
+        // Parameter 4_9
         [Description("Parameter 9: ")]
         public byte Parameter4_9
         {
@@ -427,7 +427,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter4_9 = 0;  
         public bool ChangedParameter4_9 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 5_9
+        // Parameter 5_9
         [Description("Parameter 9: ")]
         public byte Parameter5_9
         {
@@ -447,7 +447,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter5_9 = 0;  
         public bool ChangedParameter5_9 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 6_9
+        // Parameter 6_9
         [Description("Parameter 9: ")]
         public byte Parameter6_9
         {
@@ -467,7 +467,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter6_9 = 0;  
         public bool ChangedParameter6_9 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 1_10
+        // Parameter 1_10
         [Description("Parameter 10: ")]
         public byte Parameter1_10
         {
@@ -490,7 +490,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter1_10 = 0;  
         public bool ChangedParameter1_10 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 2_10
+        // Parameter 2_10
         [Description("Parameter 10: ")]
         public byte Parameter2_10
         {
@@ -510,7 +510,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter2_10 = 0;  
         public bool ChangedParameter2_10 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 3_10
+        // Parameter 3_10
         [Description("Parameter 10: ")]
         public byte Parameter3_10
         {
@@ -530,7 +530,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter3_10 = 0;  
         public bool ChangedParameter3_10 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 4_10
+        // Parameter 4_10
         [Description("Parameter 10: ")]
         public byte Parameter4_10
         {
@@ -550,7 +550,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter4_10 = 0;  
         public bool ChangedParameter4_10 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 5_10
+        // Parameter 5_10
         [Description("Parameter 10: ")]
         public byte Parameter5_10
         {
@@ -570,7 +570,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter5_10 = 0;  
         public bool ChangedParameter5_10 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 6_10
+        // Parameter 6_10
         [Description("Parameter 10: ")]
         public byte Parameter6_10
         {
@@ -590,7 +590,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter6_10 = 0;  
         public bool ChangedParameter6_10 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 1_11
+        // Parameter 1_11
         [Description("Parameter 11: ")]
         public byte Parameter1_11
         {
@@ -612,7 +612,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter1_11 = 0;  
         public bool ChangedParameter1_11 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 2_11
+        // Parameter 2_11
         [Description("Parameter 11: ")]
         public byte Parameter2_11
         {
@@ -632,7 +632,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter2_11 = 0;  
         public bool ChangedParameter2_11 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 3_11
+        // Parameter 3_11
         [Description("Parameter 11: ")]
         public byte Parameter3_11
         {
@@ -652,7 +652,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter3_11 = 0;  
         public bool ChangedParameter3_11 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 4_11
+        // Parameter 4_11
         [Description("Parameter 11: ")]
         public byte Parameter4_11
         {
@@ -672,7 +672,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter4_11 = 0;  
         public bool ChangedParameter4_11 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 5_11
+        // Parameter 5_11
         [Description("Parameter 11: ")]
         public byte Parameter5_11
         {
@@ -692,7 +692,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter5_11 = 0;  
         public bool ChangedParameter5_11 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 6_11
+        // Parameter 6_11
         [Description("Parameter 11: ")]
         public byte Parameter6_11
         {
@@ -712,7 +712,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter6_11 = 0;  
         public bool ChangedParameter6_11 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 1_12
+        // Parameter 1_12
         [Description("Parameter 12: ")]
         public byte Parameter1_12
         {
@@ -735,7 +735,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter1_12 = 0;  
         public bool ChangedParameter1_12 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 2_12
+        // Parameter 2_12
         [Description("Parameter 12: ")]
         public byte Parameter2_12
         {
@@ -755,7 +755,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter2_12 = 0;  
         public bool ChangedParameter2_12 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 3_12
+        // Parameter 3_12
         [Description("Parameter 12: ")]
         public byte Parameter3_12
         {
@@ -775,7 +775,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter3_12 = 0;  
         public bool ChangedParameter3_12 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 4_12
+        // Parameter 4_12
         [Description("Parameter 12: ")]
         public byte Parameter4_12
         {
@@ -795,7 +795,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter4_12 = 0;  
         public bool ChangedParameter4_12 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 5_12
+        // Parameter 5_12
         [Description("Parameter 12: ")]
         public byte Parameter5_12
         {
@@ -815,7 +815,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter5_12 = 0;  
         public bool ChangedParameter5_12 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 6_12
+        // Parameter 6_12
         [Description("Parameter 12: ")]
         public byte Parameter6_12
         {
@@ -835,7 +835,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter6_12 = 0;  
         public bool ChangedParameter6_12 { get; set; }
 
-        // 2019.12.20_#347-3 : CustomFunctionTextSecondLanguage
+        // CustomFunctionTextSecondLanguage
         [Description("Custom Function Text Second Language: ")]
         public string CustomFunctionTextSecondLanguage
         {
@@ -890,7 +890,7 @@ namespace US1AV4Panel.Items
         /// </summary>
         public bool ChangedCustomFunctionTextSecondLanguage { get; set; }
 
-        // 2019.12.20_#347-3 : FunctionCode1
+        // FunctionCode1
         [Description("Function Code: ")]
         public byte FunctionCode1
         {
@@ -919,7 +919,7 @@ namespace US1AV4Panel.Items
         private byte m_FunctionCode1 = 0;  
         public bool ChangedFunctionCode1 { get; set; }
 
-        // 2019.12.20_#347-3 : FunctionCode2
+        // FunctionCode2
         [Description("Function Code: ")]
         public byte FunctionCode2
         {
@@ -939,7 +939,7 @@ namespace US1AV4Panel.Items
         private byte m_FunctionCode2 = 0;  
         public bool ChangedFunctionCode2 { get; set; }
 
-        // 2019.12.20_#347-3 : FunctionCode3
+        // FunctionCode3
         [Description("Function Code: ")]
         public byte FunctionCode3
         {
@@ -959,7 +959,7 @@ namespace US1AV4Panel.Items
         private byte m_FunctionCode3 = 0;  
         public bool ChangedFunctionCode3 { get; set; }
 
-        // 2019.12.20_#347-3 : FunctionCode4
+        // FunctionCode4
         [Description("Function Code: ")]
         public byte FunctionCode4
         {
@@ -979,7 +979,7 @@ namespace US1AV4Panel.Items
         private byte m_FunctionCode4 = 0;  
         public bool ChangedFunctionCode4 { get; set; }
 
-        // 2019.12.20_#347-3 : FunctionCode5
+        // FunctionCode5
         [Description("Function Code: ")]
         public byte FunctionCode5
         {
@@ -999,7 +999,7 @@ namespace US1AV4Panel.Items
         private byte m_FunctionCode5 = 0;  
         public bool ChangedFunctionCode5 { get; set; }
 
-        // 2019.12.20_#347-3 : FunctionCode6
+        // FunctionCode6
         [Description("Function Code: ")]
         public byte FunctionCode6
         {
@@ -1019,7 +1019,7 @@ namespace US1AV4Panel.Items
         private byte m_FunctionCode6 = 0;  
         public bool ChangedFunctionCode6 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 1_1
+        // Parameter 1_1
         [Description("Parameter 1: ")]
         public byte Parameter1_1
         {
@@ -1042,7 +1042,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter1_1 = 0;  
         public bool ChangedParameter1_1 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 2_1
+        // Parameter 2_1
         [Description("Parameter 1: ")]
         public byte Parameter2_1
         {
@@ -1062,7 +1062,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter2_1 = 0;  
         public bool ChangedParameter2_1 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 3_1
+        // Parameter 3_1
         [Description("Parameter 1: ")]
         public byte Parameter3_1
         {
@@ -1082,7 +1082,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter3_1 = 0;  
         public bool ChangedParameter3_1 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 4_1
+        // Parameter 4_1
         [Description("Parameter 1: ")]
         public byte Parameter4_1
         {
@@ -1102,7 +1102,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter4_1 = 0;  
         public bool ChangedParameter4_1 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 5_1
+        // Parameter 5_1
         [Description("Parameter 1: ")]
         public byte Parameter5_1
         {
@@ -1122,7 +1122,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter5_1 = 0;  
         public bool ChangedParameter5_1 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 6_1
+        // Parameter 6_1
         [Description("Parameter 1: ")]
         public byte Parameter6_1
         {
@@ -1142,7 +1142,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter6_1 = 0;  
         public bool ChangedParameter6_1 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 1_2
+        // Parameter 1_2
         [Description("Parameter 2: ")]
         public byte Parameter1_2
         {
@@ -1164,7 +1164,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter1_2 = 0;  
         public bool ChangedParameter1_2 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 2_2
+        // Parameter 2_2
         [Description("Parameter 2: ")]
         public byte Parameter2_2
         {
@@ -1184,7 +1184,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter2_2 = 0;  
         public bool ChangedParameter2_2 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 3_2
+        // Parameter 3_2
         [Description("Parameter 2: ")]
         public byte Parameter3_2
         {
@@ -1204,7 +1204,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter3_2 = 0;  
         public bool ChangedParameter3_2 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 4_2
+        // Parameter 4_2
         [Description("Parameter 2: ")]
         public byte Parameter4_2
         {
@@ -1224,7 +1224,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter4_2 = 0;  
         public bool ChangedParameter4_2 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 5_2
+        // Parameter 5_2
         [Description("Parameter 2: ")]
         public byte Parameter5_2
         {
@@ -1244,7 +1244,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter5_2 = 0;  
         public bool ChangedParameter5_2 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 6_2
+        // Parameter 6_2
         [Description("Parameter 2: ")]
         public byte Parameter6_2
         {
@@ -1264,7 +1264,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter6_2 = 0;  
         public bool ChangedParameter6_2 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 1_3
+        // Parameter 1_3
         [Description("Parameter 3: ")]
         public byte Parameter1_3
         {
@@ -1285,7 +1285,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter1_3 = 0;  
         public bool ChangedParameter1_3 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 2_3
+        // Parameter 2_3
         [Description("Parameter 3: ")]
         public byte Parameter2_3
         {
@@ -1305,7 +1305,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter2_3 = 0;  
         public bool ChangedParameter2_3 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 3_3
+        // Parameter 3_3
         [Description("Parameter 3: ")]
         public byte Parameter3_3
         {
@@ -1325,7 +1325,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter3_3 = 0;  
         public bool ChangedParameter3_3 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 4_3
+        // Parameter 4_3
         [Description("Parameter 3: ")]
         public byte Parameter4_3
         {
@@ -1345,7 +1345,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter4_3 = 0;  
         public bool ChangedParameter4_3 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 5_3
+        // Parameter 5_3
         [Description("Parameter 3: ")]
         public byte Parameter5_3
         {
@@ -1365,7 +1365,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter5_3 = 0;  
         public bool ChangedParameter5_3 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 6_3
+        // Parameter 6_3
         [Description("Parameter 3: ")]
         public byte Parameter6_3
         {
@@ -1385,7 +1385,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter6_3 = 0;  
         public bool ChangedParameter6_3 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 1_4
+        // Parameter 1_4
         [Description("Parameter 4: ")]
         public byte Parameter1_4
         {
@@ -1406,7 +1406,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter1_4 = 0;  
         public bool ChangedParameter1_4 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 2_4
+        // Parameter 2_4
         [Description("Parameter 4: ")]
         public byte Parameter2_4
         {
@@ -1426,7 +1426,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter2_4 = 0;  
         public bool ChangedParameter2_4 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 3_4
+        // Parameter 3_4
         [Description("Parameter 4: ")]
         public byte Parameter3_4
         {
@@ -1446,7 +1446,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter3_4 = 0;  
         public bool ChangedParameter3_4 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 4_4
+        // Parameter 4_4
         [Description("Parameter 4: ")]
         public byte Parameter4_4
         {
@@ -1466,7 +1466,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter4_4 = 0;  
         public bool ChangedParameter4_4 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 5_4
+        // Parameter 5_4
         [Description("Parameter 4: ")]
         public byte Parameter5_4
         {
@@ -1486,7 +1486,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter5_4 = 0;  
         public bool ChangedParameter5_4 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 6_4
+        // Parameter 6_4
         [Description("Parameter 4: ")]
         public byte Parameter6_4
         {
@@ -1506,7 +1506,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter6_4 = 0;  
         public bool ChangedParameter6_4 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 1_5
+        // Parameter 1_5
         [Description("Parameter 5: ")]
         public byte Parameter1_5
         {
@@ -1527,7 +1527,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter1_5 = 0;  
         public bool ChangedParameter1_5 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 2_5
+        // Parameter 2_5
         [Description("Parameter 5: ")]
         public byte Parameter2_5
         {
@@ -1547,7 +1547,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter2_5 = 0;  
         public bool ChangedParameter2_5 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 3_5
+        // Parameter 3_5
         [Description("Parameter 5: ")]
         public byte Parameter3_5
         {
@@ -1567,7 +1567,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter3_5 = 0;  
         public bool ChangedParameter3_5 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 4_5
+        // Parameter 4_5
         [Description("Parameter 5: ")]
         public byte Parameter4_5
         {
@@ -1587,7 +1587,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter4_5 = 0;  
         public bool ChangedParameter4_5 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 5_5
+        // Parameter 5_5
         [Description("Parameter 5: ")]
         public byte Parameter5_5
         {
@@ -1607,7 +1607,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter5_5 = 0;  
         public bool ChangedParameter5_5 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 6_5
+        // Parameter 6_5
         [Description("Parameter 5: ")]
         public byte Parameter6_5
         {
@@ -1627,7 +1627,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter6_5 = 0;  
         public bool ChangedParameter6_5 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 1_6
+        // Parameter 1_6
         [Description("Parameter 6: ")]
         public byte Parameter1_6
         {
@@ -1649,7 +1649,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter1_6 = 0;  
         public bool ChangedParameter1_6 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 2_6
+        // Parameter 2_6
         [Description("Parameter 6: ")]
         public byte Parameter2_6
         {
@@ -1669,7 +1669,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter2_6 = 0;  
         public bool ChangedParameter2_6 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 3_6
+        // Parameter 3_6
         [Description("Parameter 6: ")]
         public byte Parameter3_6
         {
@@ -1689,7 +1689,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter3_6 = 0;  
         public bool ChangedParameter3_6 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 4_6
+        // Parameter 4_6
         [Description("Parameter 6: ")]
         public byte Parameter4_6
         {
@@ -1709,7 +1709,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter4_6 = 0;  
         public bool ChangedParameter4_6 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 5_6
+        // Parameter 5_6
         [Description("Parameter 6: ")]
         public byte Parameter5_6
         {
@@ -1729,7 +1729,7 @@ namespace US1AV4Panel.Items
         private byte m_Parameter5_6 = 0;  
         public bool ChangedParameter5_6 { get; set; }
 
-        // 2019.12.20_#347-3 : Parameter 6_6
+        // Parameter 6_6
         [Description("Parameter 6: ")]
         public byte Parameter6_6
         {
@@ -1772,7 +1772,7 @@ namespace US1AV4Panel.Items
             // The cases follow the declaration order of the properties: columns 7 to 12, then the
             // second text, the function codes and columns 1 to 6. A new property needs a case
             // here, a case in XPathSetter and a flag reset in the constructor.
-            case "customfunctiontextfirstlanguage": // 2019.12.20_#347-3 : CustomFunctionTextFirstLanguage
+            case "customfunctiontextfirstlanguage": // CustomFunctionTextFirstLanguage
                 // The current text is passed to converter.ToString as it stands, including null
                 // when nothing has been assigned yet.
                 ret = converter.ToString(CustomFunctionTextFirstLanguage);
@@ -1781,323 +1781,323 @@ namespace US1AV4Panel.Items
             // The byte is read through its getter, so the text reflects the stored value whether
             // or not ChangedParameter1_7 is set. The Changed flags themselves cannot be reached by
             // name.
-            case "parameter1_7": // 2019.12.20_#347-3 : Parameter 1_7
+            case "parameter1_7": // Parameter 1_7
                 ret = converter.ToString(Parameter1_7);
                 break;
 
-            case "parameter2_7": // 2019.12.20_#347-3 : Parameter 2_7
+            case "parameter2_7": // Parameter 2_7
                 ret = converter.ToString(Parameter2_7);
                 break;
 
-            case "parameter3_7": // 2019.12.20_#347-3 : Parameter 3_7
+            case "parameter3_7": // Parameter 3_7
                 ret = converter.ToString(Parameter3_7);
                 break;
 
-            case "parameter4_7": // 2019.12.20_#347-3 : Parameter 4_7
+            case "parameter4_7": // Parameter 4_7
                 ret = converter.ToString(Parameter4_7);
                 break;
 
-            case "parameter5_7": // 2019.12.20_#347-3 : Parameter 5_7
+            case "parameter5_7": // Parameter 5_7
                 ret = converter.ToString(Parameter5_7);
                 break;
 
-            case "parameter6_7": // 2019.12.20_#347-3 : Parameter 6_7
+            case "parameter6_7": // Parameter 6_7
                 ret = converter.ToString(Parameter6_7);
                 break;
 
-            case "parameter1_8": // 2019.12.20_#347-3 : Parameter 1_8
+            case "parameter1_8": // Parameter 1_8
                 ret = converter.ToString(Parameter1_8);
                 break;
 
-            case "parameter2_8": // 2019.12.20_#347-3 : Parameter 2_8
+            case "parameter2_8": // Parameter 2_8
                 ret = converter.ToString(Parameter2_8);
                 break;
 
-            case "parameter3_8": // 2019.12.20_#347-3 : Parameter 3_8
+            case "parameter3_8": // Parameter 3_8
                 ret = converter.ToString(Parameter3_8);
                 break;
 
-            case "parameter4_8": // 2019.12.20_#347-3 : Parameter 4_8
+            case "parameter4_8": // Parameter 4_8
                 ret = converter.ToString(Parameter4_8);
                 break;
 
-            case "parameter5_8": // 2019.12.20_#347-3 : Parameter 5_8
+            case "parameter5_8": // Parameter 5_8
                 ret = converter.ToString(Parameter5_8);
                 break;
 
-            case "parameter6_8": // 2019.12.20_#347-3 : Parameter 6_8
+            case "parameter6_8": // Parameter 6_8
                 ret = converter.ToString(Parameter6_8);
                 break;
 
-            case "parameter1_9": // 2019.12.20_#347-3 : Parameter 1_9
+            case "parameter1_9": // Parameter 1_9
                 ret = converter.ToString(Parameter1_9);
                 break;
 
-            case "parameter2_9": // 2019.12.20_#347-3 : Parameter 2_9
+            case "parameter2_9": // Parameter 2_9
                 ret = converter.ToString(Parameter2_9);
                 break;
 
-            case "parameter3_9": // 2019.12.20_#347-3 : Parameter 3_9
+            case "parameter3_9": // Parameter 3_9
                 ret = converter.ToString(Parameter3_9);
                 break;
 
-            case "parameter4_9": // 2019.12.20_#347-3 : Parameter 4_9
+            case "parameter4_9": // Parameter 4_9
                 ret = converter.ToString(Parameter4_9);
                 break;
 
-            case "parameter5_9": // 2019.12.20_#347-3 : Parameter 5_9
+            case "parameter5_9": // Parameter 5_9
                 ret = converter.ToString(Parameter5_9);
                 break;
 
-            case "parameter6_9": // 2019.12.20_#347-3 : Parameter 6_9
+            case "parameter6_9": // Parameter 6_9
                 ret = converter.ToString(Parameter6_9);
                 break;
 
-            case "parameter1_10": // 2019.12.20_#347-3 : Parameter 1_10
+            case "parameter1_10": // Parameter 1_10
                 ret = converter.ToString(Parameter1_10);
                 break;
 
-            case "parameter2_10": // 2019.12.20_#347-3 : Parameter 2_10
+            case "parameter2_10": // Parameter 2_10
                 ret = converter.ToString(Parameter2_10);
                 break;
 
-            case "parameter3_10": // 2019.12.20_#347-3 : Parameter 3_10
+            case "parameter3_10": // Parameter 3_10
                 ret = converter.ToString(Parameter3_10);
                 break;
 
-            case "parameter4_10": // 2019.12.20_#347-3 : Parameter 4_10
+            case "parameter4_10": // Parameter 4_10
                 ret = converter.ToString(Parameter4_10);
                 break;
 
-            case "parameter5_10": // 2019.12.20_#347-3 : Parameter 5_10
+            case "parameter5_10": // Parameter 5_10
                 ret = converter.ToString(Parameter5_10);
                 break;
 
-            case "parameter6_10": // 2019.12.20_#347-3 : Parameter 6_10
+            case "parameter6_10": // Parameter 6_10
                 ret = converter.ToString(Parameter6_10);
                 break;
 
-            case "parameter1_11": // 2019.12.20_#347-3 : Parameter 1_11
+            case "parameter1_11": // Parameter 1_11
                 ret = converter.ToString(Parameter1_11);
                 break;
 
-            case "parameter2_11": // 2019.12.20_#347-3 : Parameter 2_11
+            case "parameter2_11": // Parameter 2_11
                 ret = converter.ToString(Parameter2_11);
                 break;
 
-            case "parameter3_11": // 2019.12.20_#347-3 : Parameter 3_11
+            case "parameter3_11": // Parameter 3_11
                 ret = converter.ToString(Parameter3_11);
                 break;
 
-            case "parameter4_11": // 2019.12.20_#347-3 : Parameter 4_11
+            case "parameter4_11": // Parameter 4_11
                 ret = converter.ToString(Parameter4_11);
                 break;
 
-            case "parameter5_11": // 2019.12.20_#347-3 : Parameter 5_11
+            case "parameter5_11": // Parameter 5_11
                 ret = converter.ToString(Parameter5_11);
                 break;
 
-            case "parameter6_11": // 2019.12.20_#347-3 : Parameter 6_11
+            case "parameter6_11": // Parameter 6_11
                 ret = converter.ToString(Parameter6_11);
                 break;
 
-            case "parameter1_12": // 2019.12.20_#347-3 : Parameter 1_12
+            case "parameter1_12": // Parameter 1_12
                 ret = converter.ToString(Parameter1_12);
                 break;
 
-            case "parameter2_12": // 2019.12.20_#347-3 : Parameter 2_12
+            case "parameter2_12": // Parameter 2_12
                 ret = converter.ToString(Parameter2_12);
                 break;
 
-            case "parameter3_12": // 2019.12.20_#347-3 : Parameter 3_12
+            case "parameter3_12": // Parameter 3_12
                 ret = converter.ToString(Parameter3_12);
                 break;
 
-            case "parameter4_12": // 2019.12.20_#347-3 : Parameter 4_12
+            case "parameter4_12": // Parameter 4_12
                 ret = converter.ToString(Parameter4_12);
                 break;
 
-            case "parameter5_12": // 2019.12.20_#347-3 : Parameter 5_12
+            case "parameter5_12": // Parameter 5_12
                 ret = converter.ToString(Parameter5_12);
                 break;
 
-            case "parameter6_12": // 2019.12.20_#347-3 : Parameter 6_12
+            case "parameter6_12": // Parameter 6_12
                 ret = converter.ToString(Parameter6_12);
                 break;
 
-            case "customfunctiontextsecondlanguage": // 2019.12.20_#347-3 : CustomFunctionTextSecondLanguage
+            case "customfunctiontextsecondlanguage": // CustomFunctionTextSecondLanguage
                 ret = converter.ToString(CustomFunctionTextSecondLanguage);
                 break;
 
             // The function codes are matched as "functioncode1" to "functioncode6", with no
             // separator before the digit.
-            case "functioncode1": // 2019.12.20_#347-3 : FunctionCode1
+            case "functioncode1": // FunctionCode1
                 ret = converter.ToString(FunctionCode1);
                 break;
 
-            case "functioncode2": // 2019.12.20_#347-3 : FunctionCode2
+            case "functioncode2": // FunctionCode2
                 ret = converter.ToString(FunctionCode2);
                 break;
 
-            case "functioncode3": // 2019.12.20_#347-3 : FunctionCode3
+            case "functioncode3": // FunctionCode3
                 ret = converter.ToString(FunctionCode3);
                 break;
 
-            case "functioncode4": // 2019.12.20_#347-3 : FunctionCode4
+            case "functioncode4": // FunctionCode4
                 ret = converter.ToString(FunctionCode4);
                 break;
 
-            case "functioncode5": // 2019.12.20_#347-3 : FunctionCode5
+            case "functioncode5": // FunctionCode5
                 ret = converter.ToString(FunctionCode5);
                 break;
 
-            case "functioncode6": // 2019.12.20_#347-3 : FunctionCode6
+            case "functioncode6": // FunctionCode6
                 ret = converter.ToString(FunctionCode6);
                 break;
 
             // Column 1 of the grid is listed after the function codes here as well; the position
             // of a case does not affect which one matches.
-            case "parameter1_1": // 2019.12.20_#347-3 : Parameter 1_1
+            case "parameter1_1": // Parameter 1_1
                 ret = converter.ToString(Parameter1_1);
                 break;
 
-            case "parameter2_1": // 2019.12.20_#347-3 : Parameter 2_1
+            case "parameter2_1": // Parameter 2_1
                 ret = converter.ToString(Parameter2_1);
                 break;
 
-            case "parameter3_1": // 2019.12.20_#347-3 : Parameter 3_1
+            case "parameter3_1": // Parameter 3_1
                 ret = converter.ToString(Parameter3_1);
                 break;
 
-            case "parameter4_1": // 2019.12.20_#347-3 : Parameter 4_1
+            case "parameter4_1": // Parameter 4_1
                 ret = converter.ToString(Parameter4_1);
                 break;
 
-            case "parameter5_1": // 2019.12.20_#347-3 : Parameter 5_1
+            case "parameter5_1": // Parameter 5_1
                 ret = converter.ToString(Parameter5_1);
                 break;
 
-            case "parameter6_1": // 2019.12.20_#347-3 : Parameter 6_1
+            case "parameter6_1": // Parameter 6_1
                 ret = converter.ToString(Parameter6_1);
                 break;
 
-            case "parameter1_2": // 2019.12.20_#347-3 : Parameter 1_2
+            case "parameter1_2": // Parameter 1_2
                 ret = converter.ToString(Parameter1_2);
                 break;
 
-            case "parameter2_2": // 2019.12.20_#347-3 : Parameter 2_2
+            case "parameter2_2": // Parameter 2_2
                 ret = converter.ToString(Parameter2_2);
                 break;
 
-            case "parameter3_2": // 2019.12.20_#347-3 : Parameter 3_2
+            case "parameter3_2": // Parameter 3_2
                 ret = converter.ToString(Parameter3_2);
                 break;
 
-            case "parameter4_2": // 2019.12.20_#347-3 : Parameter 4_2
+            case "parameter4_2": // Parameter 4_2
                 ret = converter.ToString(Parameter4_2);
                 break;
 
-            case "parameter5_2": // 2019.12.20_#347-3 : Parameter 5_2
+            case "parameter5_2": // Parameter 5_2
                 ret = converter.ToString(Parameter5_2);
                 break;
 
-            case "parameter6_2": // 2019.12.20_#347-3 : Parameter 6_2
+            case "parameter6_2": // Parameter 6_2
                 ret = converter.ToString(Parameter6_2);
                 break;
 
-            case "parameter1_3": // 2019.12.20_#347-3 : Parameter 1_3
+            case "parameter1_3": // Parameter 1_3
                 ret = converter.ToString(Parameter1_3);
                 break;
 
-            case "parameter2_3": // 2019.12.20_#347-3 : Parameter 2_3
+            case "parameter2_3": // Parameter 2_3
                 ret = converter.ToString(Parameter2_3);
                 break;
 
-            case "parameter3_3": // 2019.12.20_#347-3 : Parameter 3_3
+            case "parameter3_3": // Parameter 3_3
                 ret = converter.ToString(Parameter3_3);
                 break;
 
-            case "parameter4_3": // 2019.12.20_#347-3 : Parameter 4_3
+            case "parameter4_3": // Parameter 4_3
                 ret = converter.ToString(Parameter4_3);
                 break;
 
-            case "parameter5_3": // 2019.12.20_#347-3 : Parameter 5_3
+            case "parameter5_3": // Parameter 5_3
                 ret = converter.ToString(Parameter5_3);
                 break;
 
-            case "parameter6_3": // 2019.12.20_#347-3 : Parameter 6_3
+            case "parameter6_3": // Parameter 6_3
                 ret = converter.ToString(Parameter6_3);
                 break;
 
-            case "parameter1_4": // 2019.12.20_#347-3 : Parameter 1_4
+            case "parameter1_4": // Parameter 1_4
                 ret = converter.ToString(Parameter1_4);
                 break;
 
-            case "parameter2_4": // 2019.12.20_#347-3 : Parameter 2_4
+            case "parameter2_4": // Parameter 2_4
                 ret = converter.ToString(Parameter2_4);
                 break;
 
-            case "parameter3_4": // 2019.12.20_#347-3 : Parameter 3_4
+            case "parameter3_4": // Parameter 3_4
                 ret = converter.ToString(Parameter3_4);
                 break;
 
-            case "parameter4_4": // 2019.12.20_#347-3 : Parameter 4_4
+            case "parameter4_4": // Parameter 4_4
                 ret = converter.ToString(Parameter4_4);
                 break;
 
-            case "parameter5_4": // 2019.12.20_#347-3 : Parameter 5_4
+            case "parameter5_4": // Parameter 5_4
                 ret = converter.ToString(Parameter5_4);
                 break;
 
-            case "parameter6_4": // 2019.12.20_#347-3 : Parameter 6_4
+            case "parameter6_4": // Parameter 6_4
                 ret = converter.ToString(Parameter6_4);
                 break;
 
-            case "parameter1_5": // 2019.12.20_#347-3 : Parameter 1_5
+            case "parameter1_5": // Parameter 1_5
                 ret = converter.ToString(Parameter1_5);
                 break;
 
-            case "parameter2_5": // 2019.12.20_#347-3 : Parameter 2_5
+            case "parameter2_5": // Parameter 2_5
                 ret = converter.ToString(Parameter2_5);
                 break;
 
-            case "parameter3_5": // 2019.12.20_#347-3 : Parameter 3_5
+            case "parameter3_5": // Parameter 3_5
                 ret = converter.ToString(Parameter3_5);
                 break;
 
-            case "parameter4_5": // 2019.12.20_#347-3 : Parameter 4_5
+            case "parameter4_5": // Parameter 4_5
                 ret = converter.ToString(Parameter4_5);
                 break;
 
-            case "parameter5_5": // 2019.12.20_#347-3 : Parameter 5_5
+            case "parameter5_5": // Parameter 5_5
                 ret = converter.ToString(Parameter5_5);
                 break;
 
-            case "parameter6_5": // 2019.12.20_#347-3 : Parameter 6_5
+            case "parameter6_5": // Parameter 6_5
                 ret = converter.ToString(Parameter6_5);
                 break;
 
-            case "parameter1_6": // 2019.12.20_#347-3 : Parameter 1_6
+            case "parameter1_6": // Parameter 1_6
                 ret = converter.ToString(Parameter1_6);
                 break;
 
-            case "parameter2_6": // 2019.12.20_#347-3 : Parameter 2_6
+            case "parameter2_6": // Parameter 2_6
                 ret = converter.ToString(Parameter2_6);
                 break;
 
-            case "parameter3_6": // 2019.12.20_#347-3 : Parameter 3_6
+            case "parameter3_6": // Parameter 3_6
                 ret = converter.ToString(Parameter3_6);
                 break;
 
-            case "parameter4_6": // 2019.12.20_#347-3 : Parameter 4_6
+            case "parameter4_6": // Parameter 4_6
                 ret = converter.ToString(Parameter4_6);
                 break;
 
-            case "parameter5_6": // 2019.12.20_#347-3 : Parameter 5_6
+            case "parameter5_6": // Parameter 5_6
                 ret = converter.ToString(Parameter5_6);
                 break;
 
-            case "parameter6_6": // 2019.12.20_#347-3 : Parameter 6_6
+            case "parameter6_6": // Parameter 6_6
                 ret = converter.ToString(Parameter6_6);
                 break;
 
@@ -2128,7 +2128,7 @@ namespace US1AV4Panel.Items
             // NullReferenceException at ToLower, before the switch.
             switch (propertyName)
             {
-            case "customfunctiontextfirstlanguage": // 2019.12.20_#347-3 : CustomFunctionTextFirstLanguage
+            case "customfunctiontextfirstlanguage": // CustomFunctionTextFirstLanguage
                 // The value is assigned through the property rather than the field, so text set by
                 // name still meets the 18-character check and raises the Changed flag outside a
                 // PIF load. A ValidationException from the setter is not caught here and passes
@@ -2136,7 +2136,7 @@ namespace US1AV4Panel.Items
                 this.CustomFunctionTextFirstLanguage = (string)converter.FromString(value, CustomFunctionTextFirstLanguage);
                 break;
 
-            case "parameter1_7": // 2019.12.20_#347-3 : Parameter 1_7
+            case "parameter1_7": // Parameter 1_7
                 // FromString receives the text and the current value, and its result is unboxed
                 // with a (byte) cast. It must therefore come back as a boxed byte, because any
                 // other runtime type, even another integer type, throws InvalidCastException. The
@@ -2144,321 +2144,321 @@ namespace US1AV4Panel.Items
                 this.Parameter1_7 = (byte)converter.FromString(value, Parameter1_7);
                 break;
 
-            case "parameter2_7": // 2019.12.20_#347-3 : Parameter 2_7
+            case "parameter2_7": // Parameter 2_7
                 this.Parameter2_7 = (byte)converter.FromString(value, Parameter2_7);
                 break;
 
-            case "parameter3_7": // 2019.12.20_#347-3 : Parameter 3_7
+            case "parameter3_7": // Parameter 3_7
                 this.Parameter3_7 = (byte)converter.FromString(value, Parameter3_7);
                 break;
 
-            case "parameter4_7": // 2019.12.20_#347-3 : Parameter 4_7
+            case "parameter4_7": // Parameter 4_7
                 this.Parameter4_7 = (byte)converter.FromString(value, Parameter4_7);
                 break;
 
-            case "parameter5_7": // 2019.12.20_#347-3 : Parameter 5_7
+            case "parameter5_7": // Parameter 5_7
                 this.Parameter5_7 = (byte)converter.FromString(value, Parameter5_7);
                 break;
 
-            case "parameter6_7": // 2019.12.20_#347-3 : Parameter 6_7
+            case "parameter6_7": // Parameter 6_7
                 this.Parameter6_7 = (byte)converter.FromString(value, Parameter6_7);
                 break;
 
-            case "parameter1_8": // 2019.12.20_#347-3 : Parameter 1_8
+            case "parameter1_8": // Parameter 1_8
                 this.Parameter1_8 = (byte)converter.FromString(value, Parameter1_8);
                 break;
 
-            case "parameter2_8": // 2019.12.20_#347-3 : Parameter 2_8
+            case "parameter2_8": // Parameter 2_8
                 this.Parameter2_8 = (byte)converter.FromString(value, Parameter2_8);
                 break;
 
-            case "parameter3_8": // 2019.12.20_#347-3 : Parameter 3_8
+            case "parameter3_8": // Parameter 3_8
                 this.Parameter3_8 = (byte)converter.FromString(value, Parameter3_8);
                 break;
 
-            case "parameter4_8": // 2019.12.20_#347-3 : Parameter 4_8
+            case "parameter4_8": // Parameter 4_8
                 this.Parameter4_8 = (byte)converter.FromString(value, Parameter4_8);
                 break;
 
-            case "parameter5_8": // 2019.12.20_#347-3 : Parameter 5_8
+            case "parameter5_8": // Parameter 5_8
                 this.Parameter5_8 = (byte)converter.FromString(value, Parameter5_8);
                 break;
 
-            case "parameter6_8": // 2019.12.20_#347-3 : Parameter 6_8
+            case "parameter6_8": // Parameter 6_8
                 this.Parameter6_8 = (byte)converter.FromString(value, Parameter6_8);
                 break;
 
-            case "parameter1_9": // 2019.12.20_#347-3 : Parameter 1_9
+            case "parameter1_9": // Parameter 1_9
                 this.Parameter1_9 = (byte)converter.FromString(value, Parameter1_9);
                 break;
 
-            case "parameter2_9": // 2019.12.20_#347-3 : Parameter 2_9
+            case "parameter2_9": // Parameter 2_9
                 this.Parameter2_9 = (byte)converter.FromString(value, Parameter2_9);
                 break;
 
-            case "parameter3_9": // 2019.12.20_#347-3 : Parameter 3_9
+            case "parameter3_9": // Parameter 3_9
                 this.Parameter3_9 = (byte)converter.FromString(value, Parameter3_9);
                 break;
 
-            case "parameter4_9": // 2019.12.20_#347-3 : Parameter 4_9
+            case "parameter4_9": // Parameter 4_9
                 this.Parameter4_9 = (byte)converter.FromString(value, Parameter4_9);
                 break;
 
-            case "parameter5_9": // 2019.12.20_#347-3 : Parameter 5_9
+            case "parameter5_9": // Parameter 5_9
                 this.Parameter5_9 = (byte)converter.FromString(value, Parameter5_9);
                 break;
 
-            case "parameter6_9": // 2019.12.20_#347-3 : Parameter 6_9
+            case "parameter6_9": // Parameter 6_9
                 this.Parameter6_9 = (byte)converter.FromString(value, Parameter6_9);
                 break;
 
-            case "parameter1_10": // 2019.12.20_#347-3 : Parameter 1_10
+            case "parameter1_10": // Parameter 1_10
                 this.Parameter1_10 = (byte)converter.FromString(value, Parameter1_10);
                 break;
 
-            case "parameter2_10": // 2019.12.20_#347-3 : Parameter 2_10
+            case "parameter2_10": // Parameter 2_10
                 this.Parameter2_10 = (byte)converter.FromString(value, Parameter2_10);
                 break;
 
-            case "parameter3_10": // 2019.12.20_#347-3 : Parameter 3_10
+            case "parameter3_10": // Parameter 3_10
                 this.Parameter3_10 = (byte)converter.FromString(value, Parameter3_10);
                 break;
 
-            case "parameter4_10": // 2019.12.20_#347-3 : Parameter 4_10
+            case "parameter4_10": // Parameter 4_10
                 this.Parameter4_10 = (byte)converter.FromString(value, Parameter4_10);
                 break;
 
-            case "parameter5_10": // 2019.12.20_#347-3 : Parameter 5_10
+            case "parameter5_10": // Parameter 5_10
                 this.Parameter5_10 = (byte)converter.FromString(value, Parameter5_10);
                 break;
 
-            case "parameter6_10": // 2019.12.20_#347-3 : Parameter 6_10
+            case "parameter6_10": // Parameter 6_10
                 this.Parameter6_10 = (byte)converter.FromString(value, Parameter6_10);
                 break;
 
-            case "parameter1_11": // 2019.12.20_#347-3 : Parameter 1_11
+            case "parameter1_11": // Parameter 1_11
                 this.Parameter1_11 = (byte)converter.FromString(value, Parameter1_11);
                 break;
 
-            case "parameter2_11": // 2019.12.20_#347-3 : Parameter 2_11
+            case "parameter2_11": // Parameter 2_11
                 this.Parameter2_11 = (byte)converter.FromString(value, Parameter2_11);
                 break;
 
-            case "parameter3_11": // 2019.12.20_#347-3 : Parameter 3_11
+            case "parameter3_11": // Parameter 3_11
                 this.Parameter3_11 = (byte)converter.FromString(value, Parameter3_11);
                 break;
 
-            case "parameter4_11": // 2019.12.20_#347-3 : Parameter 4_11
+            case "parameter4_11": // Parameter 4_11
                 this.Parameter4_11 = (byte)converter.FromString(value, Parameter4_11);
                 break;
 
-            case "parameter5_11": // 2019.12.20_#347-3 : Parameter 5_11
+            case "parameter5_11": // Parameter 5_11
                 this.Parameter5_11 = (byte)converter.FromString(value, Parameter5_11);
                 break;
 
-            case "parameter6_11": // 2019.12.20_#347-3 : Parameter 6_11
+            case "parameter6_11": // Parameter 6_11
                 this.Parameter6_11 = (byte)converter.FromString(value, Parameter6_11);
                 break;
 
-            case "parameter1_12": // 2019.12.20_#347-3 : Parameter 1_12
+            case "parameter1_12": // Parameter 1_12
                 this.Parameter1_12 = (byte)converter.FromString(value, Parameter1_12);
                 break;
 
-            case "parameter2_12": // 2019.12.20_#347-3 : Parameter 2_12
+            case "parameter2_12": // Parameter 2_12
                 this.Parameter2_12 = (byte)converter.FromString(value, Parameter2_12);
                 break;
 
-            case "parameter3_12": // 2019.12.20_#347-3 : Parameter 3_12
+            case "parameter3_12": // Parameter 3_12
                 this.Parameter3_12 = (byte)converter.FromString(value, Parameter3_12);
                 break;
 
-            case "parameter4_12": // 2019.12.20_#347-3 : Parameter 4_12
+            case "parameter4_12": // Parameter 4_12
                 this.Parameter4_12 = (byte)converter.FromString(value, Parameter4_12);
                 break;
 
-            case "parameter5_12": // 2019.12.20_#347-3 : Parameter 5_12
+            case "parameter5_12": // Parameter 5_12
                 this.Parameter5_12 = (byte)converter.FromString(value, Parameter5_12);
                 break;
 
-            case "parameter6_12": // 2019.12.20_#347-3 : Parameter 6_12
+            case "parameter6_12": // Parameter 6_12
                 this.Parameter6_12 = (byte)converter.FromString(value, Parameter6_12);
                 break;
 
-            case "customfunctiontextsecondlanguage": // 2019.12.20_#347-3 : CustomFunctionTextSecondLanguage
+            case "customfunctiontextsecondlanguage": // CustomFunctionTextSecondLanguage
                 // This goes through the second-language setter, so the same length check, logging
                 // and Changed flag apply as for the first language.
                 this.CustomFunctionTextSecondLanguage = (string)converter.FromString(value, CustomFunctionTextSecondLanguage);
                 break;
 
-            case "functioncode1": // 2019.12.20_#347-3 : FunctionCode1
+            case "functioncode1": // FunctionCode1
                 // The converted value must be a boxed byte for the cast to succeed. The setter
                 // then raises ChangedFunctionCode1 unless LoadingFromPIF is true.
                 this.FunctionCode1 = (byte)converter.FromString(value, FunctionCode1);
                 break;
 
-            case "functioncode2": // 2019.12.20_#347-3 : FunctionCode2
+            case "functioncode2": // FunctionCode2
                 this.FunctionCode2 = (byte)converter.FromString(value, FunctionCode2);
                 break;
 
-            case "functioncode3": // 2019.12.20_#347-3 : FunctionCode3
+            case "functioncode3": // FunctionCode3
                 this.FunctionCode3 = (byte)converter.FromString(value, FunctionCode3);
                 break;
 
-            case "functioncode4": // 2019.12.20_#347-3 : FunctionCode4
+            case "functioncode4": // FunctionCode4
                 this.FunctionCode4 = (byte)converter.FromString(value, FunctionCode4);
                 break;
 
-            case "functioncode5": // 2019.12.20_#347-3 : FunctionCode5
+            case "functioncode5": // FunctionCode5
                 this.FunctionCode5 = (byte)converter.FromString(value, FunctionCode5);
                 break;
 
-            case "functioncode6": // 2019.12.20_#347-3 : FunctionCode6
+            case "functioncode6": // FunctionCode6
                 this.FunctionCode6 = (byte)converter.FromString(value, FunctionCode6);
                 break;
 
-            case "parameter1_1": // 2019.12.20_#347-3 : Parameter 1_1
+            case "parameter1_1": // Parameter 1_1
                 // Setting a parameter by name goes through the property, so the Changed flag
                 // behaves exactly as it does for a direct assignment.
                 this.Parameter1_1 = (byte)converter.FromString(value, Parameter1_1);
                 break;
 
-            case "parameter2_1": // 2019.12.20_#347-3 : Parameter 2_1
+            case "parameter2_1": // Parameter 2_1
                 this.Parameter2_1 = (byte)converter.FromString(value, Parameter2_1);
                 break;
 
-            case "parameter3_1": // 2019.12.20_#347-3 : Parameter 3_1
+            case "parameter3_1": // Parameter 3_1
                 this.Parameter3_1 = (byte)converter.FromString(value, Parameter3_1);
                 break;
 
-            case "parameter4_1": // 2019.12.20_#347-3 : Parameter 4_1
+            case "parameter4_1": // Parameter 4_1
                 this.Parameter4_1 = (byte)converter.FromString(value, Parameter4_1);
                 break;
 
-            case "parameter5_1": // 2019.12.20_#347-3 : Parameter 5_1
+            case "parameter5_1": // Parameter 5_1
                 this.Parameter5_1 = (byte)converter.FromString(value, Parameter5_1);
                 break;
 
-            case "parameter6_1": // 2019.12.20_#347-3 : Parameter 6_1
+            case "parameter6_1": // Parameter 6_1
                 this.Parameter6_1 = (byte)converter.FromString(value, Parameter6_1);
                 break;
 
-            case "parameter1_2": // 2019.12.20_#347-3 : Parameter 1_2
+            case "parameter1_2": // Parameter 1_2
                 this.Parameter1_2 = (byte)converter.FromString(value, Parameter1_2);
                 break;
 
-            case "parameter2_2": // 2019.12.20_#347-3 : Parameter 2_2
+            case "parameter2_2": // Parameter 2_2
                 this.Parameter2_2 = (byte)converter.FromString(value, Parameter2_2);
                 break;
 
-            case "parameter3_2": // 2019.12.20_#347-3 : Parameter 3_2
+            case "parameter3_2": // Parameter 3_2
                 this.Parameter3_2 = (byte)converter.FromString(value, Parameter3_2);
                 break;
 
-            case "parameter4_2": // 2019.12.20_#347-3 : Parameter 4_2
+            case "parameter4_2": // Parameter 4_2
                 this.Parameter4_2 = (byte)converter.FromString(value, Parameter4_2);
                 break;
 
-            case "parameter5_2": // 2019.12.20_#347-3 : Parameter 5_2
+            case "parameter5_2": // Parameter 5_2
                 this.Parameter5_2 = (byte)converter.FromString(value, Parameter5_2);
                 break;
 
-            case "parameter6_2": // 2019.12.20_#347-3 : Parameter 6_2
+            case "parameter6_2": // Parameter 6_2
                 this.Parameter6_2 = (byte)converter.FromString(value, Parameter6_2);
                 break;
 
-            case "parameter1_3": // 2019.12.20_#347-3 : Parameter 1_3
+            case "parameter1_3": // Parameter 1_3
                 this.Parameter1_3 = (byte)converter.FromString(value, Parameter1_3);
                 break;
 
-            case "parameter2_3": // 2019.12.20_#347-3 : Parameter 2_3
+            case "parameter2_3": // Parameter 2_3
                 this.Parameter2_3 = (byte)converter.FromString(value, Parameter2_3);
                 break;
 
-            case "parameter3_3": // 2019.12.20_#347-3 : Parameter 3_3
+            case "parameter3_3": // Parameter 3_3
                 this.Parameter3_3 = (byte)converter.FromString(value, Parameter3_3);
                 break;
 
-            case "parameter4_3": // 2019.12.20_#347-3 : Parameter 4_3
+            case "parameter4_3": // Parameter 4_3
                 this.Parameter4_3 = (byte)converter.FromString(value, Parameter4_3);
                 break;
 
-            case "parameter5_3": // 2019.12.20_#347-3 : Parameter 5_3
+            case "parameter5_3": // Parameter 5_3
                 this.Parameter5_3 = (byte)converter.FromString(value, Parameter5_3);
                 break;
 
-            case "parameter6_3": // 2019.12.20_#347-3 : Parameter 6_3
+            case "parameter6_3": // Parameter 6_3
                 this.Parameter6_3 = (byte)converter.FromString(value, Parameter6_3);
                 break;
 
-            case "parameter1_4": // 2019.12.20_#347-3 : Parameter 1_4
+            case "parameter1_4": // Parameter 1_4
                 this.Parameter1_4 = (byte)converter.FromString(value, Parameter1_4);
                 break;
 
-            case "parameter2_4": // 2019.12.20_#347-3 : Parameter 2_4
+            case "parameter2_4": // Parameter 2_4
                 this.Parameter2_4 = (byte)converter.FromString(value, Parameter2_4);
                 break;
 
-            case "parameter3_4": // 2019.12.20_#347-3 : Parameter 3_4
+            case "parameter3_4": // Parameter 3_4
                 this.Parameter3_4 = (byte)converter.FromString(value, Parameter3_4);
                 break;
 
-            case "parameter4_4": // 2019.12.20_#347-3 : Parameter 4_4
+            case "parameter4_4": // Parameter 4_4
                 this.Parameter4_4 = (byte)converter.FromString(value, Parameter4_4);
                 break;
 
-            case "parameter5_4": // 2019.12.20_#347-3 : Parameter 5_4
+            case "parameter5_4": // Parameter 5_4
                 this.Parameter5_4 = (byte)converter.FromString(value, Parameter5_4);
                 break;
 
-            case "parameter6_4": // 2019.12.20_#347-3 : Parameter 6_4
+            case "parameter6_4": // Parameter 6_4
                 this.Parameter6_4 = (byte)converter.FromString(value, Parameter6_4);
                 break;
 
-            case "parameter1_5": // 2019.12.20_#347-3 : Parameter 1_5
+            case "parameter1_5": // Parameter 1_5
                 this.Parameter1_5 = (byte)converter.FromString(value, Parameter1_5);
                 break;
 
-            case "parameter2_5": // 2019.12.20_#347-3 : Parameter 2_5
+            case "parameter2_5": // Parameter 2_5
                 this.Parameter2_5 = (byte)converter.FromString(value, Parameter2_5);
                 break;
 
-            case "parameter3_5": // 2019.12.20_#347-3 : Parameter 3_5
+            case "parameter3_5": // Parameter 3_5
                 this.Parameter3_5 = (byte)converter.FromString(value, Parameter3_5);
                 break;
 
-            case "parameter4_5": // 2019.12.20_#347-3 : Parameter 4_5
+            case "parameter4_5": // Parameter 4_5
                 this.Parameter4_5 = (byte)converter.FromString(value, Parameter4_5);
                 break;
 
-            case "parameter5_5": // 2019.12.20_#347-3 : Parameter 5_5
+            case "parameter5_5": // Parameter 5_5
                 this.Parameter5_5 = (byte)converter.FromString(value, Parameter5_5);
                 break;
 
-            case "parameter6_5": // 2019.12.20_#347-3 : Parameter 6_5
+            case "parameter6_5": // Parameter 6_5
                 this.Parameter6_5 = (byte)converter.FromString(value, Parameter6_5);
                 break;
 
-            case "parameter1_6": // 2019.12.20_#347-3 : Parameter 1_6
+            case "parameter1_6": // Parameter 1_6
                 this.Parameter1_6 = (byte)converter.FromString(value, Parameter1_6);
                 break;
 
-            case "parameter2_6": // 2019.12.20_#347-3 : Parameter 2_6
+            case "parameter2_6": // Parameter 2_6
                 this.Parameter2_6 = (byte)converter.FromString(value, Parameter2_6);
                 break;
 
-            case "parameter3_6": // 2019.12.20_#347-3 : Parameter 3_6
+            case "parameter3_6": // Parameter 3_6
                 this.Parameter3_6 = (byte)converter.FromString(value, Parameter3_6);
                 break;
 
-            case "parameter4_6": // 2019.12.20_#347-3 : Parameter 4_6
+            case "parameter4_6": // Parameter 4_6
                 this.Parameter4_6 = (byte)converter.FromString(value, Parameter4_6);
                 break;
 
-            case "parameter5_6": // 2019.12.20_#347-3 : Parameter 5_6
+            case "parameter5_6": // Parameter 5_6
                 this.Parameter5_6 = (byte)converter.FromString(value, Parameter5_6);
                 break;
 
-            case "parameter6_6": // 2019.12.20_#347-3 : Parameter 6_6
+            case "parameter6_6": // Parameter 6_6
                 this.Parameter6_6 = (byte)converter.FromString(value, Parameter6_6);
                 break;
 
@@ -2483,244 +2483,244 @@ namespace US1AV4Panel.Items
         public CustomCommandItem()
             : base()
         {
-            // 2019.12.20_#347-3 : CustomFunctionTextFirstLanguage
+            // CustomFunctionTextFirstLanguage
             this.ChangedCustomFunctionTextFirstLanguage = false;
 
-            // 2019.12.20_#347-3 : Parameter 1_7
+            // Parameter 1_7
             this.ChangedParameter1_7 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 2_7
+            // Parameter 2_7
             this.ChangedParameter2_7 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 3_7
+            // Parameter 3_7
             this.ChangedParameter3_7 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 4_7
+            // Parameter 4_7
             this.ChangedParameter4_7 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 5_7
+            // Parameter 5_7
             this.ChangedParameter5_7 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 6_7
+            // Parameter 6_7
             this.ChangedParameter6_7 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 1_8
+            // Parameter 1_8
             this.ChangedParameter1_8 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 2_8
+            // Parameter 2_8
             this.ChangedParameter2_8 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 3_8
+            // Parameter 3_8
             this.ChangedParameter3_8 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 4_8
+            // Parameter 4_8
             this.ChangedParameter4_8 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 5_8
+            // Parameter 5_8
             this.ChangedParameter5_8 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 6_8
+            // Parameter 6_8
             this.ChangedParameter6_8 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 1_9
+            // Parameter 1_9
             this.ChangedParameter1_9 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 2_9
+            // Parameter 2_9
             this.ChangedParameter2_9 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 3_9
+            // Parameter 3_9
             this.ChangedParameter3_9 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 4_9
+            // Parameter 4_9
             this.ChangedParameter4_9 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 5_9
+            // Parameter 5_9
             this.ChangedParameter5_9 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 6_9
+            // Parameter 6_9
             this.ChangedParameter6_9 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 1_10
+            // Parameter 1_10
             this.ChangedParameter1_10 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 2_10
+            // Parameter 2_10
             this.ChangedParameter2_10 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 3_10
+            // Parameter 3_10
             this.ChangedParameter3_10 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 4_10
+            // Parameter 4_10
             this.ChangedParameter4_10 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 5_10
+            // Parameter 5_10
             this.ChangedParameter5_10 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 6_10
+            // Parameter 6_10
             this.ChangedParameter6_10 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 1_11
+            // Parameter 1_11
             this.ChangedParameter1_11 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 2_11
+            // Parameter 2_11
             this.ChangedParameter2_11 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 3_11
+            // Parameter 3_11
             this.ChangedParameter3_11 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 4_11
+            // Parameter 4_11
             this.ChangedParameter4_11 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 5_11
+            // Parameter 5_11
             this.ChangedParameter5_11 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 6_11
+            // Parameter 6_11
             this.ChangedParameter6_11 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 1_12
+            // Parameter 1_12
             this.ChangedParameter1_12 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 2_12
+            // Parameter 2_12
             this.ChangedParameter2_12 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 3_12
+            // Parameter 3_12
             this.ChangedParameter3_12 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 4_12
+            // Parameter 4_12
             this.ChangedParameter4_12 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 5_12
+            // Parameter 5_12
             this.ChangedParameter5_12 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 6_12
+            // Parameter 6_12
             this.ChangedParameter6_12 = false;  
 
-            // 2019.12.20_#347-3 : CustomFunctionTextSecondLanguage
+            // CustomFunctionTextSecondLanguage
             this.ChangedCustomFunctionTextSecondLanguage = false;
 
-            // 2019.12.20_#347-3 : FunctionCode1
+            // FunctionCode1
             this.ChangedFunctionCode1 = false;  
 
-            // 2019.12.20_#347-3 : FunctionCode2
+            // FunctionCode2
             this.ChangedFunctionCode2 = false;  
 
-            // 2019.12.20_#347-3 : FunctionCode3
+            // FunctionCode3
             this.ChangedFunctionCode3 = false;  
 
-            // 2019.12.20_#347-3 : FunctionCode4
+            // FunctionCode4
             this.ChangedFunctionCode4 = false;  
 
-            // 2019.12.20_#347-3 : FunctionCode5
+            // FunctionCode5
             this.ChangedFunctionCode5 = false;  
 
-            // 2019.12.20_#347-3 : FunctionCode6
+            // FunctionCode6
             this.ChangedFunctionCode6 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 1_1
+            // Parameter 1_1
             this.ChangedParameter1_1 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 2_1
+            // Parameter 2_1
             this.ChangedParameter2_1 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 3_1
+            // Parameter 3_1
             this.ChangedParameter3_1 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 4_1
+            // Parameter 4_1
             this.ChangedParameter4_1 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 5_1
+            // Parameter 5_1
             this.ChangedParameter5_1 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 6_1
+            // Parameter 6_1
             this.ChangedParameter6_1 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 1_2
+            // Parameter 1_2
             this.ChangedParameter1_2 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 2_2
+            // Parameter 2_2
             this.ChangedParameter2_2 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 3_2
+            // Parameter 3_2
             this.ChangedParameter3_2 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 4_2
+            // Parameter 4_2
             this.ChangedParameter4_2 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 5_2
+            // Parameter 5_2
             this.ChangedParameter5_2 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 6_2
+            // Parameter 6_2
             this.ChangedParameter6_2 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 1_3
+            // Parameter 1_3
             this.ChangedParameter1_3 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 2_3
+            // Parameter 2_3
             this.ChangedParameter2_3 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 3_3
+            // Parameter 3_3
             this.ChangedParameter3_3 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 4_3
+            // Parameter 4_3
             this.ChangedParameter4_3 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 5_3
+            // Parameter 5_3
             this.ChangedParameter5_3 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 6_3
+            // Parameter 6_3
             this.ChangedParameter6_3 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 1_4
+            // Parameter 1_4
             this.ChangedParameter1_4 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 2_4
+            // Parameter 2_4
             this.ChangedParameter2_4 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 3_4
+            // Parameter 3_4
             this.ChangedParameter3_4 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 4_4
+            // Parameter 4_4
             this.ChangedParameter4_4 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 5_4
+            // Parameter 5_4
             this.ChangedParameter5_4 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 6_4
+            // Parameter 6_4
             this.ChangedParameter6_4 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 1_5
+            // Parameter 1_5
             this.ChangedParameter1_5 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 2_5
+            // Parameter 2_5
             this.ChangedParameter2_5 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 3_5
+            // Parameter 3_5
             this.ChangedParameter3_5 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 4_5
+            // Parameter 4_5
             this.ChangedParameter4_5 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 5_5
+            // Parameter 5_5
             this.ChangedParameter5_5 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 6_5
+            // Parameter 6_5
             this.ChangedParameter6_5 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 1_6
+            // Parameter 1_6
             this.ChangedParameter1_6 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 2_6
+            // Parameter 2_6
             this.ChangedParameter2_6 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 3_6
+            // Parameter 3_6
             this.ChangedParameter3_6 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 4_6
+            // Parameter 4_6
             this.ChangedParameter4_6 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 5_6
+            // Parameter 5_6
             this.ChangedParameter5_6 = false;  
 
-            // 2019.12.20_#347-3 : Parameter 6_6
+            // Parameter 6_6
             this.ChangedParameter6_6 = false;  
 
         }
