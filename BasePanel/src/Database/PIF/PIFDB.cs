@@ -113,7 +113,7 @@ namespace BasePanel.Database.PIF {
         }
 
         /// <summary>
-        /// Code page 1252, as 008 stores the images; both conversions must use the same one or
+        /// Code page 1252, as RPSDatabaseBLL stores the images; both conversions must use the same one or
         /// non-ASCII bytes change on a round trip.
         /// </summary>
         private byte[] ConvertDBStringToBytes(string str) {
