@@ -192,6 +192,28 @@ namespace ApiService.Tests
         }
 
         [Fact]
+        public async Task ConnectionTypeChangesAskTheAccountManagementLevel()
+        {
+            // The guest (level 1) may read connection types but is below the level asked here for changing panels.
+            _f.Execute("UPDATE tSecurity SET MinLevel = 3 WHERE ID = @id", ("@id", (int)RPSDatabase.BLL.OperationType.ACCOUNT_MANAGEMENT_OBJECTS_HANDLING));
+            try
+            {
+                var (status, _, _) = await _f.SendAsync(HttpMethod.Get, "rpsapi/v2/connectionTypes/", user: "guest", password: "guest");
+                Assert.Equal(HttpStatusCode.OK, status);
+                (status, _, _) = await _f.SendAsync(HttpMethod.Put, "rpsapi/v2/connectionTypes/",
+                    new[] { new { guid = _f.Panel, type = "Internet" } }, user: "guest", password: "guest");
+                Assert.Equal(HttpStatusCode.Forbidden, status);
+                (status, _, _) = await _f.SendAsync(HttpMethod.Put, "rpsapi/v1/connectionTypes/priorities",
+                    new { firstConnection = "Cellular", secondConnection = "Internet", thirdConnection = "Cloud" }, user: "guest", password: "guest");
+                Assert.Equal(HttpStatusCode.Forbidden, status);
+            }
+            finally
+            {
+                _f.Execute("UPDATE tSecurity SET MinLevel = 0 WHERE ID = @id", ("@id", (int)RPSDatabase.BLL.OperationType.ACCOUNT_MANAGEMENT_OBJECTS_HANDLING));
+            }
+        }
+
+        [Fact]
         public async Task AreasAnswerInTheShapeOfTheVersion()
         {
             var v1 = await _f.GetOkAsync(P("v1", "/areas"));

@@ -215,7 +215,7 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
 
             try
             {
-                var checkResult = CheckRequest(OperationType.StatusGet);
+                var checkResult = CheckRequest(OperationType.ACCOUNT_MANAGEMENT_OBJECTS_HANDLING);
                 if (!(checkResult is OkNegotiatedContentResult<MessageInfoModel>))
                     return checkResult;
 
@@ -324,7 +324,7 @@ namespace Ixdalin.RPS.APIHttpServer.Controllers
 
             try
             {
-                var checkResult = CheckRequest(OperationType.StatusGet);
+                var checkResult = CheckRequest(OperationType.ACCOUNT_MANAGEMENT_OBJECTS_HANDLING);
                 if (!(checkResult is OkNegotiatedContentResult<MessageInfoModel>))
                     return checkResult;
 
