@@ -74,11 +74,11 @@ namespace BasePanel.Database.PIF
                     string PIFStr = ConvertBytesToDBString(PIF);
                     oSQLServerCommand.Parameters.AddWithValue("@id", GUID);
                     oSQLServerCommand.Parameters.AddWithValue("@Buffer", PIFStr );
+                    oSQLServerCommand.ExecuteNonQuery();
                 }
-                oSQLServerCommand.ExecuteNonQuery();
                 oSQLServerCommand.Dispose();
                 // Runs on the connection already opened above, so needToOpen is false.
-                if ( !String.IsNullOrWhiteSpace(GUID) ) TouchLastModified( GUID, false );
+                if ( !String.IsNullOrWhiteSpace(GUID) && PIF.Length != 0 ) TouchLastModified( GUID, false );
                 
                 Close();
             }

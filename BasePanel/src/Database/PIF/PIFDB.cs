@@ -71,18 +71,17 @@ namespace BasePanel.Database.PIF {
             // The reader must be closed before another command runs on the same connection.
             reader.Close();
             cmd = new SqlCommand("update DAT set [Data]=@Buffer where [GUID]=@id", this.m_oSQLServerConnection);
-            // Parameters are only added when a GUID was found and the data is non-empty, so the
-            // update below runs without them otherwise.
+            // The update only runs when a GUID was found and the data is non-empty.
             if (GUID != null && PIF.Length > 0) {
                 string pif = ConvertBytesToDBString(PIF);
                 cmd.Parameters.AddWithValue("@id", GUID);
                 cmd.Parameters.AddWithValue("@Buffer", pif);
+                cmd.ExecuteNonQuery();
             }
-            cmd.ExecuteNonQuery();
             cmd.Dispose();
-            // LastModified is only touched when a GUID was found; false keeps the connection
+            // LastModified is only touched when the update ran; false keeps the connection
             // already open here.
-            if (!string.IsNullOrWhiteSpace(GUID))
+            if (!string.IsNullOrWhiteSpace(GUID) && PIF.Length > 0)
             {
                 TouchLastModified(GUID, false);
             }
