@@ -45,4 +45,15 @@ public class PifConversionTests
         assembler.ToPIF(0, 255, 24, PIFTypes.NullPaddedString, "ABCD");
         Assert.Equal(new byte[] { (byte)'A', (byte)'B', (byte)'C', 0xBB }, image);
     }
+
+    // Setting and clearing a bit change the caller's byte.
+    [Fact]
+    public void SetBitChangesTheCallersByte()
+    {
+        byte flags = 0x01;
+        new PIFTools().SetBit(ref flags, 0x04, true);
+        Assert.Equal((byte)0x05, flags);
+        new PIFTools().SetBit(ref flags, 0x01, false);
+        Assert.Equal((byte)0x04, flags);
+    }
 }

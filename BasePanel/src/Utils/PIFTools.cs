@@ -66,7 +66,7 @@ namespace BasePanel.Utils
         /// <param name="target"></param>
         /// <param name="mask"></param>
         /// <param name="value"></param>
-        public void SetBit(byte target, byte mask, bool value)
+        public void SetBit(ref byte target, byte mask, bool value)
         {
             if (value)
                 target |= mask;
