@@ -764,9 +764,8 @@ namespace App.Security.Keys
                 attribute.R.S(attributeValue);
                 request.s.O.S(attribute);
             }
-            request.A.R.d = "" + "1.2.840.113549.1.1.5";
-            byte[]  signature = rsa.SignData(request.s.d(), new 
-    SHA1CryptoServiceProvider());
+            request.A.R.d = CertificateHelper.NN(this.GetSignatureAlgorithm());
+            byte[]  signature = rsa.SignData(request.s.d(), this.GetSignatureAlgorithm());
             byte[]  signatureBits = new byte[signature.Length + 1];
             Array.Copy(signature, 0, signatureBits, 1, signature.Length);
             request.O.j = signatureBits;
