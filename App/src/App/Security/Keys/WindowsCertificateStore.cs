@@ -679,8 +679,8 @@ namespace App.Security.Keys
 			store.Add(certificate);
 		}
 		/// <summary>
-		/// Issues a certificate from a PEM signing request. The certificate is signed with SHA-1
-		/// RSA (OID 1.2.840.113549.1.1.5), and its issuer is the subject saved by the last
+		/// Issues a certificate from a PEM signing request. The certificate is signed with SHA-256
+		/// RSA (OID 1.2.840.113549.1.1.11), and its issuer is the subject saved by the last
 		/// FindCertificateInfo call. Validity starts now in UTC and lasts validityDays days. It
 		/// returns null when neither the private key nor the public key can be found.
 		/// </summary>
@@ -695,14 +695,14 @@ namespace App.Security.Keys
 			OctetStringData certificate = new OctetStringData();
 			certificate.u.U.F = version;
 			certificate.u.V.j = new AsnInteger(1, BufferConverter.Jl(serialNumber)).H();
-			certificate.u.ws.R.d = "1.2.840.113549.1.1.5";
+			certificate.u.ws.R.d = "1.2.840.113549.1.1.11";
 			certificate.u.I.c = CertificateHelper.N(this.subject);
 			certificate.u.y.W.C = CertificateHelper.j(DateTime.UtcNow);
 			certificate.u.y.A.C = CertificateHelper.j(DateTime.UtcNow.AddDays(validityDays));
 			certificate.u.wt = certificateRequest.s.A;
 			certificate.u.Q.e.R.d = "1.2.840.113549.1.1.1";
 			certificate.u.Q.a = certificateRequest.s.D.a;
-			certificate.t.R.d = "1.2.840.113549.1.1.5";
+			certificate.t.R.d = "1.2.840.113549.1.1.11";
 			AttributeCollection2 attributes = certificateRequest.s.O;
 			if ((object)attributes != null && attributes.c() > 0)
 			{
@@ -784,7 +784,7 @@ namespace App.Security.Keys
 				
 			RsaSigner signer = new RsaSigner();
 			signer.ImportParameters(parameters);
-			byte[] signature = signer.b(certificate.u.d(), new HashProvider());
+			byte[] signature = signer.b(certificate.u.d(), new SHA256CryptoServiceProvider());
 
 			// A zero byte is always added at the front, for example 256 bytes become 257 bytes
 			// starting with 00.
