@@ -204,6 +204,9 @@ namespace App.Security.Keys
 					catch (IOException)
 					{
 					}
+					catch (NotSupportedException)
+					{
+					}
 					return ReadSource.Available();
 				}
 				catch (System.Exception)
