@@ -138,12 +138,16 @@ namespace PanelIdentifier
 
         private byte[] ClearReceive()
         {
-            // A single Read returns what has arrived so far, at most one buffer, so a reply
-            // delivered in pieces may come back partial.
+            // A reply is the protocol byte, a count of the bytes after it and those bytes, so
+            // reads go on until that many have come or the panel closes the stream.
             var responseBytes = new byte[_tcpClient.ReceiveBufferSize];
             try
             {
                 var resultLength = _sslStream.Read(responseBytes, 0, _tcpClient.ReceiveBufferSize);
+                for (var read = resultLength; read > 0 && (resultLength < 2 || resultLength < responseBytes[1] + 2); resultLength += read)
+                {
+                    read = _sslStream.Read(responseBytes, resultLength, responseBytes.Length - resultLength);
+                }
                 return responseBytes.Take(resultLength).ToArray();
             }
             catch (Exception ex)
