@@ -12,8 +12,8 @@ namespace RPSDatabase.BLL
 	public partial class PanelDatalock
 	{
 		/// <summary>
-		/// Returns the decrypted value of data-lock record 2 whenever the panel's own data-lock
-		/// record exists, and an empty string when it does not.
+		/// Returns the decrypted value of the panel's own data-lock record, and an empty string
+		/// when it does not exist.
 		/// </summary>
 		public static async Task<string> GetDataLock(string panelGUID)
 		{
@@ -24,9 +24,7 @@ namespace RPSDatabase.BLL
 				tblDataLock panelDatalock = ctx.tblDataLocks.FirstOrDefault(p => p.ID == _panel.DatalockID);
 				if (panelDatalock != null)
 				{
-					// The panel's own record is only tested for existence; the value returned
-					// always comes from the record with ID 2.
-					panelDatalock = ctx.tblDataLocks.FirstOrDefault(p => p.ID == 2);
+					panelDatalock = ctx.tblDataLocks.FirstOrDefault(p => p.ID == _panel.DatalockID);
 					var encrypted = new CCrypt().DecryptString(panelDatalock.Value);
 
 					result = encrypted;

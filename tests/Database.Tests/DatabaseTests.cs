@@ -25,12 +25,14 @@ namespace Database.Tests
                     "INSERT INTO DefaultDat (PANELTYPEID, data, PIFDATAFILE) VALUES (90, 'default', 'T.pif')");
         }
 
-        public void Execute(string sql)
+        public void Execute(string sql, params SqlParameter[] values)
         {
             using (var conn = new SqlConnection(Server.ConnectionString))
             {
                 conn.Open();
-                new SqlCommand(sql, conn).ExecuteNonQuery();
+                var cmd = new SqlCommand(sql, conn);
+                cmd.Parameters.AddRange(values);
+                cmd.ExecuteNonQuery();
             }
         }
 
@@ -218,6 +220,17 @@ namespace Database.Tests
             var third = NewPanel("Third");
             RPSPanel.Add(third, true);
             Assert.Equal("default", System.Text.Encoding.ASCII.GetString(RPSDat.Get(third.GUID).data));
+        }
+
+        [Fact]
+        public async Task DataLockReadFromThePanelsOwnRecord()
+        {
+            _db.Execute("INSERT INTO tblDataLock (ID, Type, Value) VALUES (2, 1, @two), (7, 1, @own)",
+                new SqlParameter("@two", new CCrypt().EncryptString("2222")), new SqlParameter("@own", new CCrypt().EncryptString("7777")));
+            var panel = NewPanel("Locked");
+            panel.DatalockID = 7;
+            RPSPanel.Add(panel, false);
+            Assert.Equal("7777", await PanelDatalock.GetDataLock(panel.GUID));
         }
     }
 }
