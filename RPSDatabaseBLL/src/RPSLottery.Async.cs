@@ -36,12 +36,19 @@ namespace RPSDatabase.BLL
             var lottery = await GetAsync();
             if (lottery != null)
             {
-                lottery.FileID = lottery?.FileID + 1;
+                // The counter is incremented in the database and read back in one transaction, so
+                // overlapping callers each get their own number.
+                using (RPSContext ctx = new RPSContext(EFManager.ConnectionString()))
+                using (var tran = ctx.Database.BeginTransaction())
+                {
+                    await ctx.Database.ExecuteSqlCommandAsync("UPDATE tblLottery SET FileID = FileID + 1 WHERE OperatorID = @p0", lottery.OperatorID);
+                    lottery.FileID = (await ctx.tblLottery.FindAsync(lottery.OperatorID)).FileID;
+                    tran.Commit();
+                }
                 // The name uses the incremented value padded to eight digits, e.g. FileID 42
-                // becomes "00000042.dat". Writing it back makes the next call produce the
-                // following number.
+                // becomes "00000042.dat".
                 datFile = $"{lottery.FileID:00000000}.dat";
-                await ChangeAsync(lottery);
+                EventThrower.ThrowOneEvent(RPSEventType.Change, lottery);
             }
             return datFile;
         }

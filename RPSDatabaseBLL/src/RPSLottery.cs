@@ -38,14 +38,19 @@ namespace RPSDatabase.BLL
 
             if (oneRec != null)
             {
-                // Increment the counter
-                oneRec.FileID = oneRec.FileID + 1;
+                // Increment the counter in the database and read it back in one transaction, so
+                // overlapping callers each get their own number
+                using (var ctx = new RPSContext(EFManager.ConnectionString()))
+                using (var tran = ctx.Database.BeginTransaction())
+                {
+                    ctx.Database.ExecuteSqlCommand("UPDATE tblLottery SET FileID = FileID + 1 WHERE OperatorID = @p0", oneRec.OperatorID);
+                    oneRec.FileID = ctx.tblLottery.Find(oneRec.OperatorID).FileID;
+                    tran.Commit();
+                }
 
                 retval = string.Format("{0:00000000}.dat", oneRec.FileID);
 
-                // The new counter is saved after the name is built. If the save throws, no name is
-                // returned.
-                Change(oneRec);
+                EventThrower.ThrowOneEvent(RPSEventType.Change, oneRec);
             }
 
             return retval;

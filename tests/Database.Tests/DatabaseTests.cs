@@ -232,5 +232,12 @@ namespace Database.Tests
             RPSPanel.Add(panel, false);
             Assert.Equal("7777", await PanelDatalock.GetDataLock(panel.GUID));
         }
+
+        [Fact]
+        public async Task OverlappingCallersGetDistinctDatNames()
+        {
+            var names = await Task.WhenAll(Enumerable.Range(0, 16).Select(i => i % 2 == 0 ? Task.Run(() => RPSLottery.GetNextDat()) : RPSLottery.GetNextDatAsync()));
+            Assert.Equal(16, names.Distinct().Count());
+        }
     }
 }
