@@ -129,7 +129,8 @@ namespace CommonPanel.PIF.US1B
                 panelItemsPIF.PointIndexCode[pointIndexNumber].Invisible = pointIndex.InvisiblePoint;
                 panelItemsPIF.PointIndexCode[pointIndexNumber].LocalArmed = pointIndex.LocalWhileArmed;
                 panelItemsPIF.PointIndexCode[pointIndexNumber].LocalDisarmed = pointIndex.LocalWhileDisarmed;
-                panelItemsPIF.PointDesc[pointIndexNumber].PointDesc = pointIndex.PointTypeName;
+                // The description written from Name above stays; the type name fills in only when Name is null.
+                panelItemsPIF.PointDesc[pointIndexNumber].PointDesc = pointIndex.Name ?? pointIndex.PointTypeName;
                 panelItemsPIF.PointIndexCode[pointIndexNumber].BypassReportAtOccurrence = pointIndex.ReportBypassAtOcccurence;
                 panelItemsPIF.PointIndexCode[pointIndexNumber].Resetable = pointIndex.Resettable;
                 panelItemsPIF.PointIndexCode[pointIndexNumber].RingUntilRestored = pointIndex.RingUntilRestored;

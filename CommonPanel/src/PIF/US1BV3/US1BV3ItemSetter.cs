@@ -297,7 +297,8 @@ namespace CommonPanel.PIF.US1BV3 {
 
         items.PointIndexCode[i].LocalDisarmed = pointIndex.LocalWhileDisarmed;
 
-        items.PointIndexName[i].PointIndexNameTextFirstLanguage = pointIndex.PointTypeName;
+        // The name written from Name above stays; the type name fills in only when Name is null.
+        items.PointIndexName[i].PointIndexNameTextFirstLanguage = pointIndex.Name ?? pointIndex.PointTypeName;
 
         items.PointIndexCode[i].BypassReportAtOccurrence = pointIndex.ReportBypassAtOcccurence;
 
