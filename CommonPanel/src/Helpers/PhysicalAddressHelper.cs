@@ -38,8 +38,9 @@ namespace CommonPanel.Helpers
         public static void Split(string mungedAddress)
         {
             // With fewer than four parts the whole text is the street and the other fields are
-            // null, so no values of an earlier call remain. Parts beyond the fourth are ignored.
-            string[] address = mungedAddress.Split(DELIM.ToCharArray());
+            // null, so no values of an earlier call remain; a null address gives four nulls. Parts
+            // beyond the fourth are ignored.
+            string[] address = (mungedAddress ?? "").Split(DELIM.ToCharArray());
             if (address.Length > 3)
             {
                 Street = address[0];
