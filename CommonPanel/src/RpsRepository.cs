@@ -217,8 +217,8 @@ namespace CommonPanel
                 
                 PIFHandler myPIFHandler = new PIFHandler();                
                 // When this session first loaded a different panel, as with a template, the PIF
-                // data is written under that source panel's GUID. Otherwise it is written under
-                // the new one.
+                // data starts from that source panel's image; otherwise from the new panel's
+                // default image. Either way Update saves it under the new panel's ConfigurationId.
                 if (!string.IsNullOrEmpty(_sourcePanelGuid) && !_sourcePanelGuid.Equals(panelGuid))
                 {
                     myPIFHandler.Update(panelConfig, _sourcePanelGuid, true); 
