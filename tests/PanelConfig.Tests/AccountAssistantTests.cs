@@ -1,4 +1,5 @@
 using Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Account;
+using Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Reporting;
 using Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Users;
 using Ixdalin.PanelConfig.Interfaces.Enumeration;
 using Ixdalin.PanelConfig.Validation;
@@ -36,6 +37,13 @@ namespace PanelConfig.Tests
             Assert.Null(user["Passcode"]);
             Assert.Null(user["Name"]);
             Assert.False(user.HasErrors);
+        }
+
+        [Fact]
+        public void AnSdi2DeviceIsNamedByTheNumbersItIsGiven()
+        {
+            var device = new Sdi2Device { AddressNumber = 1, DestinationNumber = 3 };
+            Assert.Equal("SDI2 Address 1 (#3)", device.Name);
         }
     }
 }

@@ -7,9 +7,18 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Reporting
     {
         public CellularDevice()
         {
-            // The name is built once, from DestinationNumber as it stands when the object is
-            // created.
+            // The name is built here and again whenever DestinationNumber is set.
             Name = $"Plug-in Cellular IP, {DestinationNumber}";
+        }
+
+        public override int DestinationNumber
+        {
+            get { return base.DestinationNumber; }
+            set
+            {
+                base.DestinationNumber = value;
+                Name = $"Plug-in Cellular IP, {DestinationNumber}";
+            }
         }
     }
 }

@@ -35,7 +35,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Reporting
 
         public DestinationDeviceGroups DeviceType { get; set; }
 
-        public int DestinationNumber { get; set; }
+        public virtual int DestinationNumber { get; set; }
 
         
         public bool IsSelectable

@@ -5,13 +5,37 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Reporting
     /// </summary>
     public class Sdi2Device : Device, IDevice
     {
+        private int _addressNumber;
+
         public Sdi2Device()
         {
-            // The name is built once, from AddressNumber and DestinationNumber as they stand at
-            // construction.
-            Name = $"SDI2 Address {AddressNumber} (#{DestinationNumber})";
+            // The name is built here and again whenever AddressNumber or DestinationNumber is set.
+            SetName();
         }
 
-        public int AddressNumber { get; set; }
+        public int AddressNumber
+        {
+            get { return _addressNumber; }
+            set
+            {
+                _addressNumber = value;
+                SetName();
+            }
+        }
+
+        public override int DestinationNumber
+        {
+            get { return base.DestinationNumber; }
+            set
+            {
+                base.DestinationNumber = value;
+                SetName();
+            }
+        }
+
+        private void SetName()
+        {
+            Name = $"SDI2 Address {AddressNumber} (#{DestinationNumber})";
+        }
     }
 }
