@@ -359,13 +359,17 @@ namespace RpsConfigurationServices
         }
         private byte[] ClearReceive()
         {
-            // A single Read returns whatever has arrived, up to the socket buffer size. A reply
-            // split across several reads comes back partial.
+            // A reply is the protocol byte, a count of the bytes after it and those bytes, so
+            // reads go on until that many have come or the panel closes the stream.
             var buffer = new byte[_tcpClient.ReceiveBufferSize];
 
             try
             {
                 var receivedSize = _sslStream.Read(buffer, 0, _tcpClient.ReceiveBufferSize);
+                for (var read = receivedSize; read > 0 && (receivedSize < 2 || receivedSize < buffer[1] + 2); receivedSize += read)
+                {
+                    read = _sslStream.Read(buffer, receivedSize, buffer.Length - receivedSize);
+                }
                 return buffer.Take(receivedSize).ToArray();
             }
             catch (Exception ex)
