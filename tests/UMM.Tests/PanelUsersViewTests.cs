@@ -84,6 +84,32 @@ namespace UMM.Tests
         }
 
         [Fact]
+        public void SavingASortedGridWritesEachRowToItsOwnUser()
+        {
+            using (var ui = new Ui())
+            {
+                Views views = _db.Views;
+                GridControl grid = Ui.Field<GridControl>(views.PanelUsers, "_usersGrid");
+                ui.Then(f =>
+                {
+                    Ui.Find<ListView>(f, "_panelsList").Items.Cast<ListViewItem>().Single(i => i.Text == "West").Selected = true;
+                    Ui.Click(f, "_OKBtn");
+                });
+                Ui.Click(views.PanelUsers, "_selectBtn");
+                string installerPasscode = StoredUser(_db, "West", 0).Passcode;
+                // Two header clicks sort by passcode descending, so no user stays on its own row.
+                views.PanelUsers.SortCol(PasscodeCol);
+                views.PanelUsers.SortCol(PasscodeCol);
+                Type(grid, Enumerable.Range(1, grid.RowCount).Single(r => grid[r, 0].Text == "User 1"), PasscodeCol, "1357");
+                Ui.Click(views.PanelUsers, "_btnSave");
+                Assert.Equal(new[] { "Select Panel" }, ui.Seen);
+                Assert.Equal(("1357", "ALICE"), (StoredUser(_db, "West", 1).Passcode, StoredUser(_db, "West", 1).UserNameFirstLanguage));
+                Assert.Equal(installerPasscode, StoredUser(_db, "West", 0).Passcode);
+                Assert.Equal("900002", StoredUser(_db, "West", 2).Passcode);
+            }
+        }
+
+        [Fact]
         public void PanelUsersViewEditsAUserFromTheStoredImageWithUndoRedoAndSavesIt()
         {
             using (var ui = new Ui())

@@ -40,6 +40,7 @@ namespace UMM.Tests
             PanelUsersViewTests.AddPanel(this, "Depot", "1111");
             PanelUsersViewTests.AddPanel(this, "North", "3333");
             PanelUsersViewTests.AddPanel(this, "South", "4444");
+            PanelUsersViewTests.AddPanel(this, "West", "5555");
         }
 
         public void AddOperator(string guid, string name, string password, short level)

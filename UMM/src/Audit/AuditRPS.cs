@@ -269,12 +269,12 @@ namespace UMM.Audit
                 //Compare the current rows against the current panel's values
                 error = attribs.MaxUsers;
 
-                // Grid row r corresponds to panel user r-1. Rows beyond the panel's MaxUsers are
-                // never compared, so they are never reported as changed.
+                // Grid row r is compared with the panel user its row header names. Rows beyond the
+                // panel's MaxUsers are never compared, so they are never reported as changed.
                 for (int r = 1; r <= currentRow && (r - 1) < error; ++r)
                 {
                     RPSUser userRowVals = CreatePanelUserUserFromRow(r, usersGrid, attribs.CardDataType);
-                    RPSUser currentUserVals = currentPanel.GetUser(r - 1);
+                    RPSUser currentUserVals = currentPanel.GetUser(int.Parse(usersGrid[r, 0].Text.Split(' ')[1]));
 
                     // A row is counted as changed only when both the grid row and the stored panel
                     // user exist.
@@ -334,7 +334,7 @@ namespace UMM.Audit
                         bResult &= ValidatePanelUserSiteCode(userRow.SiteCode, crow, attribs.CardDataType);
                         bResult &= ValidateSiteCodeAndCardData(userRow.SiteCode, userRow.AccessCode, crow, attribs.CardDataType);
                         bResult &= ValidatePanelUserGroups(userRow.UserGroup, crow);
-                        bResult &= ValidatePanelUserAreaAuthoritiesAreValid(userRow.AreaLevels, crow);
+                        bResult &= ValidatePanelUserAreaAuthoritiesAreValid(userRow.AreaLevels, crow, int.Parse(usersGrid[crow, 0].Text.Split(' ')[1]));
                         bResult &= ValidatePanelUsersLanguage(userRow.Language, crow);
                         bResult &= ValidatePanelUserKeyFob(userRow.KeyFob, attribs.WirelessType, crow);
                     }
@@ -529,15 +529,16 @@ namespace UMM.Audit
         /// </summary>
         /// <param name="areaAuthorites"></param>
         /// <param name="changedRow"></param>
+        /// <param name="userNumber"></param>
         /// <returns></returns>
-        private bool ValidatePanelUserAreaAuthoritiesAreValid(int[] areaAuthorites, int changedRow)
+        private bool ValidatePanelUserAreaAuthoritiesAreValid(int[] areaAuthorites, int changedRow, int userNumber)
         {
             bool bResult = false;
             bool authLevelStatus = true;
             int maxAuthLevel = MAX_AUTH_LEVEL;
 
-            // Grid row 1 is user 0, the only user whose area authority may go up to 15.
-            if ((changedRow - 1) == 0)
+            // User 0 is the only user whose area authority may go up to 15.
+            if (userNumber == 0)
             {
                 maxAuthLevel = MAX_AUTH_LEVEL_FOR_USER_0;
             }
@@ -552,8 +553,8 @@ namespace UMM.Audit
                     // return false. The loop continues so that every bad area is reported.
                     authLevelStatus &= bResult;
 
-                    // The message shows the user number (row - 1), not the grid row.
-                    string errorDescriptor = string.Format("An invalid Area Authority was entered ({0}). Area Authorites for User # {1} must be between 0 and {2}.", area, (changedRow - 1), maxAuthLevel);
+                    // The message shows the user number, not the grid row.
+                    string errorDescriptor = string.Format("An invalid Area Authority was entered ({0}). Area Authorites for User # {1} must be between 0 and {2}.", area, userNumber, maxAuthLevel);
 
                     UMMEvents.ThrowAuditEvent(changedRow, errorDescriptor, AuditEventEnum.Error);
                 }
@@ -2519,7 +2520,7 @@ namespace UMM.Audit
                         if (bResult)
                         {
                             bResult &= ValidatePanelUserKeyFob(keyFob, attribs.WirelessType, siteCode);
-                            bResult &= ValidatePanelUserAreaAuthoritiesAreValid(areaLevels, tempUserNumber + 1);
+                            bResult &= ValidatePanelUserAreaAuthoritiesAreValid(areaLevels, tempUserNumber + 1, tempUserNumber);
                         }
 
                         if (bResult)

@@ -593,8 +593,8 @@ namespace UMM.CustomControls
                 }
 
                 // This row header text is what generatePasscodeToolStripMenuItem_Click compares to
-                // find the installer and what ShowAreaAuthoritiesDialogBox parses for the user
-                // number.
+                // find the installer and what ShowAreaAuthoritiesDialogBox, the audit and the save
+                // parse for the user number.
                 cellData[rowCount, 0] = string.Format("User {0}", rowCount);
                 if (IsUserMapped(rowCount, user.Passcode, user.UserNameFirstLanguage, onePanel.Account))
                 {
@@ -1211,7 +1211,7 @@ namespace UMM.CustomControls
             HashSet<int> changedRows = null;
             // Only an audit Success goes on to save. Fail and NothingToAudit only show a message.
             // changedRows holds grid row indexes, not user numbers; MappingsNotCompromised
-            // subtracts one to get the user.
+            // reads the user number from each row's header.
             switch (AuditOK(out changedRows))
             {
                 case UMM.Audit.AuditRPS.AuditResult.Success:
@@ -1260,7 +1260,8 @@ namespace UMM.CustomControls
                         string newPasscode = _usersGrid[row, (int)PanelUsersColIndex.Passcode].Text;
                         string newUserName = _usersGrid[row, (int)PanelUsersColIndex.UserName].Text;
 
-                        BasePanel.PanelAbstractions.RPSUser currentPanelUser = _currentPanel.GetUser(row-1);
+                        int userNumber = int.Parse(_usersGrid[row, 0].Text.Split(' ')[1]);
+                        BasePanel.PanelAbstractions.RPSUser currentPanelUser = _currentPanel.GetUser(userNumber);
                         string changedUserConflictLog = string.Empty;
                         if ( !currentPanelUser.Passcode.Equals(newPasscode) )
                         {
@@ -1276,7 +1277,7 @@ namespace UMM.CustomControls
                                 newprop = "<blank>";
                             }
                             mapsNotConpromised = false;
-                            changedUserConflictLog = String.Format("Passcode for the mapped User {0} was changed from {1} to {2}.\r\n", row-1, oldprop, newprop);
+                            changedUserConflictLog = String.Format("Passcode for the mapped User {0} was changed from {1} to {2}.\r\n", userNumber, oldprop, newprop);
                             sb.Append(changedUserConflictLog);
                         }
                         if ( !currentPanelUser.UserNameFirstLanguage.Equals(newUserName) )
@@ -1292,7 +1293,7 @@ namespace UMM.CustomControls
                                 newprop = "<blank>";
                             }
                             mapsNotConpromised = false;
-                            changedUserConflictLog = String.Format("User Name for the mapped User {0} was changed from {1} to {2}.\r\n", row - 1, oldprop, newprop);
+                            changedUserConflictLog = String.Format("User Name for the mapped User {0} was changed from {1} to {2}.\r\n", userNumber, oldprop, newprop);
                             sb.Append(changedUserConflictLog);
                         }
                     }
@@ -1313,9 +1314,10 @@ namespace UMM.CustomControls
         }
 
         /// <summary>
-        /// Writes edited users back to the panel and logs each changed field. Grid row r is taken
-        /// as panel user r - 1 throughout, and rows past MaxUsers are never read. The PIF is
-        /// rebuilt and stored once, after all rows, and only when at least one user differed.
+        /// Writes edited users back to the panel and logs each changed field. Each grid row is
+        /// taken as the panel user its row header names, even after a sort, and rows past MaxUsers
+        /// are never read. The PIF is rebuilt and stored once, after all rows, and only when at
+        /// least one user differed.
         /// </summary>
         private void SavePanelUserChangesToDB()
         {
@@ -1340,7 +1342,8 @@ namespace UMM.CustomControls
                 for (int row = 1; row <= gridRowCount && row - 1 < maxUsers; row++)
                 {
                     BasePanel.PanelAbstractions.RPSUser updatedUser = UMM.Audit.AuditRPS.CreatePanelUserUserFromRow(row, _usersGrid, panelAtts.CardDataType);
-                    BasePanel.PanelAbstractions.RPSUser currentUser = _currentPanel.GetUser(row - 1);
+                    int userNumber = int.Parse(_usersGrid[row, 0].Text.Split(' ')[1]);
+                    BasePanel.PanelAbstractions.RPSUser currentUser = _currentPanel.GetUser(userNumber);
                     if (updatedUser != null && currentUser != null)
                     {
                         // The language names are panel-wide values read from user 0 above, so they
@@ -1358,16 +1361,16 @@ namespace UMM.CustomControls
                             changedUsers.Add(row);
                             panelChanged = true;
 
-                            _currentPanel.SetUser(row - 1, updatedUser);
+                            _currentPanel.SetUser(userNumber, updatedUser);
 
                             string currentLanguage = GetLanguageString(currentUser.Language, firstLanguage, secondLanguage);
                             string updatedLanguage = GetLanguageString(updatedUser.Language, firstLanguage, secondLanguage);
-                            CheckForChanges(_panelName, (row - 1).ToString(), "User Name", currentUser.UserNameFirstLanguage, updatedUser.UserNameFirstLanguage);
-                            CheckForChanges(_panelName, (row - 1).ToString(), "Passcode", currentUser.Passcode, updatedUser.Passcode);
-                            CheckForChanges(_panelName, (row - 1).ToString(), "User Group", currentUser.UserGroup.ToString(), updatedUser.UserGroup.ToString());
-                            CheckForChanges(_panelName, (row - 1).ToString(), "User Language", currentLanguage, updatedLanguage);
-                            CheckForChanges(_panelName, (row - 1).ToString(), "Site Code", currentUser.SiteCode.ToString(), updatedUser.SiteCode.ToString());
-                            CheckForChanges(_panelName, (row - 1).ToString(), "Remote Access", currentUser.RemoteAccess.ToString(), updatedUser.RemoteAccess.ToString());
+                            CheckForChanges(_panelName, userNumber.ToString(), "User Name", currentUser.UserNameFirstLanguage, updatedUser.UserNameFirstLanguage);
+                            CheckForChanges(_panelName, userNumber.ToString(), "Passcode", currentUser.Passcode, updatedUser.Passcode);
+                            CheckForChanges(_panelName, userNumber.ToString(), "User Group", currentUser.UserGroup.ToString(), updatedUser.UserGroup.ToString());
+                            CheckForChanges(_panelName, userNumber.ToString(), "User Language", currentLanguage, updatedLanguage);
+                            CheckForChanges(_panelName, userNumber.ToString(), "Site Code", currentUser.SiteCode.ToString(), updatedUser.SiteCode.ToString());
+                            CheckForChanges(_panelName, userNumber.ToString(), "Remote Access", currentUser.RemoteAccess.ToString(), updatedUser.RemoteAccess.ToString());
 
                             string currentCardData = string.Empty;
                             string updatedCardData = string.Empty;
@@ -1397,10 +1400,10 @@ namespace UMM.CustomControls
                                     updatedCardData = updatedUser.AccessCode.ToString();
                                 }
                             }
-                            CheckForChanges(_panelName, (row - 1).ToString(), "Card Data", currentCardData, updatedCardData);
+                            CheckForChanges(_panelName, userNumber.ToString(), "Card Data", currentCardData, updatedCardData);
                             // Keyfob changes are logged under the header text set for the panel's
                             // wireless type.
-                            CheckForChanges(_panelName, (row - 1).ToString(), PanelUsersColumns[(int)PanelUsersColIndex.WirelessKeyfob - 1], currentUser.KeyFob, updatedUser.KeyFob);
+                            CheckForChanges(_panelName, userNumber.ToString(), PanelUsersColumns[(int)PanelUsersColIndex.WirelessKeyfob - 1], currentUser.KeyFob, updatedUser.KeyFob);
                         }
                     }
                 }
