@@ -1,6 +1,8 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using RPSDatabase.BLL;
+using UMM.DB;
 using UMM.Forms;
 using UMM.Licensing;
 using Xunit;
@@ -46,6 +48,26 @@ namespace UMM.Tests
             Assert.Contains("requires level 15", lowLevel);
             Assert.Equal(UmmFixture.Operator, dlg.UMMUser);
             Assert.Equal(_db.OperatorGUID, dlg.UMMUserGUID);
+        }
+
+        [Fact]
+        public void TheSavedDatabasePasswordIsNotPlainAndReadsBackAsDoOlderPlainFiles()
+        {
+            var state = new StateData();
+            string file = state.StateDataFileName, before = File.Exists(file) ? File.ReadAllText(file) : null;
+            try
+            {
+                File.WriteAllText(file, "<StateData><DB><SQLUser>sa</SQLUser><SQLPassword>older-pw</SQLPassword></DB></StateData>");
+                Assert.Equal("older-pw", StateData.DeserializeXML().DB.SQLPassword);
+                state.DB = new DBSettings { SQLUser = "sa", SQLPassword = "stand-in-pw" };
+                state.SerializeXMLFile();
+                Assert.DoesNotContain("stand-in-pw", File.ReadAllText(file));
+                Assert.Equal(("sa", "stand-in-pw"), (StateData.DeserializeXML().DB.SQLUser, StateData.DeserializeXML().DB.SQLPassword));
+            }
+            finally
+            {
+                if (before == null) File.Delete(file); else File.WriteAllText(file, before);
+            }
         }
 
         [Fact]
