@@ -24,7 +24,6 @@ namespace RPSDatabase.BLL
 				tblDataLock panelDatalock = ctx.tblDataLocks.FirstOrDefault(p => p.ID == _panel.DatalockID);
 				if (panelDatalock != null)
 				{
-					panelDatalock = ctx.tblDataLocks.FirstOrDefault(p => p.ID == _panel.DatalockID);
 					var encrypted = new CCrypt().DecryptString(panelDatalock.Value);
 
 					result = encrypted;
