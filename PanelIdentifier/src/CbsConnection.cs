@@ -132,14 +132,14 @@ namespace PanelIdentifier
             {
                 _wsclient.Open();
                 // This polls every 100 ms until Opened or Error fires and has no limit of its own.
-                // An exception from Open is swallowed, leaving IsConnected false.
                 while (!(IsConnected || Aborted))
                 {
                     Thread.Sleep(100);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                throw new ConnectToPanelException("Unable to open relay connection", ex);
             }
         }
 

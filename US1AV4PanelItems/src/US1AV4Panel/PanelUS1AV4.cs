@@ -344,9 +344,9 @@ namespace US1AV4Panel
                     KeyFobConvert = oneUser.KeyFob;
                 }
                 int kf = 0;
-                // The parsed key-fob value is not stored in any item, and a failed parse leaves kf
-                // at 0.
+                // A key fob string that does not parse, or is empty, stores 0.
                 int.TryParse(KeyFobConvert, out kf);
+                Items.Devices[index].ExternalIdentifier = kf;
                 // Returns true for any in-range index; an out-of-range index returns false without
                 // throwing, unlike GetUser.
                 success = true; // always success.

@@ -371,7 +371,7 @@ namespace App.Security.Keys
                 }
                 else if (this.certificate.GI() == 2)
                 {
-                    buffer.ID("" + "");
+                    buffer.ID("" + "ssh-dss");
                     IDsaPublicKey dsaKey = (IDsaPublicKey)this.certificate.GM();
                     buffer.Ip(dsaKey.GetParams().GetP().H());
                     buffer.Ip(dsaKey.GetParams().GetQ().H());
@@ -396,7 +396,7 @@ namespace App.Security.Keys
                     }
                     else if (this.certificate.GI() == 2)
                     {
-                        line = "" + "ssh-dsa ";
+                        line = "" + "ssh-dss ";
                     }
                     line += BufferConverter.V(BufferConverter.A(buffer.w())).Replace("" + "\r\n", "" + "");
                     if (this.certComment.Length > 0)
@@ -544,7 +544,19 @@ namespace App.Security.Keys
                 {
                     if (this.replaceKey)
                     {
+                        // The old key and context go with the container, so generation runs on a
+                        // new keyset.
+                        WinSSL.CryptDestroyKey.Invoke(key);
+                        key = IntPtr.Zero;
+                        WinSSL.CryptReleaseContext.Invoke(context, 0);
+                        context = IntPtr.Zero;
                         this.DeleteKeyContainer(containerName);
+                        if (!WinSSL.CryptAcquireContext.Invoke(ref context, containerName, provider, providerType, 8))
+                        {
+                            string message = string.Format("" + "Could not create new keyset: {0}", NSSystem.FormatLastError());
+                            throw new 
+    CertificateException(221, message);
+                        }
                     }
                     else
                     {

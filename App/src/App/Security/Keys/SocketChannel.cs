@@ -755,8 +755,9 @@ namespace App.Security.Keys {
 				}
 				Close();
 			}
-			catch
+			catch (Exception ex)
 			{
+				FailWith(new CertificateException(ex));
 			}
 		}
 
