@@ -63,6 +63,34 @@ public class LogAndCertificateTests
         }
     }
 
+    [Fact]
+    public void UninstallerExitsWithFailureWhenTheRootStoreCannotBeWritten()
+    {
+        X509Certificate2 named = SelfSigned("CN=Ixdalin ST Root CA 2019");
+        var store = new X509Store(StoreName.Root, StoreLocation.LocalMachine);
+        store.Open(OpenFlags.ReadWrite);
+        store.Add(named);
+        try
+        {
+            // Mono keeps this store as files in the Trust directory; a read-only bind mount in a private
+            // mount namespace makes the removal fail for the uninstaller alone, as without administrator rights.
+            string trust = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), ".mono", "certs", "Trust");
+            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CertificateUninstaller.exe");
+            var script = "mount --bind -o ro '" + trust + "' '" + trust + "'; exec mono '" + exe + "'";
+            using (var p = Process.Start(new ProcessStartInfo("unshare", "-m sh -c \"" + script + "\"") { UseShellExecute = false, RedirectStandardError = true }))
+            {
+                p.StandardError.ReadToEnd();
+                p.WaitForExit(60000);
+                Assert.NotEqual(0, p.ExitCode);
+            }
+        }
+        finally
+        {
+            store.Remove(named);
+            store.Close();
+        }
+    }
+
     static X509Certificate2 SelfSigned(string subject)
     {
         string file = Path.GetTempFileName();
