@@ -79,9 +79,10 @@ public class LogAndCertificateTests
             var script = "mount --bind -o ro '" + trust + "' '" + trust + "'; exec mono '" + exe + "'";
             using (var p = Process.Start(new ProcessStartInfo("unshare", "-m sh -c \"" + script + "\"") { UseShellExecute = false, RedirectStandardError = true }))
             {
-                p.StandardError.ReadToEnd();
+                string error = p.StandardError.ReadToEnd();
                 p.WaitForExit(60000);
                 Assert.NotEqual(0, p.ExitCode);
+                Assert.Contains("Read-only", error);
             }
         }
         finally
