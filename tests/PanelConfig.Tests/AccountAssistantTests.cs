@@ -1,6 +1,7 @@
 using Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Account;
 using Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Reporting;
 using Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Users;
+using Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Users.Pages;
 using Ixdalin.PanelConfig.Interfaces.Enumeration;
 using Ixdalin.PanelConfig.Validation;
 using Xunit;
@@ -37,6 +38,20 @@ namespace PanelConfig.Tests
             Assert.Null(user["Passcode"]);
             Assert.Null(user["Name"]);
             Assert.False(user.HasErrors);
+        }
+
+        [Fact]
+        public void NextStaysDisabledWhileAnyUserRowHasAnError()
+        {
+            var page = new UsersManagerPageViewModel();
+            var a = new UserInfoViewModelDetail(Validator()) { Name = new string('a', 33) };
+            var b = new UserInfoViewModelDetail(Validator()) { Name = "Bob" };
+            Assert.NotNull(a["Name"]);
+            Assert.Null(b["Name"]);
+            Assert.False(page.CanGoNextPage);
+            a.Name = "Alice";
+            Assert.Null(a["Name"]);
+            Assert.True(page.CanGoNextPage);
         }
 
         [Fact]

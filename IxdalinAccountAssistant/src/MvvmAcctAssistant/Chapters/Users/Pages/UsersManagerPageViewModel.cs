@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Ixdalin.AccountAssistant.MvvmAcctAssistant.Interfaces;
 using Ixdalin.AccountAssistant.Shared.Messages;
 using GalaSoft.MvvmLight;
@@ -11,6 +12,7 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Users.Pages
     public class UsersManagerPageViewModel : ViewModelBase, IPageViewModel, IWizardNav
     {
         private bool _canGoNextPage;
+        private readonly HashSet<object> _rowsWithErrors = new HashSet<object>();
 
 
         public UsersManagerPageViewModel()
@@ -23,12 +25,20 @@ namespace Ixdalin.AccountAssistant.MvvmAcctAssistant.Chapters.Users.Pages
             Messenger.Default.Register<CanGoNextPageMessage>(this,
                 (message) =>
                 {
-                    // Only user rows count. The latest message wins, so the flag follows whichever
-                    // row was validated last.
+                    // Only user rows count. Each row's latest message says whether it has errors;
+                    // Next is enabled only while no row does.
                     if (message.Sender is UserInfoViewModelDetail)
                     {
+                        if (message.CanGoToNextPage)
+                        {
+                            _rowsWithErrors.Remove(message.Sender);
+                        }
+                        else
+                        {
+                            _rowsWithErrors.Add(message.Sender);
+                        }
 
-                        this.CanGoNextPage = message.CanGoToNextPage;
+                        this.CanGoNextPage = _rowsWithErrors.Count == 0;
                     }
 
 
