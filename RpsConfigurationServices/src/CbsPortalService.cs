@@ -4,6 +4,7 @@ using System.Net;
 using System.Net.Security;
 using System.Reflection;
 using System.Security.Cryptography.X509Certificates;
+using System.Threading;
 using System.Threading.Tasks;
 using Ixdalin.PanelConfig.Interfaces.Enumeration;
 using Ixdalin.PanelConfig.Interfaces.Model;
@@ -43,6 +44,12 @@ namespace RpsConfigurationServices
         public override TResponse Send<TResponse>(string httpMethod, string relativeOrAbsoluteUrl, object request)
         {
             return base.Send<TResponse>(httpMethod, relativeOrAbsoluteUrl, ConvertRequest(request));
+        }
+
+        public override Task<TResponse> SendAsync<TResponse>(string httpMethod, string absoluteUrl, object request,
+            CancellationToken token = default(CancellationToken))
+        {
+            return base.SendAsync<TResponse>(httpMethod, absoluteUrl, ConvertRequest(request), token);
         }
 
         /// <summary>

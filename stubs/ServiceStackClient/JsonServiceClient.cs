@@ -7,6 +7,7 @@ using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using ServiceStack.Text;
 
@@ -68,6 +69,11 @@ namespace ServiceStack
 
         public virtual TResponse Send<TResponse>(string httpMethod, string relativeOrAbsoluteUrl, object request)
         {
+            return SendRequest<TResponse>(httpMethod, relativeOrAbsoluteUrl, request);
+        }
+
+        private TResponse SendRequest<TResponse>(string httpMethod, string relativeOrAbsoluteUrl, object request)
+        {
             string url = relativeOrAbsoluteUrl.StartsWith("http", StringComparison.OrdinalIgnoreCase)
                 ? relativeOrAbsoluteUrl : BaseUri + "/" + relativeOrAbsoluteUrl.TrimStart('/');
             var webRequest = (HttpWebRequest)WebRequest.Create(url);
@@ -111,17 +117,17 @@ namespace ServiceStack
             }
         }
 
-        public Task<TResponse> GetAsync<TResponse>(IReturn<TResponse> requestDto) => SendAsync<TResponse>(HttpMethods.Get, requestDto);
-        public Task GetAsync(IReturnVoid requestDto) => SendAsync<object>(HttpMethods.Get, requestDto);
-        public Task<TResponse> PostAsync<TResponse>(IReturn<TResponse> requestDto) => SendAsync<TResponse>(HttpMethods.Post, requestDto);
-        public Task PostAsync(IReturnVoid requestDto) => SendAsync<object>(HttpMethods.Post, requestDto);
-        public Task<TResponse> PutAsync<TResponse>(IReturn<TResponse> requestDto) => SendAsync<TResponse>(HttpMethods.Put, requestDto);
-        public Task PutAsync(IReturnVoid requestDto) => SendAsync<object>(HttpMethods.Put, requestDto);
+        public Task<TResponse> GetAsync<TResponse>(IReturn<TResponse> requestDto) => SendAsync<TResponse>(HttpMethods.Get, ResolveUrl(requestDto, HttpMethods.Get), requestDto);
+        public Task GetAsync(IReturnVoid requestDto) => SendAsync<object>(HttpMethods.Get, ResolveUrl(requestDto, HttpMethods.Get), requestDto);
+        public Task<TResponse> PostAsync<TResponse>(IReturn<TResponse> requestDto) => SendAsync<TResponse>(HttpMethods.Post, ResolveUrl(requestDto, HttpMethods.Post), requestDto);
+        public Task PostAsync(IReturnVoid requestDto) => SendAsync<object>(HttpMethods.Post, ResolveUrl(requestDto, HttpMethods.Post), requestDto);
+        public Task<TResponse> PutAsync<TResponse>(IReturn<TResponse> requestDto) => SendAsync<TResponse>(HttpMethods.Put, ResolveUrl(requestDto, HttpMethods.Put), requestDto);
+        public Task PutAsync(IReturnVoid requestDto) => SendAsync<object>(HttpMethods.Put, ResolveUrl(requestDto, HttpMethods.Put), requestDto);
 
-        private Task<TResponse> SendAsync<TResponse>(string httpMethod, object requestDto)
+        /// <summary>Async requests come here, not through Send.</summary>
+        public virtual Task<TResponse> SendAsync<TResponse>(string httpMethod, string absoluteUrl, object request, CancellationToken token = default(CancellationToken))
         {
-            string url = ResolveUrl(requestDto, httpMethod);
-            return Task.Run(() => Send<TResponse>(httpMethod, url, requestDto));
+            return Task.Run(() => SendRequest<TResponse>(httpMethod, absoluteUrl, request), token);
         }
 
         /// <summary>

@@ -65,4 +65,42 @@ public class DataPlanServiceTests
             Assert.Equal("operator", proxy.Credentials.GetCredential(new System.Uri("http://127.0.0.1:3128"), "Basic").UserName);
         }
     }
+
+    private class NoAuthority : RpsConfigurationServices.Interfaces.ICertificateAuthorityProvider
+    {
+        public byte[] GetCertificateAuthority() => null;
+    }
+
+    [Fact]
+    public async Task ActivatingACloudPanelLeavesThePanelIdOutOfThePutBody()
+    {
+        var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        probe.Start();
+        int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        using (var listener = new System.Net.HttpListener())
+        {
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            string putBody = null;
+            var serving = Task.Run(() =>
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    var ctx = listener.GetContext();
+                    using (var reader = new System.IO.StreamReader(ctx.Request.InputStream))
+                        if (ctx.Request.HttpMethod == "PUT") putBody = reader.ReadToEnd();
+                    var reply = System.Text.Encoding.UTF8.GetBytes("{}");
+                    ctx.Response.OutputStream.Write(reply, 0, reply.Length);
+                    ctx.Response.Close();
+                }
+            });
+
+            await new CbsPortalService(new NoAuthority()).ActivatePanel(new CbsPortalInfo
+                { ApiBaseUri = "http://127.0.0.1:" + port, Email = "dealer@example.com", Password = "secret" }, "CLOUD-1", "Shop", "1234", "dest");
+            await serving;
+            Assert.DoesNotContain("panelId", putBody);
+            Assert.Contains("\"friendlyName\":\"Shop\"", putBody);
+        }
+    }
 }
