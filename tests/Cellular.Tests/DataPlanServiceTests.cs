@@ -1,9 +1,14 @@
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading.Tasks;
 using Ixdalin.PanelConfig.Interfaces.Enumeration;
 using Ixdalin.RpsSystemData.Interfaces.Model;
 using WebProxyInfo = Ixdalin.ConnectorService.WebProxyInfo;
 using RpsConfigurationServices;
+using RpsConfigurationServices.Interfaces;
 using Xunit;
 
 public class DataPlanServiceTests
@@ -66,7 +71,7 @@ public class DataPlanServiceTests
         }
     }
 
-    private class NoAuthority : RpsConfigurationServices.Interfaces.ICertificateAuthorityProvider
+    private class NoAuthority : ICertificateAuthorityProvider
     {
         public byte[] GetCertificateAuthority() => null;
     }
@@ -74,11 +79,11 @@ public class DataPlanServiceTests
     [Fact]
     public async Task ActivatingACloudPanelLeavesThePanelIdOutOfThePutBody()
     {
-        var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        var probe = new TcpListener(IPAddress.Loopback, 0);
         probe.Start();
-        int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
         probe.Stop();
-        using (var listener = new System.Net.HttpListener())
+        using (var listener = new HttpListener())
         {
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
@@ -88,9 +93,9 @@ public class DataPlanServiceTests
                 for (int i = 0; i < 2; i++)
                 {
                     var ctx = listener.GetContext();
-                    using (var reader = new System.IO.StreamReader(ctx.Request.InputStream))
+                    using (var reader = new StreamReader(ctx.Request.InputStream))
                         if (ctx.Request.HttpMethod == "PUT") putBody = reader.ReadToEnd();
-                    var reply = System.Text.Encoding.UTF8.GetBytes("{}");
+                    var reply = Encoding.UTF8.GetBytes("{}");
                     ctx.Response.OutputStream.Write(reply, 0, reply.Length);
                     ctx.Response.Close();
                 }

@@ -544,19 +544,15 @@ namespace App.Security.Keys
                 {
                     if (this.replaceKey)
                     {
-                        // The old key and context go with the container, so generation runs on a
-                        // new keyset.
+                        // The old key and context go with the container, so the key is generated
+                        // again on a new keyset.
                         WinSSL.CryptDestroyKey.Invoke(key);
                         key = IntPtr.Zero;
                         WinSSL.CryptReleaseContext.Invoke(context, 0);
                         context = IntPtr.Zero;
                         this.DeleteKeyContainer(containerName);
-                        if (!WinSSL.CryptAcquireContext.Invoke(ref context, containerName, provider, providerType, 8))
-                        {
-                            string message = string.Format("" + "Could not create new keyset: {0}", NSSystem.FormatLastError());
-                            throw new 
-    CertificateException(221, message);
-                        }
+                        this.GenerateKeyContainer(containerName);
+                        return;
                     }
                     else
                     {
