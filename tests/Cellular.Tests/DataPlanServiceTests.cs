@@ -1,7 +1,6 @@
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using Ixdalin.PanelConfig.Interfaces.Enumeration;
@@ -79,10 +78,7 @@ public class DataPlanServiceTests
     [Fact]
     public async Task ActivatingACloudPanelLeavesThePanelIdOutOfThePutBody()
     {
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
+        int port = StandInProcess.FreePort();
         using (var listener = new HttpListener())
         {
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
